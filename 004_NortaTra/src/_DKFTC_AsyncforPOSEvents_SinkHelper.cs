@@ -1,0 +1,44 @@
+using System.Runtime.InteropServices;
+
+namespace NortaTra
+{
+    /// <summary>
+    /// Receives callbacks from the terminal control through a connection point and passes each one
+    /// to the delegate it holds.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _DKFTC_AsyncforPOSEvents_SinkHelper : _DKFTC_AsyncforPOSEvents
+    {
+        public _DKFTC_AsyncforPOSEvents_OnRecvCatDataEventHandler m_OnRecvCatDataDelegate;
+
+        public _DKFTC_AsyncforPOSEvents_OnRecvArrvDataEventHandler m_OnRecvArrvDataDelegate;
+
+        public int m_dwCookie;
+
+        public void OnRecvCatData(string a, short b)
+        {
+            // Each sink is given only one of the two delegates, so a callback for the other event
+            // finds null here and is dropped.
+            if (m_OnRecvCatDataDelegate != null)
+            {
+                m_OnRecvCatDataDelegate(a, b);
+            }
+        }
+
+        public void OnRecvArrvData(string a, short b)
+        {
+            if (m_OnRecvArrvDataDelegate != null)
+            {
+                m_OnRecvArrvDataDelegate(a, b);
+            }
+        }
+
+        internal _DKFTC_AsyncforPOSEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_OnRecvCatDataDelegate = null;
+            m_OnRecvArrvDataDelegate = null;
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+
+namespace QUADARIO.MyCall.App.Model.Naver.Geocoding
+{
+    /// <summary>
+    /// Deserialization target for a geocoding response; status and errorMessage carry the service's
+    /// own result.
+    /// </summary>
+    public class GeocodeResponse
+    {
+        public string status { get; set; }
+        public string errorMessage { get; set; }
+        public Meta meta { get; set; }
+        public List<Address> addresses { get; set; }
+
+        public class Meta
+        {
+            /// <summary>
+            /// Nullable so that a missing count stays null instead of becoming zero.
+            /// </summary>
+            public int? totalCount { get; set; }
+            public int? page { get; set; }
+            public int? count { get; set; }
+        }
+
+        public class Address
+        {
+            public string roadAddress { get; set; }
+            public string jibunAddress { get; set; }
+            public string englishAddress { get; set; }
+
+            /// <summary>
+            /// x is longitude and y is latitude, both as strings; convertToAddress parses them.
+            /// </summary>
+            public string x { get; set; }
+            public string y { get; set; }
+            public double? distance { get; set; }
+            public List<Element> addressElements { get; set; }
+            public class Element
+            {
+                /// <summary>
+                /// One element can carry several types; getElement matches on any of them.
+                /// </summary>
+                public List<string> types { get; set; }
+                public string longName { get; set; }
+                public string shortName { get; set; }
+                public string code { get; set; }
+            }
+        }
+    }
+}
