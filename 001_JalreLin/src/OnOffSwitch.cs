@@ -16,7 +16,8 @@ namespace JalreLin
         { 
             Default,
             OnOffColor,
-            OnOffBoxText
+            OnOffBoxText,
+            Fill
         }
 
         /// <summary>

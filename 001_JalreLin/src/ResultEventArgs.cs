@@ -13,4 +13,6 @@ namespace JalreLin
         bool _abort;
         public bool Abort { get { return _abort; } set { _abort = value; } }
     }
+
+    public delegate void ResultEventHandler(object sender, ResultEventArgs e);
 }

@@ -27,6 +27,7 @@ namespace JalreLin
             TYPE_0,
             MULTI_THREE_LINE,
             CENTER,
+            Bounds,
         }
         protected Font m_SubFont;
         public String m_strSubText = "";
@@ -675,6 +676,7 @@ namespace JalreLin
                 {
                     // A disabled caption is lightened twice from ForeColor.
                     Color color = this.Enabled ? this.ForeColor : ControlPaint.LightLight(ControlPaint.LightLight(this.ForeColor));
+                    if (drawText(pe, color)) return;
                     switch (m_eDrawTextType)
                     {
                         case E_DrawTextType.DEFAULT:
@@ -724,6 +726,7 @@ namespace JalreLin
                             }
                             break;
                         case E_DrawTextType.LEFT:
+                        case E_DrawTextType.Bounds:
                             {
                                 SolidBrush sb = new SolidBrush(color);
                                 SizeF strSize = pe.Graphics.MeasureString(Text, this.Font);
@@ -781,9 +784,8 @@ namespace JalreLin
 
                                 if (!String.IsNullOrEmpty(m_strSubText))
                                 {
-                                    // The sub-caption's x is taken from the main caption's y plus
-                                    // its width plus 4. Example: y 20 and width 60 give x 84.
-                                    float y2 = pt.Y + strSize.Width + 4;
+                                    // The sub-caption starts 4 px after the main caption.
+                                    float y2 = pt.X + strSize.Width + 4;
                                     if (m_SubFont == null)
                                     {
                                         m_SubFont = new Font(Font.Name, 12, FontStyle.Regular);
@@ -945,12 +947,20 @@ namespace JalreLin
                                     {
                                         pt = new PointF(this.Width / 2 - strSize.Width / 2, y2);
                                     }
-                                    pe.Graphics.DrawString(m_strSubText, m_SubFont, sb, pt.X + mDrawTextMargin.X, pt.Y + mDrawTextMargin.Y, stringFormat);
+                                    pe.Graphics.DrawString(m_strSubText, m_SubFont, sb, pt.X + mDrawTextMargin.X, pt.Y + mDrawTextMargin.Y);
                                 }
                             }
                             break;
                     }
                 }
+        }
+
+        /// <summary>
+        /// Lets a subclass draw the caption in its own layout; true when it did.
+        /// </summary>
+        protected virtual bool drawText(PaintEventArgs pe, Color color)
+        {
+                return false;
         }
 
         /// <summary>

@@ -113,7 +113,7 @@ namespace MELTETIX.Library.UIControls.control
 
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
-            base.OnPaddingChanged(pevent);
+            base.OnPaintBackground(pevent);
         }
 
         protected override void OnPaint(PaintEventArgs pevent)

@@ -259,7 +259,7 @@ namespace MELTETIX.Library.UIControls.control
 
         protected override void OnPaintBackground(System.Windows.Forms.PaintEventArgs pevent)
         {
-            base.OnPaddingChanged(pevent);
+            base.OnPaintBackground(pevent);
         }
         protected override void OnPaint(PaintEventArgs pevent)
         {
@@ -371,7 +371,7 @@ namespace MELTETIX.Library.UIControls.control
                     {
                         using (var selectedTextBrush = new SolidBrush(this.SelectedForeColor))
                         {
-                            pevent.Graphics.FillRectangle(selectedTextBrush, pevent.ClipRectangle.Left, pevent.ClipRectangle.Bottom - SelectYGap, pevent.ClipRectangle.Right, pevent.ClipRectangle.Bottom);
+                            pevent.Graphics.FillRectangle(selectedTextBrush, pevent.ClipRectangle.Left, pevent.ClipRectangle.Bottom - SelectYGap, pevent.ClipRectangle.Width, SelectYGap);
                         }
                     }
                 }
