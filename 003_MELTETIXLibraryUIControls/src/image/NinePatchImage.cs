@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 
 namespace MELTETIX.Library.UIControls.image
 {
@@ -20,6 +21,7 @@ namespace MELTETIX.Library.UIControls.image
         private readonly List<int[]> m_Rows;
         private readonly Dictionary<Size, Image> m_Cache = new Dictionary<Size, Image>();
         private Image m_Image;
+        private readonly int[] m_Pixels;
 
         public NinePatchImage(Image image)
         {
@@ -28,8 +30,9 @@ namespace MELTETIX.Library.UIControls.image
             {
                 throw new ArgumentException("A nine-patch image needs a 1-pixel border around its content.");
             }
-            m_Columns = readSegments(m_Source.Width, i => m_Source.GetPixel(i, 0));
-            m_Rows = readSegments(m_Source.Height, i => m_Source.GetPixel(0, i));
+            m_Pixels = readPixels();
+            m_Columns = readSegments(m_Source.Width, i => Color.FromArgb(m_Pixels[i]));
+            m_Rows = readSegments(m_Source.Height, i => Color.FromArgb(m_Pixels[i * m_Source.Width]));
         }
 
         /// <summary>
@@ -124,35 +127,60 @@ namespace MELTETIX.Library.UIControls.image
             return m_Image;
         }
 
+        /// <summary>
+        /// Copies pixels, each target pixel from the source pixel nearest its centre, so fixed
+        /// parts stay exact and no colour bleeds in from the border marks.
+        /// </summary>
         private Image render(int nWidth, int nHeight)
         {
-            int[] widths = layout(m_Columns, nWidth);
-            int[] heights = layout(m_Rows, nHeight);
-            Bitmap bitmap = new Bitmap(nWidth, nHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-            using (Graphics g = Graphics.FromImage(bitmap))
+            int[] sourceX = sourceIndexes(m_Columns, layout(m_Columns, nWidth), nWidth);
+            int[] sourceY = sourceIndexes(m_Rows, layout(m_Rows, nHeight), nHeight);
+            int[] source = m_Pixels;
+            int[] pixels = new int[nWidth * nHeight];
+            int sourceWidth = m_Source.Width;
+            for (int y = 0; y < nHeight; y++)
             {
-                g.InterpolationMode = InterpolationMode.NearestNeighbor;
-                g.PixelOffsetMode = PixelOffsetMode.Half;
-                g.CompositingMode = CompositingMode.SourceCopy;
-                int y = 0;
-                for (int r = 0; r < m_Rows.Count; r++)
+                int row = sourceY[y] * sourceWidth;
+                for (int x = 0; x < nWidth; x++)
                 {
-                    int x = 0;
-                    for (int c = 0; c < m_Columns.Count; c++)
-                    {
-                        if (widths[c] > 0 && heights[r] > 0)
-                        {
-                            g.DrawImage(m_Source,
-                                        new Rectangle(x, y, widths[c], heights[r]),
-                                        new Rectangle(m_Columns[c][0], m_Rows[r][0], m_Columns[c][1], m_Rows[r][1]),
-                                        GraphicsUnit.Pixel);
-                        }
-                        x += widths[c];
-                    }
-                    y += heights[r];
+                    pixels[y * nWidth + x] = source[row + sourceX[x]];
                 }
             }
+            Bitmap bitmap = new Bitmap(nWidth, nHeight, PixelFormat.Format32bppArgb);
+            BitmapData data = bitmap.LockBits(new Rectangle(0, 0, nWidth, nHeight), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+            for (int y = 0; y < nHeight; y++)
+            {
+                Marshal.Copy(pixels, y * nWidth, data.Scan0 + y * data.Stride, nWidth);
+            }
+            bitmap.UnlockBits(data);
             return bitmap;
+        }
+
+        private static int[] sourceIndexes(List<int[]> segments, int[] sizes, int target)
+        {
+            int[] indexes = new int[target];
+            int at = 0;
+            for (int i = 0; i < segments.Count; i++)
+            {
+                for (int k = 0; k < sizes[i]; k++)
+                {
+                    indexes[at++] = segments[i][0] + (int)((k + 0.5) * segments[i][1] / sizes[i]);
+                }
+            }
+            return indexes;
+        }
+
+        private int[] readPixels()
+        {
+            int width = m_Source.Width, height = m_Source.Height;
+            int[] pixels = new int[width * height];
+            BitmapData data = m_Source.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            for (int y = 0; y < height; y++)
+            {
+                Marshal.Copy(data.Scan0 + y * data.Stride, pixels, y * width, width);
+            }
+            m_Source.UnlockBits(data);
+            return pixels;
         }
     }
 }

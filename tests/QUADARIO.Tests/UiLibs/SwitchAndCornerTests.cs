@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
+using System.Drawing;
+using System.Windows.Forms;
+using MELTETIX.Library.UIControls.control;
+using Xunit;
+
+namespace QUADARIO.Tests.UiLibs
+{
+    [Collection("WinForms")]
+    public class SwitchAndCornerTests
+    {
+        class TestSwitch : JalreLin.OnOffSwitch
+        {
+            public void Press() { OnClick(EventArgs.Empty); }
+        }
+
+        [Fact]
+        public void OnOffSwitchTogglesAndRaisesChangingThenChanged()
+        {
+            TestSwitch sw = new TestSwitch();
+            List<string> events = new List<string>();
+            sw.OnOffChanging += (s, e) => events.Add("changing:" + sw.On);
+            sw.OnOffChanged += (s, e) => events.Add("changed:" + sw.On);
+
+            sw.Press();
+
+            Assert.True(sw.On);
+            Assert.Equal(new[] { "changing:False", "changed:True" }, events);
+        }
+
+        [Fact]
+        public void OnOffSwitchKeepsItsStateWhenChangingIsAborted()
+        {
+            TestSwitch sw = new TestSwitch();
+            bool changed = false;
+            sw.OnOffChanging += (s, e) => e.Abort = true;
+            sw.OnOffChanged += (s, e) => changed = true;
+
+            sw.Press();
+
+            Assert.False(sw.On);
+            Assert.False(changed);
+        }
+
+        [Fact]
+        public void RoundConerConverterRoundTripsAndWritesTheDesignerConstructor()
+        {
+            TypeConverter converter = TypeDescriptor.GetConverter(typeof(RoundConer));
+
+            string text = converter.ConvertToInvariantString(new RoundConer(1, 2, 3, 4));
+            RoundConer back = (RoundConer)converter.ConvertFromInvariantString(text);
+            InstanceDescriptor same = (InstanceDescriptor)converter.ConvertTo(new RoundConer(0), typeof(InstanceDescriptor));
+            InstanceDescriptor mixed = (InstanceDescriptor)converter.ConvertTo(back, typeof(InstanceDescriptor));
+
+            Assert.Equal("1, 2, 3, 4", text);
+            Assert.Equal(new[] { 1, 2, 3, 4, -1 }, new[] { back.TopLeft, back.TopRight, back.BottomLeft, back.BottomRight, back.All });
+            Assert.Equal(new object[] { 0 }, same.Arguments);
+            Assert.Equal(new object[] { 1, 2, 3, 4 }, mixed.Arguments);
+        }
+
+        [Fact]
+        public void ColorButtonPaintsRoundedCornersUnlessAllIsOne()
+        {
+            ColorButton button = new ColorButton { Size = new Size(60, 30), BackColor = Color.White, NormalColor = Color.Blue };
+
+            button.RoundRadius = new RoundConer(10);
+            Bitmap rounded = new Bitmap(60, 30);
+            button.DrawToBitmap(rounded, new Rectangle(0, 0, 60, 30));
+            button.RoundRadius = new RoundConer(1);
+            Bitmap square = new Bitmap(60, 30);
+            button.DrawToBitmap(square, new Rectangle(0, 0, 60, 30));
+
+            Assert.Equal(Color.White.ToArgb(), rounded.GetPixel(1, 1).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), rounded.GetPixel(30, 15).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), square.GetPixel(1, 1).ToArgb());
+        }
+    }
+}
