@@ -10,7 +10,7 @@ using Xunit;
 namespace QUADARIO.Tests.UiLibs
 {
     [Collection("WinForms")]
-    public class SwitchAndCornerTests
+    public class ControlTests
     {
         class TestSwitch : JalreLin.OnOffSwitch
         {
@@ -76,6 +76,18 @@ namespace QUADARIO.Tests.UiLibs
             Assert.Equal(Color.White.ToArgb(), rounded.GetPixel(1, 1).ToArgb());
             Assert.Equal(Color.Blue.ToArgb(), rounded.GetPixel(30, 15).ToArgb());
             Assert.Equal(Color.Blue.ToArgb(), square.GetPixel(1, 1).ToArgb());
+        }
+
+        [Fact]
+        public void PlaceholderTextBoxShowsItsPlaceholderOnlyWhileEmpty()
+        {
+            PlaceholderTextBox box = new PlaceholderTextBox { Placeholder = "phone number" };
+
+            Assert.Single(box.Controls);
+            box.Text = "010";
+            Assert.Empty(box.Controls);
+            box.Text = "";
+            Assert.Single(box.Controls);
         }
     }
 }
