@@ -116,6 +116,8 @@ namespace StandInServer
                 return Geocode(req.QueryString["query"]);
             if (p == "/addrlink/addrlinkapi.do")
                 return Juso(req.HttpMethod == "POST" ? HttpUtility.ParseQueryString(Encoding.UTF8.GetString(body))["keyword"] : req.QueryString["keyword"]);
+            if (p.StartsWith("/pos/astems/") && req.HttpMethod == "POST")
+                return Astems(path.Substring("/pos/astems/".Length).TrimEnd('/'), body);
             if (p == "/pos/sales")
                 return PosSales(req.HttpMethod, body);
             if (req.HttpMethod == "GET")
@@ -459,7 +461,7 @@ namespace StandInServer
             return NotFound();
         }
 
-        // ---- POS sales (SalesInformation JSON): POST stores, GET lists ----
+        // ---- POS sales (Astems SalesInformation JSON): POST stores, GET lists ----
 
         private Reply PosSales(string method, byte[] body)
         {
