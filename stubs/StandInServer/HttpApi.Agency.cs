@@ -162,6 +162,13 @@ namespace StandInServer
             _push.Push((string)call["uid"], Command.REQ_DELIVERY_AGENCY_NOTIFICATION, n.ToString(Formatting.None));
         }
 
+        /// <summary>Pushes a shop-level notice (type "deposit" or "extraCharge") carrying the new value.</summary>
+        public int NotifyShop(string uid, string type, int value)
+        {
+            var n = new JObject { ["id"] = Guid.NewGuid().ToString("N"), ["agency"] = "standin", ["type"] = type, ["dateTime"] = Now(), ["valueInt"] = value };
+            return _push.Push(uid, Command.REQ_DELIVERY_AGENCY_NOTIFICATION, n.ToString(Formatting.None));
+        }
+
         private object ShopInfo(Account a, string company)
         {
             AddressRow shop = FindAddress(ShopAddress(a)).FirstOrDefault();

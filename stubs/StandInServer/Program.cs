@@ -65,6 +65,8 @@ namespace StandInServer
                         else a.Info[w[2]] = w[3];
                     }
                     Store.Save();
+                    if (w[2] == "Deposit" || w[2] == "ExtraCharge")
+                        return Http.NotifyShop(a.UID, w[2] == "Deposit" ? "deposit" : "extraCharge", int.Parse(w[3])) + " session(s) notified";
                     return "ok";
                 }
                 case "push":
