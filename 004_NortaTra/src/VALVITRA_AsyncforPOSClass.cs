@@ -17,6 +17,10 @@ namespace NortaTra
     [ComImport]
     public class VALVITRA_AsyncforPOSClass : _DKFTC_AsyncforPOS, VALVITRA_AsyncforPOS, _DKFTC_AsyncforPOSEvents_Event
     {
+        public virtual extern event _DKFTC_AsyncforPOSEvents_OnRecvCatDataEventHandler OnRecvCatData;
+
+        public virtual extern event _DKFTC_AsyncforPOSEvents_OnRecvArrvDataEventHandler OnRecvArrvData;
+
         /// <summary>
         /// Every parameter and result in this class is marshalled as a BSTR, so amounts, months and
         /// port settings all travel as text and the control parses them.

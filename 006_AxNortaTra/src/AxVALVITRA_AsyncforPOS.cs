@@ -38,6 +38,9 @@ namespace AxNortaTra
       // Lets the designer's About command route to the control's own about box through AboutBox
       // below.
       SetAboutBoxDelegate(new System.Windows.Forms.AxHost.AboutBoxDelegate(AboutBox));
+      // There is no COM here: the terminal's stand-in takes the control's place, with its events.
+      this.ocx = new KFTCAsyncforPOS.KFTC_AsyncforPOS();
+      CreateSink();
     }
 
     #region "Event Declarations"
@@ -661,6 +664,15 @@ namespace AxNortaTra
       try
       {
         this.eventMulticaster = new AxNortaTra.AxVALVITRA_AsyncforPOSEventMulticaster(this);
+        // A control reached without COM raises its events as .NET events; a COM control through
+        // its connection point.
+        NortaTra._DKFTC_AsyncforPOSEvents_Event source = this.ocx as NortaTra._DKFTC_AsyncforPOSEvents_Event;
+        if (source != null)
+        {
+          source.OnRecvCatData += this.eventMulticaster.OnRecvCatData;
+          source.OnRecvArrvData += this.eventMulticaster.OnRecvArrvData;
+          return;
+        }
         // The cookie is kept so the subscription can be released later; without disconnecting it,
         // the COM object would keep a reference to the multicaster and to this control.
         this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(NortaTra._DKFTC_AsyncforPOSEvents));

@@ -24,7 +24,7 @@ namespace QUADARIO.MyCall.App.Payment
     class CKFTC
     {
         public static Form_KFTCOCX m_OCXForm = null;
-        public static AxNortaTra.AxKFTC_AsyncforPOS m_ocxKFTC = null;
+        public static AxNortaTra.AxVALVITRA_AsyncforPOS m_ocxKFTC = null;
         public static CKFTC_RES m_ResData = null;
         /// <summary>
         /// Set by Request_ProcessInfo before it polls and cleared by either event handler. It is
