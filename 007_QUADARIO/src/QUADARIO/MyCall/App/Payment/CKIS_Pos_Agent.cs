@@ -55,7 +55,7 @@ namespace QUADARIO.MyCall.App.Payment
     internal class CKIS_Pos_Agent
     {
         public static Form_KIS_POS_AGENT m_OCXForm = null;
-        public static AxKisPosAgent m_ocxPosAgent = null;
+        public static AxDravezaPosAgent m_ocxPosAgent = null;
         public static CKIS_Pos_Agent_Res m_ResData = null;
 
         public static bool m_bWaitEvent = false;
