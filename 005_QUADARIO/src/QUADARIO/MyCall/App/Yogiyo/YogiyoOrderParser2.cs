@@ -434,7 +434,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
             //
             try
             {
-                string text1 = SerialPrintParser.convertUTF8toAnsi(receivedPage, false);
+                byte[] text1 = SerialPrintParser.convertUTF8toAnsi(receivedPage, false);
 
                 List<string> texts = SerialPrintParser.getText(text1);
                 if (texts != null)
@@ -847,7 +847,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
 
             try
             {
-                string text1 = SerialPrintParser.convertUTF8toAnsi(receivedPage, false);
+                byte[] text1 = SerialPrintParser.convertUTF8toAnsi(receivedPage, false);
 
                 List<string> texts = SerialPrintParser.getText(text1);
                 if (texts != null)

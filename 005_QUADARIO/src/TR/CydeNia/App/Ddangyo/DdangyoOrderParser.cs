@@ -6,11 +6,12 @@ using System.Globalization;
 
 using Newtonsoft.Json;
 
-using TR.CydeNia.App.Model;
+using QUADARIO.MyCall.App.Model;
 using TR.CydeNia.App.Printer;
-using TR.CydeNia.App.Ddangyo.Model;
+using QUADARIO.MyCall.App.Printer;
+using QUADARIO.MyCall.App.Ddangyo.Model;
 
-namespace TR.CydeNia.App.Ddangyo
+namespace QUADARIO.MyCall.App.Ddangyo
 {
     /// <summary>
     /// 땡겨요 주문내역
@@ -406,7 +407,7 @@ namespace TR.CydeNia.App.Ddangyo
                             string roadNameAddress = string.Empty;
                             string phone = string.Empty;
 
-                            var listMenu = new List<TR.CydeNia.App.Model.DeliveryAppMenu>();
+                            var listMenu = new List<QUADARIO.MyCall.App.Model.DeliveryAppMenu>();
                             // -1 marks the total as not found, which the fallback filters below
                             // test for. A failed parse also leaves it at -1.
                             int payment = -1;
@@ -692,7 +693,7 @@ namespace TR.CydeNia.App.Ddangyo
                                                                             /// 남아있는 이름 문자열 마무리
                                                                             name = menuLine.Trim();
 
-                                                                            menu = new TR.CydeNia.App.Model.DeliveryAppMenu
+                                                                            menu = new QUADARIO.MyCall.App.Model.DeliveryAppMenu
                                                                             {
                                                                                 name = string.IsNullOrEmpty(menuExtra1) ? name.Trim() : menuExtra1 + name.Trim(),
                                                                                 quantity = quantity,
@@ -732,7 +733,7 @@ namespace TR.CydeNia.App.Ddangyo
                                                                                 // the name.
                                                                                 name = Regex.Replace(menuLine.Trim(), mParttenMenuDeliveryChargeMenuNameFilter, string.Empty);
 
-                                                                                menu = new TR.CydeNia.App.Model.DeliveryAppMenu
+                                                                                menu = new QUADARIO.MyCall.App.Model.DeliveryAppMenu
                                                                                 {
                                                                                     name = name,
                                                                                     quantity = quantity,
@@ -755,7 +756,7 @@ namespace TR.CydeNia.App.Ddangyo
                                                                                 {
                                                                                     if (menu.subMenu == null)
                                                                                     {
-                                                                                        menu.subMenu = new List<TR.CydeNia.App.Model.DeliveryAppSubMenu>();
+                                                                                        menu.subMenu = new List<QUADARIO.MyCall.App.Model.DeliveryAppSubMenu>();
                                                                                     }
 
                                                                                     /// 서브메뉴 타이틀
@@ -768,7 +769,7 @@ namespace TR.CydeNia.App.Ddangyo
                                                                                     name = menuLine.Trim();
 
                                                                                     /// 서브메뉴명 저장.
-                                                                                    DeliveryAppSubMenu subitem = new TR.CydeNia.App.Model.DeliveryAppSubMenu
+                                                                                    DeliveryAppSubMenu subitem = new QUADARIO.MyCall.App.Model.DeliveryAppSubMenu
                                                                                     {
                                                                                         name = string.IsNullOrEmpty(menuExtra1) ? name.Trim() : menuExtra1 + name.Trim(),
                                                                                         quantity = quantity,

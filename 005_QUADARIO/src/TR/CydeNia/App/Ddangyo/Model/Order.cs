@@ -1,8 +1,8 @@
 using Newtonsoft.Json;
 
-using TR.CydeNia.App.Model;
+using QUADARIO.MyCall.App.Model;
 
-namespace TR.CydeNia.App.Ddangyo.Model
+namespace QUADARIO.MyCall.App.Ddangyo.Model
 {
     /// <summary>
     /// 땡겨요 주문

@@ -1,0 +1,12 @@
+namespace QUADARIO.MyCall.App.Yogiyo.Model
+{
+    /// <summary>
+    /// Order model for this delivery app, tagged with the app's name.
+    /// </summary>
+    public class Order : QUADARIO.MyCall.App.Model.DeliveryAppOrder
+    {
+        public Order() : base("요기요")
+        {
+        }
+    }
+}
