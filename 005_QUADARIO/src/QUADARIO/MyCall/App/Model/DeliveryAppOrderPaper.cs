@@ -13,7 +13,23 @@ namespace QUADARIO.MyCall.App.Model
         {
             Unknown = 0,
             Customer = 1, // 손님
-            Store = 2 // 주방
+            Store = 2, // 주방
+            Receipt = 3, // 주문서버 : 영수증
+            Prepaid = 4, // 주문서버 : 선불
+            Self = 5, // 주문서 : 자체
+            Brand = 6, // 주문서 : 브랜드
+
+            // Names the program uses for the same values
+            UNKNOWN = Unknown,
+            NONE = Unknown,
+            CUSTOMER = Customer,
+            ORDER = Customer, // 배달의민족 주문지
+            New = Customer, // 땡겨요 신규 주문지
+            STORE = Store,
+            RECEIPT = Receipt,
+            PREPAID = Prepaid,
+            SELF = Self,
+            BRAND = Brand
         }
 
         public enum OrderType
@@ -21,7 +37,19 @@ namespace QUADARIO.MyCall.App.Model
             Unknown = 0,
             Store = 1, // 매장 주문
             Delivery = 2, // 배달 주문
-            Kiosk = 3 // 포장 주문
+            Kiosk = 3, // 포장 주문
+            Foods = 4, // 주문서 : 음식
+            Supermart = 5, // 주문서 : 마트
+
+            // Names the program uses for the same values
+            UNKNOWN = Unknown,
+            NONE = Unknown,
+            SYSTEM_ORDER = Store,
+            TakeOut = Store,
+            DELIVERYAPP_ORDER = Delivery,
+            KIOSK_ORDER = Kiosk,
+            FOODS = Foods,
+            SUPERMART = Supermart
         }
 
         public enum OrderTypeSub
@@ -29,7 +57,31 @@ namespace QUADARIO.MyCall.App.Model
             Unknown = 0,
             ToGo, // 포장, 픽업
             Baemin1,    // 배민1
-            YogiyoExpress   // 요기요 익스프레스
+            YogiyoExpress,   // 요기요 익스프레스
+            Normal, // 일반 배달
+            BAEMIN_PACK,
+            BAEMIN_ONTHEWAY,
+            Package,
+            PickingZone,
+            BaeminPickingZone,
+            PackageOneSelf,
+            PackingAndPickUp,
+            ReservationTimeSet,
+            ReservationCookingTimeSet,
+            ONLINE_WAITING,
+            ONLINE_RESERVE,
+
+            // Names the program uses for the same values
+            NONE = Unknown,
+            TOGO = ToGo,
+            Togo = ToGo,
+            TAKEOUT = ToGo,
+            PICKUP = ToGo,
+            PICK_UP = ToGo,
+            BAEMIN1 = Baemin1,
+            YOGIYO = YogiyoExpress,
+            Express = YogiyoExpress,
+            DELIVERY = Normal
         }
 
         // 결재
@@ -38,7 +90,15 @@ namespace QUADARIO.MyCall.App.Model
             Unknown = 0,
             AdvancePayment = 1, // 선결재, 배달의민족(선결제금액), 쿠팡이츠(선결제) 등 배달앱에서 결재한 경우. 
             CreditCard = 2, // 신용카드
-            Cash = 3 // 현금
+            Cash = 3, // 현금
+            Both = 4, // 카드 + 현금
+
+            // Names the program uses for the same values
+            NONE = Unknown,
+            PREPAID = AdvancePayment,
+            CARD = CreditCard,
+            CASH = Cash,
+            BOTH = Both
         }
         public static string getPamentString(Payment payment)
         {

@@ -61,6 +61,11 @@ namespace QUADARIO.MyCall.App.Printer
         /// </summary>
         private bool isContinueByte = false;
         private byte mContinueByte = 0x00;
+        /// <summary>
+        /// Set when a read ends in GS V: the V is held with the GS, because the cut's third byte
+        /// comes in the next read.
+        /// </summary>
+        private bool isContinueGS_V = false;
         private List<byte> mReceivedPage = new List<byte>();
 
         public SerialPrintParser(string portName, int baudRate, Parity parity, int dataBits, StopBits stopBits, ReceivedPageEventHandler receivedPageEventHandler = null)
@@ -220,9 +225,8 @@ namespace QUADARIO.MyCall.App.Printer
                                 if (data2 == 0x69 || data2 == 0x6d)
                                 {
                                     // Setting b to null makes the next text byte start a fresh
-                                    // buffer; a second cut with no text between would pass null to
-                                    // GetString and send the whole call to the catch.
-                                    str = Encoding.Default.GetString(b, 0, bIndex).Trim();
+                                    // buffer; a second cut with no text between gives an empty piece.
+                                    str = b == null ? string.Empty : Encoding.Default.GetString(b, 0, bIndex).Trim();
                                     result.Add(str);
                                     b = null;
                                 }
@@ -284,7 +288,7 @@ namespace QUADARIO.MyCall.App.Printer
                                 {
                                     i += 3;
                                 }
-                                str = Encoding.Default.GetString(b, 0, bIndex).Trim();
+                                str = b == null ? string.Empty : Encoding.Default.GetString(b, 0, bIndex).Trim();
                                 result.Add(str);
                                 b = null;
                             }
@@ -384,11 +388,13 @@ namespace QUADARIO.MyCall.App.Printer
                 {
                     // The carried-over lead byte goes at index 0 and the read starts at index 1,
                     // so the command is checked whole with the bytes that follow.
-                    iLen = iLen + 1;
+                    start = isContinueGS_V ? 2 : 1;
+                    iLen = iLen + start;
                     Array.Resize(ref bChar, iLen);
                     bChar[0] = mContinueByte;
-                    start = 1;
+                    if (isContinueGS_V) bChar[1] = GS_V;
                     isContinueByte = false;
+                    isContinueGS_V = false;
                     mContinueByte = 0x00;
                 }
                 int nCnt = mSerialPort.Read(bChar, start, iLen - start);
@@ -407,7 +413,7 @@ namespace QUADARIO.MyCall.App.Printer
                             {
                                 // A lead byte with no byte after it is held back rather than
                                 // added, because pageCut needs the next byte to decide.
-                                if (i + 1 < nCnt)
+                                if (i + 1 < nCnt && !(data == GS && bChar[i + 1] == GS_V && i + 2 == nCnt))
                                 {
                                     mReceivedPage.Add(data);
                                     // Only a result above 0 counts as a cut; the 0 from GS V 0x42
@@ -433,8 +439,11 @@ namespace QUADARIO.MyCall.App.Printer
                                 }
                                 else
                                 {
+                                    // GS V whose third byte is in the next read is held whole.
                                     isContinueByte = true;
                                     mContinueByte = data;
+                                    isContinueGS_V = (i + 1 < nCnt);
+                                    break;
                                 }
                             }
                             else

@@ -225,27 +225,33 @@ namespace TR.CydeNia.App.Printer
                 int start = 0;
                 byte[] receivedDatas = new byte[mySerialPortReadBufferSize];
 
-                // A command prefix byte that ended the previous chunk was held back. Here it is
-                // put at index 0, so the command can be matched together with the bytes that
-                // follow it.
+                // A command prefix byte (or GS V) that ended the previous chunk was held back.
+                // Here it is put at index 0, so the command can be matched together with the
+                // bytes that follow it.
                 if (isContinueByte)
                 {
-                    // The buffer grows by one so the held byte does not reduce the room for new
+                    // The buffer grows by the held bytes so they do not reduce the room for new
                     // data. For example, 32768 becomes 32769.
-                    mySerialPortReadBufferSize = mySerialPortReadBufferSize + 1;
+                    start = isContinueGS_V ? 2 : 1;
+                    mySerialPortReadBufferSize = mySerialPortReadBufferSize + start;
                     System.Array.Resize(ref receivedDatas, mySerialPortReadBufferSize);
 
                     receivedDatas[0] = mContinueByte;
-                    start = 1;
+                    if (isContinueGS_V) receivedDatas[1] = GS_V;
 
                     // The held byte is cleared right away, so it is used at most once, even if
                     // this read throws.
                     isContinueByte = false;
+                    isContinueGS_V = false;
                     mContinueByte = 0;
                 }
 
+                // ReadArray fills from index 0, so the queue is read apart and copied after the
+                // held bytes.
                 uint toReadSize = _ftvspcCPort.InQueueBytes;
-                _ftvspcCPort.ReadArray(ref receivedDatas, toReadSize);
+                byte[] readDatas = new byte[toReadSize];
+                _ftvspcCPort.ReadArray(ref readDatas, toReadSize);
+                System.Array.Copy(readDatas, 0, receivedDatas, start, toReadSize);
 
                 // The count includes the held byte. For example, 5 queued bytes plus 1 carried
                 // byte gives 6 bytes to scan.
@@ -265,7 +271,7 @@ namespace TR.CydeNia.App.Printer
                                 // A prefix needs at least one more byte before pageCut can
                                 // classify it. A prefix that is the last byte of the chunk is held
                                 // over and is not added to the page yet.
-                                if (i + 1 < readBytes)
+                                if (i + 1 < readBytes && !(receivedData == GS && receivedDatas[i + 1] == GS_V && i + 2 == readBytes))
                                 {
                                     // The prefix is added to the page whether or not it starts a
                                     // cut.
@@ -296,8 +302,11 @@ namespace TR.CydeNia.App.Printer
                                 }
                                 else
                                 {
+                                    // GS V whose third byte is in the next chunk is held whole.
                                     isContinueByte = true;
                                     mContinueByte = receivedData;
+                                    isContinueGS_V = (i + 1 < readBytes);
+                                    break;
                                 }
                             }
                             else

@@ -179,13 +179,15 @@ namespace TR.CydeNia.App.Printer
                 // across two reads is still recognised.
                 if (isContinueByte)
                 {
-                    mySerialPortReadBufferSize = mySerialPortReadBufferSize + 1;
+                    start = isContinueGS_V ? 2 : 1;
+                    mySerialPortReadBufferSize = mySerialPortReadBufferSize + start;
                     System.Array.Resize(ref receivedDatas, mySerialPortReadBufferSize);
 
                     receivedDatas[0] = mContinueByte;
-                    start = 1;
+                    if (isContinueGS_V) receivedDatas[1] = GS_V;
 
                     isContinueByte = false;
+                    isContinueGS_V = false;
                     mContinueByte = 0;
                 }
                 // Reading starts after the held byte, and the count is reduced by one to match.
@@ -204,7 +206,7 @@ namespace TR.CydeNia.App.Printer
                             {
                                 // A prefix that is the last byte of the chunk cannot be classified
                                 // yet. It is held for the next event and is not added to the page.
-                                if (i + 1 < readBytes)
+                                if (i + 1 < readBytes && !(receivedData == GS && receivedDatas[i + 1] == GS_V && i + 2 == readBytes))
                                 {
                                     mReceivedPage.Add(receivedData);
 
@@ -231,8 +233,11 @@ namespace TR.CydeNia.App.Printer
                                 }
                                 else
                                 {
+                                    // GS V whose third byte is in the next chunk is held whole.
                                     isContinueByte = true;
                                     mContinueByte = receivedData;
+                                    isContinueGS_V = (i + 1 < readBytes);
+                                    break;
                                 }
                             }
                             else

@@ -55,6 +55,11 @@ namespace TR.CydeNia.App.Printer
         /// </summary>
         protected bool isContinueByte = false;
         protected byte mContinueByte = 0x00;
+        /// <summary>
+        /// Set when a chunk ends in GS V: the V is held with the GS, because the cut's third byte
+        /// comes in the next chunk.
+        /// </summary>
+        protected bool isContinueGS_V = false;
         protected List<byte> mReceivedPage = new List<byte>();
 
         /// <summary>
