@@ -1,0 +1,52 @@
+using System.Text;
+using QUADARIO.MyCall.App.CoupangEats;
+using QUADARIO.MyCall.App.Ddangyo;
+using QUADARIO.MyCall.App.SpecialDelivery;
+using QUADARIO.MyCall.App.Yogiyo;
+using Xunit;
+
+namespace QUADARIO.Tests.Parsers
+{
+    /// <summary>
+    /// The rules the capture rests on: a cut command split over two reads still ends the page
+    /// with nothing lost, and each app's test print is recognised.
+    /// </summary>
+    public class PageSplitTests
+    {
+        [Theory]
+        [InlineData(75, 2)] // GS | V 1
+        [InlineData(76, 1)] // GS V | 1
+        public void CutSplitOverTwoReadsEndsOnePage(int port, int cutBytesInFirstRead)
+        {
+            byte[] job = PrintJob.Slip("coupang eats 샘플 [고객용]\n" + DeliveryAppParserTests.CoupangEatsBody, PrintJob.CutGS_V1);
+            int split = job.Length - 3 + cutBytesInFirstRead;
+            byte[] first = new byte[split], second = new byte[job.Length - split];
+            System.Array.Copy(job, first, split);
+            System.Array.Copy(job, split, second, 0, second.Length);
+
+            var page = Assert.Single(PrintJob.Feed(port, 1, first, second));
+
+            Assert.Equal(job, page);
+            bool testPrint;
+            Assert.Equal(17000, CoupangEatsOrderParser.parser(page, out testPrint).amount);
+        }
+
+        [Fact]
+        public void TestPrintsAreRecognised()
+        {
+            bool testPrint, isOrderSheet; string error;
+
+            Assert.Null(CoupangEatsOrderParser.parser(PrintJob.Slip("coupang eats 연동 [테스트]\n연결되었습니다\n", PrintJob.CutGS_V1), out testPrint));
+            Assert.True(testPrint);
+
+            Assert.Null(YogiyoOrderParser.parser(PrintJob.Slip("Test print\n", PrintJob.CutGS_V1), out testPrint));
+            Assert.True(testPrint);
+
+            Assert.Null(DdangyoOrderParser.parser(PrintJob.Slip("땡겨요를 이용해 주셔서 감사합니다.\n", PrintJob.CutGS_V1), out testPrint));
+            Assert.True(testPrint);
+
+            Assert.Null(SpecialDeliveryParser.parser(PrintJob.Slip("테스트 출력입니다\n테스트 매장\n", PrintJob.CutGS_V1), out testPrint, out isOrderSheet, out error));
+            Assert.True(testPrint);
+        }
+    }
+}
