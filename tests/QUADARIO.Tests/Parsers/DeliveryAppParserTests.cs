@@ -1,4 +1,5 @@
 using System.Linq;
+using QUADARIO.MyCall.App.Baemin;
 using QUADARIO.MyCall.App.CoupangEats;
 using QUADARIO.MyCall.App.Ddangyo;
 using QUADARIO.MyCall.App.Model;
@@ -196,6 +197,58 @@ namespace QUADARIO.Tests.Parsers
 
             Assert.Null(SpecialDeliveryParser.parser(pages[1], out testPrint, out isOrderSheet, out error));
             Assert.True(isOrderSheet);
+        }
+
+        [Fact]
+        public void BaeminJobGivesOrderAndStoreCopies()
+        {
+            const string body =
+                "주문번호 : B1AB00012345\n" +
+                "주문일시 : 2024-04-02 20:30:33\n" +
+                "가게명 : 테스트가게\n" +
+                "연락처 : 050-1234-5678\n" +
+                "--------------------------------\n" +
+                "배달주소 :\n" +
+                "(지번) 서울특별시 강남구 역삼동 123-4\n" +
+                "(도로명) 서울특별시 강남구 테헤란로 1\n" +
+                "--------------------------------\n" +
+                "가게요청 : 맵지 않게 해주세요\n" +
+                "배달요청 : 문 앞에 놓아주세요\n" +
+                "--------------------------------\n" +
+                "메뉴 수량 금액\n" +
+                "--------------------------------\n" +
+                "후라이드 치킨 1 20,000\n" +
+                "+ 콜라 1.25L 1,800\n" +
+                "양념 치킨 2 38,000\n" +
+                "--------------------------------\n" +
+                "합계 : 59,800원\n" +
+                "결제방법 : 선결제 완료\n";
+            byte[] order = PrintJob.Slip("[배달의민족] 배달 [고객용]\n" + body, PrintJob.CutGS_V1);
+            byte[] store = PrintJob.Slip("[배달의민족] 포장 [매장용]\n" + body, PrintJob.CutGS_V1);
+
+            var pages = PrintJob.Feed(77, 2, order, store);
+            Assert.Equal(2, pages.Count);
+
+            bool testPrint = false;
+            var paper = BaeminOrderParser.parser(pages[0], ref testPrint);
+            Assert.Equal(DeliveryAppOrderPaper.OrderPaperType.ORDER, paper.orderPaperType);
+            Assert.Null(paper.orderTypeSub);
+            Assert.Equal(DeliveryAppOrderPaper.Payment.AdvancePayment, paper.payment);
+            Assert.Equal("B1AB00012345", paper.orderNumber);
+            Assert.Equal("테스트가게", paper.orderStore);
+            Assert.Equal("050-1234-5678", paper.phone);
+            Assert.Equal("서울특별시 강남구 역삼동 123-4", paper.landLotBasedAddress);
+            Assert.Equal("서울특별시 강남구 테헤란로 1", paper.roadNameAddress);
+            Assert.Equal("맵지 않게 해주세요", paper.requestShop);
+            Assert.Equal("문 앞에 놓아주세요", paper.requestDelivery);
+            Assert.Equal(new[] { "후라이드 치킨", "양념 치킨" }, paper.listMenu.Select(m => m.name));
+            Assert.Equal(19000, paper.listMenu[1].price);
+            Assert.Equal(1800, Assert.Single(paper.listMenu[0].subMenu).price);
+            Assert.Equal(59800, paper.amount);
+
+            var storePaper = BaeminOrderParser2.parser(pages[1], ref testPrint);
+            Assert.Equal(DeliveryAppOrderPaper.OrderPaperType.STORE, storePaper.orderPaperType);
+            Assert.Equal(DeliveryAppOrderPaper.OrderTypeSub.PICKUP, storePaper.orderTypeSub);
         }
     }
 }

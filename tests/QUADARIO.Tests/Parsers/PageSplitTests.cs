@@ -1,4 +1,5 @@
 using System.Text;
+using QUADARIO.MyCall.App.Baemin;
 using QUADARIO.MyCall.App.CoupangEats;
 using QUADARIO.MyCall.App.Ddangyo;
 using QUADARIO.MyCall.App.SpecialDelivery;
@@ -37,6 +38,10 @@ namespace QUADARIO.Tests.Parsers
             bool testPrint, isOrderSheet; string error;
 
             Assert.Null(CoupangEatsOrderParser.parser(PrintJob.Slip("coupang eats 연동 [테스트]\n연결되었습니다\n", PrintJob.CutGS_V1), out testPrint));
+            Assert.True(testPrint);
+
+            testPrint = false;
+            Assert.Null(BaeminOrderParser.parser(PrintJob.Slip("[배달의민족] [테스트]\n연동 확인\n", PrintJob.CutGS_V1), ref testPrint));
             Assert.True(testPrint);
 
             Assert.Null(YogiyoOrderParser.parser(PrintJob.Slip("Test print\n", PrintJob.CutGS_V1), out testPrint));
