@@ -9,6 +9,7 @@ using System.Web;
 using System.Xml;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.Model.Naver.Geocoding;
 using QUADARIO.MyCall.App.Provision;
 
 namespace QUADARIO.MyCall.App.Utils
@@ -150,6 +151,73 @@ namespace QUADARIO.MyCall.App.Utils
             }
             string url = new Uri(new Uri(ProvisionManager.Provision.stat), "/mybell/log").AbsoluteUri;
             return SendData_POST(url, sb.ToString());
+        }
+
+        /// <summary>
+        /// Geocodes an address through the map server's geocoding relay (GET map/geocode?query=…,
+        /// answered in the Naver geocoding format). 0 found; -1 no address, -2 the request
+        /// failed, -3 nothing found, -4 the answer could not be read.
+        /// </summary>
+        public static int getNaverGeocode(string address, out GeocodeAddress geocodeAddress)
+        {
+            geocodeAddress = null;
+            if (string.IsNullOrEmpty(address) || string.IsNullOrEmpty(address.Trim()))
+            {
+                return -1;
+            }
+            QUADARIO.MyCall.App.Model.openapi.RestApiResult<GeocodeResponse> response = ApiUtils.callApiGet<GeocodeResponse>(
+                new Uri(new Uri(ProvisionManager.Provision.map), "geocode?query=" + Uri.EscapeDataString(address.Trim())), null, 10);
+            if (!ApiUtils.isSuccess(response))
+            {
+                Log.Error("getNaverGeocode : " + ApiUtils.getResultMessage(response));
+                return -2;
+            }
+            if (response.response == null || string.Compare(response.response.status, "OK", true) != 0
+                || response.response.addresses == null || response.response.addresses.Count == 0)
+            {
+                return -3;
+            }
+            geocodeAddress = GeocodingUtils.convertToAddress(address, response.response);
+            return geocodeAddress == null ? -4 : 0;
+        }
+
+        /// <summary>
+        /// Finds the coordinates of an order's address and stores them on the order and in the
+        /// database (its latitude/longitude and the geocode record). With forceUpdate false, a
+        /// geocode already stored for the order is used. address gets the geocoded address
+        /// (road name, else lot number). 0 done; -11 the order has no address; else the
+        /// getNaverGeocode code; -12 the database update failed.
+        /// </summary>
+        public static int updateOrderGeocode(Order order, DaoBaseCRM dao, bool forceUpdate, out GeocodeAddress geocodeAddress, out string address)
+        {
+            geocodeAddress = null;
+            address = null;
+            if (!forceUpdate)
+            {
+                geocodeAddress = dao.SelectOrderGeocodeAddress(order.ORDER_NO);
+            }
+            if (geocodeAddress == null)
+            {
+                string orderAddress = GeocodingUtils.getValidOrderAddress(order);
+                if (string.IsNullOrEmpty(orderAddress))
+                {
+                    return -11;
+                }
+                int ret = getNaverGeocode(orderAddress, out geocodeAddress);
+                if (ret < 0)
+                {
+                    return ret;
+                }
+            }
+            address = string.IsNullOrEmpty(geocodeAddress.roadNameAddress) ? geocodeAddress.landLotBasedAddress : geocodeAddress.roadNameAddress;
+            order.LATITUDE = geocodeAddress.latitude;
+            order.LONGITUDE = geocodeAddress.longitude;
+            if (dao.UpdateOrderLatitudeLongitude(order.ORDER_NO, order.LATITUDE, order.LONGITUDE) < 0
+                || dao.SaveOrderGeocode(order.ORDER_NO, geocodeAddress) < 0)
+            {
+                return -12;
+            }
+            return 0;
         }
     }
 }
