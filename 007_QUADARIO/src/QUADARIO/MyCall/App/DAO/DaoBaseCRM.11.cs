@@ -8,15 +8,9 @@ using System.Xml.Serialization;
 using IBatisNet.DataMapper;
 using IBatisNet.Common;
 using IBatisNet.DataMapper.Configuration;
-using QUADARIO.MyCall.App.Http.Model;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.App.Controls;
 using QUADARIO.MyCall.App.Model;
-using ECRCMenuClass;
 using QUADARIO.MyCall.App.Notification;
-using QUADARIO.MyCall.App.DB.Type;
-using QUADARIO.MyCall.App.componet.logger;
-using QUADARIO.MyCall.App.Common;
 using QUADARIO.MyCall.App.V2.Model;
 
 namespace QUADARIO.MyCall.App.DAO

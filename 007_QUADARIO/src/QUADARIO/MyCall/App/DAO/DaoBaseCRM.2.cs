@@ -5,7 +5,6 @@ using System;
 using QUADARIO.MyCall.App.Model;
 using System.Data.SqlClient;
 using System.Windows.Forms.VisualStyles;
-using QUADARIO.MyBell.App3.DeliveryAppOrderAnalysis.Model;
 
 namespace QUADARIO.MyCall.App.DAO
 {

@@ -6,12 +6,11 @@ using System.Linq;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.Querer;
-using QUADARIO.MyCall.App.UserUtil;
 using QUADARIO.MyCall.App.Utils;
 
 namespace QUADARIO.MyCall.App.DAO
 {
-    public class DaoBaseCRM : DaoBase
+    public partial class DaoBaseCRM : DaoBase
     {
         /// <summary>
         /// Dao 전용 함수 부분(CRM 계열 ~2014.09.01, CRM 클리어)-------------------------------------------------

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.App.NSpy;
-using QUADARIO.MyCall.App.Auth;
 
 using Newtonsoft.Json; 
 

@@ -1,5 +1,4 @@
 using Ionic.Zip;
-using NF.Main.Controller;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -6,8 +6,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Management;
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.App.Util;
-using QUADARIO.MyCall.App.Controls;
 using QUADARIO.MyCall.App.V2;
 
 namespace QUADARIO.MyCall.App.DAO 
@@ -17,7 +15,7 @@ namespace QUADARIO.MyCall.App.DAO
     /// <summary>
     /// 신규주문 관련 DAO
     /// </summary>
-    public class DaoBaseCRM : DaoBase
+    public partial class DaoBaseCRM : DaoBase
     {
         #region[V2] 신규 판매 방식 (Display Menu)
         public int V2SelectDisplayMenu(out V2OrderDisplayMenus v2OrderDisplayMenus)
@@ -65,7 +63,7 @@ namespace QUADARIO.MyCall.App.DAO
                         else 
                         {
                             var v2GoodsCategory = v2GoodsCategorys == null ? null : v2GoodsCategorys.Where(
-                                (item) => (item.ID == v2DisplayMenuCategory.ID)).FirstOrDefault();
+                                (item) => (item.CATEGORY_ID == v2DisplayMenuCategory.CATEGORY_ID)).FirstOrDefault();
                             var v2OrderGoodss = new List<V2OrderDisplayGoods>();
 
                             // Goods are only gathered when the display category has a matching
@@ -73,7 +71,7 @@ namespace QUADARIO.MyCall.App.DAO
                             // shown with no goods.
                             var v2DisplayMenuGoodss2 = v2GoodsCategory == null || v2DisplayMenuGoodss == null ? null :
                                  v2DisplayMenuGoodss.Where(
-                                     (item) => (item.DISPLAY_MENU_CATEGORY_ID == v2DisplayMenuCategory.ID)).ToList();
+                                     (item) => (item.CATEGORY_DISPLAY_ORDER == v2DisplayMenuCategory.DISPLAY_ORDER)).ToList();
                             // A value of -1 makes the goods loop run zero times, which also keeps
                             // the null v2DisplayMenuGoodss2 from being enumerated below.
                             int goodsMax = v2DisplayMenuGoodss2 == null || v2DisplayMenuGoodss2.Count < 1 ?
@@ -92,13 +90,13 @@ namespace QUADARIO.MyCall.App.DAO
                                     // A display entry whose GOODS_ID matches no active goods still
                                     // takes its slot, with null goods and null options.
                                     var v2Goods = v2Goodss == null ? null : v2Goodss.Where(
-                                        (item) => (item.ID == v2DisplayMenuGoodss3.GOODS_ID)).FirstOrDefault();
+                                        (item) => (item.GOODS_ID == v2DisplayMenuGoodss3.GOODS_ID)).FirstOrDefault();
                                     // Options are matched to the goods by GOODS_ID only, from the
                                     // option list loaded once above, so there is no query per
                                     // cell.
                                     var v2GoodsOption2s = v2Goods == null || v2GoodsOptions == null ? null :
                                         v2GoodsOptions.Where(
-                                            (item) => (item.GOODS_ID == v2Goods.ID)).ToList();
+                                            (item) => (item.GOODS_ID == v2Goods.GOODS_ID)).ToList();
 
                                     V2OrderDisplayGoods v2OrderDisplayGoods = new V2OrderDisplayGoods(
                                         orderGoods, v2Goods, v2GoodsOption2s);
@@ -543,7 +541,7 @@ namespace QUADARIO.MyCall.App.DAO
         /// </summary>
         /// <param name="v2OrderDetail">주문 상품 정보</param>
         /// <returns></returns>
-        private int V2InsertOrderGoods(V2OrderDetail v2OrderDetail)
+        private int V2InsertOrderGoods(V2OrderGoods v2OrderDetail)
         {
             try
             {
@@ -662,7 +660,7 @@ namespace QUADARIO.MyCall.App.DAO
         /// </summary>
         /// <param name="v2OrderDetail">주문 상품 정보</param>
         /// <returns></returns>
-        public int V2UpdateOrderGoods(V2OrderDetail v2OrderDetail)
+        public int V2UpdateOrderGoods(V2OrderGoods v2OrderDetail)
         {
             try
             {

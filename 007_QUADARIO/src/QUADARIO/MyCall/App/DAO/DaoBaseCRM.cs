@@ -7,7 +7,6 @@ using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.Utils;
 
-using QUADARIO.MyDB.App;
 
 namespace QUADARIO.MyCall.App.DAO
 {

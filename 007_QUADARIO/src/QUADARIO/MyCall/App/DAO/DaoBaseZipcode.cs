@@ -5,13 +5,8 @@ using System.Xml.Serialization;
 using IBatisNet.DataMapper;
 using IBatisNet.Common;
 using IBatisNet.DataMapper.Configuration;
-using QUADARIO.MyCall.App.Http.Model;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.App.Controls;
 using QUADARIO.MyCall.App.Model;
-using ECRCMenuClass;
-using QUADARIO.MyCall.App.Notification;
-using QUADARIO.MyCall.App.DB.Type;
 
 namespace QUADARIO.MyCall.App.DAO
 {
