@@ -53,23 +53,22 @@ namespace IBatisNet.DataMapper.Configuration
         {
             XmlElement root = Resources.GetConfigAsXmlDocument(path).DocumentElement;
             string ns = root.GetAttribute("namespace");
-            Dictionary<string, Type> aliases = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+            // Rows are mapped to the type the caller asks for; aliases matter only for selectKey.
+            Dictionary<string, string> aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             foreach (XmlElement alias in Children(Child(root, "alias"), "typeAlias"))
-                aliases[alias.GetAttribute("alias")] = ResolveType(alias.GetAttribute("type"), null);
+                aliases[alias.GetAttribute("alias")] = alias.GetAttribute("type");
 
             foreach (XmlElement st in Children(Child(root, "statements"), null))
             {
                 MappedStatement statement = new MappedStatement();
                 statement.Id = useNamespaces ? ns + "." + st.GetAttribute("id") : st.GetAttribute("id");
-                statement.Kind = st.LocalName;
                 statement.Body = st;
-                statement.ResultClass = st.HasAttribute("resultClass") ? ResolveType(st.GetAttribute("resultClass"), aliases) : null;
                 XmlElement selectKey = Child(st, "selectKey");
                 if (selectKey != null)
                 {
                     statement.SelectKey = new SelectKey();
                     statement.SelectKey.Sql = selectKey.InnerText;
-                    statement.SelectKey.ResultClass = ResolveType(selectKey.GetAttribute("resultClass"), aliases);
+                    statement.SelectKey.ResultClass = ResolveType(Alias(selectKey.GetAttribute("resultClass"), aliases));
                     st.RemoveChild(selectKey);
                 }
                 mapper.AddStatement(statement);
@@ -84,11 +83,15 @@ namespace IBatisNet.DataMapper.Configuration
             { "DateTime", typeof(DateTime) }, { "bool", typeof(bool) }, { "boolean", typeof(bool) },
         };
 
-        private static Type ResolveType(string name, Dictionary<string, Type> aliases)
+        private static string Alias(string name, Dictionary<string, string> aliases)
+        {
+            string type;
+            return aliases.TryGetValue(name, out type) ? type : name;
+        }
+
+        public static Type ResolveType(string name)
         {
             Type type;
-            if (aliases != null && aliases.TryGetValue(name, out type))
-                return type;
             if (BuiltIn.TryGetValue(name, out type))
                 return type;
             type = Type.GetType(name);

@@ -23,9 +23,6 @@ namespace IBatisNet.DataMapper.MappedStatements
     public class MappedStatement
     {
         public string Id;
-        /// <summary>select, insert, update, delete or statement (the element name).</summary>
-        public string Kind;
-        public Type ResultClass;
         public SelectKey SelectKey;
         public XmlElement Body;
     }

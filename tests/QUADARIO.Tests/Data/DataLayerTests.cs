@@ -1,0 +1,70 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using IBatisNet.DataMapper;
+using IBatisNet.DataMapper.Configuration;
+using QUADARIO.MyCall.App;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.Utils;
+using Xunit;
+
+namespace QUADARIO.Tests.DataLayer
+{
+    /// <summary>The program's schema (DBMigration) and sql maps, run through the IBatisNet stand-in on a temp database.</summary>
+    public class DataLayerTests
+    {
+        static ISqlMapper NewMapper()
+        {
+            // The contents folder (CommonUtil) lives under the local application data folder: point it at a temp dir.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-data-" + Guid.NewGuid().ToString("N")));
+            Assert.Equal(0, new DBMigration().doMigration());
+            ISqlMapper mapper = new DomSqlMapBuilder().Configure("./SqlMap.config");
+            mapper.DataSource.ConnectionString = "Data Source=" + CommonUtil.GetMyBellMainDBPath() + ";Version=3;";
+            return mapper;
+        }
+
+        [Fact]
+        public void ParametersBindFromHashtableAndObject_RowsMapToResultClass()
+        {
+            ISqlMapper mapper = NewMapper();
+            Hashtable customer = new Hashtable { { "CUSTOMER_TEL_NUM", "01012345678" }, { "CUSTOMER_NAME", "O'Brien \"Kim\"" } };
+            mapper.Insert("Order.InsertCustomer", customer); // CURRPOINT missing: bound as NULL, stored as 0
+            IList<Customer> found = mapper.QueryForList<Customer>("Order.SelectCustomerByCustomerTelNum", new Hashtable { { "CUSTOMER_TEL_NUM", "01012345678" } });
+            Assert.Single(found);
+            Assert.Equal("O'Brien \"Kim\"", found[0].CUSTOMER_NAME);
+            Assert.Equal(0, found[0].CURRPOINT);
+
+            // An object parameter binds its properties by name.
+            mapper.Insert("Order.InsertOrderDetailItem", new OrderDetail { ORDER_NO = "20260101-D0001", NO = 1, GOODS_CODE = "001", QTY = 2, AMOUNT = 9000, SUB_MENU_NOTE = "no 'onion'" });
+            IList<OrderDetail> lines = mapper.QueryForList<OrderDetail>("Order.SelectOrderDetail", new Hashtable { { "ORDER_NO", "20260101-D0001" } });
+            Assert.Equal("no 'onion'", lines[0].SUB_MENU_NOTE);
+            Assert.Equal(2, lines[0].QTY);
+        }
+
+        [Fact]
+        public void OrderWithDetails_IsSavedAndReadBack_UpdateIdAnswersRowCount()
+        {
+            ISqlMapper mapper = NewMapper();
+            string orderNo = "20260101-D0007";
+            mapper.Insert("Order.InsertOrder", new Hashtable {
+                { "ORDER_NO", orderNo }, { "CUSTOMER_TEL_NUM", "0212345678" }, { "ORDER_TYPE", "D" }, { "ORDER_STATUS", "S" },
+                { "AMOUNT", 21000 }, { "PAYMENT", 21000 }, { "PAYMENT_METHOD", "C" }, { "ORDER_DATE", new DateTime(2026, 1, 1, 12, 30, 0) } });
+            for (int no = 1; no <= 2; no++)
+                mapper.Insert("Order.InsertOrderDetailItem", new Hashtable { { "ORDER_NO", orderNo }, { "NO", no }, { "GOODS_CODE", "00" + no }, { "QTY", no }, { "AMOUNT", 7000 * no } });
+
+            Hashtable header = mapper.QueryForList<Hashtable>("Order.SelectOrderByOrderID", new Hashtable { { "ORDER_NO", orderNo } })[0];
+            Assert.Equal(21000L, Convert.ToInt64(header["PAYMENT"]));
+            Assert.Equal(new DateTime(2026, 1, 1, 12, 30, 0), Convert.ToDateTime(header["ORDER_DATE"]));
+            IList<OrderDetail> lines = mapper.QueryForList<OrderDetail>("Order.SelectOrderDetail", new Hashtable { { "ORDER_NO", orderNo } });
+            Assert.Equal(new[] { 7000L, 14000L }, new[] { lines[0].AMOUNT, lines[1].AMOUNT });
+
+            IList<Hashtable> max = mapper.QueryForList<Hashtable>("Order.SelectTodayMaxOrderNo", new Hashtable { { "ORDER_DATE_S", "2026-01-01 00:00:00" }, { "ORDER_DATE_E", "2026-01-01 23:59:59" } });
+            Assert.Equal(7, Convert.ToInt32(max[0]["MAXORDER_NO"]));
+
+            // DaoBase.UpdateData runs update ids as QueryForObject<int>: they answer the number of rows changed.
+            Assert.Equal(1, mapper.QueryForObject<int>("Order.UpdateOrderStatus", new Hashtable { { "ORDER_NO", orderNo }, { "ORDER_STATUS", "F" } }));
+            Assert.Equal(0, mapper.QueryForObject<int>("Order.UpdateOrderStatus", new Hashtable { { "ORDER_NO", "none" }, { "ORDER_STATUS", "F" } }));
+        }
+    }
+}
