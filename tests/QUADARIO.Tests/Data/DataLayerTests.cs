@@ -40,6 +40,34 @@ namespace QUADARIO.Tests.DataLayer
             IList<OrderDetail> lines = mapper.QueryForList<OrderDetail>("Order.SelectOrderDetail", new Hashtable { { "ORDER_NO", "20260101-D0001" } });
             Assert.Equal("no 'onion'", lines[0].SUB_MENU_NOTE);
             Assert.Equal(2, lines[0].QTY);
+
+            foreach (string config in new[] { "SqlMapZipcode.config", "SqlMapJusoBasic.config", "SqlMapDoroCode.config", "SqlMapV2GoodsImport.config" })
+                Assert.NotNull(new DomSqlMapBuilder().Configure("./" + config));
+        }
+
+        [Fact]
+        public void SalesCloseSums_CoverOrdersBetweenClosings_SplitPaymentsCountPerMethod()
+        {
+            ISqlMapper mapper = NewMapper();
+            Action<string, string, int, int, string> order = (no, method, payment, paidCash, status) => mapper.Insert("Order.InsertOrder", new Hashtable {
+                { "ORDER_NO", no }, { "ORDER_TYPE", "D" }, { "ORDER_STATUS", status }, { "PAYMENT", payment }, { "PAYMENT_METHOD", method },
+                { "MPAIDCASH", paidCash }, { "MPAIDCARD", payment - paidCash }, { "ORDER_DATE", new DateTime(2026, 1, 2, 10, 0, 0) } });
+            order("20260102-D0001", "S", 10000, 0, "F");
+            order("20260102-D0002", "M", 30000, 12000, "F");
+            order("20260102-D0003", "S", 5000, 0, "C");   // cancelled: never counted
+            mapper.Insert("SalesClose.InsertSalesClose", new Hashtable { { "SALES_CLOSE_DATE", "20260101" }, { "CREATE_DATE", "2026-01-02 00:00:00" } });
+            mapper.Insert("SalesClose.InsertSalesClose", new Hashtable { { "SALES_CLOSE_DATE", "20260102" }, { "CREATE_DATE", "2026-01-02 23:00:00" } });
+
+            SalesCloseEx last = mapper.QueryForObject<SalesCloseEx>("SalesClose.Select_LAST_CREATE_DATE", null);
+            SalesCloseEx prev = mapper.QueryForObject<SalesCloseEx>("SalesClose.Select_PREV_CREATE_DATE", new Hashtable { { "LAST_CREATE_DATE", last.LAST_CREATE_DATE } });
+            Assert.Equal("2026-01-02 00:00:00", prev.PREV_CREATE_DATE);
+            Hashtable range = new Hashtable { { "LAST_CREATE_DATE", last.LAST_CREATE_DATE }, { "PREV_CREATE_DATE", prev.PREV_CREATE_DATE } };
+            SalesCloseEx total = mapper.QueryForObject<SalesCloseEx>("SalesClose.Select_TOTAL_SALES", range);
+            SalesCloseEx cash = mapper.QueryForObject<SalesCloseEx>("SalesClose.Select_PAYMENT_CASH", range);
+            SalesCloseEx card = mapper.QueryForObject<SalesCloseEx>("SalesClose.Select_PAYMENT_CARD", range);
+            Assert.Equal(new[] { 2, 40000 }, new[] { total.TOTAL_COUNT, total.TOTAL_SALES });
+            Assert.Equal(new[] { 2, 22000 }, new[] { cash.PAYMENT_CASH_COUNT, cash.PAYMENT_CASH });
+            Assert.Equal(new[] { 1, 18000 }, new[] { card.PAYMENT_CARD_COUNT, card.PAYMENT_CARD });
         }
 
         [Fact]

@@ -832,7 +832,7 @@ namespace QUADARIO.MyCall.App.CoupangEats
             {
                 // -1 is passed as the first argument to both history lookups; only the first match
                 // is returned.
-                IList<DeliveryAppHistory> deliveryAppHistoryList = mDao.SelectDeliveryAppHistory(-1, NAME, ORDER_NO);
+                IList<DeliveryAppHistory> deliveryAppHistoryList = mDao.SelectDeliveryAppHistory(-1, NAME, ORDER_NO, null, null, 0, null, null);
 
                 return (deliveryAppHistoryList != null && deliveryAppHistoryList.Count > 0) ? 
                         deliveryAppHistoryList.ElementAt(0) : null;
@@ -846,7 +846,7 @@ namespace QUADARIO.MyCall.App.CoupangEats
         {
             try
             {
-                IList<DeliveryAppHistory> deliveryAppHistoryList = mDao.SelectDeliveryAppHistory(-1, NAME, orderPaper.orderNumber);
+                IList<DeliveryAppHistory> deliveryAppHistoryList = mDao.SelectDeliveryAppHistory(-1, NAME, orderPaper.orderNumber, null, null, 0, null, null);
 
                 return (deliveryAppHistoryList != null && deliveryAppHistoryList.Count > 0) ?
                         deliveryAppHistoryList.ElementAt(0) : null;

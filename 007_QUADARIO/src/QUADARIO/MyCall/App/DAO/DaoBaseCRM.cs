@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
+using System.IO;
+using IBatisNet.DataMapper.Configuration;
 
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Notification;
@@ -12,6 +14,28 @@ namespace QUADARIO.MyCall.App.DAO
 {
     public partial class DaoBaseCRM:DaoBase
     {
+        /// <summary>
+        /// Loads the mapper of myBell.sqlite (SqlMap.config); a missing database is first created
+        /// from the schema by DBMigration.
+        /// </summary>
+        public DaoBaseCRM()
+        {
+            try
+            {
+                string dbPath = CommonUtil.GetMyBellMainDBPath();
+                if (!File.Exists(dbPath))
+                    new DBMigration().doMigration();
+
+                DomSqlMapBuilder builder = new DomSqlMapBuilder();
+                mSqlMapper = builder.Configure("./SqlMap.config");
+                mSqlMapper.DataSource.ConnectionString = "Data Source=" + dbPath + ";Version=3;";
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Exception : " + e.Message, false);
+            }
+        }
+
         /// <summary>
         /// Inserts one order line, then its sub items. Returns false for a null item without
         /// touching the database.
@@ -925,5 +949,254 @@ namespace QUADARIO.MyCall.App.DAO
 
             return null;
         }
+
+        #region order header, accounts, customers and codes
+        /// <summary>
+        /// Inserts the order header, or on modify rewrites it; false when nothing was written.
+        /// </summary>
+        public bool SaveOrderInfor(ref Order order, bool modify)
+        {
+            try
+            {
+                if (modify)
+                    return mSqlMapper.QueryForObject<int>("Order.UpdateOrder", order) > 0;
+                mSqlMapper.Insert("Order.InsertOrder", order);
+                return true;
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] SaveOrderInfor / Exception " + e.Message, false);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Writes the order's payment (method, paid, unpaid and the split amounts) back to its header.
+        /// </summary>
+        public bool SavePaymentInfo(Order order)
+        {
+            return SaveOrderInfor(ref order, true);
+        }
+
+        public bool UpdateOrderInfo_Delivery_MultiPayment(string sOrderNo, int nCash, int nCard, int nFintech)
+        {
+            Hashtable ht = new Hashtable();
+            ht.Add("ORDER_NO", sOrderNo);
+            ht.Add("MPAIDCASH", nCash);
+            ht.Add("MPAIDCARD", nCard);
+            ht.Add("MPAIDFINTECH", nFintech);
+            return UpdateData("Order.UpdateOrderMultiPayment", ht);
+        }
+
+        public Order SelectOrderByOrderID(string sOrderNo)
+        {
+            try
+            {
+                Hashtable ht = new Hashtable();
+                ht.Add("ORDER_NO", sOrderNo);
+                return mSqlMapper.QueryForObject<Order>("Order.SelectOrderByOrderID", ht);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Order.SelectOrderByOrderID / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The newest order of a phone number (a shop table's number for shop orders); with no number,
+        /// the newest order of all. Empty filters are not applied.
+        /// </summary>
+        public Order SelectLastOrderData(string sTelNum = null, string sOrderType = "", string sOrderDate = null, bool bWithMemo = false, string sOrderStatus = "")
+        {
+            try
+            {
+                Hashtable ht = new Hashtable();
+                ht.Add("CUSTOMER_TEL_NUM", sTelNum);
+                ht.Add("ORDER_TYPE", sOrderType);
+                ht.Add("ORDER_DATE", sOrderDate);
+                ht.Add("WITH_MEMO", bWithMemo ? "Y" : null);
+                ht.Add("ORDER_STATUS", sOrderStatus);
+                return mSqlMapper.QueryForObject<Order>("Order.SelectLastOrderData", ht);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Order.SelectLastOrderData / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Orders of a delivery-app order number that are still waiting or on delivery.
+        /// </summary>
+        public IList<Order> SelectOrderListInProcessingAppOrder(string sAppOrderNo, string sOrderFrom, string sOrderDate)
+        {
+            try
+            {
+                Hashtable ht = new Hashtable();
+                ht.Add("ORDER_NO_SUB", sAppOrderNo);
+                ht.Add("ORDER_FROM", sOrderFrom);
+                ht.Add("ORDER_DATE", sOrderDate);
+                return mSqlMapper.QueryForList<Order>("Order.SelectOrderListInProcessingAppOrder", ht);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Order.SelectOrderListInProcessingAppOrder / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        public Order SelectOrderByAppOrderInfo(string sStore, string sAppOrderId)
+        {
+            try
+            {
+                Hashtable ht = new Hashtable();
+                ht.Add("ORDERED_STORE", sStore);
+                ht.Add("ORDER_NO_SUB", sAppOrderId);
+                return mSqlMapper.QueryForObject<Order>("Order.SelectOrderByAppOrderInfo", ht);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Order.SelectOrderByAppOrderInfo / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The prepaid company code of the number's last prepaid order, "" when there is none.
+        /// </summary>
+        public string SelectMyLastPrepaidCmpID(string sTelNum)
+        {
+            try
+            {
+                Hashtable ht = new Hashtable();
+                ht.Add("CUSTOMER_TEL_NUM", sTelNum);
+                return mSqlMapper.QueryForObject<string>("Order.SelectMyLastPrepaidCmpID", ht) ?? "";
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Order.SelectMyLastPrepaidCmpID / Exception " + e.Message, false);
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// Customers by phone number or name; bExact matches the whole value, otherwise any part of it.
+        /// </summary>
+        public IList<Customer> SearchCustomer(string sSearch, SEARCH_TYPE eType, bool bExact)
+        {
+            try
+            {
+                Hashtable ht = new Hashtable();
+                string sValue = bExact ? sSearch : "%" + sSearch + "%";
+                ht.Add(eType == SEARCH_TYPE.NAME ? "CUSTOMER_NAME" : "CUSTOMER_TEL_NUM", sValue);
+                return mSqlMapper.QueryForList<Customer>("Customer.SearchCustomer", ht);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Customer.SearchCustomer / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        public IList<CustomerFamily> SelectFamilyCustomerList(string sReferID)
+        {
+            try
+            {
+                Hashtable ht = new Hashtable();
+                ht.Add("REFERID", sReferID);
+                return mSqlMapper.QueryForList<CustomerFamily>("Customer.SelectFamilyCustomerList", ht);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Customer.SelectFamilyCustomerList / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        public IList<CustomerFamily> SelectFamilyCustomerListByAddress(Hashtable ht)
+        {
+            try
+            {
+                return mSqlMapper.QueryForList<CustomerFamily>("Customer.SelectFamilyCustomerListByAddress", ht);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Customer.SelectFamilyCustomerListByAddress / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Common codes of a group ordered by sOrderColumn; a non-empty sCode keeps that code only.
+        /// </summary>
+        public IList<CommonCode> SelectCommonCodeByGroup(string sGroup, string sOrderColumn, string sCode)
+        {
+            try
+            {
+                Hashtable ht = new Hashtable();
+                ht.Add("CODE_GROUP", sGroup);
+                ht.Add("ORDERCOLUMN", sOrderColumn);
+                ht.Add("CODE", sCode);
+                return mSqlMapper.QueryForList<CommonCode>("Customer.SelectCommonCodeByGroup", ht);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] Customer.SelectCommonCodeByGroup / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        public IList<MyAccount> SelectMyAccount(string sID)
+        {
+            try
+            {
+                Hashtable ht = new Hashtable();
+                ht.Add("ID", sID);
+                return mSqlMapper.QueryForList<MyAccount>("MyCall.SelectMyAccount", ht);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] MyCall.SelectMyAccount / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The account that logged in last (at most one row).
+        /// </summary>
+        public IList<MyAccount> SelectLastAccount()
+        {
+            try
+            {
+                return mSqlMapper.QueryForList<MyAccount>("MyCall.SelectLastAccount", null);
+            }
+            catch (Exception e)
+            {
+                MsgBox.Error("[DaoBaseCRM] MyCall.SelectLastAccount / Exception " + e.Message, false);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Cuts a list into consecutive pieces of splitRange items (bulk inserts); null on error.
+        /// </summary>
+        public List<List<T>> split<T>(List<T> source, int splitRange)
+        {
+            try
+            {
+                return source
+                    .Select((x, i) => new { Index = i, Value = x })
+                    .GroupBy(x => x.Index / splitRange)
+                    .Select(x => x.Select(v => v.Value).ToList())
+                    .ToList();
+            }
+            catch (Exception)
+            {
+            }
+
+            return null;
+        }
+        #endregion
     }
 }

@@ -39,14 +39,13 @@ namespace QUADARIO.MyCall.App.DAO
                 MsgBox.Error("[DaoBaseZipcode Create] Exception " + e.Message, false);
             }
         }
-        /// <summary>
-        /// Unlike the base finalizer this one does not check for null, so it throws if the
-        /// constructor failed before mSqlMapper was assigned.
-        /// </summary>
         ~DaoBaseDoroCode()
         {
-            mSqlMapper.FlushCaches();
-            mSqlMapper = null;
+            if (mSqlMapper != null)
+            {
+                mSqlMapper.FlushCaches();
+                mSqlMapper = null;
+            }
         }
 
         /// <summary>

@@ -901,7 +901,7 @@ namespace QUADARIO.MyCall.App.OrderServer
             try {
                 // -1 is passed as the first filter, and the first match for this source and order
                 // number is returned, or null when there is none.
-                IList<DeliveryAppHistory> deliveryAppHistories = _dao.SelectDeliveryAppHistory(-1, ORDER_FROM, ORDER_NO);
+                IList<DeliveryAppHistory> deliveryAppHistories = _dao.SelectDeliveryAppHistory(-1, ORDER_FROM, ORDER_NO, null, null, 0, null, null);
                 if ((deliveryAppHistories != null) && (deliveryAppHistories.Count > 0))  { return deliveryAppHistories.ElementAt(0); }
             } catch (Exception) { }
             return null;
@@ -912,7 +912,7 @@ namespace QUADARIO.MyCall.App.OrderServer
             try {
                 // Matches on the slip's orderNumber. When that number was randomly generated, it
                 // never matches an earlier history entry.
-                IList<DeliveryAppHistory> deliveryAppHistories = _dao.SelectDeliveryAppHistory(-1, ORDER_FROM, orderPaper.orderNumber);
+                IList<DeliveryAppHistory> deliveryAppHistories = _dao.SelectDeliveryAppHistory(-1, ORDER_FROM, orderPaper.orderNumber, null, null, 0, null, null);
                 if ((deliveryAppHistories != null) && (deliveryAppHistories.Count > 0)) { return deliveryAppHistories.ElementAt(0); }
             } catch (Exception) { }
             return null;

@@ -99,7 +99,7 @@ namespace QUADARIO.MyCall.App.Printer
 					{
 						// Option history is fetched per row with the order number, modify number
 						// and item id. This means one query for each printed history row.
-						IList<V2OrderGoodsOptionHistory> mLstOptionHistory = oCRM == null ? null : oCRM.V2SelectOrderGoodsOptionHistory(ODH.ORDER_NO, ODH.MODIFY_NO, ODH.ORDER_ITEM_ID);
+						IList<V2OrderGoodsOptionHistory> mLstOptionHistory = oCRM == null ? null : oCRM.V2SelectOrderGoodsOptionHistory(ODH.ORDER_NO, ODH.MODIFY_NO, ODH.ORDER_ITEM_ID, null, null);
 						string strGoods_Name = ODH.NAME;
 						if (ODH.ORDER_TYPE_SUB == "T")
 							strGoods_Name += PackageOrderDefine.PACKAGE_STRING;
