@@ -34,6 +34,10 @@ namespace QUADARIO.Tests.DataLayer
             Assert.Single(found);
             Assert.Equal("O'Brien \"Kim\"", found[0].CUSTOMER_NAME);
             Assert.Equal(0, found[0].CURRPOINT);
+            // The order managers run the update id through Insert as well.
+            customer["CUSTOMER_NAME"] = "Lee";
+            mapper.Insert("Order.UpdateCustomer", customer);
+            Assert.Equal("Lee", mapper.QueryForObject<Customer>("Order.SelectCustomerByCustomerTelNum", customer).CUSTOMER_NAME);
 
             // An object parameter binds its properties by name.
             mapper.Insert("Order.InsertOrderDetailItem", new OrderDetail { ORDER_NO = "20260101-D0001", NO = 1, GOODS_CODE = "001", QTY = 2, AMOUNT = 9000, SUB_MENU_NOTE = "no 'onion'" });

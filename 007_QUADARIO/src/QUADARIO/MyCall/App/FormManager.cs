@@ -31,7 +31,7 @@ namespace QUADARIO.MyCall.App
 	{
         public FormManager()
         {
-            this.sDBPath = CommonUtil.GetContentsPath() + @"\myBell.sqlite";
+            this.sDBPath = CommonUtil.GetContentsPath() + "myBell.sqlite";
             this.mCom0ComBaemin = 100;
             this.mCom0ComYogiyo = 110;
             this.mCom0ComCoupangEats = 120;
