@@ -178,7 +178,7 @@ namespace QUADARIO.MyCall.App
                                 , Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE
                                 , SerialPrintDeliveryAppOrder.defaultParity
                                 , SerialPrintDeliveryAppOrder.defaultDataBits
-                                , SerialPrintDeliveryAppOrder.defaultStopBits, receivedPage);
+                                , SerialPrintDeliveryAppOrder.defaultStopBits, receivedPage, false);
                         }
                     }
                 }

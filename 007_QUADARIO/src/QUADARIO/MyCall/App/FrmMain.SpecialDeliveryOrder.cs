@@ -413,7 +413,7 @@ namespace QUADARIO.MyCall.App
                                 , Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE
                                 , SerialPrintDeliveryAppOrder.defaultParity
                                 , SerialPrintDeliveryAppOrder.defaultDataBits
-                                , SerialPrintDeliveryAppOrder.defaultStopBits, receivedPage);
+                                , SerialPrintDeliveryAppOrder.defaultStopBits, receivedPage, false);
                         }
                     }
                 }

@@ -48,7 +48,7 @@ static class Program
 
     // 프린터 객체 (7개)
     //   테이블 24개(1, 25, 49, 73, 97, 121) (1, 13, 25) = 7개
-    public static List<PrinterMgr> gPrintMgrList = null;
+    public static List<PrinterMgr> gPrintMgrList = new List<PrinterMgr>(new PrinterMgr[(int)EPRINTER_NO.MAX_COUNT]);
     public static readonly object g_PrinterThreadlock = new object();
 
     // Dynamic Object 맴버

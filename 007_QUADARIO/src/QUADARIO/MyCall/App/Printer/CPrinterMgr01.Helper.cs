@@ -5,7 +5,6 @@ using QUADARIO.MyCall.App.Control;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Service;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.App.Model.INSTANCEINFO;
 
 namespace QUADARIO.MyCall.App.Printer
 {
@@ -330,15 +329,15 @@ namespace QUADARIO.MyCall.App.Printer
         /// </summary>
         private void PrintDeliverInfo_Memo(Order mNewOrder)
         {
-            bool flag = CPrinterPropertyMgr.GetPropertyValue(Model.INSTANCEINFO.EPRINTER_PROPERTY.PRINT_MEMO_IN_DELIVERY, (int)this.m_ePrinterNo).GetBoolVal();
+            bool flag = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_MEMO_IN_DELIVERY, (int)this.m_ePrinterNo).GetBoolVal();
             if (flag && !string.IsNullOrEmpty(mNewOrder.ORDER_MEMO))
             {
-                int intVal = CPrinterPropertyMgr.GetPropertyValue(Model.INSTANCEINFO.EPRINTER_PROPERTY.MEMO_PRINT_POSITION, (int)this.m_ePrinterNo).GetIntVal();
+                int intVal = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.MEMO_PRINT_POSITION, (int)this.m_ePrinterNo).GetIntVal();
                 if (intVal == 1)
                 {
                     this.T_DrawLine(EDRAW_LINE_TYPE.DASH_1, false);
                 }
-                bool boolVal = CPrinterPropertyMgr.GetPropertyValue(Model.INSTANCEINFO.EPRINTER_PROPERTY.PRINT_ADDRESS_UNION_TYPE, (int)this.m_ePrinterNo).GetBoolVal();
+                bool boolVal = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ADDRESS_UNION_TYPE, (int)this.m_ePrinterNo).GetBoolVal();
                 if (boolVal)
                 {
                     string text = "메모 : ";
@@ -363,7 +362,7 @@ namespace QUADARIO.MyCall.App.Printer
                 }
 
                 // The position is read again after the memo has been printed.
-                intVal = CPrinterPropertyMgr.GetPropertyValue(Model.INSTANCEINFO.EPRINTER_PROPERTY.MEMO_PRINT_POSITION, (int)this.m_ePrinterNo).GetIntVal();
+                intVal = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.MEMO_PRINT_POSITION, (int)this.m_ePrinterNo).GetIntVal();
                 if (intVal == 0)
                 {
                     this.T_DrawLine(EDRAW_LINE_TYPE.DASH_0, false);

@@ -689,19 +689,25 @@ namespace QUADARIO.MyCall.App.Printer
             }
             else if (iPrintDeliveryCount > 0)
             {
-                // This branch prints a single delivery slip whatever the configured count.
+                do
+                {
                 Program.gPrintMgrList[iP].PrintDeliveryInfo(pOrderData);
                 iPrintDeliveryCount--;
                 if(iPrintDeliveryCount > 0)
                     Program.gPrintMgrList[iP].T_CutPaper(false);
+                }
+                while (iPrintDeliveryCount > 0);
             }
             else if (iPrintReceiptCount > 0)
             {
-                // This branch prints a single receipt whatever the configured count.
+                do
+                {
                 Program.gPrintMgrList[iP].PrintReceipt(pOrderData, CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_SHOP_ADDRESS, iP).GetBoolVal(), CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_RECEIPT_ORDER_LIST, iP).GetBoolVal());
                 iPrintReceiptCount--;
                 if(iPrintReceiptCount > 0)
                     Program.gPrintMgrList[iP].T_CutPaper(false);
+                }
+                while (iPrintReceiptCount > 0);
             }
         }
 

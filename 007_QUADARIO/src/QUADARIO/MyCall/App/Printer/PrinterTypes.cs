@@ -41,6 +41,16 @@ namespace QUADARIO.MyCall.App.Printer
     }
 
     /// <summary>
+    /// Print style of a delivery-app order paper (option PRINT_DELIVERY_APP_OPTION).
+    /// </summary>
+    public enum ePRINT_DELIVERY_APP_OPT
+    {
+        DEFAULT = 0,
+        SIMPLE,
+        BIG,
+    }
+
+    /// <summary>
     /// Which copy of a receipt is printed: the customer's or the representative's.
     /// </summary>
     public enum eRECEIPT_FOR
