@@ -487,7 +487,7 @@ namespace QUADARIO.MyCall.App.Printer
                         {
                             // The free-text sub menu note is printed only when the item has no
                             // structured options.
-                            string[] subMenus = this.getSubMenus(orderGood.SUB_MENU_NOTE);
+                            string[] subMenus = getSubMenus(orderGood.SUB_MENU_NOTE);
                             this.printSubMenus(subMenus);
                         }
                     }
@@ -581,7 +581,7 @@ namespace QUADARIO.MyCall.App.Printer
                     //미 옵션 정보일 때..
 
                     {
-                        string[] subMenus = this.getSubMenus(orderDetail.SUB_MENU_NOTE);
+                        string[] subMenus = getSubMenus(orderDetail.SUB_MENU_NOTE);
                         this.printSubMenus(subMenus);
                     }                    
                 }

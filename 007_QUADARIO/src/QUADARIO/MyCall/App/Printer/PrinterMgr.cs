@@ -1357,6 +1357,14 @@ namespace QUADARIO.MyCall.App.Printer
 
         #region [ 영역별 출력 ]
         /// <summary>
+        /// Plain text (ETC_DEFAULT_TEXT) in the given alignment.
+        /// </summary>
+        protected void T_DrawText(EPRINT_ALIGN eA, String strText)
+        {
+            T_DrawText(eA, strText, EPRINT_REGION.ETC_DEFAULT_TEXT, false);
+        }
+
+        /// <summary>
         /// Bold for the two bold regions, or for every region when PRINT_ALL_BOLD is set.
         /// </summary>
         private bool IsBold_ByRegion(EPRINT_REGION eR)
@@ -1881,6 +1889,45 @@ namespace QUADARIO.MyCall.App.Printer
             {
                 if (option != null && option.ORDER_ITEM_ID == ODH.ORDER_ITEM_ID)
                     printSubMenus(option.NAME, option.QUANTITY, 0, prefixSub, nameSubMax, countSubMax, 0, eRegion);
+            }
+        }
+
+        /// <summary>
+        /// Option lines with name, quantity and amount columns (calculation paper).
+        /// </summary>
+        private void printSubMenus(IEnumerable<OrderDetailSub> subMenus, string prefixSub, int nameSubMax, int countSubMax, int amountSubMax, EPRINT_REGION eRegion)
+        {
+            if (subMenus == null)
+                return;
+
+            foreach (OrderDetailSub subMenu in subMenus)
+            {
+                if (subMenu != null)
+                    printSubMenus(subMenu.NAME, subMenu.QUANTITY, subMenu.AMOUNT, prefixSub, nameSubMax, countSubMax, amountSubMax, eRegion);
+            }
+        }
+
+        private void printSubMenus(IEnumerable<V2OrderGoodsOption> options, string prefixSub, int nameSubMax, int countSubMax, int amountSubMax, EPRINT_REGION eRegion)
+        {
+            if (options == null)
+                return;
+
+            foreach (V2OrderGoodsOption option in options)
+            {
+                if (option != null)
+                    printSubMenus(option.NAME, option.QUANTITY, option.AMOUNT, prefixSub, nameSubMax, countSubMax, amountSubMax, eRegion);
+            }
+        }
+
+        private void printSubMenus2(IEnumerable<V2OrderGoodsOption> options, string prefixSub, int nameSubMax, int countSubMax, int amountSubMax, EPRINT_REGION eRegion)
+        {
+            if (options == null)
+                return;
+
+            foreach (V2OrderGoodsOption option in options)
+            {
+                if (option != null)
+                    printSubMenus2(option.NAME, option.QUANTITY, option.AMOUNT, prefixSub, nameSubMax, countSubMax, amountSubMax, eRegion);
             }
         }
 
