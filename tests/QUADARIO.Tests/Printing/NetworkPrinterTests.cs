@@ -11,6 +11,7 @@ namespace QUADARIO.Tests.Printing
     /// <summary>
     /// The network printer type against the stand-in listener (stubs/PrinterListener).
     /// </summary>
+    [Collection("Printer settings")]
     public class NetworkPrinterTests
     {
         internal static byte[] ReadWhenComplete(string file, int expectedLength)

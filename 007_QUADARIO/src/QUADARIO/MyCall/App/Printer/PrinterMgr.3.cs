@@ -140,7 +140,7 @@ namespace QUADARIO.MyCall.App.Printer
                     // is 6 bytes and gives a width of 18. A header longer than 24 bytes gives a
                     // negative width, which left-aligns the amount instead. The doubled braces
                     // survive the first Format as literal placeholders.
-                    string f = string.Format("{{0}} : {{1, {0}}}원, {{2,8}}건", 24 - Encoding.Default.GetBytes(s).Length);
+                    string f = string.Format("{{0}} : {{1, {0}}}원, {{2,8}}건", 24 - SerialPrinterBase.TEXT_ENCODING.GetBytes(s).Length);
                     this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format(f, salesCloseEx.getHeaderString_CloseDeliveryAppInfo(x.APP_COMPANY), x.APP_AMOUNT.ToString("###,0"), x.APP_ORDER_COUNT.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
                 }
 
@@ -281,7 +281,7 @@ namespace QUADARIO.MyCall.App.Printer
                     // Same byte-length padding as the whole-store report: the amount column is 24
                     // minus the header's byte length. A header of 4 double-byte characters is 8
                     // bytes, giving a width of 16.
-                    string f = string.Format("{{0}} : {{1, {0}}}원, {{2,8}}건", 24 - Encoding.Default.GetBytes(s).Length);
+                    string f = string.Format("{{0}} : {{1, {0}}}원, {{2,8}}건", 24 - SerialPrinterBase.TEXT_ENCODING.GetBytes(s).Length);
                     this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format(f, salesCloseEx.getHeaderString_CloseDeliveryAppInfo(x.APP_COMPANY), x.APP_AMOUNT.ToString("###,0"), x.APP_ORDER_COUNT.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
                 }
 
