@@ -588,11 +588,13 @@ namespace QUADARIO.MyCall.App.Printer
             if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.ADD_ORDER_PAPER_START_MARGINE, (int)m_ePrinterNo).GetIntVal() == 1)
                 T_LineFeed(2, false);
 
-            string strTitle = "[주 문 서]";
+            // a cancelled order (ORDER_STATUS "C") prints its cancel slip under its own title
+            string strName = string.Compare(order.ORDER_STATUS, "C", true) == 0 ? "취 소 주 문 서" : "주 문 서";
+            string strTitle = string.Format("[{0}]", strName);
             if (!string.IsNullOrEmpty(order.TABLE_NAME))
             {
                 string strFloorName = GetFloorName(null, order);
-                strTitle = strFloorName != "" ? string.Format("[주 문 서 - {0} {1}]", strFloorName, order.TABLE_NAME) : string.Format("[주 문 서 - {0}]", order.TABLE_NAME);
+                strTitle = strFloorName != "" ? string.Format("[{0} - {1} {2}]", strName, strFloorName, order.TABLE_NAME) : string.Format("[{0} - {1}]", strName, order.TABLE_NAME);
             }
             if (ODHList != null && ODHList.m_iModifyNo > 1)
                 strTitle += " (변경)";
