@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.IO;
 using System.Threading;
 using QUADARIO.MyCall.App.Notification;
+using QUADARIO.MyCall.App.Util;
 
 namespace QUADARIO.MyCall.App.Printer
 {
