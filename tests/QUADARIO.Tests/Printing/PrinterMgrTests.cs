@@ -125,5 +125,20 @@ namespace QUADARIO.Tests.Printing
             Assert.True(IndexOf(bytes, Line("정상 연결 되었습니다.", 0x1B, 0x61, 0x00, 0x1B, 0x21, plainMode)) >= 0);
             Assert.True(EndsWith(bytes, Cut));
         }
+
+        [Theory]
+        [InlineData("BIXOLON", PRINTER_TYPE.BIXOLON)]
+        [InlineData("VENDOR THERMAL PRINTER", PRINTER_TYPE.DEFAULT)]
+        [InlineData("사용 안함", PRINTER_TYPE.NONE)]
+        [InlineData("USB Receipt", PRINTER_TYPE.UNSUPPORTED)]
+        public void PrinterWithoutItsDriverOrDeviceDoesNotConnect(string printerName, PRINTER_TYPE type)
+        {
+            var mgr = new PrinterMgr(EPRINTER_NO.NO_1);
+            Assert.Equal(type, mgr.DetectConnectedPrinter(printerName));
+            // the vendor DLLs are absent here: their DllImport fails into ConnectPrinter's false
+            Assert.False(mgr.ConnectPrinter(printerName));
+            Assert.False(mgr.mIsConnected);
+            mgr.DeInitPrinter();
+        }
     }
 }

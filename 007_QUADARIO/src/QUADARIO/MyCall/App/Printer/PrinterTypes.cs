@@ -33,11 +33,7 @@ namespace QUADARIO.MyCall.App.Printer
     /// </summary>
     public enum PRINT_FONT
     {
-        FONT_A11 = 0,
-        FONT_A12,
-        FONT_A21,
-        FONT_A22,
-        FONT_Z01,
+        FONT_Z01 = 0,
     }
 
     /// <summary>
