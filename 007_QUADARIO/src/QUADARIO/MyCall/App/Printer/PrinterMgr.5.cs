@@ -487,7 +487,7 @@ namespace QUADARIO.MyCall.App.Printer
                         {
                             // The free-text sub menu note is printed only when the item has no
                             // structured options.
-                            string[] subMenus = this.getSubMenus(orderGood.SUB_MENU_NOTE);
+                            string[] subMenus = getSubMenus(orderGood.SUB_MENU_NOTE);
                             this.printSubMenus(subMenus);
                         }
                     }
@@ -581,7 +581,7 @@ namespace QUADARIO.MyCall.App.Printer
                     //미 옵션 정보일 때..
 
                     {
-                        string[] subMenus = this.getSubMenus(orderDetail.SUB_MENU_NOTE);
+                        string[] subMenus = getSubMenus(orderDetail.SUB_MENU_NOTE);
                         this.printSubMenus(subMenus);
                     }                    
                 }
@@ -689,19 +689,25 @@ namespace QUADARIO.MyCall.App.Printer
             }
             else if (iPrintDeliveryCount > 0)
             {
-                // This branch prints a single delivery slip whatever the configured count.
+                do
+                {
                 Program.gPrintMgrList[iP].PrintDeliveryInfo(pOrderData);
                 iPrintDeliveryCount--;
                 if(iPrintDeliveryCount > 0)
                     Program.gPrintMgrList[iP].T_CutPaper(false);
+                }
+                while (iPrintDeliveryCount > 0);
             }
             else if (iPrintReceiptCount > 0)
             {
-                // This branch prints a single receipt whatever the configured count.
+                do
+                {
                 Program.gPrintMgrList[iP].PrintReceipt(pOrderData, CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_SHOP_ADDRESS, iP).GetBoolVal(), CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_RECEIPT_ORDER_LIST, iP).GetBoolVal());
                 iPrintReceiptCount--;
                 if(iPrintReceiptCount > 0)
                     Program.gPrintMgrList[iP].T_CutPaper(false);
+                }
+                while (iPrintReceiptCount > 0);
             }
         }
 

@@ -472,7 +472,7 @@ namespace QUADARIO.MyCall.App.Printer
 
             //남은 문자 
             nameExtra = null;
-            // Counts bytes with Encoding.Default, the system ANSI code page. There a double-byte
+            // Counts bytes in EUC-KR, the code page the printers receive. There a double-byte
             // character costs 2 bytes, so the column widths below are byte widths, not character
             // counts. For example, cutting "가나다" at 5 bytes gives "가나" (4 bytes), and "다" goes to
             // nameExtra.
@@ -485,7 +485,7 @@ namespace QUADARIO.MyCall.App.Printer
                 int textByteCount = 0;
 
                 // 명시된 길이보다 클경우에만
-                if (count < System.Text.Encoding.Default.GetBytes(source).Length)
+                if (count < SerialPrinterBase.TEXT_ENCODING.GetBytes(source).Length)
                 {
                     // 명시된 길이만큼만 반복하기
                     for (int i = 0; i < count; i++)
@@ -505,7 +505,7 @@ namespace QUADARIO.MyCall.App.Printer
                         }
 
                         // 바이트 길이 갱신
-                        textByteCount += System.Text.Encoding.Default.GetBytes(strChar).Length;
+                        textByteCount += SerialPrinterBase.TEXT_ENCODING.GetBytes(strChar).Length;
 
                         // 바이트를 명시된 값 이상 초과 했을 경우 스킵
                         // ( e.g.   d 는 추가하고 e는 버림  => "abcdef" 를 5바이트로 자를 경우 "abcde"가 됨 )
@@ -526,7 +526,7 @@ namespace QUADARIO.MyCall.App.Printer
                 else result = source;
 
                 // 바이트
-                resultCount = System.Text.Encoding.Default.GetBytes(result).Length;
+                resultCount = SerialPrinterBase.TEXT_ENCODING.GetBytes(result).Length;
 
                 // 결과 반환
                 return result;
@@ -1161,6 +1161,9 @@ namespace QUADARIO.MyCall.App.Printer
                         LKPrint.ClosePort();
                         break;
                 }
+
+                // 유휴 상태가 되면 3초 후 닫힘 (Program.Timer_ClsoePrinter)
+                SetTimerClose();
             }
             catch (Exception e)
             {
