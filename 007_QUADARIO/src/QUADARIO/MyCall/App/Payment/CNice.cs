@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Runtime.InteropServices;
-using QUADARIO.Message;
 using QUADARIO.MyCall.App.Model;
 
 namespace QUADARIO.MyCall.App.Payment

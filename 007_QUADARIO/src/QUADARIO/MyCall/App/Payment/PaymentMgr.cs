@@ -69,6 +69,16 @@ namespace QUADARIO.MyCall.App.Payment
       /// added after FINTECH without meeting it.
       /// </summary>
       APPROVAL_CANCEL               = 999,   // 취소 시 사용
+
+      // Names some drivers use for the types above (same values, so a stored value keeps its meaning)
+      CREDIT_CARD                   = APPROVAL_CREDIT_CARD,
+      APPROVAL_CREDITCARD           = APPROVAL_CREDIT_CARD,
+      APPROVAL_SIMPLE               = APPROVAL_CREDIT_CARD,
+      APPROVAL_STAR                 = APPROVAL_CREDIT_CARD,
+      CASH                          = APPROVAL_RECEIPT_CASH,
+      CASH_RECEPT                   = APPROVAL_RECEIPT_CASH,
+      APPROVAL_CASH                 = APPROVAL_RECEIPT_CASH,
+      APPROVAL_RECEIPT_INT          = APPROVAL_IC_CARD,
    }
 
    /// <summary>
