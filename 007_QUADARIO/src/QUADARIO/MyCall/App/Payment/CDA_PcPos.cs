@@ -746,11 +746,11 @@ namespace QUADARIO.MyCall.App.Payment
 
                 // The message lists the cable, COM port number, 38400 speed and terminal POS link
                 // setting as the things to check.
-                QUADARIO.MyCall.Libs.MsgBox.Inform(strInform, false);
+                MsgBox.Inform(strInform, false);
             }
             else
             {
-                QUADARIO.MyCall.Libs.MsgBox.Inform("단말기 연결 테스트 성공", false);
+                MsgBox.Inform("단말기 연결 테스트 성공", false);
             }
 
             // The outcome reaches the user only through the message box. Both branches return

@@ -14,7 +14,7 @@ namespace QUADARIO.MyCall.App.Payment
         public const string RETURN_MESSAGE2                 = "[응답메시지2]";
         public const string RETURN_MESSAGE3                 = "[응답메시지3]";
         public const string RETURN_MESSAGE4                 = "[응답메시지4]";
-        public const string DEAL_UNIQUE_NO                  = "[거래고유번호]";
+        public const string DEAL_UNIQUE_NO                  = "[거래 고유번호]";
         public const string DEAL_DATE                       = "[거래일시]";
         public const string APPROVAL_NO                     = "[승인번호]";
         public const string COMPANY_CODE                    = "[카드사코드]";
