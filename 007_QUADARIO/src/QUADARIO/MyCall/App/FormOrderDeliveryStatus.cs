@@ -340,7 +340,7 @@ namespace QUADARIO.MyCall.App
 
             // The cancel-on-another-device button is shown only when the configured payment device
             // company and sub-device match this one entry.
-            if (QUADARIO.MyCall.App.Properties.Settings.Default.PAYMENT_DEVICE_COMPANY_INDEX == (int)eUseCARDCOMPANY_LIST.KICC &&
+            if (QUADARIO.MyCall.App.Properties.Settings.Default.PAYMENT_DEVICE_COMPANY_INDEX == (int)EPAYMENT_DEVICE_COMPANY.KICC &&
                 QUADARIO.MyCall.App.Payment.CPaymentStatic.PAYMENT_DEVICE_NAME_LIST__KICC[QUADARIO.MyCall.App.Properties.Settings.Default.PAYMENT_DEVICE_NAME_SUB_INDEX] == "KICC 데몬 지원 기기용")
             {
                 m_ctrlCancelPaymentOnAnotherDevice.Visible = true;
