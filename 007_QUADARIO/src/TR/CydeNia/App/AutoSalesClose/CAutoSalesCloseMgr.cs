@@ -3,19 +3,19 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-using TR.CydeNia.App.DAO;
-using TR.CydeNia.App.Model;
-using TR.CydeNia.App.Utils;
-using TR.CydeNia.App.Payment;
-using TR.CydeNia.App.Notification;
+using QUADARIO.MyCall.App.DAO;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.Utils;
+using QUADARIO.MyCall.App.Payment;
+using QUADARIO.MyCall.App.Notification;
 
-namespace TR.CydeNia.App.AutoSalesClose
+namespace QUADARIO.MyCall.App.AutoSalesClose
 {
     //////////////////////////////////////////////////////////////////
     // Class
     //////////////////////////////////////////////////////////////////
     #region [CAutoSalesCloseMgr]
-    class CAutoSalesCloseMgr
+    public class CAutoSalesCloseMgr
     {
         #region [멤버]
         /// <summary>
@@ -45,10 +45,9 @@ namespace TR.CydeNia.App.AutoSalesClose
                     DateTime soTime = OwnerStats.COwnerStatsMgr.GetShopOpenTime();
                     DateTime oriTime = OwnerStats.COwnerStatsMgr.GetShoOpenOriginalTime();
                     
-                    // Compares only the day of month, so opening on the 31st and checking on the
-                    // 1st does not count as a new day. The second test limits catching up to
-                    // within 24 hours of the original open time.
-                    if (soTime.Day < DateTime.Now.Day && DateTime.Now < oriTime.AddDays(1))
+                    // The business day opened on an earlier date. The second test limits
+                    // catching up to within 24 hours of the original open time.
+                    if (soTime.Date < DateTime.Now.Date && DateTime.Now < oriTime.AddDays(1))
                     {
                         // 변경 : 초기 시작은 0600 시간을 마감이 시작시간
                         DoStartSalesCloseTheNextDay(true, soTime);
@@ -326,7 +325,7 @@ namespace TR.CydeNia.App.AutoSalesClose
             DateTime soTime = OwnerStats.COwnerStatsMgr.GetShopOpenTime();
             DateTime oriTime = OwnerStats.COwnerStatsMgr.GetShoOpenOriginalTime();
                     
-            if (soTime.Day < DateTime.Now.Day && DateTime.Now < oriTime.AddDays(1))
+            if (soTime.Date < DateTime.Now.Date && DateTime.Now < oriTime.AddDays(1))
             {
                 // 변경 : 초기 시작은 0600 시간을 마감이 시작시간
                 DoStartSalesCloseTheNextDay(false, soTime);
@@ -552,7 +551,7 @@ namespace TR.CydeNia.App.AutoSalesClose
         /// </summary>
         void AllFinishShopOrder(DateTime startDT, DateTime endDT)
         {
-            List<Order> lstOrder = m_Dao.SelectToFinishForShopOrder(startDT, endDT);
+            IList<Order> lstOrder = m_Dao.SelectToFinishForShopOrder(startDT, endDT);
 
             foreach (Order o in lstOrder)
             {
