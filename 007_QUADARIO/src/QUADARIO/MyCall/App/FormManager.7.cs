@@ -39,7 +39,7 @@ namespace QUADARIO.MyCall.App
         /// fails, the categories and goods saved before the failure stay in place and the rest of
         /// the menu stays empty.
         /// </summary>
-        private string doAutoArrangeDisplayMenu()
+        internal string doAutoArrangeDisplayMenu()
         {
 
             int result = 0;

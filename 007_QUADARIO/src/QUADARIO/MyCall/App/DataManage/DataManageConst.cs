@@ -1,27 +1,5 @@
 namespace QUADARIO.MyCall.App.DataManage
 {
-    public enum ECLOUD_BACKUP_STATUS
-    {
-        NONE,
-        TICKET_RECEIVED,// CONNECT UNITL UPLOAD COMPLETE - SUCCESS/FAIL
-        COMPRESSING,    // COMPRESSING 
-    }
-
-    /// <summary>
-    /// The restore flow moves from REQ_START through the code requests to RES_CHECK_CER_SUCCESS,
-    /// then DOWLOAD and EXTRACT. NONE means idle.
-    /// </summary>
-    public enum ECLOUD_RESTORE_STATUS
-    {
-        NONE,
-        REQ_START,                              // 서버에 리퀘스트 시도 중
-        RES_CHECK_CER_SUCCESS,                  // 서버 확인 완료(인증번호 확인까지 된 상태)
-        REQ_CER_NUMBER,                         // 인증번호 요청
-        REQ_CHECK_CER_NUMBER,                   // 인증번호 확인
-        DOWLOAD,                                // 다운로드
-        EXTRACT                                 // 압축 해체
-    }
-
     public class DataManageConst
     {
         public const int CLOUD_BACKUP_CHECK_INTERVAL = 5;
