@@ -1138,7 +1138,7 @@ namespace QUADARIO.MyCall.App.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("9090")]
+        [global::System.Configuration.DefaultSettingValueAttribute("18081")]
         public int MYCALL_TCP_DEAMON_PORT {
             get {
                 return ((int)(this["MYCALL_TCP_DEAMON_PORT"]));
