@@ -12,5 +12,10 @@ namespace QUADARIO.MyCall.App
         DELIVERY = 3,
 		TOGO = 4,
         KIOSK = 5,
+
+        // Names the order forms use for the same modes (ORDER_TYPE_SUB "T" = takeout)
+        ORDER = DELIVERY,
+        TAKE_OUT = TOGO,
+        WEB_ORDER = TOGO,
     }
 }

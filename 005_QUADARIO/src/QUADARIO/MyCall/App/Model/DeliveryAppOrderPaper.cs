@@ -237,6 +237,16 @@ namespace QUADARIO.MyCall.App.Model
         }
 
 
+        // 결제 방법 (주문 화면의 결제 버튼): the program's order forms number their payment buttons by it
+        public enum PayType
+        {
+            CASH = 0,
+            CARD,
+            PREPAID,
+            MULTI,
+            PACKAGE
+        }
+
         // 주문내역으로부터 ADDRESS_GUBUN으로 매치
         public static string getADDRESS_GUBUN(DeliveryAppOrderPaper order)
         {

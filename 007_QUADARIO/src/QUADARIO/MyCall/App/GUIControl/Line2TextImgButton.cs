@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using TR;
-using TR.TR_CLASS;
 
 namespace QUADARIO.MyCall.App.GUIControl
 {

@@ -15,7 +15,6 @@ using QUADARIO.MyCall.App.Properties;
 using QUADARIO.MyCall.App.ReserveNotify;
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.V2.Model;
-using QUADARIO.MyCall.App.V2.Utils;
 using JalreLin;
 using DeliveryAgency.Model;
 using DeliveryAgency.Util;

@@ -6,37 +6,14 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Management;
 using System.Windows.Forms;
-using KFTC.OPENFRAMEWORK.POSAGENT;
-using TR.API;
-using TR.CardLib;
 using QUADARIO.MyCall.App.GUIControl;
-using TR.POSCOMModule.BusinessLibrary;
-using TR.POSCOMModule.BusinessLibrary.DiscountCoupon;
-using TR.POSCOMModule.Common;
-using TR.POSCOMModule.Common.DataHubStorager;
-using TR.POSCOMModule.Common.PosProcess;
-using TR.POSCOMModule.DeviceControlLibrary;
-using TR.POSCOMModule.Entity;
-using TR.POSCOMModule.Entity.Store;
-using TR.POSCOMModule.Entity.Tableorder.TableOrder;
-using TR.POSCOMModule.Entity.Users;
-using TR.POSCOMModule.MessageBox.Code;
-using TR.POSCOMModule.MessageBox.Forms;
-using QUADARIO.MyCall.App.Classes;
 using QUADARIO.MyCall.App.POS;
-using TR.POSCOMModule.COMMON;
-using TR.POSCOMModule.COMMON.Forms.StoreManager.Table;
-using TR.POSCOMModule.DBManager.Store;
-using TR.POSCOMModule.Entity.StoreOrderInfo;
-using TR.POSCOMModule.MessageBox;
-using TR.POSCOMModule.MessageBox.Service;
 using log4net;
 using QUADARIO.ValdeVel.Core.Common;
 
 
 
 
-using QUADARIO.MyCall.App.Controllers;
 
 namespace QUADARIO.MyCall.App.V2.Forms
 {

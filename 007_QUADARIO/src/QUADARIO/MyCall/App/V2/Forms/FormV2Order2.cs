@@ -11,16 +11,8 @@ using QUADARIO.MyCall.App.Util;
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.DAO;
 
-using QUADARIO.MyCall.App.License;
-using QUADARIO.MyCall.App.Device.JSC.KOCES;
-using QUADARIO.MyCall.App.Device.TR;
-using QUADARIO.MyCall.App.Utils.FTP;
 using QUADARIO.MyCall.App.V2.Model;
-using WantedInfo = QUADARIO.MyCall.App.Model.OrderVatType.WantedInfo;
-using QUADARIO.MyCall.App.V2.Utils;
-using QUADARIO.MyCall.App.V2.Forms.Popup;
 
-using ThirdParty = QUADARIO.MyCall.App.V2.Forms.Delivery.ThirdParty;
 
 
 namespace QUADARIO.MyCall.App.V2.Forms

@@ -9,7 +9,6 @@ using System.Drawing.Imaging;
 using System.Data.SQLite;
 using System.Web.Script.Serialization;
 using QUADARIO.MyCall.App.GUIControl;
-using QUADARIO.MyCall.App.Extra;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -339,7 +338,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 				return;
 			}
 
-			IList<Model.Customer> lstCustomer = null;
+			IList<App.Model.Customer> lstCustomer = null;
 			// If nothing matches (null or an empty list), mCustomer is cleared and the form is
 			// left as it is. Fields from an earlier caller stay on screen.
 			lstCustomer = mDao.SearchCustomer(sSearcher, eType, false);
@@ -378,7 +377,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 		/// 고객리스트에서 선택할때
 		/// </summary>
 		/// <param name="CstData"></param>
-		private void FillOrderForm( Model.Customer CstData)
+		private void FillOrderForm( App.Model.Customer CstData)
 		{
 			// A null customer is ignored, so the form keeps its current contents.
 			if (CstData == null)
@@ -448,7 +447,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 			tbDispAddress1.Tag = null;
 		}
 
-		private void FillOrderFormAddress(string addressType, Model.Customer CstData)
+		private void FillOrderFormAddress(string addressType, App.Model.Customer CstData)
 		{
 			// A null customer clears address line 1 and the display address. Address line 2 and
 			// mSelectedZipcode are left unchanged.
@@ -472,7 +471,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 			}
 		}
 
-		private void FillOrderFormAddress_Jibun(string addressType, Model.Customer CstData)
+		private void FillOrderFormAddress_Jibun(string addressType, App.Model.Customer CstData)
 		{
 			if (CstData == null)
 				return;
@@ -530,7 +529,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 			mSelectedZipcode = ZipCode;
 		}
 
-		private void FillOrderFormAddress_Road(string addressType, Model.Customer CstData)
+		private void FillOrderFormAddress_Road(string addressType, App.Model.Customer CstData)
 		{
 			if (CstData == null)
 				return;

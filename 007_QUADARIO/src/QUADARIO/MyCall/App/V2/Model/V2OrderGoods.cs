@@ -36,6 +36,7 @@ namespace QUADARIO.MyCall.App.V2.Model
         /// </summary>
         public void calculate()
         {
+            AMOUNT = PRICE * QUANTITY;
             DISCOUNTED_AMOUNT = APPLYDISCOUNT ? AMOUNT - AMOUNT * DISCOUNTRATE / 100 : AMOUNT;
             TOTAL_AMOUNT = AMOUNT;
             DISCOUNTED_TOTAL_AMOUNT = DISCOUNTED_AMOUNT;
@@ -49,6 +50,58 @@ namespace QUADARIO.MyCall.App.V2.Model
                 TOTAL_AMOUNT += option.AMOUNT;
                 DISCOUNTED_TOTAL_AMOUNT += option.DISCOUNTED_AMOUNT;
             }
+        }
+
+        /// <summary>
+        /// 옵션 메뉴가 있는 상품
+        /// </summary>
+        public bool HasOptionMenu
+        {
+            get { return options != null && options.Count > 0; }
+        }
+
+        /// <summary>
+        /// The same order line (same item id and goods) in another copy of the order.
+        /// </summary>
+        public bool isSameOrder(V2OrderGoods other)
+        {
+            return other != null && ORDER_ITEM_ID == other.ORDER_ITEM_ID && GOODS_ID == other.GOODS_ID;
+        }
+
+        /// <summary>
+        /// The options that differ between this line's options and the given ones (the line as it
+        /// is now): a new option with its quantity, a changed quantity as the difference, a removed
+        /// option with its quantity negated.
+        /// </summary>
+        public List<V2OrderGoodsOption> getModifiedOption(List<V2OrderGoodsOption> currentOptions)
+        {
+            List<V2OrderGoodsOption> modified = new List<V2OrderGoodsOption>();
+            List<V2OrderGoodsOption> previous = options ?? new List<V2OrderGoodsOption>();
+            List<V2OrderGoodsOption> current = currentOptions ?? new List<V2OrderGoodsOption>();
+
+            foreach (V2OrderGoodsOption option in current)
+            {
+                if (option == null)
+                    continue;
+                V2OrderGoodsOption before = previous.Find(o => o != null && o.GOODS_OPTION_ID == option.GOODS_OPTION_ID);
+                int delta = option.QUANTITY - (before == null ? 0 : before.QUANTITY);
+                if (delta == 0)
+                    continue;
+                V2OrderGoodsOption change = (V2OrderGoodsOption)option.Clone();
+                change.QUANTITY = delta;
+                change.calculate();
+                modified.Add(change);
+            }
+            foreach (V2OrderGoodsOption option in previous)
+            {
+                if (option == null || current.Exists(o => o != null && o.GOODS_OPTION_ID == option.GOODS_OPTION_ID))
+                    continue;
+                V2OrderGoodsOption change = (V2OrderGoodsOption)option.Clone();
+                change.QUANTITY = -option.QUANTITY;
+                change.calculate();
+                modified.Add(change);
+            }
+            return modified;
         }
 
         public object Clone()
@@ -82,6 +135,7 @@ namespace QUADARIO.MyCall.App.V2.Model
 
         public void calculate()
         {
+            AMOUNT = PRICE * QUANTITY;
             DISCOUNTED_AMOUNT = APPLYDISCOUNT ? AMOUNT - AMOUNT * DISCOUNTRATE / 100 : AMOUNT;
         }
 
