@@ -1,7 +1,7 @@
 using System;
-using QUADARIO.CydeNia.App.Model;
+using QUADARIO.MyCall.App.Model;
 
-namespace QUADARIO.CydeNia.App.Common {
+namespace QUADARIO.MyCall.App.Common {
   class GlobalValue {
     /// <summary>
     /// Starting point used until a sales close has been recorded.

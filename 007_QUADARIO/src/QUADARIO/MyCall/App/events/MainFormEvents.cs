@@ -1,5 +1,4 @@
 using System;
-using QUADARIO.MyCall.App.model;
 
 namespace QUADARIO.MyCall.App.events
 {
