@@ -1,4 +1,4 @@
-﻿using System;
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -718,11 +718,11 @@ namespace QUADARIO.MyCall.App
 
                 OrderServerManageParm1 os1 = (OrderServerManageParm1)e.param1;
 
-                if (os1 == OrderServerManageParm1.USE || os1 == OrderServerManageParm1.Open)
+                if (os1 == OrderServerManageParm1.USE)
                 {
                     e.result = this.initOrderServer();
                 }
-                else if (os1 == OrderServerManageParm1.Close)
+                else if (os1 == OrderServerManageParm1.USE)
                 {
                     e.result = 0;
                     this.closeOrderServer();

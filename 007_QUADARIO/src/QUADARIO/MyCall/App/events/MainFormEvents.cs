@@ -1,4 +1,5 @@
 using System;
+using QUADARIO.MyCall.App.model;
 
 namespace QUADARIO.MyCall.App.events
 {
