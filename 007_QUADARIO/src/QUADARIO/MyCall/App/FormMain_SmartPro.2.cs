@@ -6,16 +6,12 @@ using System.Reflection;
 using System.IO;
 
 using QUADARIO.MyCall.App.Common;
-using QUADARIO.MyCall.App.DataManager;
 using QUADARIO.MyCall.App.GUIControl;
-using QUADARIO.MyCall.App.Settings;
 
 using System.Drawing.Imaging;
-using POSInterLayer.MyCallKisClient;
 using QUADARIO.MyCall.App.events;
 using JalreLin;
 using MELTETIX.Library.Printer;
-using QUADARIO.MyCall.App.printer;
 using QUADARIO.MyCall.App.Payment;
 
 namespace QUADARIO.MyCall.App

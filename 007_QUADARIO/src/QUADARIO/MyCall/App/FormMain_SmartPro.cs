@@ -9,18 +9,9 @@ using System.Windows.Forms;
 using AxMULTICIDLib;
 using Newtonsoft.Json;
 using QUADARIO.MyCall.App.Common;
-using QUADARIO.MyCall.App.DeliveryAppOrderAnalysis;
-using QUADARIO.MyCall.App.DeliveryAppOrderParseModel;
-using QUADARIO.MyCall.App.DeliveryAppOrderParseModel.Coupang;
-using QUADARIO.MyCall.App.DeliveryAppOrderSheetAlarm;
-using QUADARIO.MyCall.App.Devices.DeliveryItBike.Model;
 using QUADARIO.MyCall.App.GUIControl;
-using QUADARIO.MyCall.App.IO;
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.App.Model.Statistics;
-using QUADARIO.MyCall.App.Monads;
 using QUADARIO.MyCall.App.Notification;
-using QUADARIO.MyCall.App.PickingZone.Manager;
 using QUADARIO.MyCall.App.Utils;
 
 

@@ -4,7 +4,6 @@ namespace QUADARIO.MyCall.App
 
     using Newtonsoft.Json;
     using IBatisNet.DataMapper;
-    using MultiLine;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
@@ -14,29 +13,18 @@ namespace QUADARIO.MyCall.App
     using System.Threading;
     using System.Windows.Forms;
     using QUADARIO.CID;
-    using QUADARIO.CTI3;
-    using QUADARIO.ftvdp;
     using QUADARIO.MyCall.App;
-    using QUADARIO.MyCall.App.Activity;
-    using QUADARIO.MyCall.App.DataBase;
-    using QUADARIO.MyCall.App.Dialog;
     using QUADARIO.MyCall.App.GUIControl;
-    using QUADARIO.MyCall.App.Kisan;
     using QUADARIO.MyCall.App.KTOpenApi;
     using QUADARIO.MyCall.App.lgu;
     using QUADARIO.MyCall.App.Model;
     using QUADARIO.MyCall.App.Notification;
-    using QUADARIO.MyCall.App.Popups;
     using QUADARIO.MyCall.App.Printer;
     using QUADARIO.MyCall.App.Properties;
-    using QUADARIO.MyCall.App.Receiver.Model;
-    using QUADARIO.MyCall.App.Receiver.Request.Order;
-    using QUADARIO.MyCall.App.Sign;
-    using QUADARIO.MyCall.App.SunPoCID;
     using QUADARIO.MyCall.App.Utils;
-    using QUADARIO.MyCall.App.VirtualNumber;
     using QUADARIO.MyCall.App.Yogiyo;
     using System.Linq;
+using TR.CydeNia.App.Printer;
     #endregion
 
     public partial class FrmMain : Form, KtCallManagerEvent, LgUCallManagerEvent

@@ -11,33 +11,13 @@ namespace QUADARIO.MyCall.App {
     using System.Timers;
     using System.Windows.Forms;
     using QUADARIO.MyCall.App;
-    using QUADARIO.MyCall.App.AccessPoint;
-    using QUADARIO.MyCall.App.AccessPoint.Sejong;
-    using QUADARIO.MyCall.App.API;
-    using QUADARIO.MyCall.App.APIv2;
-    using QUADARIO.MyCall.App.Base;
-    using QUADARIO.MyCall.App.BaeMin;
     using QUADARIO.MyCall.App.DAO;
-    using QUADARIO.MyCall.App.DB.Model;
-    using QUADARIO.MyCall.App.DogiTong.DogiTongExternalRequestEatsOrderView;
-    using QUADARIO.MyCall.App.DogiTong.DogiTongOrderCenter;
-    using QUADARIO.MyCall.App.DogiTong.DogiTongOrderStatusPush;
-    using QUADARIO.MyCall.App.DogiTong.Model;
-    using QUADARIO.MyCall.App.Extension;
     using QUADARIO.MyCall.App.KTOpenApi;
     using QUADARIO.MyCall.App.lgu;
-    using QUADARIO.MyCall.App.Libs;
-    using QUADARIO.MyCall.App.Models;
     using QUADARIO.MyCall.App.Printer;
-    using QUADARIO.MyCall.App.ProServer;
-    using QUADARIO.MyCall.App.Reservation;
-    using QUADARIO.MyCall.App.Response;
-    using QUADARIO.MyCall.App.Service;
-    using QUADARIO.MyCall.App.SP;
     using QUADARIO.MyCall.App.Utils;
     using QUADARIO.MyCall.App.V2;
-    using QUADARIO.MyCall.App.Webhook;
-    using QUADARIO.MyCall.App.WPNS;
+using TR.CydeNia.App.Printer;
 
     public partial class FrmMain : Form, KtCallManagerEvent, LgUCallManagerEvent
     {

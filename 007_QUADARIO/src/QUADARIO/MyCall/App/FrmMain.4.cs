@@ -8,15 +8,12 @@ using QUADARIO.MyCall.App.Model;
 
 using System.Collections;
 
-using QUADARIO.MyCall.App.Map;
 
 using QUADARIO.MyCall.App.lgu;
-using QUADARIO.MyCall.App.GreenNetAPI;
 
 using QUADARIO.MyCall.App.KTOpenApi;
 
 
-using QUADARIO.MyCall.Library.CommonLibrary;
 
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.Notification;

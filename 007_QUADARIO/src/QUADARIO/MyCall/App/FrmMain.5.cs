@@ -13,11 +13,9 @@ using System.Timers;
 using System.Web;
 using System.Windows.Forms;
 
-using QUADARIO.MyCall.App.app;
 using QUADARIO.MyCall.App.Common;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.events;
-using QUADARIO.MyCall.App.hw;
 using QUADARIO.MyCall.App.KTOpenApi;
 using QUADARIO.MyCall.App.lgu;
 using QUADARIO.MyCall.App.Model;
@@ -27,12 +25,8 @@ using QUADARIO.MyCall.App.OrderSheetProcess;
 using QUADARIO.MyCall.App.OrderSheetProcess.Model;
 using QUADARIO.MyCall.App.OrderSheetProcess.OpenApi;
 using QUADARIO.MyCall.App.Printer;
-using QUADARIO.MyCall.App.Protocol;
-using QUADARIO.MyCall.App.Release;
 using QUADARIO.MyCall.App.Sockets;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.App.Web;
-using QUADARIO.MyCall.App.ot;
 
 namespace QUADARIO.MyCall.App
 {

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using QUADARIO.MyBell.App3.DeliveryAppOrderAnalysis;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.V2.Model;

@@ -9,7 +9,7 @@ using QUADARIO.MyCall.App.SpecialDelivery.Model;
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.V2.Model;
 using QUADARIO.MyBell.App3;
-using QUADARIO.MyCall.App.V2.MyBell.API20220701.Model;
+using TR.CydeNia.App.Printer;
 
 namespace QUADARIO.MyCall.App
 {

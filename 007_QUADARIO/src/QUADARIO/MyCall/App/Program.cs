@@ -27,7 +27,6 @@ using QUADARIO.MyCall.App.ReserveNotify;
 using QUADARIO.MyCall.App.KTOpenApi;
 using QUADARIO.MyCall.App.POS;
 using QUADARIO.MyCall.App.Notification;
-using QUADARIO.MyCall.App.Model.openapi.board;
 using QUADARIO.MyCall.App.V2.Model;
 using DeliveryAgency;
 
