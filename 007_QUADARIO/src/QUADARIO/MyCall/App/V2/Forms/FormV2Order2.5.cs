@@ -813,6 +813,228 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
         #endregion
 
+        #region .. Customer ..
+
+        // 고객 정보 저장 (legacy FormOrder2)
+        protected void SaveCustomerInfo()
+        {
+            // 배달 패키지는 고객의 주소정보 없이도 주문이 가능해야함. SaveCustomerInfo() 함수 패스
+            if (mNewOrder != null && mNewOrder.ORDER_TYPE_SUB == "T" && mNewOrder.ORDER_PACKAGE_FLAG == "P")
+            {
+                return;
+            }
+
+            bool MustInsert = false;
+
+            if (this.mCustomer == null)
+            {
+                Customer addCustomer = new Customer();
+
+                addCustomer.CUSTOMER_NAME = this.mIF == null ? "" : this.mIF.tbName;
+                addCustomer.CUSTOMER_TEL_NUM = StringUtil.RemoveDash(mCID);
+                addCustomer.ADDRESS_GUBUN = this.mAddressType;
+                if ("D" == this.mAddressType)
+                {
+                    addCustomer.ZIPCODE = string.IsNullOrEmpty(this.mSelectedZipcode) ? (mIF == null ? "" : StringUtil.RemoveDash(mIF.tbZipcode)) : mSelectedZipcode;
+
+                    addCustomer.CUSTOMER_ADDRESS_1 = tbAddress1.Text;
+                    addCustomer.CUSTOMER_ADDRESS_2 = tbAddress2.Text;
+
+                    addCustomer.NEW_ZIPCODE = this.mIF == null ? String.Empty : StringUtil.RemoveDash(this.mIF.tbNewZipcode);
+                    addCustomer.ROAD_NAME_ADDRESS_1 = this.mIF == null ? String.Empty : this.mIF.tbRoadAddr1;
+                    addCustomer.ROAD_NAME_ADDRESS_2 = this.mIF == null ? String.Empty : this.mIF.tbRoadAddr2;
+                }
+                else if ("R" == this.mAddressType)
+                {
+                    addCustomer.ZIPCODE = this.mIF == null ? String.Empty : StringUtil.RemoveDash(this.mIF.tbZipcode);
+                    addCustomer.CUSTOMER_ADDRESS_1 = this.mIF == null ? String.Empty : this.mIF.tbJibunAddr1;
+                    addCustomer.CUSTOMER_ADDRESS_2 = this.mIF == null ? String.Empty : this.mIF.tbJibunAddr2;
+                    addCustomer.NEW_ZIPCODE = this.mSelectedZipcode;
+                    addCustomer.ROAD_NAME_ADDRESS_1 = tbAddress1.Text;
+                    addCustomer.ROAD_NAME_ADDRESS_2 = tbAddress2.Text;
+                }
+
+                addCustomer.DISPLAY_ADDR = this.tbDispAddress1.Text;
+                addCustomer.BLD_ADDR_FLAG = this.mIF == null ? "N" : this.mIF.isPickAptBlg;
+
+                SaveCustomerInfo(addCustomer);
+
+                this.mCustomer = addCustomer;
+                //더이상 할일이 없다.
+            }
+            else
+            {
+                if (!string.IsNullOrEmpty(this.mCustomer.CUSTOMER_TEL_NUM))
+                {
+                    // check if any data has changed. we'll refresh the customer entry in the system if any
+                    // of the shipping data has been changed.
+                    if (this.mCustomer.CUSTOMER_NAME != (mIF == null ? "" : mIF.tbName))
+                    {
+                        MustInsert = true;
+                    }
+                    if (this.mCustomer.CUSTOMER_TEL_NUM != StringUtil.RemoveDash(mCID))
+                    {
+                        MustInsert = true;
+                    }
+                    if ("D" == this.mAddressType)
+                    {
+                        if (!string.IsNullOrEmpty(this.tbAddress1.Text))
+                        {
+                            // A blank typed line 1 never counts as a change, but any difference in
+                            // line 2, including a blank one, does.
+                            if (string.IsNullOrEmpty(this.mCustomer.CUSTOMER_ADDRESS_1))
+                            {
+                                MustInsert = true;
+                            }
+                            else if (this.mCustomer.CUSTOMER_ADDRESS_1 != this.tbAddress1.Text)
+                            {
+                                MustInsert = true;
+                            }
+                        }
+
+                        if (this.mCustomer.CUSTOMER_ADDRESS_2 != this.tbAddress2.Text)
+                        {
+                            MustInsert = true;
+                        }
+                    }
+                    else if ("R" == this.mAddressType)
+                    {
+                        if (!string.IsNullOrEmpty(this.tbAddress1.Text))
+                        {
+                            if (string.IsNullOrEmpty(this.mCustomer.ROAD_NAME_ADDRESS_1))
+                            {
+                                MustInsert = true;
+                            }
+                            else if (this.mCustomer.ROAD_NAME_ADDRESS_1 != this.tbAddress1.Text)
+                            {
+                                MustInsert = true;
+                            }
+                        }
+                        if (this.mCustomer.ROAD_NAME_ADDRESS_2 != this.tbAddress2.Text)
+                        {
+                            MustInsert = true;
+                        }
+
+                    }
+                }
+
+                // Edits made from the order-complete screen must not update the CUSTOMER table, so
+                // this overrides any detected change.
+                if (mOrderFrom == 101) // 주문완료창(저장) 에서  수정은 CUSTOMER 테이블에 UPDATE 하면 안됨.
+                {
+                    MustInsert = false;
+                } // *101 주문완료창에서 수정후 저장
+
+                if (MustInsert)
+                {
+                    // This is the same object as mCustomer, so the loaded customer is changed in
+                    // place even before the database write.
+                    Customer updateCustomer = this.mCustomer;
+
+                    // Set the data from our GUI to our custom updateCustomer Order object.
+                    updateCustomer.CUSTOMER_NAME = this.mIF == null ? "" : this.mIF.tbName;
+                    updateCustomer.CUSTOMER_TEL_NUM = StringUtil.RemoveDash(mCID);
+                    updateCustomer.ADDRESS_GUBUN = this.mAddressType;
+                    if ("D" == this.mAddressType)
+                    {
+                        updateCustomer.ZIPCODE = string.IsNullOrEmpty(this.mSelectedZipcode) ? (this.mIF == null ? string.Empty : StringUtil.RemoveDash(this.mIF.tbZipcode)) : this.mSelectedZipcode;
+                        updateCustomer.CUSTOMER_ADDRESS_1 = this.tbAddress1.Text.TrimEnd();
+                        updateCustomer.CUSTOMER_ADDRESS_2 = this.tbAddress2.Text.TrimEnd();
+                        updateCustomer.NEW_ZIPCODE = this.mIF == null ? string.Empty : StringUtil.RemoveDash(this.mIF.tbNewZipcode);
+                        updateCustomer.ROAD_NAME_ADDRESS_1 = this.mIF == null ? string.Empty : this.mIF.tbRoadAddr1;
+                        updateCustomer.ROAD_NAME_ADDRESS_2 = this.mIF == null ? string.Empty : this.mIF.tbRoadAddr2;
+                    }
+                    else if ("R" == this.mAddressType)
+                    {
+                        updateCustomer.ZIPCODE = this.mIF == null ? string.Empty : StringUtil.RemoveDash(this.mIF.tbZipcode);
+                        updateCustomer.CUSTOMER_ADDRESS_1 = this.mIF == null ? string.Empty : this.mIF.tbJibunAddr1;
+                        updateCustomer.CUSTOMER_ADDRESS_2 = this.mIF == null ? string.Empty : this.mIF.tbJibunAddr2;
+                        updateCustomer.NEW_ZIPCODE = string.IsNullOrEmpty(this.mSelectedZipcode) ? (this.mIF == null ? string.Empty : StringUtil.RemoveDash(this.mIF.tbNewZipcode)) : this.mSelectedZipcode;
+                        updateCustomer.ROAD_NAME_ADDRESS_1 = this.tbAddress1.Text.TrimEnd();
+                        updateCustomer.ROAD_NAME_ADDRESS_2 = this.tbAddress2.Text.TrimEnd();
+                    }
+
+                    updateCustomer.BLD_ADDR_FLAG = this.mIF == null ? "N" : this.mIF.isPickAptBlg;
+                    updateCustomer.DISPLAY_ADDR = this.tbDispAddress1.Text;
+
+                    SaveCustomerInfo(updateCustomer, false);
+                }
+                else
+                {
+                    // When nothing changed, the customer's point balance is still recalculated so
+                    // it reflects this order.
+                    if (Settings.Default.RD_USE_REWARD_SYSTEM && Settings.Default.RD_REWARD_TARGET_D)
+                    {
+                        MypointMgr _MypointMgr = new MypointMgr(this.mDao);
+                        _MypointMgr.RecalcMyPoint(this.mCustomer.CUSTOMER_TEL_NUM, false);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Inserts or updates a customer keyed by phone number. When asked, it first looks for an
+        /// existing customer with that number. If one exists and the user answers no, nothing is
+        /// written. If the user answers yes, that customer is updated instead of inserting a
+        /// duplicate.
+        /// </summary>
+        private void SaveCustomerInfo(Customer pCustomer, bool bAskOverwrite = true)
+        {
+            bool bRegisterNew = true;
+
+            if (bAskOverwrite)
+            {
+                // if old customer is not found, ask to replace old infomation
+                IList<Customer> cList = null;
+                cList = this.mDao.SearchCustomer(pCustomer.CUSTOMER_TEL_NUM.TrimEnd(), SEARCH_TYPE.PHONE_NUM, true);
+                if (cList != null && cList.Count > 0)
+                {
+                    DialogResult dsRst = MsgBox.AskYesNo("같은 전화 번호에 고객정보가 있습니다.\n덮어 쓸까요?", false, false);
+                    if (dsRst == DialogResult.Yes)
+                    {
+                        bRegisterNew = false;
+                    }
+                    else
+                    {
+                        return;
+                    }
+                }
+            }
+            else
+            {
+                bRegisterNew = false;
+            }
+            // The stored point balance is recalculated from the reward records on every write, not
+            // copied from the object.
+            pCustomer.CURRPOINT = MypointMgr.SUM_RewardPoint(this.mDao, pCustomer.CUSTOMER_TEL_NUM, false);
+
+            Hashtable Conditions = new Hashtable();
+            Conditions.Add("CUSTOMER_NAME", pCustomer.CUSTOMER_NAME);
+            Conditions.Add("CUSTOMER_TEL_NUM", pCustomer.CUSTOMER_TEL_NUM);
+            Conditions.Add("ZIPCODE", pCustomer.ZIPCODE);
+            Conditions.Add("CUSTOMER_ADDRESS_1", pCustomer.CUSTOMER_ADDRESS_1);
+            Conditions.Add("CUSTOMER_ADDRESS_2", pCustomer.CUSTOMER_ADDRESS_2);
+            Conditions.Add("NEW_ZIPCODE", pCustomer.NEW_ZIPCODE);
+            Conditions.Add("ROAD_NAME_ADDRESS_1", pCustomer.ROAD_NAME_ADDRESS_1);
+            Conditions.Add("ROAD_NAME_ADDRESS_2", pCustomer.ROAD_NAME_ADDRESS_2);
+            Conditions.Add("ADDRESS_GUBUN", pCustomer.ADDRESS_GUBUN);
+            Conditions.Add("BLD_ADDR_FLAG", pCustomer.BLD_ADDR_FLAG);
+            Conditions.Add("DISPLAY_ADDR", pCustomer.DISPLAY_ADDR);
+            Conditions.Add("CURRPOINT", pCustomer.CURRPOINT);
+
+            if (bRegisterNew)
+            {
+                this.mDao.InsertData("Order.InsertCustomer", Conditions);
+            }
+            else
+            {
+                this.mDao.UpdateData("Order.UpdateCustomer", Conditions);
+            }
+
+        }
+
+        #endregion
+
         #region .. Others ..
 
         private void chkNeedRecoveryPlate_Click(object sender, EventArgs e)
