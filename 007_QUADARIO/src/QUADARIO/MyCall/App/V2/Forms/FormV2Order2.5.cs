@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.GUIControl;
 using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.PackageOrder;
 using QUADARIO.MyCall.App.Properties;
 using QUADARIO.MyCall.App.Utils;

@@ -12,6 +12,8 @@ namespace QUADARIO.MyCall.App.V2.Forms
     {
         private TabControl tabOrders;
         private Button btnNewOrder;
+        private Button btnShopOrder;
+        private Button btnTogoOrder;
         private Panel mParentPanel;
         private string mCID = string.Empty;
         private int mOrderSeq = 0;
@@ -25,6 +27,8 @@ namespace QUADARIO.MyCall.App.V2.Forms
         {
             this.tabOrders = new TabControl();
             this.btnNewOrder = new Button();
+            this.btnShopOrder = new Button();
+            this.btnTogoOrder = new Button();
             this.SuspendLayout();
             this.tabOrders.Dock = DockStyle.Fill;
             this.tabOrders.Font = new Font("NanumBarunGothic", 11F);
@@ -34,7 +38,19 @@ namespace QUADARIO.MyCall.App.V2.Forms
             this.btnNewOrder.Size = new Size(110, 26);
             this.btnNewOrder.Name = "btnNewOrder";
             this.btnNewOrder.Click += new EventHandler(this.btnNewOrder_Click);
+            this.btnShopOrder.Text = "매장주문";
+            this.btnShopOrder.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnShopOrder.Size = new Size(90, 26);
+            this.btnShopOrder.Name = "btnShopOrder";
+            this.btnShopOrder.Click += new EventHandler(this.btnShopOrder_Click);
+            this.btnTogoOrder.Text = "포장주문";
+            this.btnTogoOrder.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnTogoOrder.Size = new Size(90, 26);
+            this.btnTogoOrder.Name = "btnTogoOrder";
+            this.btnTogoOrder.Click += new EventHandler(this.btnTogoOrder_Click);
             this.Controls.Add(this.btnNewOrder);
+            this.Controls.Add(this.btnShopOrder);
+            this.Controls.Add(this.btnTogoOrder);
             this.Controls.Add(this.tabOrders);
             this.ClientSize = new Size(1024, 768);
             this.FormBorderStyle = FormBorderStyle.None;
@@ -65,6 +81,52 @@ namespace QUADARIO.MyCall.App.V2.Forms
         {
             btnNewOrder.Location = new Point(this.ClientSize.Width - btnNewOrder.Width - 2, 0);
             btnNewOrder.BringToFront();
+            btnShopOrder.Location = new Point(btnNewOrder.Left - btnShopOrder.Width - 2, 0);
+            btnShopOrder.BringToFront();
+            btnTogoOrder.Location = new Point(btnShopOrder.Left - btnTogoOrder.Width - 2, 0);
+            btnTogoOrder.BringToFront();
+        }
+
+        /// <summary>
+        /// 매장주문: an order for the table whose number is typed.
+        /// </summary>
+        private void btnShopOrder_Click(object sender, EventArgs e)
+        {
+            FormInputPhoneNum inputTable = new FormInputPhoneNum("테이블 번호", false);
+            inputTable.ShowDialog(this);
+            int tableNumber;
+            if (string.IsNullOrEmpty(inputTable.mPhoneNum) || !int.TryParse(inputTable.mPhoneNum, out tableNumber) || tableNumber < 1)
+                return;
+
+            AddShopOrder(new App.Model.ShopTable { TABLE_NUMBER = tableNumber, TABLE_NAME = string.Format("{0}번 테이블", tableNumber), USE = "Y" });
+        }
+
+        /// <summary>
+        /// 포장주문: an order on a new virtual takeout table.
+        /// </summary>
+        private void btnTogoOrder_Click(object sender, EventArgs e)
+        {
+            App.Model.ShopTable table = PackageOrder.CPackageOrderMgr.CreateDefaultVirtualShopTable();
+            table.TABLE_NUMBER = PackageOrder.CPackageOrderMgr.CreateShopTableVirtualID();
+            AddShopOrder(table);
+        }
+
+        private void AddShopOrder(App.Model.ShopTable table)
+        {
+            mOrderSeq++;
+            FormV2ShopOrder2 order = new FormV2ShopOrder2(this);
+            order.Text = string.Format("주문{0}", mOrderSeq);
+            order.Table = table;
+            order.TopLevel = false;
+            order.FormBorderStyle = FormBorderStyle.None;
+            order.Dock = DockStyle.Fill;
+
+            TabPage page = new TabPage(table.TABLE_NAME);
+            page.Tag = order;
+            page.Controls.Add(order);
+            tabOrders.TabPages.Add(page);
+            order.Show();
+            tabOrders.SelectedTab = page;
         }
 
         private void btnNewOrder_Click(object sender, EventArgs e)

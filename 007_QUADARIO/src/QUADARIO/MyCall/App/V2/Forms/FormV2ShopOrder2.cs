@@ -629,7 +629,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 
                 // The table name is set before CancelOrder so the cancel record carries it.
                 mNewOrder.TABLE_NAME = mTable.TABLE_NAME;
-                if (COrderMgr.CancelOrder(mDao, mNewOrder, true))
+                if (COrderMgr.CancelOrder(mDao, mNewOrder, true, false))
                 {
                     GoHome();
                 }
@@ -945,7 +945,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
                     }
                 }
 
-                if (!COrderMgr.CancelOrder(mDao, mNewOrder, true))
+                if (!COrderMgr.CancelOrder(mDao, mNewOrder, true, false))
                 {
                     ToastsManager.toastsWarning("주문을 취소 할 수 없습니다.");
                     return;
