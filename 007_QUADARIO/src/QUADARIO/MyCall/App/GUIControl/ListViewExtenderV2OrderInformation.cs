@@ -475,7 +475,7 @@ namespace QUADARIO.MyCall.App.GUIControl
                                         
                                         if (item != null)
                                         {
-                                            QUADARIO.MyCall.App.Model.OrderFrom orderFrom = QUADARIO.MyCall.App.Model.OrderFrom.getFrom(item.ORDER_FROM);
+                                            int orderFrom = QUADARIO.MyCall.App.Model.OrderFrom.getFrom(item.ORDER_FROM);
                                             // Precedence: a self-pickup package, then reservation
                                             // types, then an assigned delivery man, then the
                                             // agency call state, then the source-2 restriction.
