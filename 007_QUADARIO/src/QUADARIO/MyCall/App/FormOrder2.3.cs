@@ -8,12 +8,9 @@ using System.Net.NetworkInformation;
 using log4net;
 using Newtonsoft.Json;
 using JalreLin;
-using TR.CrmUtil;
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.App.Resources;
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.DAO;
-using QUADARIO.MyCall.App.Mapper;
 
 namespace QUADARIO.MyCall.App
 {

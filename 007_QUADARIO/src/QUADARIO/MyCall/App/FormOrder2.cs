@@ -1,5 +1,3 @@
-using iTalk;
-using NF.UIControls;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,19 +7,11 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
-using TR.CIDSocket;
-using TR.DIDSocket;
 using QUADARIO.MyCall.App.GUIControl;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.App.DataCall;
-using QUADARIO.MyCall.App.Service;
-using QUADARIO.MyCall.App.History;
 using System.IO.Pipes;
-using QUADARIO.MyCall.App.CTI;
 using QUADARIO.MyCall.App.PackageOrder;
-using QUADARIO.MyCall.App.UI;
-using QUADARIO.MyCall.App.Kiosk;
 
 namespace QUADARIO.MyCall.App
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.Properties;
+using QUADARIO.MyCall.App.Properties;
 using QUADARIO.MyCall.App.GUIControl;
 using QUADARIO.MyCall.App.DAO;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -54,9 +53,8 @@ namespace QUADARIO.MyCall.App
         private void FillFavorite(string sCID)
         {
             DaoBaseCRM dao = new DaoBaseCRM();
-            Hashtable ht = new Hashtable();
-            ht.Add("CUSTOMER_TEL_NUM", sCID);
-            IList<Order> orders = dao.getOrderList(ht);
+            // 0 = search by phone number
+            IList<Order> orders = string.IsNullOrEmpty(sCID) ? null : dao.SelectOrderStatusBySearch(0, sCID);
             if (orders == null)
                 return;
 

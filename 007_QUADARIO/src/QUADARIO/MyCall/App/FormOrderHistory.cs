@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -68,9 +67,8 @@ namespace QUADARIO.MyCall.App
         public void SetCustmerPhoneNum(string sPhoneNum)
         {
             listViewOrder.Items.Clear();
-            Hashtable ht = new Hashtable();
-            ht.Add("CUSTOMER_TEL_NUM", sPhoneNum);
-            IList<Order> orders = mDao.getOrderList(ht);
+            // 0 = search by phone number
+            IList<Order> orders = string.IsNullOrEmpty(sPhoneNum) ? null : mDao.SelectOrderStatusBySearch(0, sPhoneNum);
             if (orders == null)
                 return;
 

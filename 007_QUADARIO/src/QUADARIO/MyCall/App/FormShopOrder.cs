@@ -5,13 +5,10 @@ namespace QUADARIO.MyCall.App {
     using System.Linq;
     using System.Windows.Forms;
     using GUI_Windows.UIControl;
-    using QUADARIO.MyCall.App.Anaylsis;
-    using QUADARIO.MyCall.App.BLL;
     using QUADARIO.MyCall.App.GUIControl;
     using QUADARIO.MyCall.App.Model;
     using QUADARIO.MyCall.App.PackageOrder;
     using QUADARIO.MyCall.App.Properties;
-    using QUADARIO.MyCall.App.Service;
     using QUADARIO.MyCall.App.Sockets;
     using QUADARIO.MyCall.App.Utils;
 
@@ -326,7 +323,7 @@ namespace QUADARIO.MyCall.App {
                     // For any non-percent type the discount is passed through as a fixed amount.
                     customerScreenOrder.discount = mNewOrder.DISCOUNT;
                 }
-                customerScreenOrder.payment = (mNewOrder.PAYMENT_METHOD).convPayMethodStr();
+                customerScreenOrder.payment = StringUtil.convPayMethodStr(mNewOrder.PAYMENT_METHOD);
 
 
                 if (mNewOrder.mLstOrderDetail != null && mNewOrder.mLstOrderDetail.Count > 0) {

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 namespace QUADARIO.MyCall.App.GUIControl
@@ -52,7 +51,7 @@ namespace QUADARIO.MyCall.App.GUIControl
 
         private static Image LoadImage(string path)
         {
-            return Image.FromFile(Path.Combine(Application.StartupPath, path));
+            return Image.FromFile(path);
         }
 
         protected virtual void OnColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e)

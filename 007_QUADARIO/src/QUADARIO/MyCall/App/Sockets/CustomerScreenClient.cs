@@ -1,6 +1,8 @@
 using System;
 using System.Net.Sockets;
 using System.Text;
+using Newtonsoft.Json;
+using QUADARIO.MyCall.App.Model.customerScreen;
 
 namespace QUADARIO.MyCall.App.Sockets
 {
@@ -11,6 +13,11 @@ namespace QUADARIO.MyCall.App.Sockets
     public static class CustomerScreenClient
     {
         const int CUSTOMER_SCREEN_PORT = 9301;
+
+        public static bool showBillInvalidate(CustomerScreenOrder order)
+        {
+            return send("{\"cmd\":\"showBill\",\"order\":" + JsonConvert.SerializeObject(order) + "}");
+        }
 
         public static bool hideBill()
         {

@@ -340,7 +340,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 DISPLAY_ORDER = displayOrder,
                 NAME = goods.GOODS_NAME,
                 QUANTITY = 1,
-                PRICE = CommonUtil.isUse(goods.GOODS_MARKET_PRICE, false) ? 0 : goods.GOODS_PRICE,
+                PRICE = goods.GOODS_PRICE,
                 APPLYDISCOUNT = goods.GOODS_DISCOUNT,
                 DISCOUNTRATE = 0,
                 ORDER_TYPE_SUB = package ? "T" : "",
