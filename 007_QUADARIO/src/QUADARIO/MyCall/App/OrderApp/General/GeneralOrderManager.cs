@@ -653,9 +653,7 @@ namespace QUADARIO.MyCall.App.OrderApp.General
                     if (goods == null)
                     {
                         String outGoodsId;
-                        // SHOP_ID is not passed here, so new goods are added under the default
-                        // empty shop even when a shop was given.
-                        goods = addMyBellV2Goods(menu.name, menu.price, out outGoodsId) < 0 ? null : getMyBellV2Goods(outGoodsId);
+                        goods = addMyBellV2Goods(menu.name, menu.price, out outGoodsId, SHOP_ID) < 0 ? null : getMyBellV2Goods(outGoodsId);
                     }
                     if (goods == null)
                     {
