@@ -7,8 +7,6 @@ using QUADARIO.MyCall.App.DAO;
 using System.Windows.Forms;
 
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.App.DeliveryAgency.Model;
-using QUADARIO.MyCall.App.DeliveryAgency;
 using QUADARIO.MyCall.App.AppOrder.Model;
 using QUADARIO.MyCall.App.V2.Model;
 using QUADARIO.MyCall.App.Utils;

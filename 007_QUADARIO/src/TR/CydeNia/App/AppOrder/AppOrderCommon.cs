@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using TR.CydeNia.App.Model;
+using QUADARIO.MyCall.App.Model;
 
-namespace TR.CydeNia.App.AppOrder
+namespace QUADARIO.MyCall.App.AppOrder
 {
     /// <summary>
     /// Lookups over the logged-in shop's linked order companies. Every method returns null rather
@@ -62,6 +62,21 @@ namespace TR.CydeNia.App.AppOrder
 
         }
         /// <summary>
+        /// The company's API calls go through a mapper over its API_URL_MYBELL, made the first time
+        /// the company is looked up.
+        /// </summary>
+        private static AppOrderCompany withMapper(AppOrderCompany company)
+        {
+            if (company != null && company.AppOrderAPIMapper == null)
+            {
+                AppOrderAPIMapper mapper = new AppOrderAPIMapper();
+                mapper.setCompany(company);
+                company.AppOrderAPIMapper = mapper;
+            }
+            return company;
+        }
+
+        /// <summary>
         /// ID로 AppOrderCompany를 반환한다.
         /// </summary>
         public static AppOrderCompany getAppOrderCompany(string ID)
@@ -69,7 +84,7 @@ namespace TR.CydeNia.App.AppOrder
             try
             {
                 // First throws on no match; the catch turns that, or a null gMyInfo, into null.
-                return Program.gMyInfo.USER_APP_ORDER_COMPANIES.Where(o => string.Compare(o.ID, ID) == 0).First();
+                return withMapper(Program.gMyInfo.USER_APP_ORDER_COMPANIES.Where(o => string.Compare(o.ID, ID) == 0).First());
             }
             catch
             {
@@ -115,7 +130,7 @@ namespace TR.CydeNia.App.AppOrder
                                 AppOrderCompany res = appOrderCompanyByOrderFromList.Where(o => string.Compare(o.ID, appOrderCompanyUser.ID) == 0).First();
                                 if (res != null)
                                 {
-                                    return res;
+                                    return withMapper(res);
                                 }
                             }
                             catch { }
