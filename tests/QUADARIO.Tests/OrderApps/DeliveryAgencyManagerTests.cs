@@ -18,7 +18,7 @@ namespace QUADARIO.Tests.OrderApps
 
         public DeliveryAgencyManagerTests()
         {
-            _server = new StandInServer.Server(_folder, OrderSocketClientTests.FreePort(), OrderSocketClientTests.FreePort(), OrderSocketClientTests.FreePort());
+            _server = new StandInServer.Server(_folder, OrderSocketClientTests.FreePort(), 0, 0);
             _server.Start();
             _server.Command("adduser shop01 secret1 테스트가게");
             _server.Command("set shop01 ADDRESS1 서울특별시 중구 세종대로 110");

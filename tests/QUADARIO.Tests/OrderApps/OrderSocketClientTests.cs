@@ -18,7 +18,7 @@ namespace QUADARIO.Tests.OrderApps
 
         public OrderSocketClientTests()
         {
-            _server = new StandInServer.Server(_folder, FreePort(), FreePort(), FreePort());
+            _server = new StandInServer.Server(_folder, FreePort(), 0, 0);
             _server.Start();
         }
 

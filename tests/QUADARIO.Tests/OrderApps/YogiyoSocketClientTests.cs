@@ -8,7 +8,7 @@ namespace QUADARIO.Tests.OrderApps
 {
     public class YogiyoSocketClientTests : IDisposable
     {
-        private readonly StandInServer.PushServer _push = new StandInServer.PushServer(OrderSocketClientTests.FreePort());
+        private readonly StandInServer.PushServer _push = new StandInServer.PushServer(0);
         private readonly YogiyoSocketClient _client = new YogiyoSocketClient();
 
         public YogiyoSocketClientTests()
@@ -33,12 +33,12 @@ namespace QUADARIO.Tests.OrderApps
             _client.msgHandler += json => order = json;
 
             _client.Connect("127.0.0.1", _push.Port, "uid-0001");
-            Assert.True(logined.WaitOne(5000));
+            Assert.True(logined.WaitOne(5000), "login");
 
             string json1 = "{\"type\":\"deliveryAssign\",\"data\":{\"orderNo\":\"20240105001\",\"status\":\"true\"}}";
             Assert.Equal(1, _push.Push("uid-0001", Command.REQ_DELIVERY_AGENCY_NOTIFICATION_V2, json1));
 
-            Assert.True(noticed.WaitOne(5000));
+            Assert.True(noticed.WaitOne(5000), "notice");
             Assert.Equal(json1, notice);
             Assert.Null(order);
             Assert.NotNull(_push.WaitFor("uid-0001", Command.RES_DELIVERY_AGENCY_NOTIFICATION_V2, 5000));
