@@ -3,13 +3,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using QUADARIO.CydeNia.App.DAO;
-using QUADARIO.CydeNia.App.Ddangyo.Model;
-using QUADARIO.CydeNia.App.Model;
-using QUADARIO.CydeNia.App.Utils;
-using QUADARIO.CydeNia.App.V2.Model;
+using QUADARIO.MyCall.App.DAO;
+using QUADARIO.MyCall.App.Ddangyo.Model;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.Utils;
+using QUADARIO.MyCall.App.V2.Model;
  
-namespace QUADARIO.CydeNia.App.Ddangyo {
+namespace QUADARIO.MyCall.App.Ddangyo {
   class DdangyoOrderManager {
     public static readonly string NAME = DdangyoOrderParser.NAME;
     public static readonly string GOODS_CATEGORY_ID = "ddangyo";
@@ -531,7 +531,7 @@ namespace QUADARIO.CydeNia.App.Ddangyo {
       return null;
     }
 
-    public int insertDeliveryAppHistory(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, Order order) {
+    public int insertDeliveryAppHistory(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, Model.Order order) {
       try {
         // The store view of the order is preferred, and the customer view is used when there is no
         // store view. Returns -10 when both are absent.
@@ -546,7 +546,7 @@ namespace QUADARIO.CydeNia.App.Ddangyo {
         string JSON = JsonUtils.getJsonString(order);
         // A parse failure here throws, so the history row is not written for an order that cannot
         // be read back from its own JSON.
-        JsonUtils.getJsonObject<Order>(JSON);
+        JsonUtils.getJsonObject<Model.Order>(JSON);
         return mDao.InsertDeliveryAppHistory(NAME, ORDER_NO, ORDER_NO_MYBELL, STORE_TEL_NUM, CUSTOMER_TEL_NUM, PAY_AMT, ADDR_OK_LOTNO, ADDR_OK_ROAD, JSON);
       } catch (Exception ex) {
       }

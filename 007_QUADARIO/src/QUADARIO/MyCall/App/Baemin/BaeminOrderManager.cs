@@ -604,7 +604,7 @@ namespace QUADARIO.MyCall.App.Baemin {
             return null;
         }
         
-        public int insertDeliveryAppHistory(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, Order order) {
+        public int insertDeliveryAppHistory(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, Model.Order order) {
             try {
                 // Uses the customer section when present, otherwise the store section; -10 when
                 // neither exists.
@@ -625,7 +625,7 @@ namespace QUADARIO.MyCall.App.Baemin {
                 string ORDER_PAPER = JsonUtils.getJsonString (order);
                 // Parses the serialized text back; the result is discarded, so only a
                 // serialization that reads back as an Order passes, else -99.
-                JsonUtils.getJsonObject<Order> (ORDER_PAPER);
+                JsonUtils.getJsonObject<Model.Order> (ORDER_PAPER);
 
                 return mDao.InsertDeliveryAppHistory(APP_NAME, APP_ORDER_NO, ORDER_NO_MYBELL,PHONE, CUSTOMER_TEL_NUM,
                     TOTAL_ORDER_PRICE, LAND_LOT_BASED_ADDRESS, ROAD_NAME_ADDRESS, ORDER_PAPER);
