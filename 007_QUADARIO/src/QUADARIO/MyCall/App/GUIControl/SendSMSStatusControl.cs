@@ -19,7 +19,7 @@ namespace QUADARIO.MyCall.App.GUIControl
             Controls.Add(_icon);
         }
 
-        public Control getToolTipControl()
+        public System.Windows.Forms.Control getToolTipControl()
         {
             return _icon;
         }
