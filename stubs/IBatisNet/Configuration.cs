@@ -1,8 +1,7 @@
 // Stand-in for IBatisNet.DataMapper.Configuration (iBATIS.NET 1.x): DomSqlMapBuilder reads SqlMap.config
-// (settings, providers, database, sqlMaps) and each map file (typeAlias, statements) into a SqlMapper.
+// (settings, providers, database, sqlMaps) and the statements of each map file into a SqlMapper.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 using System.Xml;
 using IBatisNet.Common.Utilities;
@@ -53,58 +52,15 @@ namespace IBatisNet.DataMapper.Configuration
         {
             XmlElement root = Resources.GetConfigAsXmlDocument(path).DocumentElement;
             string ns = root.GetAttribute("namespace");
-            // Rows are mapped to the type the caller asks for; aliases matter only for selectKey.
-            Dictionary<string, string> aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            foreach (XmlElement alias in Children(Child(root, "alias"), "typeAlias"))
-                aliases[alias.GetAttribute("alias")] = alias.GetAttribute("type");
+            // Rows are mapped to the type the caller asks for, so the typeAlias/resultClass names are not needed here.
 
             foreach (XmlElement st in Children(Child(root, "statements"), null))
             {
                 MappedStatement statement = new MappedStatement();
                 statement.Id = useNamespaces ? ns + "." + st.GetAttribute("id") : st.GetAttribute("id");
                 statement.Body = st;
-                XmlElement selectKey = Child(st, "selectKey");
-                if (selectKey != null)
-                {
-                    statement.SelectKey = new SelectKey();
-                    statement.SelectKey.Sql = selectKey.InnerText;
-                    statement.SelectKey.ResultClass = ResolveType(Alias(selectKey.GetAttribute("resultClass"), aliases));
-                    st.RemoveChild(selectKey);
-                }
                 mapper.AddStatement(statement);
             }
-        }
-
-        private static readonly Dictionary<string, Type> BuiltIn = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase)
-        {
-            { "Hashtable", typeof(System.Collections.Hashtable) }, { "map", typeof(System.Collections.Hashtable) },
-            { "string", typeof(string) }, { "int", typeof(int) }, { "Int32", typeof(int) }, { "long", typeof(long) },
-            { "Int64", typeof(long) }, { "double", typeof(double) }, { "decimal", typeof(decimal) },
-            { "DateTime", typeof(DateTime) }, { "bool", typeof(bool) }, { "boolean", typeof(bool) },
-        };
-
-        private static string Alias(string name, Dictionary<string, string> aliases)
-        {
-            string type;
-            return aliases.TryGetValue(name, out type) ? type : name;
-        }
-
-        public static Type ResolveType(string name)
-        {
-            Type type;
-            if (BuiltIn.TryGetValue(name, out type))
-                return type;
-            type = Type.GetType(name);
-            if (type == null)
-            {
-                // "Namespace.Class, Assembly": load the assembly from the application folder by name.
-                string[] parts = name.Split(',');
-                if (parts.Length > 1)
-                    type = Assembly.Load(parts[1].Trim()).GetType(parts[0].Trim());
-            }
-            if (type == null)
-                throw new DataMapperException("Could not load type " + name);
-            return type;
         }
 
         private static XmlElement Child(XmlElement parent, string localName)

@@ -81,19 +81,13 @@ namespace IBatisNet.DataMapper
             return result == null ? default(T) : (T)result;
         }
 
-        /// <summary>Runs the insert; returns the value of its selectKey (run after it on the same connection), else null.</summary>
+        /// <summary>Runs the insert; the maps use no selectKey, so there is no generated key to return.</summary>
         public object Insert(string statementName, object parameterObject)
         {
-            MappedStatement statement = GetMappedStatement(statementName);
             return Run(statementName, parameterObject, delegate(DbCommand cmd)
             {
                 cmd.ExecuteNonQuery();
-                if (statement.SelectKey == null)
-                    return null;
-                cmd.Parameters.Clear();
-                cmd.CommandText = statement.SelectKey.Sql;
-                object key = cmd.ExecuteScalar();
-                return key == null || key is DBNull ? null : AutoResultMap.ConvertValue(key, statement.SelectKey.ResultClass);
+                return null;
             });
         }
 

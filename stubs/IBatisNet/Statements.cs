@@ -14,16 +14,9 @@ using IBatisNet.DataMapper.MappedStatements;
 
 namespace IBatisNet.DataMapper.MappedStatements
 {
-    public class SelectKey
-    {
-        public string Sql;
-        public Type ResultClass;
-    }
-
     public class MappedStatement
     {
         public string Id;
-        public SelectKey SelectKey;
         public XmlElement Body;
     }
 }
