@@ -45,6 +45,12 @@ namespace QUADARIO.Tests.DataLayer
             Assert.Equal("no 'onion'", lines[0].SUB_MENU_NOTE);
             Assert.Equal(2, lines[0].QTY);
 
+            // <dynamic prepend="WHERE">: the condition's own prepend gives way to WHERE, and a missing key drops it.
+            mapper.Insert("Manager.InsertDeliveryArea", new Hashtable { { "DELIVERY_AREA_TITLE", "A" }, { "DELIVERY_AREA_GUBUN", "D" } });
+            mapper.Insert("Manager.InsertDeliveryArea", new Hashtable { { "DELIVERY_AREA_TITLE", "B" }, { "DELIVERY_AREA_GUBUN", "R" } });
+            Assert.Equal("B", mapper.QueryForList<DeliveryArea>("Manager.SelectDeliveryAreas", new Hashtable { { "DELIVERY_AREA_GUBUN", "R" } })[0].DELIVERY_AREA_TITLE);
+            Assert.Equal(2, mapper.QueryForList<DeliveryArea>("Manager.SelectDeliveryAreas", new Hashtable()).Count);
+
             foreach (string config in new[] { "SqlMapZipcode.config", "SqlMapJusoBasic.config", "SqlMapDoroCode.config", "SqlMapV2GoodsImport.config" })
                 Assert.NotNull(new DomSqlMapBuilder().Configure("./" + config));
         }
