@@ -14,6 +14,17 @@ namespace QUADARIO.Tests.Printing
     [Collection("Printer settings")]
     public class NetworkPrinterTests
     {
+        /// <summary>
+        /// Printer slot 0 back to its default options (other tests save and reload the settings).
+        /// </summary>
+        internal static void UseDefaultOptions()
+        {
+            CPrinterPropertyMgr.AllocPrinterProperty();
+            CPrinterPropertyMgr.Set_DefaultValue();
+            for (int i = 0; i < (int)EPRINTER_PROPERTY.MAX_COUNT; i++)
+                CPrinterPropertyMgr.GetPropertyCollection((EPRINTER_PROPERTY)i)[0] = CPrinterPropertyMgr.Get_PropertyDefaulValue((EPRINTER_PROPERTY)i, 0);
+        }
+
         internal static byte[] ReadWhenComplete(string file, int expectedLength)
         {
             byte[] bytes = new byte[0];
@@ -36,8 +47,7 @@ namespace QUADARIO.Tests.Printing
             listener.Start();
             try
             {
-                CPrinterPropertyMgr.AllocPrinterProperty();
-                CPrinterPropertyMgr.Set_DefaultValue();
+                UseDefaultOptions();
                 CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINT_PAPER_CUT_TYPE, 0, cutType);
 
                 var printer = new SerialNetworkPrinter();
@@ -60,7 +70,7 @@ namespace QUADARIO.Tests.Printing
             }
             finally
             {
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINT_PAPER_CUT_TYPE, 0, 0);
+                UseDefaultOptions();
                 listener.Stop();
                 File.Delete(file);
             }

@@ -34,8 +34,7 @@ namespace QUADARIO.Tests.Printing
             string file = Path.Combine(Path.GetTempPath(), "printer_" + Guid.NewGuid().ToString("N") + ".bin");
             var listener = new PrinterListener.PrinterListener(0, file);
             listener.Start();
-            CPrinterPropertyMgr.AllocPrinterProperty();
-            CPrinterPropertyMgr.Set_DefaultValue();
+            NetworkPrinterTests.UseDefaultOptions();
             try
             {
                 CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, 0, "시리얼네트워크프린터");
@@ -78,10 +77,7 @@ namespace QUADARIO.Tests.Printing
             }
             finally
             {
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, 0, "사용 안함");
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINTER_OUT_NOTE, 0, 0);
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.RECEIPT_PRINT_COUNT, 0, 1);
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.DELIVERY_PRINT_COUNT, 0, 1);
+                NetworkPrinterTests.UseDefaultOptions();
                 listener.Stop();
                 File.Delete(file);
             }

@@ -24,8 +24,7 @@ namespace QUADARIO.Tests.Printing
 
         public PrinterMgrTests()
         {
-            CPrinterPropertyMgr.AllocPrinterProperty();
-            CPrinterPropertyMgr.Set_DefaultValue();
+            NetworkPrinterTests.UseDefaultOptions();
             m_Listener = new PrinterListener.PrinterListener(0, m_File);
             m_Listener.Start();
             Assert.True(m_Mgr.ConnectSerialNetworkPrinter("127.0.0.1", m_Listener.Port));
@@ -33,7 +32,7 @@ namespace QUADARIO.Tests.Printing
 
         public void Dispose()
         {
-            CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINT_ALL_BOLD, 0, false);
+            NetworkPrinterTests.UseDefaultOptions();
             m_Mgr.DeInitPrinter();
             m_Listener.Stop();
             File.Delete(m_File);

@@ -34,8 +34,7 @@ namespace QUADARIO.Tests.Printing
             string file = Path.Combine(Path.GetTempPath(), "printer_" + Guid.NewGuid().ToString("N") + ".bin");
             var listener = new PrinterListener.PrinterListener(0, file);
             listener.Start();
-            CPrinterPropertyMgr.AllocPrinterProperty();
-            CPrinterPropertyMgr.Set_DefaultValue();
+            NetworkPrinterTests.UseDefaultOptions();
             var mgr = new PrinterMgr(EPRINTER_NO.NO_0);
             try
             {
