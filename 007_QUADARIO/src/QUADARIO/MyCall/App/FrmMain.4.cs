@@ -492,7 +492,7 @@ namespace QUADARIO.MyCall.App
                 }
                 catch (Exception e) { ToastsManager.toastsError(e.ToString(), 10000); }
                 bool isTestPrint = false;
-                Ddangyo.Model.OrderPaper orderDdangyoPaper = Ddangyo.DdangyoOrderParser.parser(receivedPage,ref isTestPrint);
+                Ddangyo.Model.OrderPaper orderDdangyoPaper = Ddangyo.DdangyoOrderParser.parser(receivedPage,out isTestPrint);
                 if (orderDdangyoPaper != null)
                 {
                     receiveDdangyoOrderPaper(orderDdangyoPaper);

@@ -60,7 +60,7 @@ namespace QUADARIO.MyCall.App
                 QUADARIO.MyCall.App.Model.OrderAppData.LinkedData orderAppLinkedData = QUADARIO.MyCall.App.Common.Settings.findOrderAppLinked(orderSheetOrder.ID);
                 if (orderSheetProcessItem == null || orderAppLinkedData == null)
                 {
-                    QUADARIO.MyCall.App.Common.Log.Error(string.Format("Order Sheet Process envent can not find OrderCompany {0}, {1}", orderSheetOrder.ID, orderSheetOrder.Name));
+                    Log.Error(string.Format("Order Sheet Process envent can not find OrderCompany {0}, {1}", orderSheetOrder.ID, orderSheetOrder.Name));
                     return;
                 }
                 
@@ -83,7 +83,7 @@ namespace QUADARIO.MyCall.App
                     {
                         RestApiResult<Dictionary<string, object>> apiPageReceivedPage = OSPApi.orderSheetCollect(orderSheetOrder.getReceivedPage(), text, Program.gMyInfo.UID, orderSheetOrder.ID, Program.gMyInfo.COMP_NAME);
                         if (!apiPageReceivedPage.isSuccess<Dictionary<string, object>>())
-                            QUADARIO.MyCall.App.Common.Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                        
+                            Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                        
                         QUADARIO.MyCall.App.Notification.ToastsManager.toastsWarning(string.Format("앱주문 분석 : {0}", apires.getResultMessage<OrderSheet>()), 10000);
                         return;
                     }
@@ -93,7 +93,7 @@ namespace QUADARIO.MyCall.App
                     {
                         RestApiResult<Dictionary<string, object>> apiPageReceivedPage = OSPApi.orderSheetCollect(orderSheetOrder.getReceivedPage(), text, Program.gMyInfo.UID, orderSheetOrder.ID, Program.gMyInfo.COMP_NAME);
                         if (!apiPageReceivedPage.isSuccess<Dictionary<string, object>>())
-                            QUADARIO.MyCall.App.Common.Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                        
+                            Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                        
                         QUADARIO.MyCall.App.Notification.ToastsManager.toastsWarning("앱주문 분석 : 주문서를 확인 할 수 없습니다.", 10000);
                         return;
                     }
@@ -118,7 +118,7 @@ namespace QUADARIO.MyCall.App
                         {
                             RestApiResult<Dictionary<string, object>> apiPageReceivedPage = OSPApi.orderSheetCollect(orderSheetOrder.getReceivedPage(), text, Program.gMyInfo.UID, orderSheetOrder.ID, Program.gMyInfo.COMP_NAME);
                             if (!apiPageReceivedPage.isSuccess<Dictionary<string, object>>())
-                                QUADARIO.MyCall.App.Common.Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                            
+                                Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                            
                             
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsWarning(string.Format("주문서 일부 항목이 확인되지 않습니다.{0}", orderSheet.parse_rate), 10000);
                             return;
@@ -133,7 +133,7 @@ namespace QUADARIO.MyCall.App
                         {
                             RestApiResult<Dictionary<string, object>> apiPageReceivedPage = OSPApi.orderSheetCollect(orderSheetOrder.getReceivedPage(), text, Program.gMyInfo.UID, orderSheetOrder.ID, Program.gMyInfo.COMP_NAME);
                             if (!apiPageReceivedPage.isSuccess<Dictionary<string, object>>())
-                                QUADARIO.MyCall.App.Common.Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                            
+                                Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                            
                             
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsWarning("주문서를 변환할 수 없습니다.", 10000);
                             return;
@@ -215,7 +215,7 @@ namespace QUADARIO.MyCall.App
                         // A failed customer save is only logged. The order is still created with
                         // that phone number.
                         if (customerResult < 0)
-                            QUADARIO.MyCall.App.Common.Log.Error("can not save customer : " + customerResult);
+                            Log.Error("can not save customer : " + customerResult);
 
 
                         String imageURI = "";
@@ -360,7 +360,7 @@ namespace QUADARIO.MyCall.App
             catch (Exception ex)
             {
                 // Exceptions stop processing, and whatever was already saved stays saved.
-                QUADARIO.MyCall.App.Common.Log.Error("receiveOrderSheetOrder", ex);
+                Log.Error("receiveOrderSheetOrder", ex);
             }
         }
 
@@ -493,7 +493,7 @@ namespace QUADARIO.MyCall.App
                         }
                         catch (Exception ex)
                         {
-                            QUADARIO.MyCall.App.Common.Log.Error(ex.Message);
+                            Log.Error(ex.Message);
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(ex.Message, 10000);
                         }
                     }
@@ -502,7 +502,7 @@ namespace QUADARIO.MyCall.App
                 
                 if (orderSheetProcessItem == null || orderAppLinkedData == null)
                 {
-                    QUADARIO.MyCall.App.Common.Log.Error(string.Format("Order Sheet Process envent can not find OrderCompany {0}, {1}", id, name));
+                    Log.Error(string.Format("Order Sheet Process envent can not find OrderCompany {0}, {1}", id, name));
                     return;
                 }
                  
@@ -525,7 +525,7 @@ namespace QUADARIO.MyCall.App
                     }
                     catch(Exception ex)
                     {
-                        QUADARIO.MyCall.App.Common.Log.Error(ex.Message);
+                        Log.Error(ex.Message);
                         QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(ex.Message, 10000);
                     }
 
@@ -771,7 +771,7 @@ namespace QUADARIO.MyCall.App
 
         public void onOrderServerErrorHandler(string error)
         {
-            QUADARIO.MyCall.App.Common.Log.Error(error);
+            Log.Error(error);
             ToastsManager.toastsError(error, 10000);
         }
     }

@@ -690,7 +690,7 @@ namespace QUADARIO.MyCall.App
 
                 if (appOrderInfo != null)
                 {
-                    if(OrderFrom.getFrom(appOrder.name) == OrderFrom.WMPO)
+                    if(OrderFrom.getFrom(appOrder.name) == OrderFrom.DELIVERY_APP_WMPO)
                     {
                         SoundManager.playSoundOrderFromWmpo(Settings.Default.DELIVERY_APP_WMPO_NOTIFICATION_SOUND, Settings.Default.DELIVERY_APP_WMPO_NOTIFICATION_SOUND_LOOP);
                     }

@@ -1,4 +1,4 @@
-using QUADARIO.MyCall.App.DeliveryAgency.Model;
+using DeliveryAgency.Model;
 using QUADARIO.MyCall.App.Model.DeliveryAgency;
 
 namespace QUADARIO.MyCall.App

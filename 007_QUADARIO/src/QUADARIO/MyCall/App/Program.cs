@@ -23,6 +23,7 @@ using QUADARIO.MyCall.App.Provision;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Model.openapi.provision;
 using QUADARIO.MyCall.App.Properties;
+using Settings = QUADARIO.MyCall.App.Properties.Settings;
 using QUADARIO.MyCall.App.ReserveNotify;
 using QUADARIO.MyCall.App.KTOpenApi;
 using QUADARIO.MyCall.App.POS;
@@ -143,6 +144,7 @@ static class Program
     [STAThread]
     static void Main( String[] args )
     {
+        mAppPath = Application.StartupPath + Path.DirectorySeparatorChar;
         for (int i = 0; i < args.Length; i++)
         {
             string arg = args[i];

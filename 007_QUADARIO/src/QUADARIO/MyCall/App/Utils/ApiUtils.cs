@@ -29,13 +29,13 @@ namespace QUADARIO.MyCall.App.Utils
         }
 
         /// <summary>A 2xx answer.</summary>
-        public static bool isSuccess<T>(RestApiResult<T> result)
+        public static bool isSuccess<T>(this RestApiResult<T> result)
         {
             return result != null && (int)result.StatusCode >= 200 && (int)result.StatusCode < 300;
         }
 
         /// <summary>The server's message, else the HTTP status, for a log line or a toast.</summary>
-        public static string getResultMessage<T>(RestApiResult<T> result)
+        public static string getResultMessage<T>(this RestApiResult<T> result)
         {
             if (result == null)
             {

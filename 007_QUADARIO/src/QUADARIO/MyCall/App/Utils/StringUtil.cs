@@ -18,17 +18,12 @@ using Newtonsoft.Json.Linq;
 
 
 using System.Timers;
-using TR.Localization;
-using TR.Localization.Properties;
 
-using TR.MultiLanguage;
 
 
 using System.Net.NetworkInformation;
-using Log4Helper;
 using System.Windows.Forms.VisualStyles;
 using System.Security.Cryptography.X509Certificates;
-using QUADARIO.MyCall.App.Adapter;
 using System.Runtime.Remoting.Messaging;
 using System.Net.Mail;
 using System.Web;
