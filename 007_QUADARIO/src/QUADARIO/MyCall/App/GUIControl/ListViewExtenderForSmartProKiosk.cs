@@ -5,12 +5,7 @@ using System.Linq;
 
 using System.Windows.Forms;
 
-using NF.Controls;
-using QUADARIO.MyCall.Package;
-using QUADARIO.MyCall.App.Services;
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.Define;
-using QUADARIO.MyCall.App.Common;
 
 namespace QUADARIO.MyCall.App.GUIControl
 {

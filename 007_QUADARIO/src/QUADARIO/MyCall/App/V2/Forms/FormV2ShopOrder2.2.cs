@@ -59,10 +59,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
             mDao = new DaoBaseCRM();
             mParentTab = pParent;
 
-            m_CancelOrderBtnList = new List<ImageButton> { m_btnCancelOrder0, m_btnCancelOrder1, m_btnCancelOrder2, m_btnCancelOrder3, m_btnCancelOrder4 };
-            foreach (ImageButton btn in m_CancelOrderBtnList)
-                btn.Visible = false;
-            buttonRemoveAllOrderGoods.Visible = false;
+            InitUIControls();
         }
 
         internal void SetCID(string sCID)
