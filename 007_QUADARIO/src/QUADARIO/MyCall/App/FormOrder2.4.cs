@@ -20,6 +20,7 @@ namespace QUADARIO.MyCall.App
         const string mDefaultBigCode = "001";
 
         MYBELL_MODE? _myBellMode = null;
+        public MYBELL_MODE? MyBellMode => _myBellMode;
 
         DaoBaseCRM mDao;
         FormOrderTab2 mParentTab;

@@ -158,15 +158,23 @@ namespace QUADARIO.MyCall.App
         }
 
         /// <summary>
-        /// Closes the tab of the order form of that Text; the host closes with its last tab.
+        /// Closes the tab of the order form of that Text; the host closes with its last tab, and the
+        /// main screen shows the list of the mode that order went to.
         /// </summary>
         public void CloseOrder(string formText)
         {
+            MYBELL_MODE? mybellMode = null;
             foreach (TabPage page in tabOrders.TabPages)
             {
                 Form form = page.Tag as Form;
                 if (form == null || form.Text != formText)
                     continue;
+
+                // the list the main screen shows next: the one the order went to
+                if (form is FormOrder2)
+                    mybellMode = ((FormOrder2)form).MyBellMode;
+                else if (form is FormShopOrder)
+                    mybellMode = ((FormShopOrder)form).MyBellMode;
 
                 tabOrders.TabPages.Remove(page);
                 form.Close();
@@ -179,8 +187,7 @@ namespace QUADARIO.MyCall.App
             {
                 if (mParentPanel != null)
                 {
-                    mParentPanel.Controls.Remove(this);
-                    mParentPanel.Visible = false;
+                    new ShowHidePanelWithMode(FrmMain.gMain.ShowHidePanelWithMode).Invoke(mParentPanel, false, mybellMode);
                 }
                 this.Close();
             }

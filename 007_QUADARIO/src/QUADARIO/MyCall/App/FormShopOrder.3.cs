@@ -129,6 +129,8 @@ namespace QUADARIO.MyCall.App
         int mSubMenuCount;
         MYBELL_MODE? _mybellMode = null;
 
+        public MYBELL_MODE? MyBellMode => _mybellMode;
+
         public FormShopOrder(FormOrderTab2 pParent)
         {
             InitializeComponent();

@@ -529,10 +529,10 @@ namespace QUADARIO.MyCall.App.V2.Forms
         {
             V2OrderGoods selOrderGoods = mNewOrder.OrderGoodsList.FirstOrDefault(
                 T => T.ORDER_ITEM_ID == v2OrderGoods.ORDER_ITEM_ID && T.GOODS_ID.Equals(v2OrderGoods.GOODS_ID));
-            if (selOrderGoods == null || selOrderGoods.goods == null)
+            if (selOrderGoods == null)
                 return;
 
-            if (CommonUtil.isUse(selOrderGoods.goods.GOODS_MARKET_PRICE, false))
+            if (selOrderGoods.goods != null && CommonUtil.isUse(selOrderGoods.goods.GOODS_MARKET_PRICE, false))
             {
                 List<V2OrderGoods> curItems = mNewOrder.OrderGoodsList.Where(o => o.GOODS_ID.Equals(v2OrderGoods.GOODS_ID)).ToList();
                 FormV2InputPrice frmInputPrice = new FormV2InputPrice(selOrderGoods, curItems);
