@@ -29,7 +29,6 @@ namespace QUADARIO.MyCall.App
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QUADARIO.MyCall.App.FormOrderDeliveryStatus));
             this.panelHeaderbar = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
             this.pictureBoxBgTable = new System.Windows.Forms.PictureBox();
@@ -1177,7 +1176,8 @@ namespace QUADARIO.MyCall.App
             // 
             // imageListOrderShop
             // 
-            this.imageListOrderShop.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListOrderShop.ImageStream")));
+            this.imageListOrderShop.Images.Add(System.Drawing.Image.FromFile("./images/order_delivery.png"));
+            this.imageListOrderShop.Images.Add(System.Drawing.Image.FromFile("./images/order_shop.png"));
             this.imageListOrderShop.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListOrderShop.Images.SetKeyName(0, "order_delivery.png");
             this.imageListOrderShop.Images.SetKeyName(1, "order_shop.png");
