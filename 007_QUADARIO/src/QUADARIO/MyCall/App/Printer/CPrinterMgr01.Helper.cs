@@ -1,7 +1,6 @@
 using System;
 using QUADARIO.MyCall.App.AppConfig;
 using QUADARIO.MyCall.App.Common;
-using QUADARIO.MyCall.App.Control;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Service;
 using QUADARIO.MyCall.App.Utils;

@@ -3,7 +3,6 @@
 namespace QUADARIO.MyCall.App.AppConfig { }
 namespace QUADARIO.MyCall.App.BusinessProcess { }
 namespace QUADARIO.MyCall.App.CIDServer.Menu { }
-namespace QUADARIO.MyCall.App.Control { }
 namespace QUADARIO.MyCall.App.Framework { }
 namespace QUADARIO.MyCall.App.Login { }
 namespace QUADARIO.MyCall.App.Service { }
