@@ -1,7 +1,5 @@
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.DataManage;
-using QUADARIO.MyCall.App.DataManage.Json;
-using QUADARIO.MyCall.App.Win32_API;
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.DAO;
 

@@ -1,5 +1,4 @@
 using QUADARIO.MyCall.App;
-using QUADARIO.MyCall.App.DataManage.Json;
 using QUADARIO.MyCall.App.Utils;
 
 namespace QUADARIO.MyCall.App.DataManage

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
-using QUADARIO.MyCall.App.Win32_API;
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.Properties;
 using System.IO;

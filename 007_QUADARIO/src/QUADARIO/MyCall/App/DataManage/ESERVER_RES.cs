@@ -19,6 +19,7 @@ namespace QUADARIO.MyCall.App.DataManage
         CB_RES_CANCEL_BACKUP_SUCCESS = 3,  // 00003 백업 취소 성공.
         CB_RES_RESTORE_START_SUCCESS = 4,  // 00004 복원 시작 성공.
         CB_RES_RESTORE_SEND_NUMBER_SUCCES = 5,  // 00005 인증번호 전송 성공.
+        CB_RES_SEND_CER_NUMBER = CB_RES_RESTORE_SEND_NUMBER_SUCCES,  // 인증번호 전송 성공 (the name the certification form reads)
         CB_RES_RESTORE_CHECK_CER_NO_SUCCES = 6,  // 00006 인증번호 확인 성공.
 
 
@@ -39,6 +40,8 @@ namespace QUADARIO.MyCall.App.DataManage
         CB_RES_ERR_NO_PERMISSION_BACKUP = 1006,  // 01006 백업 서비스에 대한 권한없음.
         CB_RES_ERR_BACKUP_FILE_SIZE = 1007,  // 01007 백업 서비스 용량 초과.
         CB_RES_ERR_OVER_MANUAL_UPDATE_CNT_OF_DAY = 1008,  // 01008 일일 수동 백업 가능 횟수 초과.
+        CB_RES_ERR_OVER_CLOUDBACKUP_SIZE = CB_RES_ERR_BACKUP_FILE_SIZE,  // 01007 백업 서비스 용량 초과 (the name the upload reply check reads)
+        CB_RES_ERR_NOT_BACKUP_FILE_SIZE = 1009,  // 01009 업로드한 파일 크기가 백업 파일과 다름.
 
 
         //************************************************************************
