@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
 using QUADARIO.MyCall.App.Common;
-using QUADARIO.MyCall.App.Library;
-using QUADARIO.MyCall.App.Library.Device;
 
 namespace QUADARIO.MyCall.App
 {

@@ -1,6 +1,3 @@
-using myBell2;
-using myBell2.net.deliveryagency;
-using ProductInformation;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -9,15 +6,11 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using QUADARIO;
 using QUADARIO.CID;
-using QUADARIO.CID.CallStar;
-using QUADARIO.CID.SpeedBuReuMi;
 using QUADARIO.MyCall.App.KTOpenApi;
-using QUADARIO.MyCall.App.Network;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.Printer;
 using QUADARIO.MyCall.App.Properties;
 using QUADARIO.MyCall.App.Utils;
-using TR_Config;
 
 namespace QUADARIO.MyCall.App
 {
@@ -138,8 +131,6 @@ namespace QUADARIO.MyCall.App
                 Console.WriteLine(ex.ToString());
             }
         }
-
-        private delegate void doConnectCidDeviceDelegate(FormSelectCIDDevice.PRODUCT product, string model, List<string> ports);
 
         private void doConnectCidDevice(FormSelectCIDDevice.PRODUCT product, string model, List<string> ports)
         {

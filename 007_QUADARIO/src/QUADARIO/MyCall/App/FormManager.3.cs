@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App.DAO;
-using QUADARIO.MyCall.App.DAO.mybatis2;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Utils;
 

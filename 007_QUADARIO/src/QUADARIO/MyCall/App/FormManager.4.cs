@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App.Printer;
 using QUADARIO.MyCall.App.Properties;
-using QUADARIO.MyCall.App.Services;
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.App.TCP;
 using QUADARIO.ValdeVel.Core.Common;
 using AxMULTICIDLib;
 

@@ -5,23 +5,13 @@ using System.Web;
 
 using QUADARIO.MyCall.App.Printer;
 using DocumentFormat.OpenXml.Wordprocessing;
-using QUADARIO.MyCall.App.DB;
-using QUADARIO.BLL_DELIVERY3.GENERAL_INFO;
-using QUADARIO.MyCall.App.Printer.NewFormat;
-using QUADARIO.MyCall.App.Security;
 
-using QUADARIO.MyCall.App.Socket.GoGoRider;
 using JalreLin;
 using System.Net.NetworkInformation;
 using QUADARIO.MyCall.App.Notification;
 using System.Security.Principal;
 using System.Security;
-using QUADARIO.MyCall.App.restApi.NaverWorks;
 using Newtonsoft.Json;
-using QUADARIO.MyCall.App.restApi.Baedal_MinJok;
-using QUADARIO.MyCall.App.Global;
-using QUADARIO.MyCall.App.restApi.library;
-using QUADARIO.MyCall.Business.Printer;
 
 namespace QUADARIO.MyCall.App
 {

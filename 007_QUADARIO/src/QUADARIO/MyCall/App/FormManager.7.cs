@@ -1,7 +1,5 @@
-using ICSharpCode.WinFormsUI.Forms;
 using IBatisNet.DataMapper;
 using Newtonsoft.Json;
-using MELTETIX.Library.Common;
 using MELTETIX.Library.UIControls;
 using System;
 using System.Collections.Generic;
@@ -9,24 +7,10 @@ using System.IO.Ports;
 using System.Collections;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App.DAO;
-using QUADARIO.MyCall.App.Interface;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Printer;
-using QUADARIO.MyCall.App.SmartOrder;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.App.V2.Controller;
 using QUADARIO.MyCall.App.V2.Model;
-using QUADARIO.MyCall.App.V2.Utils;
-using QUADARIO.MyCall.App.WinService;
-using QUADARIO.MyCall.App.StaticModule;
-using QUADARIO.MyCall.App.Envioremen;
-using QUADARIO.MyCall.App.Port;
-using QUADARIO.MyCall.App.MyCallManager;
-using QUADARIO.MyCall.App.Alert;
-using QUADARIO.MyCall.App.OrderStatus;
-using QUADARIO.MyCall.App.SideMenu;
-using QUADARIO.MyCall.App.Toss;
-using QUADARIO.MyCall.App.TableOrder;
 
 namespace QUADARIO.MyCall.App
 {

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 
 using log4net;
 
-using TR.Comm.ComPort;
-using TR.Library;
-using QUADARIO.MyBell.App3.DeliveryAppOrderAnalysis.DeliveryApp.Callback.Order;
 
 namespace QUADARIO.MyCall.App
 {

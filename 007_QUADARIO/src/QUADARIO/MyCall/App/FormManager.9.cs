@@ -4,50 +4,18 @@ using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.Utils;
-using QUADARIO.DB;
 using QUADARIO.CID;
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.App.Port;
 
 using QUADARIO.MyCall.App.KTOpenApi;
 
 using QUADARIO.MyCall.App.lgu;
 
-using QUADARIO.MyCall.App.Model.MybellManager;
 using QUADARIO.MyCall.App.Notification;
-using QUADARIO.MyCall.App.AppOrder;
 using QUADARIO.MyCall.App.Common;
-using QUADARIO.MyCall.App.Utils.DeliveryAppPort;
-using QUADARIO.MyCall.App.OrderFormPrint;
-using QUADARIO.MyCall.App.OrderList;
-using QUADARIO.MyCall.AppOrderAnalysis;
-using QUADARIO.MyCall.AppOrderAnalysis.Common;
-using QUADARIO.MyCall.AppOrderAnalysis.Model;
-using MELTETIX.Library.HTML.Agent;
-using MELTETIX.Library.HTML.HtmlAgent.Api.WmPosApi;
-using QUADARIO.CID.Common;
-using QUADARIO.MyCall.App.Config;
-using QUADARIO.MyCall.App.Model.ConfigJson;
 using System.Management;
-using QUADARIO.Common;
-using MELTETIX.Library.Utils;
-using ftvspcnet;
-using QUADARIO.MyCall.Source.WebView;
-using QUADARIO.MyCall.App.ExceptionHandler;
-using MELTETIX.Library.Exceptions;
 using IBatisNet.Common.Exceptions;
-using QUADARIO.MyBell.App3.DAL.Dao;
-using QUADARIO.MyBell.App3.DeliveryAppOrderAnalysis.Controller;
-using QUADARIO.MyBell.App3.DeliveryAppOrderAnalysis.Model;
-using MELTETIX.Library.Function;
-using QUADARIO.MyCall.App.Keyboard;
-using QUADARIO.MyCall.Source.Common;
-using QUADARIO.MyCall.Source.DAO;
 using Newtonsoft.Json;
-using MELTETIX.Library.Common;
-using MELTETIX.Library.Serial;
-using QUADARIO.MyCall.Serial.Manager;
 
 namespace QUADARIO.MyCall.App {
     public partial class FormManager : Form, IMainFormChildFrm {

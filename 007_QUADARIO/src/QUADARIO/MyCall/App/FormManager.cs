@@ -9,23 +9,13 @@ namespace QUADARIO.MyCall.App
     using System.Drawing.Printing;
     using System.Web;
     using System.Windows.Forms;
-    using QUADARIO.MyBell.App3.DeliveryAppOrderAnalysis;
     using QUADARIO.MyCall.App.DAO;
-    using QUADARIO.MyCall.App.FoodCallLib;
-    using QUADARIO.MyCall.App.Global.Variable;
     using QUADARIO.MyCall.App.GUIControl;
     using QUADARIO.MyCall.App.Model;
-    using QUADARIO.MyCall.App.PopupForms;
     using QUADARIO.MyCall.App.Printer;
     using QUADARIO.MyCall.App.Utils;
-    using QUADARIO.MyCall.App.Utils.Geometry;
     using QUADARIO.MyCall.App.V2;
-    using QUADARIO.MyCall.App.V2.Api.Helper.Struct;
-    using QUADARIO.MyCall.App.V2.Extensions;
     using QUADARIO.MyCall.App.V2.Forms;
-    using QUADARIO.MyCall.App.V2.V2DAO;
-    using QUADARIO.MyCall.App.V2.V2DAO.Model;
-    using QUADARIO.MyCall.App.V2.V2DAO.v2_receipt;
 
     public partial class FormManager : Form, IMainFormChildFrm
 	{
