@@ -190,10 +190,10 @@ namespace QUADARIO.MyCall.App.CoupangEats
         {
             try
             {
-                IList<V2Goods> goodsList = mDao.V2SelectGoods(shopId: SHOP_ID,
-                                                              categoryId: GOODS_CATEGORY_ID,
-                                                              goodsName: GOODS_NAME,
-                                                              goodsPrice: GOODS_PRICE);
+                IList<V2Goods> goodsList = mDao.V2SelectGoods(SHOP_ID: SHOP_ID,
+                                                              CATEGORY_ID: GOODS_CATEGORY_ID,
+                                                              GOODS_NAME: GOODS_NAME,
+                                                              GOODS_PRICE: GOODS_PRICE);
 
                 if (goodsList != null && goodsList.Count > 0)
                 {
@@ -202,10 +202,10 @@ namespace QUADARIO.MyCall.App.CoupangEats
 
                 ////////////////////////////////////////////////////////////////////////
 
-                goodsList = mDao.V2SelectGoods(shopId: SHOP_ID,
-                                               categoryId: null,
-                                               goodsName: GOODS_NAME,
-                                               goodsPrice: GOODS_PRICE);
+                goodsList = mDao.V2SelectGoods(SHOP_ID: SHOP_ID,
+                                               CATEGORY_ID: null,
+                                               GOODS_NAME: GOODS_NAME,
+                                               GOODS_PRICE: GOODS_PRICE);
 
                 if (goodsList != null && goodsList.Count > 0)
                 {
@@ -221,7 +221,7 @@ namespace QUADARIO.MyCall.App.CoupangEats
         {
             try
             {
-                return mDao.V2GetGoods(goodsId: GOODS_ID);
+                return mDao.V2GetGoods(GOODS_ID: GOODS_ID);
             }
             catch (Exception ex) { }
 
@@ -247,31 +247,31 @@ namespace QUADARIO.MyCall.App.CoupangEats
                 }
 
                 // The category is created on first use, with useYN "N".
-                if (mDao.V2GetGoodsCategory(shopId: SHOP_ID, categoryId: GOODS_CATEGORY_ID) == null)
+                if (mDao.V2GetGoodsCategory(SHOP_ID: SHOP_ID, CATEGORY_ID: GOODS_CATEGORY_ID) == null)
                 {
-                    int addCategoryResult = mDao.V2InsertGoodsCategory(categoryId: GOODS_CATEGORY_ID,
-                                                                       shopId: SHOP_ID,
-                                                                       categoryName: GOODS_CATEGORY_NAME,
-                                                                       useYN: "N");
+                    int addCategoryResult = mDao.V2InsertGoodsCategory(CATEGORY_ID: GOODS_CATEGORY_ID,
+                                                                       SHOP_ID: SHOP_ID,
+                                                                       CATEGORY_NAME: GOODS_CATEGORY_NAME,
+                                                                       USE_YN: "N");
                     // Category failures are shifted below -1000, so -1000 minus the category code
                     // tells them apart from goods insert failures.
                     if (addCategoryResult < 0) return -1000 + addCategoryResult;    // failed category ret < 0
                 }
 
                 string goodsId = ShortGuid.NewGuid().Value;
-                int addGoodsResult = mDao.V2InsertGoods(goodsId: goodsId,
-                                                        categoryId: GOODS_CATEGORY_ID,
-                                                        shopId: SHOP_ID,
-                                                        goodsName: GOODS_NAME,
-                                                        goodsPrice: GOODS_PRICE,
-                                                        taxedYN: false,
-                                                        plusorminus: "",
-                                                        vatus: "Y",
-                                                        monincre: "N",
-                                                        soldoutYN: true,
-                                                        minusAmount: 0,
-                                                        relationCode: null,
-                                                        enabledAR: "N");
+                int addGoodsResult = mDao.V2InsertGoods(GOODS_ID: goodsId,
+                                                        CATEGORY_ID: GOODS_CATEGORY_ID,
+                                                        SHOP_ID: SHOP_ID,
+                                                        GOODS_NAME: GOODS_NAME,
+                                                        GOODS_PRICE: GOODS_PRICE,
+                                                        GOODS_DISCOUNT: false,
+                                                        GOODS_PIDS: "",
+                                                        GOODS_ADD_TAXATION: "Y",
+                                                        GOODS_MARKET_PRICE: "N",
+                                                        GOODS_TOGO_DELIVERY: true,
+                                                        DISPLAY_ORDER: 0,
+                                                        RELATION_CODE: null,
+                                                        USE_YN: "N");
                 // A failed insert leaves GOODS_ID null, so the caller never loads a row under an
                 // id that was not stored.
                 GOODS_ID = addGoodsResult < 0 ? null : goodsId;
@@ -290,12 +290,12 @@ namespace QUADARIO.MyCall.App.CoupangEats
             {
                 string optionCategoryNull = null;
 
-                IList<V2GoodsOption> optionList = mDao.V2SelectGoodsOption(categoryId: optionCategoryNull,
-                                                                           relationCategoryId: CATEGORY_ID,
-                                                                           shopId: SHOP_ID,
-                                                                           goodsOptionName: GOODS_OPTION_NAME,
-                                                                           goodsOptionPrice: GOODS_OPTION_PRICE,
-                                                                           goodsId: GOODS_ID);
+                IList<V2GoodsOption> optionList = mDao.V2SelectGoodsOption(GOODS_OPTION_ID: optionCategoryNull,
+                                                                           CATEGORY_ID: CATEGORY_ID,
+                                                                           SHOP_ID: SHOP_ID,
+                                                                           GOODS_OPTION_NAME: GOODS_OPTION_NAME,
+                                                                           GOODS_OPTION_PRICE: GOODS_OPTION_PRICE,
+                                                                           GOODS_ID: GOODS_ID);
 
                 if (optionList != null && optionList.Count > 0)
                 {
@@ -311,7 +311,7 @@ namespace QUADARIO.MyCall.App.CoupangEats
         {
             try
             {
-                return mDao.V2GetGoodsOption(goodsOptionId: GOODS_OPTION_ID);
+                return mDao.V2GetGoodsOption(GOODS_OPTION_ID: GOODS_OPTION_ID);
             }
             catch (Exception ex) { }
 
@@ -329,20 +329,20 @@ namespace QUADARIO.MyCall.App.CoupangEats
             try
             {
                 string goodsOptionId = ShortGuid.NewGuid().Value;
-                int addGoodsOptionResult = mDao.V2InsertGoodsOption(goodsOptionId: goodsOptionId,
-                                                                    categoryId: GOODS_CATEGORY_ID,
-                                                                    shopId: SHOP_ID,
-                                                                    goodsOptionName: GOODS_OPTION_NAME,
-                                                                    goodsOptionPrice: GOODS_OPTION_PRICE,
-                                                                    goodsId: GOODS_ID,
-                                                                    useYN: "Y",
-                                                                    taxedYN: false,
-                                                                    plusorminus: "",
-                                                                    vatus: "Y",
-                                                                    monincre: "N",
-                                                                    minusAmount: 0,
-                                                                    relationCode: null,
-                                                                    enabledAR: "N");
+                int addGoodsOptionResult = mDao.V2InsertGoodsOption(GOODS_OPTION_ID: goodsOptionId,
+                                                                    CATEGORY_ID: GOODS_CATEGORY_ID,
+                                                                    SHOP_ID: SHOP_ID,
+                                                                    GOODS_OPTION_NAME: GOODS_OPTION_NAME,
+                                                                    GOODS_OPTION_PRICE: GOODS_OPTION_PRICE,
+                                                                    GOODS_ID: GOODS_ID,
+                                                                    GOODS_OPTION_REQUIRED: "Y",
+                                                                    GOODS_OPTION_DISCOUNT: false,
+                                                                    GOODS_OPTION_PIDS: "",
+                                                                    GOODS_OPTION_ADD_TAXATION: "Y",
+                                                                    GOODS_OPTION_MARKET_PRICE: "N",
+                                                                    DISPLAY_ORDER: 0,
+                                                                    RELATION_CODE: null,
+                                                                    USE_YN: "N");
                 // As with goods, the option id is handed back only when the insert result is not
                 // negative.
                 GOODS_OPTION_ID = addGoodsOptionResult < 0 ? null : goodsOptionId;

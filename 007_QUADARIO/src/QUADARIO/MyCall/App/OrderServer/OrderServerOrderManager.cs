@@ -20,6 +20,8 @@ using Payment = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.Payment;
 
 namespace QUADARIO.MyCall.App.OrderServer
 {
+    using Payment = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.Payment;
+
     public class OrderServerOrderManager
     {
         // Database DAO

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using QUADARIO.MyCall.App.Common;
 using QUADARIO.MyCall.App.events;
 using QUADARIO.MyCall.App.Model;
-using QUADARIO.MyCall.App.Model.OrderAppData;
+using static QUADARIO.MyCall.App.Model.OrderAppData;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.Port;
 using QUADARIO.MyCall.App.Properties;

@@ -7,12 +7,14 @@ using shortid;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.DAO;
-using QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper;
+using static QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper;
 using QUADARIO.MyCall.App.OrderSheetProcess.Model;
 using QUADARIO.MyCall.App.V2.Model;
 
 namespace QUADARIO.MyCall.App.OrderSheetProcess
 {
+    using Payment = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.Payment;
+
     public class OrderSheetOrderManager
     {
         private OrderCompany _company = null;
@@ -432,13 +434,13 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
         {
             try
             {
-                IList<V2Goods> listGoods = _dao.V2SelectGoods(_SHOP_ID: SHOP_ID, _CRM_CO_ID: _company.order_co_id, _GOODS_NAME: GOODS_NAME, _GOODS_PRICE: GOODS_PRICE);
+                IList<V2Goods> listGoods = _dao.V2SelectGoods(SHOP_ID: SHOP_ID, CATEGORY_ID: _company.order_co_id, GOODS_NAME: GOODS_NAME, GOODS_PRICE: GOODS_PRICE);
                 if ((listGoods != null) && (listGoods.Count > 0))
                 {
                     return listGoods.ElementAt(0);
                 }
 
-                listGoods = _dao.V2SelectGoods(_SHOP_ID: SHOP_ID, _CRM_CO_ID: null, _GOODS_NAME: GOODS_NAME, _GOODS_PRICE: GOODS_PRICE);
+                listGoods = _dao.V2SelectGoods(SHOP_ID: SHOP_ID, CATEGORY_ID: null, GOODS_NAME: GOODS_NAME, GOODS_PRICE: GOODS_PRICE);
                 if ((listGoods != null) && (listGoods.Count > 0))
                 {
                     return listGoods.ElementAt(0);
@@ -481,9 +483,9 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
                 // one is created, named after the company and marked USE_YN "N", when it is
                 // missing. A failure returns -1000 plus the category error, keeping it apart from
                 // the goods insert codes.
-                if (_dao.V2GetGoodsCategory(_SHOP_ID: SHOP_ID, _CRM_CO_ID: _company.order_co_id) == null)
+                if (_dao.V2GetGoodsCategory(SHOP_ID: SHOP_ID, CATEGORY_ID: _company.order_co_id) == null)
                 {
-                    int ret = _dao.V2InsertGoodsCategory(CRM_CO_ID: _company.order_co_id, SHOP_ID: SHOP_ID, CATEGORY_NAME: _company.order_co_name, USE_YN: "N");
+                    int ret = _dao.V2InsertGoodsCategory(CATEGORY_ID: _company.order_co_id, SHOP_ID: SHOP_ID, CATEGORY_NAME: _company.order_co_name, USE_YN: "N");
                     if (ret < 0) return -1000 + ret;
                 }
 
@@ -509,7 +511,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
             try
             {
                 string CRM_CO_ID = null;
-                IList<V2GoodsOption> listGoodsOption = _dao.V2SelectGoodsOption(_CRM_CO_ID: CRM_CO_ID, _CATEGORY_ID: CATEGORY_ID, _SHOP_ID: SHOP_ID, _GOODS_OPTION_NAME: GOODS_OPTION_NAME, _GOODS_OPTION_PRICE: GOODS_OPTION_PRICE, _GOODS_ID: GOODS_ID);
+                IList<V2GoodsOption> listGoodsOption = _dao.V2SelectGoodsOption(GOODS_OPTION_ID: CRM_CO_ID, CATEGORY_ID: CATEGORY_ID, SHOP_ID: SHOP_ID, GOODS_OPTION_NAME: GOODS_OPTION_NAME, GOODS_OPTION_PRICE: GOODS_OPTION_PRICE, GOODS_ID: GOODS_ID);
                 if ((listGoodsOption != null) && (listGoodsOption.Count > 0))
                 {
                     return listGoodsOption.ElementAt(0);
@@ -707,7 +709,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
         {
             try
             {
-                IList<CustomerAddress> listCustomerAddress = _dao.SelectCustomerAddress(_CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, _ORDER_CO_NAME: _company.order_co_name, _LAND_LOT_BASED: null, _ROAD_NAME: null);
+                IList<CustomerAddress> listCustomerAddress = _dao.SelectCustomerAddress(CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, ADDRESS_CATEGORY: _company.order_co_name, LAND_LOT_BASED: null, ROAD_NAME: null);
                 if ((listCustomerAddress != null) && (listCustomerAddress.Count > 0))
                 {
                     return listCustomerAddress.ElementAt(0);
@@ -720,7 +722,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
         {
             try
             {
-                return _dao.InsertCustomerAddress(CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, ORDER_CO_NAME: _company.order_co_name, LAND_LOT_BASED: LAND_LOT_BASED, ROAD_NAME: ROAD_NAME);
+                return _dao.InsertCustomerAddress(CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, ADDRESS_CATEGORY: _company.order_co_name, LAND_LOT_BASED: LAND_LOT_BASED, ROAD_NAME: ROAD_NAME);
             }
             catch (Exception) { }
             return -99;
@@ -729,7 +731,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
         {
             try
             {
-                return _dao.UpdateCustomerAddress(CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, ORDER_CO_NAME: _company.order_co_name, LAND_LOT_BASED: LAND_LOT_BASED, ROAD_NAME: ROAD_NAME);
+                return _dao.UpdateCustomerAddress(CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, ADDRESS_CATEGORY: _company.order_co_name, LAND_LOT_BASED: LAND_LOT_BASED, ROAD_NAME: ROAD_NAME);
             }
             catch (Exception) { }
             return -99;
@@ -740,11 +742,11 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
             {
                 if (findMybellCustomerAddress(CUSTOMER_TEL_NUM) == null)
                 {
-                    return _dao.InsertCustomerAddress(CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, ORDER_CO_NAME: _company.order_co_name, LAND_LOT_BASED: LAND_LOT_BASED, ROAD_NAME: ROAD_NAME);
+                    return _dao.InsertCustomerAddress(CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, ADDRESS_CATEGORY: _company.order_co_name, LAND_LOT_BASED: LAND_LOT_BASED, ROAD_NAME: ROAD_NAME);
                 }
                 else
                 {
-                    return _dao.UpdateCustomerAddress(CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, ORDER_CO_NAME: _company.order_co_name, LAND_LOT_BASED: LAND_LOT_BASED, ROAD_NAME: ROAD_NAME);
+                    return _dao.UpdateCustomerAddress(CUSTOMER_TEL_NUM: CUSTOMER_TEL_NUM, ADDRESS_CATEGORY: _company.order_co_name, LAND_LOT_BASED: LAND_LOT_BASED, ROAD_NAME: ROAD_NAME);
                 }
             }
             catch (Exception) { }
@@ -978,7 +980,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
         {
             try
             {
-                IList<DeliveryAppHistory> listDeliveryAppHistory = _dao.SelectDeliveryAppHistory(_HISTORY_NO: -1, _ORDER_CO_NAME: _company.order_co_name, _ORDER_NO: ORDER_NO, _ORDER_NO_MYBELL: null, _CUSTOMER_TEL_NUM: null, _ORDER_AMOUNT: 0, _LAND_LOT_BASED: null, _ROAD_NAME: null);
+                IList<DeliveryAppHistory> listDeliveryAppHistory = _dao.SelectDeliveryAppHistory(SEQ: -1, ORDERED_FROM: _company.order_co_name, ORDER_NO: ORDER_NO, ORDER_NO_MYBELL: null, TEL: null, AMOUNT: 0, LAND_LOT_BASED: null, ROAD_NAME: null);
                 if ((listDeliveryAppHistory != null) && (listDeliveryAppHistory.Count > 0))
                 {
                     return listDeliveryAppHistory.ElementAt(0);
@@ -992,7 +994,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
         {
             try
             {
-                IList<DeliveryAppHistory> listDeliveryAppHistory = _dao.SelectDeliveryAppHistory(_HISTORY_NO: -1, _ORDER_CO_NAME: _company.order_co_name, _ORDER_NO: orderPaper.orderNumber, _ORDER_NO_MYBELL: null, _CUSTOMER_TEL_NUM: null, _ORDER_AMOUNT: 0, _LAND_LOT_BASED: null, _ROAD_NAME: null);
+                IList<DeliveryAppHistory> listDeliveryAppHistory = _dao.SelectDeliveryAppHistory(SEQ: -1, ORDERED_FROM: _company.order_co_name, ORDER_NO: orderPaper.orderNumber, ORDER_NO_MYBELL: null, TEL: null, AMOUNT: 0, LAND_LOT_BASED: null, ROAD_NAME: null);
                 if ((listDeliveryAppHistory != null) && (listDeliveryAppHistory.Count > 0))
                 {
                     return listDeliveryAppHistory.ElementAt(0);

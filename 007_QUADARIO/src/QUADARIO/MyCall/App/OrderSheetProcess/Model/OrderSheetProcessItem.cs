@@ -1,4 +1,4 @@
-using QUADARIO.MyCall.App.Model.OrderAppData;
+using static QUADARIO.MyCall.App.Model.OrderAppData;
 
 namespace QUADARIO.MyCall.App.OrderSheetProcess.Model
 {
