@@ -8,15 +8,12 @@ using QUADARIO.MyCall.App.Model;
 
 using System.Collections;
 
-using QUADARIO.MyCall.App.Map;
 
 using QUADARIO.MyCall.App.lgu;
-using QUADARIO.MyCall.App.GreenNetAPI;
 
 using QUADARIO.MyCall.App.KTOpenApi;
 
 
-using QUADARIO.MyCall.Library.CommonLibrary;
 
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.Notification;
@@ -495,7 +492,7 @@ namespace QUADARIO.MyCall.App
                 }
                 catch (Exception e) { ToastsManager.toastsError(e.ToString(), 10000); }
                 bool isTestPrint = false;
-                Ddangyo.Model.OrderPaper orderDdangyoPaper = Ddangyo.DdangyoOrderParser.parser(receivedPage,ref isTestPrint);
+                Ddangyo.Model.OrderPaper orderDdangyoPaper = Ddangyo.DdangyoOrderParser.parser(receivedPage,out isTestPrint);
                 if (orderDdangyoPaper != null)
                 {
                     receiveDdangyoOrderPaper(orderDdangyoPaper);

@@ -13,11 +13,9 @@ using System.Timers;
 using System.Web;
 using System.Windows.Forms;
 
-using QUADARIO.MyCall.App.app;
 using QUADARIO.MyCall.App.Common;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.events;
-using QUADARIO.MyCall.App.hw;
 using QUADARIO.MyCall.App.KTOpenApi;
 using QUADARIO.MyCall.App.lgu;
 using QUADARIO.MyCall.App.Model;
@@ -27,12 +25,8 @@ using QUADARIO.MyCall.App.OrderSheetProcess;
 using QUADARIO.MyCall.App.OrderSheetProcess.Model;
 using QUADARIO.MyCall.App.OrderSheetProcess.OpenApi;
 using QUADARIO.MyCall.App.Printer;
-using QUADARIO.MyCall.App.Protocol;
-using QUADARIO.MyCall.App.Release;
 using QUADARIO.MyCall.App.Sockets;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.App.Web;
-using QUADARIO.MyCall.App.ot;
 
 namespace QUADARIO.MyCall.App
 {
@@ -66,7 +60,7 @@ namespace QUADARIO.MyCall.App
                 QUADARIO.MyCall.App.Model.OrderAppData.LinkedData orderAppLinkedData = QUADARIO.MyCall.App.Common.Settings.findOrderAppLinked(orderSheetOrder.ID);
                 if (orderSheetProcessItem == null || orderAppLinkedData == null)
                 {
-                    QUADARIO.MyCall.App.Common.Log.Error(string.Format("Order Sheet Process envent can not find OrderCompany {0}, {1}", orderSheetOrder.ID, orderSheetOrder.Name));
+                    Log.Error(string.Format("Order Sheet Process envent can not find OrderCompany {0}, {1}", orderSheetOrder.ID, orderSheetOrder.Name));
                     return;
                 }
                 
@@ -89,7 +83,7 @@ namespace QUADARIO.MyCall.App
                     {
                         RestApiResult<Dictionary<string, object>> apiPageReceivedPage = OSPApi.orderSheetCollect(orderSheetOrder.getReceivedPage(), text, Program.gMyInfo.UID, orderSheetOrder.ID, Program.gMyInfo.COMP_NAME);
                         if (!apiPageReceivedPage.isSuccess<Dictionary<string, object>>())
-                            QUADARIO.MyCall.App.Common.Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                        
+                            Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                        
                         QUADARIO.MyCall.App.Notification.ToastsManager.toastsWarning(string.Format("앱주문 분석 : {0}", apires.getResultMessage<OrderSheet>()), 10000);
                         return;
                     }
@@ -99,7 +93,7 @@ namespace QUADARIO.MyCall.App
                     {
                         RestApiResult<Dictionary<string, object>> apiPageReceivedPage = OSPApi.orderSheetCollect(orderSheetOrder.getReceivedPage(), text, Program.gMyInfo.UID, orderSheetOrder.ID, Program.gMyInfo.COMP_NAME);
                         if (!apiPageReceivedPage.isSuccess<Dictionary<string, object>>())
-                            QUADARIO.MyCall.App.Common.Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                        
+                            Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                        
                         QUADARIO.MyCall.App.Notification.ToastsManager.toastsWarning("앱주문 분석 : 주문서를 확인 할 수 없습니다.", 10000);
                         return;
                     }
@@ -124,7 +118,7 @@ namespace QUADARIO.MyCall.App
                         {
                             RestApiResult<Dictionary<string, object>> apiPageReceivedPage = OSPApi.orderSheetCollect(orderSheetOrder.getReceivedPage(), text, Program.gMyInfo.UID, orderSheetOrder.ID, Program.gMyInfo.COMP_NAME);
                             if (!apiPageReceivedPage.isSuccess<Dictionary<string, object>>())
-                                QUADARIO.MyCall.App.Common.Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                            
+                                Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                            
                             
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsWarning(string.Format("주문서 일부 항목이 확인되지 않습니다.{0}", orderSheet.parse_rate), 10000);
                             return;
@@ -139,7 +133,7 @@ namespace QUADARIO.MyCall.App
                         {
                             RestApiResult<Dictionary<string, object>> apiPageReceivedPage = OSPApi.orderSheetCollect(orderSheetOrder.getReceivedPage(), text, Program.gMyInfo.UID, orderSheetOrder.ID, Program.gMyInfo.COMP_NAME);
                             if (!apiPageReceivedPage.isSuccess<Dictionary<string, object>>())
-                                QUADARIO.MyCall.App.Common.Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                            
+                                Log.Error(string.Format("앱주문 분석 : {0}", apiPageReceivedPage.getResultMessage<Dictionary<string, object>>()));                            
                             
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsWarning("주문서를 변환할 수 없습니다.", 10000);
                             return;
@@ -221,7 +215,7 @@ namespace QUADARIO.MyCall.App
                         // A failed customer save is only logged. The order is still created with
                         // that phone number.
                         if (customerResult < 0)
-                            QUADARIO.MyCall.App.Common.Log.Error("can not save customer : " + customerResult);
+                            Log.Error("can not save customer : " + customerResult);
 
 
                         String imageURI = "";
@@ -366,7 +360,7 @@ namespace QUADARIO.MyCall.App
             catch (Exception ex)
             {
                 // Exceptions stop processing, and whatever was already saved stays saved.
-                QUADARIO.MyCall.App.Common.Log.Error("receiveOrderSheetOrder", ex);
+                Log.Error("receiveOrderSheetOrder", ex);
             }
         }
 
@@ -499,7 +493,7 @@ namespace QUADARIO.MyCall.App
                         }
                         catch (Exception ex)
                         {
-                            QUADARIO.MyCall.App.Common.Log.Error(ex.Message);
+                            Log.Error(ex.Message);
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(ex.Message, 10000);
                         }
                     }
@@ -508,7 +502,7 @@ namespace QUADARIO.MyCall.App
                 
                 if (orderSheetProcessItem == null || orderAppLinkedData == null)
                 {
-                    QUADARIO.MyCall.App.Common.Log.Error(string.Format("Order Sheet Process envent can not find OrderCompany {0}, {1}", id, name));
+                    Log.Error(string.Format("Order Sheet Process envent can not find OrderCompany {0}, {1}", id, name));
                     return;
                 }
                  
@@ -531,7 +525,7 @@ namespace QUADARIO.MyCall.App
                     }
                     catch(Exception ex)
                     {
-                        QUADARIO.MyCall.App.Common.Log.Error(ex.Message);
+                        Log.Error(ex.Message);
                         QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(ex.Message, 10000);
                     }
 
@@ -777,7 +771,7 @@ namespace QUADARIO.MyCall.App
 
         public void onOrderServerErrorHandler(string error)
         {
-            QUADARIO.MyCall.App.Common.Log.Error(error);
+            Log.Error(error);
             ToastsManager.toastsError(error, 10000);
         }
     }

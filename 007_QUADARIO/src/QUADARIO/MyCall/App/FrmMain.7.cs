@@ -7,17 +7,13 @@ using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using QUADARIO.MyCall.App.Core;
-using QUADARIO.MyCall.App.Core.Sound;
 using QUADARIO.MyCall.App.DAO;
-using QUADARIO.MyCall.App.Log;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.OrderApp.General;
 using QUADARIO.MyCall.App.Printer;
 using QUADARIO.MyCall.App.Properties;
 using QUADARIO.MyCall.App.Sound;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.Common;
 using JalreLin;
 using static QUADARIO.MyCall.App.OrderApp.General.GeneralOrderManager;
 using QUADARIO.MyCall.App.Notification;
@@ -694,7 +690,7 @@ namespace QUADARIO.MyCall.App
 
                 if (appOrderInfo != null)
                 {
-                    if(OrderFrom.getFrom(appOrder.name) == OrderFrom.WMPO)
+                    if(OrderFrom.getFrom(appOrder.name) == OrderFrom.DELIVERY_APP_WMPO)
                     {
                         SoundManager.playSoundOrderFromWmpo(Settings.Default.DELIVERY_APP_WMPO_NOTIFICATION_SOUND, Settings.Default.DELIVERY_APP_WMPO_NOTIFICATION_SOUND_LOOP);
                     }
