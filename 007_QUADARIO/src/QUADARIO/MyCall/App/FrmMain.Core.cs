@@ -15,6 +15,7 @@ using QUADARIO.MyCall.App.lgu;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.OrderSheetProcess;
+using QUADARIO.MyCall.App.Printer;
 using QUADARIO.MyCall.App.Utils;
 using TR.CydeNia.App.Printer;
 
@@ -589,7 +590,7 @@ namespace QUADARIO.MyCall.App
                 string PAYMENT_METHOD = DeliveryAppOrderPaper.getPAYMENT_METHOD(data);
                 // A prepaid company code is set only when the payment method is "P", compared
                 // without regard to case. All other methods get an empty code.
-                string PREPAIDCMPCODE = String.Compare(PAYMENT_METHOD, "P", true) == 0 ? "PP016" : String.Empty;
+                string PREPAIDCMPCODE = String.Compare(PAYMENT_METHOD, "P", true) == 0 ? "PP001" : String.Empty;
                 string ORDER_TEL_NUM = data.phone.Replace("-", String.Empty);
                 // When the address cannot be split, part 1 is empty and part 2 holds the whole
                 // unsplit address.
