@@ -41,6 +41,8 @@ namespace AxKTPCBizLib
         public AxKTPCBizX()
         {
             _context = SynchronizationContext.Current;
+            int port;
+            Port = int.TryParse(ConfigurationManager.AppSettings["KTPCBIZ_PORT"], out port) ? port : DEFAULT_PORT;
         }
 
         public bool IsLogin
@@ -48,14 +50,8 @@ namespace AxKTPCBizLib
             get { return _listener != null; }
         }
 
-        public int Port
-        {
-            get
-            {
-                int port;
-                return int.TryParse(ConfigurationManager.AppSettings["KTPCBIZ_PORT"], out port) ? port : DEFAULT_PORT;
-            }
-        }
+        /// <summary>The local port calls come in on (from the .config, else 18082); set it before Login to use another.</summary>
+        public int Port { get; set; }
 
         public int Login(string authKey, string server, string id, string password)
         {

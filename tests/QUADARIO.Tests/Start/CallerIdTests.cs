@@ -29,6 +29,10 @@ namespace QUADARIO.Tests.Start
             var receiver = new Receiver();
             using (var ax = new AxKTPCBizX())
             {
+                var free = new TcpListener(System.Net.IPAddress.Loopback, 0);
+                free.Start();
+                ax.Port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
                 var manager = new KtCallManager(ax, receiver);
                 Assert.True(KtCallManagerError.isSuccess(manager.login("shop01", account)));
                 Assert.True(manager.isLogined);
