@@ -22,9 +22,9 @@ namespace QUADARIO.Tests.OrderEntry
             DetailOrderGoodsItemCard card = list.addOrderItem(line, option);
             Assert.Same(card, list.findOrderItemByGoodsOptionId("O1"));
 
-            // the card's + button
+            // a click on the card's + button
             Button up = (Button)typeof(DetailOrderGoodsItemCard).GetField("btnCountUp", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(card);
-            up.PerformClick();
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(up, new object[] { System.EventArgs.Empty });
 
             Assert.Equal(2, reported);
             Assert.Equal(2, option.QUANTITY);
