@@ -128,7 +128,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
             if (pageItemCnt < 1)
                 return;
 
-            int nStart = (mCategoryPI.mCurPage - 1) * mCategoryPI.mItemPerPage;
+            int nStart = Math.Max(0, (mCategoryPI.mCurPage - 1) * mCategoryPI.mItemPerPage);
             int nLast = mCategoryPI.mCurPage * mCategoryPI.mItemPerPage >= mCategoryPI.mItemCnt ? mCategoryPI.mItemCnt : mCategoryPI.mCurPage * mCategoryPI.mItemPerPage;
             for (int nIdx = nStart; nIdx < nLast && nIdx < categoryList.Count; nIdx++)
             {

@@ -199,7 +199,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 return;
 
             int pageItemCnt = mCategoryColCnt * 4;
-            int nStart = (mCategoryPI.mCurPage - 1) * mCategoryPI.mItemPerPage;
+            int nStart = Math.Max(0, (mCategoryPI.mCurPage - 1) * mCategoryPI.mItemPerPage);
             int nLast = Math.Min(mCategoryPI.mCurPage * mCategoryPI.mItemPerPage, Math.Min(mCategoryPI.mItemCnt, categoryList.Count));
             for (int nIdx = nStart; nIdx < nLast; nIdx++)
             {
@@ -442,7 +442,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 mOrderedMenuPI.mItemCnt = count;
 
             int maxPageNo = Math.Max(1, mOrderedMenuPI.GetTotalPages());
-            if (gotoLastPage || mOrderedMenuPI.mCurPage > maxPageNo)
+            if (gotoLastPage || mOrderedMenuPI.mCurPage < 1 || mOrderedMenuPI.mCurPage > maxPageNo)
                 mOrderedMenuPI.mCurPage = maxPageNo;
 
             labelOrderGoodsItemCount.Text = string.Format("{0}건", count);
