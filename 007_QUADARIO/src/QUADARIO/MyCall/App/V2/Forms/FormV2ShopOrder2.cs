@@ -840,10 +840,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
             if (cancelOrderGoods != null)
             {
-                // Unlike removeOrderGoods, this does not renumber DISPLAY_ORDER.
-                this.mNewOrder.OrderGoodsList.Remove(cancelOrderGoods);
-
-                this.UpdateOrderItems(false);
+                this.removeOrderGoods(cancelOrderGoods);
             }
         }
 
