@@ -344,7 +344,7 @@ namespace QUADARIO.MyCall.App
 
             InitMenu();
             InitDeliveryPlaceButtons();
-            mLstMemo = mDao.getMemoList() as List<Memo> ?? new List<Memo>();
+            mLstMemo = new List<Memo>(mDao.getMemoList() ?? new List<Memo>());
 
             if (mModifyMode)
             {
@@ -355,13 +355,8 @@ namespace QUADARIO.MyCall.App
 
         private void FormOrder2_Shown(object sender, EventArgs e)
         {
-            // Shown can fire again when the form is shown again. Without this guard the phone
-            // prompt, the order reload and the memo lookup would all repeat.
             SearchNUpdatePhoneNum();
 
-            // Clear this before SearchNUpdatePhoneNum runs, or a re-shown form would reload the
-            // edited order twice. The mShown guard above lets this block run only once per form
-            // instance.
             if (mNewOrder != null && mModifyMode)
             {
                 Order srcOrder = mNewOrder;
