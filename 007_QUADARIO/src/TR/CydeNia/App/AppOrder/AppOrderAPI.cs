@@ -1,10 +1,10 @@
 using System;
 
-using TR.CydeNia.App.Model;
-using TR.CydeNia.App.AppOrder.Model;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.AppOrder.Model;
 
 
-namespace TR.CydeNia.App.AppOrder
+namespace QUADARIO.MyCall.App.AppOrder
 {
     /// <summary>
     /// Thin facade over each linked order company's mapper. Every call returns an ApiResult and

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using TR.CydeNia.App.Model;
+using QUADARIO.MyCall.App.Model;
 
-namespace TR.CydeNia.App.AppOrder
+namespace QUADARIO.MyCall.App.AppOrder
 {
     /// <summary>
     /// Lookups over the logged-in shop's linked order companies. Every method returns null rather
