@@ -416,15 +416,7 @@ namespace QUADARIO.MyCall.App
                 // a new OrderSheetOrder from this single page.
                 if (company.order_receipt_count > 1) // 주문 전화가 여러개 있는경우 첫번째 수신않고 대기한다.
                 {                    
-                    orderSheetOrder = _orderSheetLastOrders.find(company);
-                    if (orderSheetOrder == null)
-                    {
-                        orderSheetOrder = new OrderSheetOrder(company, receivedPage, OrderSheetOrder.DefaultTimeout);
-                    }
-                    else
-                    {
-                        orderSheetOrder.add(receivedPage);
-                    }
+                    orderSheetOrder = _orderSheetLastOrders.add(company, receivedPage, OrderSheetOrder.DefaultTimeout);
                 }
                 else
                 {

@@ -63,9 +63,9 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
                 OrderSheetOrder order = find(company);
                 if (order == null)
                 {
-                    // A newly made order is returned but never put into _orders, so a later find
-                    // will not see it unless the caller stores it.
+                    // A newly made order is kept, so the company's later pages join it.
                     order = new OrderSheetOrder(company, receivedPage, timeout);
+                    _orders.Add(order);
                 }
                 else
                 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using QUADARIO.MyCall.App.Common;
 using QUADARIO.MyCall.App.Printer;
+using TR.CydeNia.App.Printer;
 
 namespace QUADARIO.MyCall.App.OrderSheetProcess
 {
@@ -575,9 +576,12 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
                 }
 
                 // The number of queued bytes is read once and used both as the read length and as
-                // the data length. ReadArray fills from index 0, whatever nIndex is.
+                // the data length. ReadArray fills from index 0, so the queue is read apart and
+                // copied after the held byte.
                 uint uiReadBufferSize = _ftvspcCPort.InQueueBytes;
-                _ftvspcCPort.ReadArray(ref bReadData, uiReadBufferSize);
+                byte[] bQueueData = new byte[uiReadBufferSize];
+                _ftvspcCPort.ReadArray(ref bQueueData, uiReadBufferSize);
+                Array.Copy(bQueueData, 0, bReadData, nIndex, uiReadBufferSize);
 
                 // len counts the held byte as well as the bytes read from the queue.
                 int len = Convert.ToInt32(uiReadBufferSize) + nIndex;
