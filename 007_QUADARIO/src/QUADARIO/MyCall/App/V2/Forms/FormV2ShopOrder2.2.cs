@@ -59,10 +59,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
             mDao = new DaoBaseCRM();
             mParentTab = pParent;
 
-            m_CancelOrderBtnList = new List<ImageButton> { m_btnCancelOrder0, m_btnCancelOrder1, m_btnCancelOrder2, m_btnCancelOrder3, m_btnCancelOrder4 };
-            foreach (ImageButton btn in m_CancelOrderBtnList)
-                btn.Visible = false;
-            buttonRemoveAllOrderGoods.Visible = false;
+            InitUIControls();
         }
 
         internal void SetCID(string sCID)
@@ -202,7 +199,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 return;
 
             int pageItemCnt = mCategoryColCnt * 4;
-            int nStart = (mCategoryPI.mCurPage - 1) * mCategoryPI.mItemPerPage;
+            int nStart = Math.Max(0, (mCategoryPI.mCurPage - 1) * mCategoryPI.mItemPerPage);
             int nLast = Math.Min(mCategoryPI.mCurPage * mCategoryPI.mItemPerPage, Math.Min(mCategoryPI.mItemCnt, categoryList.Count));
             for (int nIdx = nStart; nIdx < nLast; nIdx++)
             {
@@ -445,7 +442,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 mOrderedMenuPI.mItemCnt = count;
 
             int maxPageNo = Math.Max(1, mOrderedMenuPI.GetTotalPages());
-            if (gotoLastPage || mOrderedMenuPI.mCurPage > maxPageNo)
+            if (gotoLastPage || mOrderedMenuPI.mCurPage < 1 || mOrderedMenuPI.mCurPage > maxPageNo)
                 mOrderedMenuPI.mCurPage = maxPageNo;
 
             labelOrderGoodsItemCount.Text = string.Format("{0}건", count);
