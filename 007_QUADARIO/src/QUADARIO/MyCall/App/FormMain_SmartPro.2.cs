@@ -11,7 +11,6 @@ using QUADARIO.MyCall.App.GUIControl;
 using System.Drawing.Imaging;
 using QUADARIO.MyCall.App.events;
 using JalreLin;
-using MELTETIX.Library.Printer;
 using QUADARIO.MyCall.App.Payment;
 
 namespace QUADARIO.MyCall.App
@@ -245,7 +244,7 @@ namespace QUADARIO.MyCall.App
 
             // Starts in NONE mode, so the first FillScreenData takes the else branch and shows the
             // shop order list.
-            updateMybellMode(MyBell.MYBELL_MODE.NONE);
+            updateMybellMode(MYBELL_MODE.NONE);
 
             invalidateDisplayModeDelivery();
 
@@ -323,28 +322,28 @@ namespace QUADARIO.MyCall.App
         public void FillScreenData( bool updateMode = false)
         {
             if (updateMode == true)
-                updateMybellMode(MyBell.MYBELL_MODE.NONE);
+                updateMybellMode(MYBELL_MODE.NONE);
 
             if (Program.gIsLogIn)
             {
                 // Only the list for the current mode is refreshed. NONE and any mode not listed
                 // here fall through to the shop order list.
-                if (m_mybellMode == MyBell.MYBELL_MODE.DELIVERY)
+                if (m_mybellMode == MYBELL_MODE.DELIVERY)
                 {
                     ShowOrderDelivery();
                     listViewOrderDelivery.Invalidate();
                 }
-                else if (m_mybellMode == MyBell.MYBELL_MODE.TOGO)
+                else if (m_mybellMode == MYBELL_MODE.TOGO)
                 {
                     if( _formMainSmartProTogo != null )
                         _formMainSmartProTogo.invalidateOrderList();
                 }
-                else if (m_mybellMode == MyBell.MYBELL_MODE.KIOSK)
+                else if (m_mybellMode == MYBELL_MODE.KIOSK)
                 {
                     if (_formMainSmartProKiosk != null)
                         _formMainSmartProKiosk.invalidateOrderList();
                 }
-                else if (m_mybellMode == MyBell.MYBELL_MODE.ALL)
+                else if (m_mybellMode == MYBELL_MODE.ALL)
                 {
                     if (_formMainSmartProAll != null)
                         _formMainSmartProAll.invalidateOrderList();

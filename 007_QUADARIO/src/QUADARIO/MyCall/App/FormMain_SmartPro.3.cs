@@ -1,0 +1,169 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using QUADARIO.MyCall.App.Model;
+
+namespace QUADARIO.MyCall.App
+{
+    /// <summary>
+    /// The dashboard's views: which view shows (updateMybellMode), the delivery order list with
+    /// its filter (all / in progress / done) and pages, and the shop order list.
+    /// </summary>
+    public partial class FormMain_SmartPro
+    {
+        /// <summary>Shows the view of a mode; null keeps the current one, NONE shows the shop orders.</summary>
+        public void updateMybellMode(MYBELL_MODE? mybellMode)
+        {
+            if (mybellMode == null)
+            {
+                return;
+            }
+            m_mybellMode = mybellMode.Value == MYBELL_MODE.NONE ? MYBELL_MODE.SHOP : mybellMode.Value;
+            panelAll.Visible = m_mybellMode == MYBELL_MODE.ALL;
+            panelShop.Visible = m_mybellMode == MYBELL_MODE.SHOP;
+            panelDelivery.Visible = m_mybellMode == MYBELL_MODE.DELIVERY;
+            panelTogo.Visible = m_mybellMode == MYBELL_MODE.TOGO;
+            panelKiosk.Visible = m_mybellMode == MYBELL_MODE.KIOSK;
+
+            Color on = Color.FromArgb(232, 130, 9), off = Color.FromArgb(117, 130, 145);
+            panelOrderModeAll.BackColor = m_mybellMode == MYBELL_MODE.ALL ? on : off;
+            panelOrderModeStore.BackColor = m_mybellMode == MYBELL_MODE.SHOP ? on : off;
+            panelOrderModeDelivery.BackColor = m_mybellMode == MYBELL_MODE.DELIVERY ? on : off;
+            panelOrderModeTogo.BackColor = m_mybellMode == MYBELL_MODE.TOGO ? on : off;
+            panelOrderModeKiosk.BackColor = m_mybellMode == MYBELL_MODE.KIOSK ? on : off;
+        }
+
+        /// <summary>Marks the delivery filter button of the given filter (0 all, 1 in progress, 2 done).</summary>
+        public void updateShopOrderListFilterButton(int filter)
+        {
+            mDeliveryOrderListFilter = filter;
+            buttonDeliveryOrderAll.ImageButton = filter == 0 ? CommonResources.check_on : CommonResources.check_off;
+            buttonDeliveryOrderInProgress.ImageButton = filter == 1 ? CommonResources.check_on : CommonResources.check_off;
+            buttonDeliveryOrderDone.ImageButton = filter == 2 ? CommonResources.check_on : CommonResources.check_off;
+            buttonDeliveryOrderAll.Invalidate();
+            buttonDeliveryOrderInProgress.Invalidate();
+            buttonDeliveryOrderDone.Invalidate();
+        }
+
+        private void InitCustomizingComponentShopOrder()
+        {
+            TRNinePatchImageOrNull(buttonShopOrderTable);
+            TRNinePatchImageOrNull(buttonShopOrderTogo);
+            TRNinePatchImageOrNull(buttonShopOrderDone);
+            mShopOrderListFilter = 0;
+        }
+
+        private static void TRNinePatchImageOrNull(JalreLin.TRNinePatchImageButtonWithImage button)
+        {
+            string normal = System.IO.Path.Combine(Application.StartupPath, "images/v3.0/667382_n.9.png");
+            string hover = System.IO.Path.Combine(Application.StartupPath, "images/v3.0/788492_f.9.png");
+            button.setImage(normal, normal, hover, normal);
+        }
+
+        /// <summary>The delivery orders since the last sales close, of the filter, one page at a time.</summary>
+        private void ShowOrderDelivery()
+        {
+            Hashtable ht = new Hashtable();
+            ht.Add("ORDER_TYPE", "D");
+            if (mDeliveryOrderListFilter == 0)
+            {
+                ht.Add("STATUS1", "S");
+                ht.Add("STATUS2", "D");
+                ht.Add("STATUS3", "F");
+            }
+            else if (mDeliveryOrderListFilter == 1)
+            {
+                ht.Add("STATUS1", "S");
+                ht.Add("STATUS2", "D");
+            }
+            else
+            {
+                ht.Add("STATUS1", "F");
+            }
+            mlData = mDao.getMainOrderList2(ht) ?? new List<Model.Order>();
+            int page = mDelWaitPI == null ? 1 : mDelWaitPI.mCurPage;
+            mDelWaitPI = new PageInfo(mlData.Count, m_nPagePerDeliveryCount);
+            mDelWaitPI.mCurPage = Math.Max(1, Math.Min(page, mDelWaitPI.GetTotalPages()));
+            fillOrderList(listViewOrderDelivery, mlData, mDelWaitPI);
+            labelDeliveryOderPage.Text = string.Format("{0} / {1}", mDelWaitPI.mCurPage, mDelWaitPI.GetTotalPages());
+        }
+
+        /// <summary>The shop (table and take-out) orders since the last sales close, one page at a time.</summary>
+        private void ShowOrderShop()
+        {
+            Hashtable ht = new Hashtable();
+            ht.Add("ORDER_TYPE", "S");
+            ht.Add("STATUS1", "S");
+            ht.Add("STATUS2", "D");
+            ht.Add("STATUS3", "F");
+            _orderShopList = mDao.getMainOrderList2(ht) ?? new List<Model.Order>();
+            int page = _pageInfoShop == null ? 1 : _pageInfoShop.mCurPage;
+            _pageInfoShop = new PageInfo(_orderShopList.Count, m_nPagePerDeliveryCount);
+            _pageInfoShop.mCurPage = Math.Max(1, Math.Min(page, _pageInfoShop.GetTotalPages()));
+            fillOrderList(listViewOrderShop, _orderShopList, _pageInfoShop);
+            labelShopOrderPage.Text = string.Format("{0} / {1}", _pageInfoShop.mCurPage, _pageInfoShop.GetTotalPages());
+        }
+
+        private static void fillOrderList(ListView listView, IList<Model.Order> orders, PageInfo pageInfo)
+        {
+            listView.BeginUpdate();
+            listView.Items.Clear();
+            int start = (Math.Max(1, pageInfo.mCurPage) - 1) * pageInfo.mItemPerPage;
+            for (int i = start; i < orders.Count && i < start + pageInfo.mItemPerPage; i++)
+            {
+                Model.OrderListViewItem row = new Model.OrderListViewItem(orders[i]);
+                row.orderFrom = OrderFrom.getFrom(orders[i].ORDER_FROM);
+                ListViewItem item = new ListViewItem(new string[listView.Columns.Count]);
+                item.Tag = row;
+                listView.Items.Add(item);
+            }
+            listView.EndUpdate();
+        }
+
+        private void buttonOrderMode_Click(object sender, EventArgs e)
+        {
+            MYBELL_MODE mode = sender == panelOrderModeAll ? MYBELL_MODE.ALL
+                : sender == panelOrderModeDelivery ? MYBELL_MODE.DELIVERY
+                : sender == panelOrderModeTogo ? MYBELL_MODE.TOGO
+                : sender == panelOrderModeKiosk ? MYBELL_MODE.KIOSK
+                : MYBELL_MODE.SHOP;
+            updateMybellMode(mode);
+            FillScreenData(false);
+        }
+
+        private void buttonDeliveryOrderFilter_Click(object sender, EventArgs e)
+        {
+            updateShopOrderListFilterButton(sender == buttonDeliveryOrderAll ? 0 : sender == buttonDeliveryOrderInProgress ? 1 : 2);
+            mDelWaitPI = null;
+            ShowOrderDelivery();
+        }
+
+        private void btnOrderDeliveryPage_Click(object sender, EventArgs e)
+        {
+            if (mDelWaitPI == null) return;
+            if (sender == btnOrderDeliveryPgUp) mDelWaitPI.PagePrev(); else mDelWaitPI.PageNext();
+            fillOrderList(listViewOrderDelivery, mlData, mDelWaitPI);
+            labelDeliveryOderPage.Text = string.Format("{0} / {1}", mDelWaitPI.mCurPage, mDelWaitPI.GetTotalPages());
+        }
+
+        private void btnOrderShopPage_Click(object sender, EventArgs e)
+        {
+            if (_pageInfoShop == null) return;
+            if (sender == btnOrderShopPgUp) _pageInfoShop.PagePrev(); else _pageInfoShop.PageNext();
+            fillOrderList(listViewOrderShop, _orderShopList, _pageInfoShop);
+            labelShopOrderPage.Text = string.Format("{0} / {1}", _pageInfoShop.mCurPage, _pageInfoShop.GetTotalPages());
+        }
+
+        private void buttonOrderDelivery_Click(object sender, EventArgs e)
+        {
+            mMain.Goto_OrderForm();
+        }
+
+        private void btnDelivery_Click(object sender, EventArgs e)
+        {
+            mMain.CallDeliveryMan();
+        }
+    }
+}

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using QUADARIO.MyCall.App.DAO;
+using QUADARIO.MyCall.App.GUIControl;
+
+namespace QUADARIO.MyCall.App
+{
+    /// <summary>
+    /// A dashboard view listing one kind of order since the last sales close (all, take-out or
+    /// kiosk) with the order count of that kind; the three views differ in the orders they read
+    /// and the list drawing they use.
+    /// </summary>
+    public abstract class FormMain_SmartProOrderList : Form
+    {
+        protected readonly FrmMain mMain;
+        protected readonly FormMain_SmartPro mSmartPro;
+        protected readonly DaoBaseCRM mDao;
+        protected readonly ListView mListView;
+        private readonly Label mLabelCount;
+
+        protected FormMain_SmartProOrderList(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao, string title)
+        {
+            mMain = main;
+            mSmartPro = smartPro;
+            mDao = dao;
+            Dock = DockStyle.Fill;
+            mLabelCount = new Label() { Dock = DockStyle.Top, Height = 32, Text = title, TextAlign = ContentAlignment.MiddleLeft };
+            mListView = new ListView() { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false, HeaderStyle = ColumnHeaderStyle.None, OwnerDraw = true };
+            mListView.SmallImageList = new ImageList() { ImageSize = new Size(1, Model.LayoutData.Normal.Height) };
+            mListView.Columns.Add(string.Empty, 0);
+            for (int i = 0; i < 6; i++) mListView.Columns.Add(string.Empty, 120);
+            Controls.Add(mListView);
+            Controls.Add(mLabelCount);
+            Text = title;
+        }
+
+        /// <summary>The orders of this view.</summary>
+        protected abstract IList<Model.Order> readOrders();
+
+        /// <summary>The count of this view's orders in the dashboard counts.</summary>
+        protected abstract Model.DashboardOrderCountData count();
+
+        protected static string imagePath(string file)
+        {
+            return Path.Combine(Application.StartupPath, "images/v3.0/" + file);
+        }
+
+        public void invalidateOrderList()
+        {
+            IList<Model.Order> orders = readOrders() ?? new List<Model.Order>();
+            mListView.BeginUpdate();
+            mListView.Items.Clear();
+            foreach (Model.Order order in orders)
+            {
+                Model.OrderListViewItem row = new Model.OrderListViewItem(order);
+                row.orderFrom = Model.OrderFrom.getFrom(order.ORDER_FROM);
+                mListView.Items.Add(new ListViewItem(new string[mListView.Columns.Count]) { Tag = row });
+            }
+            mListView.EndUpdate();
+        }
+
+        public void invalidateOrderCount()
+        {
+            Model.DashboardOrderCountData data = count();
+            mLabelCount.Text = string.Format("{0} : {1:#,##0} (진행중 {2:#,##0}, 완료 {3:#,##0})", Text,
+                data == null ? 0 : data.All, data == null ? 0 : data.InProcess, data == null ? 0 : data.Completed);
+        }
+
+        public void invalidateOrderSheetOrderIcon()
+        {
+            mListView.Invalidate();
+        }
+    }
+
+    public class FormMain_SmartPro_All : FormMain_SmartProOrderList
+    {
+        private readonly ListViewExtenderForSmartProAll mExtender;
+
+        public FormMain_SmartPro_All(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao) : base(main, smartPro, dao, "전체 주문")
+        {
+            mExtender = new ListViewExtenderForSmartProAll(mListView, false, null);
+            foreach (string file in new[] { "order_phone.png", "order_mobile.png", "order_baemin.png", "order_yogiyo.png", "order_bdtong.png", "order_Kakao.png",
+                "order_wmpo.png", "order_coupangeats.png", "order_baemin1.png", "order_yogiyo_express.png", "order_specialdelivery.png", "order_foodnet24.png", "order_ddangyo.png" })
+            {
+                mExtender.addImage(imagePath(file));
+            }
+        }
+
+        protected override IList<Model.Order> readOrders()
+        {
+            return mDao.getMainOrderListAll(0);
+        }
+
+        protected override Model.DashboardOrderCountData count()
+        {
+            return Common.GlobalValue.DashboardOrder.All;
+        }
+    }
+
+    public class FormMain_SmartPro_Togo : FormMain_SmartProOrderList
+    {
+        private readonly ListViewExtenderForSmartProTogo mExtender;
+
+        public FormMain_SmartPro_Togo(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao) : base(main, smartPro, dao, "포장 주문")
+        {
+            mExtender = new ListViewExtenderForSmartProTogo(mListView, false, null);
+            mExtender.addImage(imagePath("order_togo.png"));
+        }
+
+        protected override IList<Model.Order> readOrders()
+        {
+            return mDao.getMainOrderListTogo(0);
+        }
+
+        protected override Model.DashboardOrderCountData count()
+        {
+            return Common.GlobalValue.DashboardOrder.Togo;
+        }
+    }
+
+    public class FormMain_SmartPro_Kiosk : FormMain_SmartProOrderList
+    {
+        private readonly ListViewExtenderForSmartProKiosk mExtender;
+
+        public FormMain_SmartPro_Kiosk(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao) : base(main, smartPro, dao, "키오스크 주문")
+        {
+            mExtender = new ListViewExtenderForSmartProKiosk(mListView, false, null);
+            mExtender.addImage(imagePath("order_table.png"));
+        }
+
+        protected override IList<Model.Order> readOrders()
+        {
+            return mDao.getMainOrderListKiosk(0);
+        }
+
+        protected override Model.DashboardOrderCountData count()
+        {
+            return Common.GlobalValue.DashboardOrder.Kiosk;
+        }
+    }
+}
