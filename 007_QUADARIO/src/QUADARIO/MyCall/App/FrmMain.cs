@@ -89,6 +89,8 @@ namespace QUADARIO.MyCall.App
             }
 
 
+            initDeliveryAgency();
+
             GlobalValue.LastSalesCloseDateTime = this.mDao.SelectLastSalesCloseDateTime();
             GlobalValue.LastSalesClose = this.mDao.SelectLastClosingData("");
 
@@ -421,7 +423,7 @@ namespace QUADARIO.MyCall.App
                         this.labelBankAccount2.Text = labelText2;
                     }
 
-                    mDeliveryAgencyBankAccount = formText;
+                    mDeliveryAgencyBankAccount = nextDeliveryAgencyBankAccount;
                 }
             }
         }
