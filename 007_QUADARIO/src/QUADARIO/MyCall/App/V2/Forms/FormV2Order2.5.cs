@@ -564,7 +564,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
         /// <summary>
         /// 할인: a number in won, or a number ending in % for a rate; empty or 0 takes the
-        /// discount off.
+        /// discount off. With rewards on, the points to use follow (at most the caller's points).
         /// </summary>
         private void buttonDiscount_Click(object sender, EventArgs e)
         {
@@ -589,6 +589,22 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
                 mNewOrder.DISCOUNT = discount;
                 mNewOrder.DISCOUNT_TYPE = discount == 0 ? "" : (rate ? "%" : "W");
+            }
+
+            // 포인트 사용: up to the caller's points
+            if (Settings.Default.RD_USE_REWARD_SYSTEM && Settings.Default.RD_REWARD_TARGET_D && !string.IsNullOrEmpty(mCID))
+            {
+                int havePoint = MypointMgr.SUM_RewardPoint(mDao, StringUtil.RemoveDash(mCID), false);
+                if (havePoint > 0 || mNewOrder.MPAIDPOINT > 0)
+                {
+                    FormInputPhoneNum inputPoint = new FormInputPhoneNum(string.Format("포인트 사용 (보유 {0:#,##0}점)", havePoint), false);
+                    inputPoint.ShowDialog(this);
+                    int point;
+                    if (inputPoint.mPhoneNum != null && int.TryParse(inputPoint.mPhoneNum.Replace(",", "").Trim(), out point))
+                    {
+                        mNewOrder.MPAIDPOINT = Math.Max(0, Math.Min(point, havePoint));
+                    }
+                }
             }
             UpdateOrderItems(true, false);
         }
