@@ -128,7 +128,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
             if (pageItemCnt < 1)
                 return;
 
-            int nStart = (mCategoryPI.mCurPage - 1) * mCategoryPI.mItemPerPage;
+            int nStart = Math.Max(0, (mCategoryPI.mCurPage - 1) * mCategoryPI.mItemPerPage);
             int nLast = mCategoryPI.mCurPage * mCategoryPI.mItemPerPage >= mCategoryPI.mItemCnt ? mCategoryPI.mItemCnt : mCategoryPI.mCurPage * mCategoryPI.mItemPerPage;
             for (int nIdx = nStart; nIdx < nLast && nIdx < categoryList.Count; nIdx++)
             {
@@ -529,10 +529,10 @@ namespace QUADARIO.MyCall.App.V2.Forms
         {
             V2OrderGoods selOrderGoods = mNewOrder.OrderGoodsList.FirstOrDefault(
                 T => T.ORDER_ITEM_ID == v2OrderGoods.ORDER_ITEM_ID && T.GOODS_ID.Equals(v2OrderGoods.GOODS_ID));
-            if (selOrderGoods == null || selOrderGoods.goods == null)
+            if (selOrderGoods == null)
                 return;
 
-            if (CommonUtil.isUse(selOrderGoods.goods.GOODS_MARKET_PRICE, false))
+            if (selOrderGoods.goods != null && CommonUtil.isUse(selOrderGoods.goods.GOODS_MARKET_PRICE, false))
             {
                 List<V2OrderGoods> curItems = mNewOrder.OrderGoodsList.Where(o => o.GOODS_ID.Equals(v2OrderGoods.GOODS_ID)).ToList();
                 FormV2InputPrice frmInputPrice = new FormV2InputPrice(selOrderGoods, curItems);
@@ -564,7 +564,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
         /// <summary>
         /// 할인: a number in won, or a number ending in % for a rate; empty or 0 takes the
-        /// discount off.
+        /// discount off. With rewards on, the points to use follow (at most the caller's points).
         /// </summary>
         private void buttonDiscount_Click(object sender, EventArgs e)
         {
@@ -589,6 +589,22 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
                 mNewOrder.DISCOUNT = discount;
                 mNewOrder.DISCOUNT_TYPE = discount == 0 ? "" : (rate ? "%" : "W");
+            }
+
+            // 포인트 사용: up to the caller's points
+            if (Settings.Default.RD_USE_REWARD_SYSTEM && Settings.Default.RD_REWARD_TARGET_D && !string.IsNullOrEmpty(mCID))
+            {
+                int havePoint = MypointMgr.SUM_RewardPoint(mDao, StringUtil.RemoveDash(mCID), false);
+                if (havePoint > 0 || mNewOrder.MPAIDPOINT > 0)
+                {
+                    FormInputPhoneNum inputPoint = new FormInputPhoneNum(string.Format("포인트 사용 (보유 {0:#,##0}점)", havePoint), false);
+                    inputPoint.ShowDialog(this);
+                    int point;
+                    if (inputPoint.mPhoneNum != null && int.TryParse(inputPoint.mPhoneNum.Replace(",", "").Trim(), out point))
+                    {
+                        mNewOrder.MPAIDPOINT = Math.Max(0, Math.Min(point, havePoint));
+                    }
+                }
             }
             UpdateOrderItems(true, false);
         }
