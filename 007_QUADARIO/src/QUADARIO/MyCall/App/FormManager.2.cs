@@ -797,7 +797,7 @@ namespace QUADARIO.MyCall.App
                                  "초기화 진행을 계속할까요?" 
                                 ) == DialogResult.Yes)
             {
-                DoInitmyBell2();
+                DoInitmyBell();
                 // The path joins "C:\\" with "\\myBell 2.0", giving a doubled backslash after the
                 // drive; Windows path handling normally reads that as C:\myBell 2.0.
                 Settings.Default.LOCAL_BACKUP_PATH = "C:\\" + "\\myBell 2.0";
