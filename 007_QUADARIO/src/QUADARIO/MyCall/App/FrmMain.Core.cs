@@ -153,6 +153,13 @@ namespace QUADARIO.MyCall.App
             subMain.Show();
 
             MainFormEvents.OnMainFormEvents += onMainFormEvents;
+
+            // Started with --pos: the POS link works through this window.
+            if (!string.IsNullOrEmpty(Program.gPosInterworking))
+            {
+                Program.gPosManager = new POS.PosManager(this);
+                Program.gPosInterworkingError = Program.gPosManager.initialize();
+            }
             LoadSettings();
             initToolTip();
             updateNewNoticeBoardIcon();
