@@ -6,6 +6,8 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using QUADARIO;
 using QUADARIO.CID;
+using QUADARIO.CID.CallStar;
+using QUADARIO.CID.SpeedBuReuMi;
 using QUADARIO.MyCall.App.KTOpenApi;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.Printer;

@@ -12,6 +12,7 @@ using QUADARIO.MyCall.App.KTOpenApi;
 using QUADARIO.MyCall.App.lgu;
 
 using QUADARIO.MyCall.App.Notification;
+using QUADARIO.MyCall.App.AppOrder;
 using QUADARIO.MyCall.App.Common;
 using System.Management;
 using IBatisNet.Common.Exceptions;
