@@ -816,7 +816,7 @@ namespace QUADARIO.MyCall.App.POS
 
                 string resultCode = "";
                 string resultMsg = "";
-                List<Goods> listPrntInfo = POS.inquiryPrinterPerGoodsV1(getShopId(),out resultCode, out resultMsg);
+                List<Goods> listPrntInfo = POS.inquiryPrinterPerGoodsV1(getShopId(),ref resultCode, ref resultMsg);
                 // Anything other than "0000" is treated as a failure. The product list is then not
                 // written locally, so the existing table is kept.
                 if( resultCode =="0000")
@@ -914,7 +914,7 @@ namespace QUADARIO.MyCall.App.POS
 
                 string resultCode = "";
                 string resultMsg = "";
-                List<V2.Model.V2Goods> listPrntInfo = POS.inquiryPrinterPerGoodsV2(getShopId(), out resultCode, out resultMsg);
+                List<V2.Model.V2Goods> listPrntInfo = POS.inquiryPrinterPerGoodsV2(getShopId(), ref resultCode, ref resultMsg);
                 if (resultCode == "0000")
                 {
                     foreach (var prntObj in listPrntInfo)
