@@ -11,8 +11,6 @@ using QUADARIO.MyCall.App.Model.DeliveryAgency;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.Provision;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.App.Utils.ThreadTask;
-using QUADARIO.MyCall.Common.TransData;
 using JalreLin;
 
 namespace QUADARIO.MyCall.App

@@ -14,6 +14,7 @@ using QUADARIO.MyCall.App.lgu;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.AppOrder;
 using QUADARIO.MyCall.App.Common;
+using QUADARIO.MyCall.App.AppOrder;
 using System.Management;
 using IBatisNet.Common.Exceptions;
 using Newtonsoft.Json;

@@ -17,6 +17,12 @@ namespace QUADARIO.MyCall.App
         protected ListView listViewTable = new ListView();
         protected TextBox textBoxName = new TextBox();
 
+        /// <summary> The table with this number (a store call's table), from the DAO. </summary>
+        public static ShopTable getShopTable(DaoBaseCRM dao, int nTABLE_NUMBER)
+        {
+            return dao.getShopTable(nTABLE_NUMBER);
+        }
+
         public FormManager_ShopTableSmart(DaoBaseCRM dao)
         {
             mDao = dao;

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using QUADARIO.MyCall.App.Model;
 using System.Windows.Forms;
 
 namespace QUADARIO.MyCall.App
@@ -25,6 +29,45 @@ namespace QUADARIO.MyCall.App
                 item.SubItems.Add(addresses != null && i < addresses.Length ? addresses[i] : "");
                 listViewStops.Items.Add(item);
             }
+        }
+
+        /// <summary> One order's stop: its number and the geocoded address (road name first). </summary>
+        public FormMap(string orderNo, GeocodeAddress geocodeAddress)
+            : this(new string[] { orderNo }, new string[] { geocodeAddress == null ? "" : (string.IsNullOrEmpty(geocodeAddress.roadNameAddress) ? geocodeAddress.landLotBasedAddress : geocodeAddress.roadNameAddress) })
+        {
+        }
+
+        /// <summary> A map point as text: sX the longitude, sY the latitude. </summary>
+        public class CoordString
+        {
+            public string sX;
+            public string sY;
+
+            public CoordString(string x, string y)
+            {
+                sX = x;
+                sY = y;
+            }
+        }
+
+        /// <summary> The centre of the points ("latitude,longitude", the mean of each); empty when none can be read. </summary>
+        public static string GetMyInfoLocation(List<CoordString> listCoordStr)
+        {
+            List<double[]> points = new List<double[]>();
+            foreach (CoordString coord in listCoordStr ?? new List<CoordString>())
+            {
+                double x, y;
+                if (double.TryParse(coord.sX, NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+                    && double.TryParse(coord.sY, NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+                {
+                    points.Add(new double[] { x, y });
+                }
+            }
+            if (points.Count == 0)
+            {
+                return string.Empty;
+            }
+            return string.Format(CultureInfo.InvariantCulture, "{0},{1}", points.Average(p => p[1]), points.Average(p => p[0]));
         }
 
         private void InitializeComponent()

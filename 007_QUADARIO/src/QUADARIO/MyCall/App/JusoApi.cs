@@ -3,6 +3,8 @@ using System.IO;
 using System.Net;
 using System.Text;
 using Newtonsoft.Json.Linq;
+using QUADARIO.MyCall.App.Provision;
+using QUADARIO.MyCall.App.Utils;
 
 namespace QUADARIO.MyCall.App
 {
@@ -80,6 +82,12 @@ namespace QUADARIO.MyCall.App
                     text = (text + " " + number.Replace("번지", "")).Trim();
             }
             return text;
+        }
+
+        /// <summary> An address line as shown and printed: one line, blanks made single, null as empty. </summary>
+        public static string getDisplayName(string address)
+        {
+            return AddressUtils.makeFullAddress(address);
         }
     }
 }

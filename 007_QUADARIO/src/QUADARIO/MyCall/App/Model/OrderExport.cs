@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.V2.Model;
-using QUADARIO.MyBell.DeliveryAppOrderAnalysis;
 
 namespace QUADARIO.MyCall.App.Model
 {

@@ -1,10 +1,8 @@
 using System;
-using QUADARIO.MyBell.DeliveryAppOrderAnalysis;
 using QUADARIO.MyCall.App.Baemin;
 using QUADARIO.MyCall.App.Ddangyo;
 using QUADARIO.MyCall.App.OrderSheetProcess;
 using QUADARIO.MyCall.App.SpecialDelivery;
-using QUADARIO.MyCall.App.V2.biz;
 using QUADARIO.MyCall.App.Yogiyo;
 using CoupangEatsOrderManager = QUADARIO.MyCall.App.CoupangEats.CoupangEatsOrderManager;
 
@@ -42,6 +40,12 @@ namespace QUADARIO.MyCall.App.Model
 
         // 2xx : 주문지
         public const int ORDER_SHEET_START = 200;
+
+        /// <summary> Sources named by value: Cashnote orders (no receiver of this program brings them in yet). </summary>
+        public static class Value
+        {
+            public const int Cashnote = 109;
+        }
 
         public const String NAME_KIOSK = "KIOSK";
         public const String NAME_ORDER_TAB = "ORDER_TAB";

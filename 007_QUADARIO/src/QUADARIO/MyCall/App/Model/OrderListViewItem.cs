@@ -1,5 +1,4 @@
 using System;
-using QUADARIO.MyBell.DeliveryAppOrderAnalysis;
 
 namespace QUADARIO.MyCall.App.Model
 {

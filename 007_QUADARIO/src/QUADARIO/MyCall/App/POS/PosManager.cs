@@ -1102,7 +1102,7 @@ namespace QUADARIO.MyCall.App.POS
             return -99;
         }
 
-        public int registerGoods(string name, long price, Dictionary<string, object> args)
+        public int registerGoods(string name, long price, Dictionary<string, object> args = null)
         {
             try
             {

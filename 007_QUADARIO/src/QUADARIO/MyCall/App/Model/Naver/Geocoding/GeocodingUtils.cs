@@ -81,7 +81,7 @@ namespace QUADARIO.MyCall.App.Model.Naver.Geocoding
                             //상세배달지 최초 요청시 +버튼 입력값이 클라이언트PC 가 아닌 배달의민족 서버에 저장됨.
                             //배민앱을 통해 배달주문의 최초 픽업시간 확인하면 +버튼 입력값 포함되어 자동조회됨.
                             //기존 주문서 출력될때 +버튼 중복출력 방지
-                            string address2 = OrderFrom.getFrom(order.ORDER_FROM) == OrderFrom.BAEMIN ? YogiyoOrderParser.getValidateAddress(order.CUSTOMER_ADDRESS_2, YogiyoOrderParser.mParttenAddress2Filter, true) : order.CUSTOMER_ADDRESS_2;
+                            string address2 = OrderFrom.getFrom(order.ORDER_FROM) == OrderFrom.DELIVERY_APP_BAEMIN ? YogiyoOrderParser.getValidateAddress(order.CUSTOMER_ADDRESS_2, YogiyoOrderParser.mParttenAddress2Filter, true) : order.CUSTOMER_ADDRESS_2;
                             // When both parts are blank this is a single space, which the blank
                             // checks below treat as empty after Trim.
                             result = address1 + " " + address2.Trim();
@@ -90,7 +90,7 @@ namespace QUADARIO.MyCall.App.Model.Naver.Geocoding
                             {
                                 // The land lot address gets the same filtering as
                                 // CUSTOMER_ADDRESS_2 for the BAEMIN source.
-                                result = OrderFrom.getFrom(order.ORDER_FROM) == OrderFrom.BAEMIN ? YogiyoOrderParser.getValidateAddress(order.LAND_LOT_BASED_ADDRESS, YogiyoOrderParser.mParttenAddress2Filter, true) : order.LAND_LOT_BASED_ADDRESS;
+                                result = OrderFrom.getFrom(order.ORDER_FROM) == OrderFrom.DELIVERY_APP_BAEMIN ? YogiyoOrderParser.getValidateAddress(order.LAND_LOT_BASED_ADDRESS, YogiyoOrderParser.mParttenAddress2Filter, true) : order.LAND_LOT_BASED_ADDRESS;
                             }
 
                             if (string.IsNullOrEmpty(result.Trim()))

@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using QUADARIO.MyCall.App.Utils;
+
+namespace QUADARIO.MyCall.App.Common
+{
+    /// <summary>
+    /// Where downloaded order-sheet company files go: images and sounds folders under the
+    /// program's contents folder. A file keeps the name of its URL's last segment.
+    /// </summary>
+    public static class PathUtils
+    {
+        public static string getDownloadImagePath()
+        {
+            return Path.Combine(Path.Combine(CommonUtil.GetContentsPath(), "download"), "images");
+        }
+
+        public static string getDownloadSoundPath()
+        {
+            return Path.Combine(Path.Combine(CommonUtil.GetContentsPath(), "download"), "sounds");
+        }
+
+        public static string getDownloadImageFilePathName(string fileName)
+        {
+            return Path.Combine(getDownloadImagePath(), fileName);
+        }
+
+        public static string getDownloadSoundFilePathName(string fileName)
+        {
+            return Path.Combine(getDownloadSoundPath(), fileName);
+        }
+
+        /// <summary> The file name of a download URL (its last path segment, without the query). </summary>
+        public static string getDownloadFileName(string url)
+        {
+            if (string.IsNullOrEmpty(url))
+                return string.Empty;
+            Uri uri;
+            string path = Uri.TryCreate(url, UriKind.Absolute, out uri) ? uri.AbsolutePath : url.Split('?')[0];
+            path = path.Replace('\\', '/').TrimEnd('/');
+            return path.Substring(path.LastIndexOf('/') + 1);
+        }
+    }
+}
