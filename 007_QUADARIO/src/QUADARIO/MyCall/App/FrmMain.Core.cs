@@ -144,6 +144,16 @@ namespace QUADARIO.MyCall.App
             mRelocationReSizeAdjuster = new RelocationReSizeAdjuster();
             m_delegateCallBackMainFormFuction = new CallBackMainFormFuction(callBackMainFormFuction);
 
+            // Started with --pos: the POS link works through this window (the dashboard reads it as it loads).
+            if (!string.IsNullOrEmpty(Program.gPosInterworking))
+            {
+                Program.gPosManager = new POS.PosManager(this);
+                Program.gPosInterworkingError = Program.gPosManager.initialize();
+            }
+
+            // Listening first: the dashboard raises MainFormEvents while it loads.
+            MainFormEvents.OnMainFormEvents += onMainFormEvents;
+
             FormMain_SmartPro subMain = new FormMain_SmartPro(this, mDao);
             mSubMain = subMain;
             subMain.TopLevel = false;
@@ -152,14 +162,6 @@ namespace QUADARIO.MyCall.App
             panelMain.Controls.Add(subMain);
             subMain.Show();
 
-            MainFormEvents.OnMainFormEvents += onMainFormEvents;
-
-            // Started with --pos: the POS link works through this window.
-            if (!string.IsNullOrEmpty(Program.gPosInterworking))
-            {
-                Program.gPosManager = new POS.PosManager(this);
-                Program.gPosInterworkingError = Program.gPosManager.initialize();
-            }
             LoadSettings();
             initToolTip();
             updateNewNoticeBoardIcon();
