@@ -15,7 +15,7 @@ namespace QUADARIO.MyCall.App
 {
     public partial class FormDeliveryAgencyCall : Form
     {
-        private enum EditMode
+        public enum EditMode
         { 
             NEW = 0,
             MODIFY,

@@ -11,8 +11,6 @@ using QUADARIO.MyCall.App.Model.DeliveryAgency;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.Provision;
 using QUADARIO.MyCall.App.Utils;
-using QUADARIO.MyCall.App.Utils.ThreadTask;
-using QUADARIO.MyCall.Common.TransData;
 using JalreLin;
 
 namespace QUADARIO.MyCall.App
@@ -489,7 +487,7 @@ namespace QUADARIO.MyCall.App
             {
                 FormWaitJob formWaitJob = new FormWaitJob(job, obj, valueInt, message);
                 formWaitJob.StartPosition = FormStartPosition.CenterParent;
-                formWaitJob.Show(this);
+                formWaitJob.ShowDialog(this);
                 return formWaitJob.JobResult;
             }
             catch (Exception)

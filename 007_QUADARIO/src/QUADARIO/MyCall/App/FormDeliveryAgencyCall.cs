@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using TR.Common.UIHelper;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.GUIControl;
 using QUADARIO.MyCall.App.Model;

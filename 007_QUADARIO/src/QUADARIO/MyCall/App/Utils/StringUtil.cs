@@ -57,7 +57,7 @@ namespace QUADARIO.MyCall.App.Utils
             }
         }
 
-        public static String toPhoneNumFormat(string strPhoneNumber)
+        public static String toPhoneNumFormat(this string strPhoneNumber)
         {
             string sRet = string.Empty;
 
