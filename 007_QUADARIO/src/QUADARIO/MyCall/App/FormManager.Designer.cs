@@ -2670,6 +2670,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppUseBaemin.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppUseBaemin.Name = "checkBoxDeliveryAppUseBaemin";
             this.checkBoxDeliveryAppUseBaemin.Text = "Baemin 사용";
+            this.checkBoxDeliveryAppUseBaemin.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppUseBaemin_CheckedChanged);
             // 
             // panelDeliveryAppBaemin
             // 
@@ -2713,6 +2714,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppBaeminOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppBaeminOrderPaperPrint.Name = "checkBoxDeliveryAppBaeminOrderPaperPrint";
             this.checkBoxDeliveryAppBaeminOrderPaperPrint.Text = "주문서 출력";
+            this.checkBoxDeliveryAppBaeminOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppBaeminOrderPaperPrint_CheckedChanged);
             // 
             // checkBoxDeliveryAppBaeminOriginalOrderPaperPrint
             // 
@@ -2720,6 +2722,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppBaeminOriginalOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppBaeminOriginalOrderPaperPrint.Name = "checkBoxDeliveryAppBaeminOriginalOrderPaperPrint";
             this.checkBoxDeliveryAppBaeminOriginalOrderPaperPrint.Text = "원본 주문서 출력";
+            this.checkBoxDeliveryAppBaeminOriginalOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppBaeminOriginalOrderPaperPrint_CheckedChanged);
             // 
             // labelDeliveryAppBaeminOriginalOrderPaperPrintInfo
             // 
@@ -2733,6 +2736,7 @@ namespace QUADARIO.MyCall.App
             this.buttonDeliveryAppBaeminOriginalOrderPaperPrint.Size = new System.Drawing.Size(140, 30);
             this.buttonDeliveryAppBaeminOriginalOrderPaperPrint.Name = "buttonDeliveryAppBaeminOriginalOrderPaperPrint";
             this.buttonDeliveryAppBaeminOriginalOrderPaperPrint.Text = "원본 주문서 프린터";
+            this.buttonDeliveryAppBaeminOriginalOrderPaperPrint.Click += new System.EventHandler(this.buttonDeliveryAppBaeminOriginalOrderPaperPrint_Click);
             // 
             // checkBoxDeliveryAppBaeminNotificationSound
             // 
@@ -2740,6 +2744,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppBaeminNotificationSound.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppBaeminNotificationSound.Name = "checkBoxDeliveryAppBaeminNotificationSound";
             this.checkBoxDeliveryAppBaeminNotificationSound.Text = "알림음";
+            this.checkBoxDeliveryAppBaeminNotificationSound.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppBaeminNotificationSound_CheckedChanged);
             // 
             // checkBoxDeliveryAppBaeminUsePhysicalPort
             // 
@@ -2747,6 +2752,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppBaeminUsePhysicalPort.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppBaeminUsePhysicalPort.Name = "checkBoxDeliveryAppBaeminUsePhysicalPort";
             this.checkBoxDeliveryAppBaeminUsePhysicalPort.Text = "실제 포트 사용";
+            this.checkBoxDeliveryAppBaeminUsePhysicalPort.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppBaeminUsePhysicalPort_CheckedChanged);
             // 
             // checkBoxDeliveryAppUseYogiyo
             // 
@@ -2754,6 +2760,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppUseYogiyo.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppUseYogiyo.Name = "checkBoxDeliveryAppUseYogiyo";
             this.checkBoxDeliveryAppUseYogiyo.Text = "Yogiyo 사용";
+            this.checkBoxDeliveryAppUseYogiyo.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppUseYogiyo_CheckedChanged);
             // 
             // panelDeliveryAppYogiyo
             // 
@@ -2789,6 +2796,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppYogiyoOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppYogiyoOrderPaperPrint.Name = "checkBoxDeliveryAppYogiyoOrderPaperPrint";
             this.checkBoxDeliveryAppYogiyoOrderPaperPrint.Text = "주문서 출력";
+            this.checkBoxDeliveryAppYogiyoOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppYogiyoOrderPaperPrint_CheckedChanged);
             // 
             // checkBoxDeliveryAppYogiyoOriginalOrderPaperPrint
             // 
@@ -2796,6 +2804,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppYogiyoOriginalOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppYogiyoOriginalOrderPaperPrint.Name = "checkBoxDeliveryAppYogiyoOriginalOrderPaperPrint";
             this.checkBoxDeliveryAppYogiyoOriginalOrderPaperPrint.Text = "원본 주문서 출력";
+            this.checkBoxDeliveryAppYogiyoOriginalOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppYogiyoOriginalOrderPaperPrint_CheckedChanged);
             // 
             // labelDeliveryAppYogiyoOriginalOrderPaperPrintInfo
             // 
@@ -2809,6 +2818,7 @@ namespace QUADARIO.MyCall.App
             this.buttonDeliveryAppYogiyoOriginalOrderPaperPrint.Size = new System.Drawing.Size(140, 30);
             this.buttonDeliveryAppYogiyoOriginalOrderPaperPrint.Name = "buttonDeliveryAppYogiyoOriginalOrderPaperPrint";
             this.buttonDeliveryAppYogiyoOriginalOrderPaperPrint.Text = "원본 주문서 프린터";
+            this.buttonDeliveryAppYogiyoOriginalOrderPaperPrint.Click += new System.EventHandler(this.buttonDeliveryAppYogiyoOriginalOrderPaperPrint_Click);
             // 
             // checkBoxDeliveryAppYogiyoNotificationSound
             // 
@@ -2816,6 +2826,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppYogiyoNotificationSound.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppYogiyoNotificationSound.Name = "checkBoxDeliveryAppYogiyoNotificationSound";
             this.checkBoxDeliveryAppYogiyoNotificationSound.Text = "알림음";
+            this.checkBoxDeliveryAppYogiyoNotificationSound.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppYogiyoNotificationSound_CheckedChanged);
             // 
             // checkBoxDeliveryAppYogiyoUsePhysicalPort
             // 
@@ -2823,6 +2834,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppYogiyoUsePhysicalPort.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppYogiyoUsePhysicalPort.Name = "checkBoxDeliveryAppYogiyoUsePhysicalPort";
             this.checkBoxDeliveryAppYogiyoUsePhysicalPort.Text = "실제 포트 사용";
+            this.checkBoxDeliveryAppYogiyoUsePhysicalPort.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppYogiyoUsePhysicalPort_CheckedChanged);
             // 
             // checkBoxDeliveryAppYogiyoOrderSMS
             // 
@@ -2830,6 +2842,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppYogiyoOrderSMS.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppYogiyoOrderSMS.Name = "checkBoxDeliveryAppYogiyoOrderSMS";
             this.checkBoxDeliveryAppYogiyoOrderSMS.Text = "주문 문자 발송";
+            this.checkBoxDeliveryAppYogiyoOrderSMS.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppYogiyoOrderSMS_CheckedChanged);
             // 
             // checkBoxDeliveryAppUseCoupangEats
             // 
@@ -2837,6 +2850,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppUseCoupangEats.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppUseCoupangEats.Name = "checkBoxDeliveryAppUseCoupangEats";
             this.checkBoxDeliveryAppUseCoupangEats.Text = "CoupangEats 사용";
+            this.checkBoxDeliveryAppUseCoupangEats.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppUseCoupangEats_CheckedChanged);
             // 
             // panelDeliveryAppCoupangEats
             // 
@@ -2871,6 +2885,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppCoupangEatsOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppCoupangEatsOrderPaperPrint.Name = "checkBoxDeliveryAppCoupangEatsOrderPaperPrint";
             this.checkBoxDeliveryAppCoupangEatsOrderPaperPrint.Text = "주문서 출력";
+            this.checkBoxDeliveryAppCoupangEatsOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppCoupangEatsOrderPaperPrint_CheckedChanged);
             // 
             // checkBoxDeliveryAppCoupangEatsOriginalOrderPaperPrint
             // 
@@ -2878,6 +2893,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppCoupangEatsOriginalOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppCoupangEatsOriginalOrderPaperPrint.Name = "checkBoxDeliveryAppCoupangEatsOriginalOrderPaperPrint";
             this.checkBoxDeliveryAppCoupangEatsOriginalOrderPaperPrint.Text = "원본 주문서 출력";
+            this.checkBoxDeliveryAppCoupangEatsOriginalOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppCoupangEatsOriginalOrderPaperPrint_CheckedChanged);
             // 
             // labelDeliveryAppCoupangEatsOriginalOrderPaperPrintInfo
             // 
@@ -2891,6 +2907,7 @@ namespace QUADARIO.MyCall.App
             this.buttonDeliveryAppCoupangEatsOriginalOrderPaperPrint.Size = new System.Drawing.Size(140, 30);
             this.buttonDeliveryAppCoupangEatsOriginalOrderPaperPrint.Name = "buttonDeliveryAppCoupangEatsOriginalOrderPaperPrint";
             this.buttonDeliveryAppCoupangEatsOriginalOrderPaperPrint.Text = "원본 주문서 프린터";
+            this.buttonDeliveryAppCoupangEatsOriginalOrderPaperPrint.Click += new System.EventHandler(this.buttonDeliveryAppCoupangEatsOriginalOrderPaperPrint_Click);
             // 
             // checkBoxDeliveryAppCoupangEatsNotificationSound
             // 
@@ -2898,6 +2915,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppCoupangEatsNotificationSound.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppCoupangEatsNotificationSound.Name = "checkBoxDeliveryAppCoupangEatsNotificationSound";
             this.checkBoxDeliveryAppCoupangEatsNotificationSound.Text = "알림음";
+            this.checkBoxDeliveryAppCoupangEatsNotificationSound.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppCoupangEatsNotificationSound_CheckedChanged);
             // 
             // checkBoxDeliveryAppCoupangEatsUsePhysicalPort
             // 
@@ -2905,6 +2923,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppCoupangEatsUsePhysicalPort.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppCoupangEatsUsePhysicalPort.Name = "checkBoxDeliveryAppCoupangEatsUsePhysicalPort";
             this.checkBoxDeliveryAppCoupangEatsUsePhysicalPort.Text = "실제 포트 사용";
+            this.checkBoxDeliveryAppCoupangEatsUsePhysicalPort.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppCoupangEatsUsePhysicalPort_CheckedChanged);
             // 
             // checkBoxDeliveryAppUseSpecialDelivery
             // 
@@ -2912,6 +2931,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppUseSpecialDelivery.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppUseSpecialDelivery.Name = "checkBoxDeliveryAppUseSpecialDelivery";
             this.checkBoxDeliveryAppUseSpecialDelivery.Text = "SpecialDelivery 사용";
+            this.checkBoxDeliveryAppUseSpecialDelivery.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppUseSpecialDelivery_CheckedChanged);
             // 
             // panelDeliveryAppSpecialDelivery
             // 
@@ -2946,6 +2966,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint.Name = "checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint";
             this.checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint.Text = "주문서 출력";
+            this.checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint_CheckedChanged);
             // 
             // checkBoxDeliveryAppSpecialDeliveryOriginalOrderPaperPrint
             // 
@@ -2953,6 +2974,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Name = "checkBoxDeliveryAppSpecialDeliveryOriginalOrderPaperPrint";
             this.checkBoxDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Text = "원본 주문서 출력";
+            this.checkBoxDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppSpecialDeliveryOriginalOrderPaperPrint_CheckedChanged);
             // 
             // labelDeliveryAppSpecialDeliveryOriginalOrderPaperPrintInfo
             // 
@@ -2966,6 +2988,7 @@ namespace QUADARIO.MyCall.App
             this.buttonDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Size = new System.Drawing.Size(140, 30);
             this.buttonDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Name = "buttonDeliveryAppSpecialDeliveryOriginalOrderPaperPrint";
             this.buttonDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Text = "원본 주문서 프린터";
+            this.buttonDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Click += new System.EventHandler(this.buttonDeliveryAppSpecialDeliveryOriginalOrderPaperPrint_Click);
             // 
             // checkBoxDeliveryAppSpecialDeliveryNotificationSound
             // 
@@ -2973,6 +2996,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppSpecialDeliveryNotificationSound.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppSpecialDeliveryNotificationSound.Name = "checkBoxDeliveryAppSpecialDeliveryNotificationSound";
             this.checkBoxDeliveryAppSpecialDeliveryNotificationSound.Text = "알림음";
+            this.checkBoxDeliveryAppSpecialDeliveryNotificationSound.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppSpecialDeliveryNotificationSound_CheckedChanged);
             // 
             // checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort
             // 
@@ -2980,6 +3004,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort.Name = "checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort";
             this.checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort.Text = "실제 포트 사용";
+            this.checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort_CheckedChanged);
             // 
             // checkBoxDeliveryAppUseDdangyo
             // 
@@ -2987,6 +3012,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppUseDdangyo.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppUseDdangyo.Name = "checkBoxDeliveryAppUseDdangyo";
             this.checkBoxDeliveryAppUseDdangyo.Text = "Ddangyo 사용";
+            this.checkBoxDeliveryAppUseDdangyo.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppUseDdangyo_CheckedChanged);
             // 
             // panelDeliveryAppDdangyo
             // 
@@ -3022,6 +3048,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppDdangyoOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppDdangyoOrderPaperPrint.Name = "checkBoxDeliveryAppDdangyoOrderPaperPrint";
             this.checkBoxDeliveryAppDdangyoOrderPaperPrint.Text = "주문서 출력";
+            this.checkBoxDeliveryAppDdangyoOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppDdangyoOrderPaperPrint_CheckedChanged);
             // 
             // checkBoxDeliveryAppDdangyoOriginalOrderPaperPrint
             // 
@@ -3029,6 +3056,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAppDdangyoOriginalOrderPaperPrint.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAppDdangyoOriginalOrderPaperPrint.Name = "checkBoxDeliveryAppDdangyoOriginalOrderPaperPrint";
             this.checkBoxDeliveryAppDdangyoOriginalOrderPaperPrint.Text = "원본 주문서 출력";
+            this.checkBoxDeliveryAppDdangyoOriginalOrderPaperPrint.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAppDdangyoOriginalOrderPaperPrint_CheckedChanged);
             // 
             // labelDeliveryAppDdangyoOriginalOrderPaperPrintInfo
             // 
@@ -3106,6 +3134,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete.Name = "checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete";
             this.checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete.Text = "배달 완료 시 주문 완료";
+            this.checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete_CheckedChanged);
             // 
             // checkBoxDeliveryAgencyNotificationSound
             // 
@@ -3113,6 +3142,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAgencyNotificationSound.Size = new System.Drawing.Size(200, 24);
             this.checkBoxDeliveryAgencyNotificationSound.Name = "checkBoxDeliveryAgencyNotificationSound";
             this.checkBoxDeliveryAgencyNotificationSound.Text = "알림음";
+            this.checkBoxDeliveryAgencyNotificationSound.CheckedChanged += new System.EventHandler(this.checkBoxDeliveryAgencyNotificationSound_CheckedChanged);
             // 
             // labelCookingTime
             // 
