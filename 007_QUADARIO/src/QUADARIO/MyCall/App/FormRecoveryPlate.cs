@@ -303,9 +303,7 @@ namespace QUADARIO.MyCall.App
                 // every page, matched by ORDER_NO.
                 if (m_chkListRecoveryPlate != null && m_chkListRecoveryPlate.Find(T => T.ORDER_NO == oItem.ORDER_NO) != null)
                 {
-                    // Setting Checked here raises ItemChecked, which adds this order to
-                    // m_chkListRecoveryPlate again. The list can then hold the same order more
-                    // than once, and it will be updated and printed more than once.
+                    // Setting Checked may raise ItemChecked, which adds an order only once.
                     item.Checked = true;
                 }
                 listViewRecoveryPlate.Items.Add(item);
@@ -436,9 +434,10 @@ namespace QUADARIO.MyCall.App
                     {
                         m_chkListRecoveryPlate = new List<Order>();
                     }
-                    // Orders are appended without a duplicate check. Unchecking removes only the
-                    // first entry with the same ORDER_NO.
-                    m_chkListRecoveryPlate.Add(orderItem);
+                    if (m_chkListRecoveryPlate.Find(T => T.ORDER_NO == orderItem.ORDER_NO) == null)
+                    {
+                        m_chkListRecoveryPlate.Add(orderItem);
+                    }
 
                 }
                 else if (m_chkListRecoveryPlate != null)

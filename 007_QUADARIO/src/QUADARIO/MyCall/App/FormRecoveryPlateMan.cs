@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using ftvspcnet;
 using NortaTra;
-using KTPCBizLib;
-using LGUBASEOPENAPILib;
-using MULTICIDLib;
 using TorleLix;
 
 using QUADARIO.MyCall.App.DAO;
