@@ -118,7 +118,7 @@ namespace QUADARIO.MyCall.App
 
         private DnImageMgr mDnImageMgr = null;
         private Thread m_Thread = null;
-        private CDataManageCB m_DataManageCB = null;
+        public CDataManageCB m_DataManageCB = null;
         public CDataManageCR m_DataManageCR = null;
         private RelocationReSizeAdjuster mRelocationReSizeAdjuster = null;
         private int mAdvTicks = 0;
