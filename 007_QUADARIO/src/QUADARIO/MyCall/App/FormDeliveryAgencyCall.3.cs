@@ -487,7 +487,7 @@ namespace QUADARIO.MyCall.App
             {
                 FormWaitJob formWaitJob = new FormWaitJob(job, obj, valueInt, message);
                 formWaitJob.StartPosition = FormStartPosition.CenterParent;
-                formWaitJob.Show(this);
+                formWaitJob.ShowDialog(this);
                 return formWaitJob.JobResult;
             }
             catch (Exception)
