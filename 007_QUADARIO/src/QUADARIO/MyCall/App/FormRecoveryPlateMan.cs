@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using ftvspcnet;
 using NortaTra;
 using KTPCBizLib;
 using LGUBASEOPENAPILib;
