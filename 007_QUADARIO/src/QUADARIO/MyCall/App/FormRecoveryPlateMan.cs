@@ -6,9 +6,6 @@ using System.Windows.Forms;
 
 
 using NortaTra;
-using KTPCBizLib;
-using LGUBASEOPENAPILib;
-using MULTICIDLib;
 using TorleLix;
 
 using QUADARIO.MyCall.App.DAO;
