@@ -155,10 +155,6 @@ namespace QUADARIO.MyCall.App
                         // against it to detect changes and to choose between insert and update.
                         aMemoText[SEQ - 1] = memo.MEMO_TEXT.TrimEnd();
                     }
-                    else
-                    {
-                        (ctlTextbox[0] as TextBox).Text = String.Empty;
-                    }
                 }
             }
             // The setting is kept as the string "Y" or "N"; any other value reads as unchecked.

@@ -201,13 +201,11 @@ namespace QUADARIO.MyCall.App
         {
             for (int localIdVal = 1; localIdVal <= 8; localIdVal++)
             {
-                // This builds names ending in "_DB", while the buttons are found elsewhere by
-                // names ending in "_BD" inside "groupBoxArea".
-                string btnName = string.Format("btnDeliveryArea{0}_DB", localIdVal);
+                string btnName = string.Format("btnDeliveryArea{0}_BD", localIdVal);
 
-                if (this.tabPageMgrDeliveryBuilding.Controls[btnName] != null)
+                if (this.tabPageMgrDeliveryBuilding.Controls["groupBoxArea"].Controls[btnName] != null)
                 {
-                    this.tabPageMgrDeliveryBuilding.Controls[btnName].Text = string.Empty;
+                    this.tabPageMgrDeliveryBuilding.Controls["groupBoxArea"].Controls[btnName].Text = string.Empty;
                 }
             }
         }
@@ -366,8 +364,7 @@ namespace QUADARIO.MyCall.App
 
             lstApt1 = mDaoZipCode.GetAptList(htAptBlgParams);
             
-            // This reads Count before the null check below, so a null result throws here.
-            this.lblApt.Text = "아파트 (" + (lstApt1.Count).ToString() + ")";
+            this.lblApt.Text = "아파트 (" + (lstApt1 == null ? 0 : lstApt1.Count).ToString() + ")";
 
             if (lstApt1 != null && lstApt1.Count >= 1)
             {
@@ -463,7 +460,7 @@ namespace QUADARIO.MyCall.App
 
             lstApt1 = mDaoZipCode.GetBlgList(htAptBlgParams);
             
-            this.lblBlg.Text = "주요건물 (" + (lstApt1.Count).ToString() + ")";
+            this.lblBlg.Text = "주요건물 (" + (lstApt1 == null ? 0 : lstApt1.Count).ToString() + ")";
 
             if (lstApt1 != null && lstApt1.Count >= 1)
             {

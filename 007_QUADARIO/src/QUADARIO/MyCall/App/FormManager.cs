@@ -880,7 +880,7 @@ namespace QUADARIO.MyCall.App
             else if (string.IsNullOrEmpty(getSelectedDeliveryManEmployeeType(this.comboBoxDeliveryManEmployeeType)))
             {
                 MessageBox.Show("배달대행/배달원 종류를 선택 하십시오.");
-                this.comboBoxDMEmployeeType.Focus();
+                this.comboBoxDeliveryManEmployeeType.Focus();
             }
             else
             {
