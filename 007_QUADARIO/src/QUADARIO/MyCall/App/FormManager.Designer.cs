@@ -666,6 +666,10 @@ namespace QUADARIO.MyCall.App
             this.listViewApt.Name = "listViewApt";
             this.listViewApt.FullRowSelect = true;
             this.listViewApt.View = System.Windows.Forms.View.Details;
+            this.listViewApt.Columns.Add("번호", 100);
+            this.listViewApt.Columns.Add("아파트", 100);
+            this.listViewApt.Columns.Add("우편번호", 100);
+            this.listViewApt.Columns.Add("주소", 100);
             this.listViewApt.Click += new System.EventHandler(this.listViewApt_Click);
             this.listViewApt.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewApt_MouseDoubleClick);
             this.listViewApt.SelectedIndexChanged += new System.EventHandler(this.listViewApt_SelectedIndexChanged);
@@ -677,6 +681,13 @@ namespace QUADARIO.MyCall.App
             this.listViewBld.Name = "listViewBld";
             this.listViewBld.FullRowSelect = true;
             this.listViewBld.View = System.Windows.Forms.View.Details;
+            this.listViewBld.Columns.Add("번호", 100);
+            this.listViewBld.Columns.Add("별칭", 100);
+            this.listViewBld.Columns.Add("우편번호", 100);
+            this.listViewBld.Columns.Add("주소", 100);
+            this.listViewBld.Columns.Add("건물명", 100);
+            this.listViewBld.Columns.Add("번지", 100);
+            this.listViewBld.Columns.Add("구분", 100);
             this.listViewBld.Click += new System.EventHandler(this.listViewBld_Click);
             this.listViewBld.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewBld_MouseDoubleClick);
             this.listViewBld.SelectedIndexChanged += new System.EventHandler(this.listViewBld_SelectedIndexChanged);
@@ -773,8 +784,10 @@ namespace QUADARIO.MyCall.App
             this.listViewDeliveryMan.Columns.Add("번호", 100);
             this.listViewDeliveryMan.Columns.Add("이름", 100);
             this.listViewDeliveryMan.Columns.Add("연락처", 100);
-            this.listViewDeliveryMan.Columns.Add("메모", 100);
+            this.listViewDeliveryMan.Columns.Add("등록일", 100);
             this.listViewDeliveryMan.Columns.Add("상태", 100);
+            this.listViewDeliveryMan.Columns.Add("메모", 100);
+            this.listViewDeliveryMan.Columns.Add("근무", 100);
             this.listViewDeliveryMan.Columns.Add("유형", 100);
             this.listViewDeliveryMan.SelectedIndexChanged += new System.EventHandler(this.listViewDeliveryMan_SelectedIndexChanged);
             // 
