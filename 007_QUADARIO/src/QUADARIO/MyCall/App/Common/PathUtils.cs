@@ -7,6 +7,8 @@ namespace QUADARIO.MyCall.App.Common
     /// <summary>
     /// Where downloaded order-sheet company files go: images and sounds folders under the
     /// program's contents folder. A file keeps the name of its URL's last segment.
+    /// Where downloaded order-company files are kept: download/images and download/sounds under the
+    /// program's contents folder.
     /// </summary>
     public static class PathUtils
     {
@@ -39,6 +41,14 @@ namespace QUADARIO.MyCall.App.Common
             string path = Uri.TryCreate(url, UriKind.Absolute, out uri) ? uri.AbsolutePath : url.Split('?')[0];
             path = path.Replace('\\', '/').TrimEnd('/');
             return path.Substring(path.LastIndexOf('/') + 1);
+        /// <summary>
+        /// The file name at the end of a download link (query and fragment left out).
+        /// </summary>
+        public static string getDownloadFileName(string url)
+        {
+            Uri uri;
+            string path = Uri.TryCreate(url, UriKind.Absolute, out uri) ? uri.AbsolutePath : url.Split('?', '#')[0];
+            return Path.GetFileName(Uri.UnescapeDataString(path).Replace('\\', '/').TrimEnd('/').Replace('/', Path.DirectorySeparatorChar));
         }
     }
 }
