@@ -332,6 +332,9 @@ namespace QUADARIO.MyCall.App
                     return -10;
                 }
 
+                // The agency's API client, for the company the shop chose among its delivery companies.
+                Program.gDeliveryAgencyManager = new DeliveryAgency.DeliveryAgencyManager(DeliveryAgency.Util.DeliveryAgencyCommon.findUserDeliveryCompany(Settings.Default.DELIVERY_AGENCY_COMPANY));
+
                 // Returns 1 when the feature is disabled, -10 when the account check fails, and
                 // success otherwise.
                 return (int)err_code.success;
