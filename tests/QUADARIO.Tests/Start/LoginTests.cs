@@ -1,4 +1,3 @@
-// Waiting for FormLogin (it waits for Program.cs/FrmMain): rename to LoginTests.cs when FormLogin is in the build.
 using System;
 using System.IO;
 using System.Net;

@@ -118,7 +118,6 @@ namespace QUADARIO.MyCall.App
 
         private DnImageMgr mDnImageMgr = null;
         private Thread m_Thread = null;
-        internal CDataManageCB m_DataManageCB = null;
         public CDataManageCB m_DataManageCB = null;
         public CDataManageCR m_DataManageCR = null;
         private RelocationReSizeAdjuster mRelocationReSizeAdjuster = null;

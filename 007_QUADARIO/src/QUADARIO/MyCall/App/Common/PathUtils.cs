@@ -5,8 +5,6 @@ using QUADARIO.MyCall.App.Utils;
 namespace QUADARIO.MyCall.App.Common
 {
     /// <summary>
-    /// Where downloaded order-sheet company files go: images and sounds folders under the
-    /// program's contents folder. A file keeps the name of its URL's last segment.
     /// Where downloaded order-company files are kept: download/images and download/sounds under the
     /// program's contents folder.
     /// </summary>
@@ -32,15 +30,6 @@ namespace QUADARIO.MyCall.App.Common
             return Path.Combine(getDownloadSoundPath(), fileName);
         }
 
-        /// <summary> The file name of a download URL (its last path segment, without the query). </summary>
-        public static string getDownloadFileName(string url)
-        {
-            if (string.IsNullOrEmpty(url))
-                return string.Empty;
-            Uri uri;
-            string path = Uri.TryCreate(url, UriKind.Absolute, out uri) ? uri.AbsolutePath : url.Split('?')[0];
-            path = path.Replace('\\', '/').TrimEnd('/');
-            return path.Substring(path.LastIndexOf('/') + 1);
         /// <summary>
         /// The file name at the end of a download link (query and fragment left out).
         /// </summary>

@@ -1,11 +1,5 @@
 namespace QUADARIO.MyCall.App.AppOrder.Model
 {
-    /// <summary> The order an app cancels (the data of a "cancelOrder" notification). </summary>
-    public class RequestBase
-    {
-        public string myBellId { get; set; }
-        public string appOrderCompany { get; set; }
-        public string appOrderStore { get; set; }
     /// <summary>
     /// Which app order a request or notice is about: the shop, the app-order company, the app's
     /// store and order ids.

@@ -3,8 +3,6 @@ using QUADARIO.MyCall.App.Model;
 namespace QUADARIO.MyCall.App.AppOrder.General.Model
 {
     /// <summary>
-    /// A new order pushed by an order app (the data of a "newOrder" notification): a
-    /// DeliveryAppOrder read from JSON, so its name comes from the data.
     /// An app order pushed through the notification channel (order-app notice "newOrder"): the
     /// delivery-app order with its customer/store papers, goods block, prepaid code and the seconds
     /// the shop has to accept it.
