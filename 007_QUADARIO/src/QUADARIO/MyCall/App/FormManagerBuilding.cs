@@ -41,9 +41,9 @@ namespace QUADARIO.MyCall.App
 
             AddButton("추가", 40, (s, e) =>
             {
-                DeliveryArea area = comboBoxArea.SelectedItem as DeliveryAreaItem != null ? ((DeliveryAreaItem)comboBoxArea.SelectedItem).Area : null;
-                if (area == null) return;
-                if (new FormInputDeliveryBuilding(area, null, true).ShowDialog(this) == DialogResult.OK) FillBuildings();
+                DeliveryAreaItem areaItem = comboBoxArea.SelectedItem as DeliveryAreaItem;
+                if (areaItem == null) return;
+                if (new FormInputDeliveryBuilding(areaItem.Area, null, true).ShowDialog(this) == DialogResult.OK) FillBuildings();
             });
             AddButton("수정", 80, (s, e) => EditSelected());
             AddButton("삭제", 120, (s, e) => DeleteSelected());
