@@ -123,6 +123,11 @@ namespace QUADARIO.MyCall.App.Utils
                     DateTime dt;
                     if (DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt)) prop.SetValue(info, dt, null);
                 }
+                else if (prop.PropertyType.IsGenericType && prop.PropertyType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>) && text.StartsWith("["))
+                {
+                    // The shop's delivery-agency and app-order company lists come as JSON arrays.
+                    prop.SetValue(info, Newtonsoft.Json.JsonConvert.DeserializeObject(text, prop.PropertyType), null);
+                }
             }
             return info;
         }
