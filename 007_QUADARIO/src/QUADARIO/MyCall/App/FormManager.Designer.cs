@@ -2649,6 +2649,7 @@ namespace QUADARIO.MyCall.App
             this.buttonOrderSheetProcessSetting.Size = new System.Drawing.Size(140, 30);
             this.buttonOrderSheetProcessSetting.Name = "buttonOrderSheetProcessSetting";
             this.buttonOrderSheetProcessSetting.Text = "주문서 처리 설정";
+            this.buttonOrderSheetProcessSetting.Click += new System.EventHandler(this.buttonOrderSheetProcessSetting_Click);
             // 
             // checkBoxUseBaeminOrder
             // 
