@@ -142,10 +142,12 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
 
                 Common.Settings.save(false);
 
-                // Turning off only closes the receiver and skips all driver checks.
+                // Turning off only closes the receivers (this company's port with them) and opens the
+                // ones still in use again, skipping all driver checks.
                 if (_data.Use == false)
                 {
-                    MainFormEvents.OrderAppReceiverManage(OrderAppPortManageParm1.Baemin, OrderAppPortManageParm2.Close);
+                    MainFormEvents.OrderAppReceiverManage(OrderAppPortManageParm1.All, OrderAppPortManageParm2.Close);
+                    MainFormEvents.OrderAppReceiverManage(OrderAppPortManageParm1.All, OrderAppPortManageParm2.Initialize);
 
                     return;
                 }
