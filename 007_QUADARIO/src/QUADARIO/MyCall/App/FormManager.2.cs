@@ -155,10 +155,6 @@ namespace QUADARIO.MyCall.App
                         // against it to detect changes and to choose between insert and update.
                         aMemoText[SEQ - 1] = memo.MEMO_TEXT.TrimEnd();
                     }
-                    else
-                    {
-                        (ctlTextbox[0] as TextBox).Text = String.Empty;
-                    }
                 }
             }
             // The setting is kept as the string "Y" or "N"; any other value reads as unchecked.
@@ -797,7 +793,7 @@ namespace QUADARIO.MyCall.App
                                  "초기화 진행을 계속할까요?" 
                                 ) == DialogResult.Yes)
             {
-                DoInitmyBell2();
+                DoInitmyBell();
                 // The path joins "C:\\" with "\\myBell 2.0", giving a doubled backslash after the
                 // drive; Windows path handling normally reads that as C:\myBell 2.0.
                 Settings.Default.LOCAL_BACKUP_PATH = "C:\\" + "\\myBell 2.0";

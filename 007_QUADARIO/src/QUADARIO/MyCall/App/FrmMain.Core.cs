@@ -15,6 +15,7 @@ using QUADARIO.MyCall.App.lgu;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.OrderSheetProcess;
+using QUADARIO.MyCall.App.Printer;
 using QUADARIO.MyCall.App.Utils;
 using TR.CydeNia.App.Printer;
 
@@ -117,7 +118,7 @@ namespace QUADARIO.MyCall.App
 
         private DnImageMgr mDnImageMgr = null;
         private Thread m_Thread = null;
-        private CDataManageCB m_DataManageCB = null;
+        public CDataManageCB m_DataManageCB = null;
         public CDataManageCR m_DataManageCR = null;
         private RelocationReSizeAdjuster mRelocationReSizeAdjuster = null;
         private int mAdvTicks = 0;
@@ -143,6 +144,16 @@ namespace QUADARIO.MyCall.App
             mRelocationReSizeAdjuster = new RelocationReSizeAdjuster();
             m_delegateCallBackMainFormFuction = new CallBackMainFormFuction(callBackMainFormFuction);
 
+            // Started with --pos: the POS link works through this window (the dashboard reads it as it loads).
+            if (!string.IsNullOrEmpty(Program.gPosInterworking))
+            {
+                Program.gPosManager = new POS.PosManager(this);
+                Program.gPosInterworkingError = Program.gPosManager.initialize();
+            }
+
+            // Listening first: the dashboard raises MainFormEvents while it loads.
+            MainFormEvents.OnMainFormEvents += onMainFormEvents;
+
             FormMain_SmartPro subMain = new FormMain_SmartPro(this, mDao);
             mSubMain = subMain;
             subMain.TopLevel = false;
@@ -151,7 +162,6 @@ namespace QUADARIO.MyCall.App
             panelMain.Controls.Add(subMain);
             subMain.Show();
 
-            MainFormEvents.OnMainFormEvents += onMainFormEvents;
             LoadSettings();
             initToolTip();
             updateNewNoticeBoardIcon();
@@ -589,7 +599,7 @@ namespace QUADARIO.MyCall.App
                 string PAYMENT_METHOD = DeliveryAppOrderPaper.getPAYMENT_METHOD(data);
                 // A prepaid company code is set only when the payment method is "P", compared
                 // without regard to case. All other methods get an empty code.
-                string PREPAIDCMPCODE = String.Compare(PAYMENT_METHOD, "P", true) == 0 ? "PP016" : String.Empty;
+                string PREPAIDCMPCODE = String.Compare(PAYMENT_METHOD, "P", true) == 0 ? "PP001" : String.Empty;
                 string ORDER_TEL_NUM = data.phone.Replace("-", String.Empty);
                 // When the address cannot be split, part 1 is empty and part 2 holds the whole
                 // unsplit address.

@@ -83,7 +83,7 @@ namespace QUADARIO.MyCall.App.Utils
         }
 
         /// <summary>
-        /// Reads an account reply (/envelop/return/Values/&lt;FIELD&gt;…) into a MyInfo: each
+        /// Reads an account reply (/envelop/return/Values/value/&lt;FIELD&gt;…) into a MyInfo: each
         /// element named like a MyInfo property sets it. Null when the reply has no Values.
         /// </summary>
         public static MyInfo ParseMyInf(string xml)
@@ -91,7 +91,7 @@ namespace QUADARIO.MyCall.App.Utils
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.LoadXml(xml);
-            XmlNode values = doc.SelectSingleNode("/envelop/return/Values");
+            XmlNode values = doc.SelectSingleNode("/envelop/return/Values/value");
             if (values == null)
             {
                 return null;
@@ -122,6 +122,11 @@ namespace QUADARIO.MyCall.App.Utils
                 {
                     DateTime dt;
                     if (DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt)) prop.SetValue(info, dt, null);
+                }
+                else if (prop.PropertyType.IsGenericType && prop.PropertyType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>) && text.StartsWith("["))
+                {
+                    // The shop's delivery-agency and app-order company lists come as JSON arrays.
+                    prop.SetValue(info, Newtonsoft.Json.JsonConvert.DeserializeObject(text, prop.PropertyType), null);
                 }
             }
             return info;
