@@ -377,7 +377,7 @@ namespace QUADARIO.MyCall.App.OrderServer
                 // through to the local catalogue insert.
                 if (Program.gPosManager != null)
                 {
-                    int result = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT);
+                    int result = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
                     if (result >= 0) { return result; }
                 }
 
@@ -447,7 +447,7 @@ namespace QUADARIO.MyCall.App.OrderServer
                 // GOODS_ID stays null; the caller then reads goods by a null id.
                 if (Program.gPosManager != null)
                 {
-                    int result = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE);
+                    int result = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE, null);
                     if (result >= 0) { return result; }
                 }
 

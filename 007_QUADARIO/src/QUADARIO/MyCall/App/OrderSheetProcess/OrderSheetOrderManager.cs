@@ -384,7 +384,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
             {
                 if (Program.gPosManager != null)
                 {
-                    int ret = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT);
+                    int ret = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_AMOUNT, null);
                     if (0 <= ret)
                     {
                         return ret;
@@ -471,7 +471,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
             {
                 if (Program.gPosManager != null)
                 {
-                    int ret = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE);
+                    int ret = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE, null);
                     if (0 <= ret)
                     {
                         return ret;
