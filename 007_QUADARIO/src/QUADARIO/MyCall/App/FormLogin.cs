@@ -13,8 +13,8 @@ namespace QUADARIO.MyCall.App
 {
     /// <summary>
     /// The login at start: the shop's ID and password are checked by the account server
-    /// (MYCALL_API_URL + "Login"), whose reply fills Program.gMyInfo. Without internet the account
-    /// saved at the last login on this PC (MyAccount) lets the shop in locally.
+    /// (MYCALL_API_URL + "Login"), whose reply fills Program.gMyInfo. When the server does not
+    /// answer, the account saved at the last login on this PC (MyAccount) lets the shop in locally.
     /// </summary>
     public class FormLogin : Form
     {
@@ -136,7 +136,6 @@ namespace QUADARIO.MyCall.App
         public int logIn(string id, string pw, out string message)
         {
             message = string.Empty;
-            if (CommonUtil.IsConnectedToInternet())
             {
                 string data = "ID=" + HttpUtility.UrlEncode(id) + "&PW=" + HttpUtility.UrlEncode(pw);
                 string reply = CommonUtil.SendData_POST(ProvisionManager.Provision.MYCALL_API_URL + "Login", data, "form", "");

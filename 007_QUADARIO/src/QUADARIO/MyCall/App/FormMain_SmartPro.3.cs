@@ -87,7 +87,7 @@ namespace QUADARIO.MyCall.App
             mDelWaitPI = new PageInfo(mlData.Count, m_nPagePerDeliveryCount);
             mDelWaitPI.mCurPage = Math.Max(1, Math.Min(page, mDelWaitPI.GetTotalPages()));
             fillOrderList(listViewOrderDelivery, mlData, mDelWaitPI);
-            labelDeliveryOderPage.Text = string.Format("{0} / {1}", mDelWaitPI.mCurPage, mDelWaitPI.GetTotalPages());
+            labelDeliveryOderPage.Text = string.Format("{0} / {1}", mDelWaitPI.mCurPage, Math.Max(1, mDelWaitPI.GetTotalPages()));
         }
 
         /// <summary>The shop (table and take-out) orders since the last sales close, one page at a time.</summary>
@@ -103,7 +103,7 @@ namespace QUADARIO.MyCall.App
             _pageInfoShop = new PageInfo(_orderShopList.Count, m_nPagePerDeliveryCount);
             _pageInfoShop.mCurPage = Math.Max(1, Math.Min(page, _pageInfoShop.GetTotalPages()));
             fillOrderList(listViewOrderShop, _orderShopList, _pageInfoShop);
-            labelShopOrderPage.Text = string.Format("{0} / {1}", _pageInfoShop.mCurPage, _pageInfoShop.GetTotalPages());
+            labelShopOrderPage.Text = string.Format("{0} / {1}", _pageInfoShop.mCurPage, Math.Max(1, _pageInfoShop.GetTotalPages()));
         }
 
         private static void fillOrderList(ListView listView, IList<Model.Order> orders, PageInfo pageInfo)
@@ -145,7 +145,7 @@ namespace QUADARIO.MyCall.App
             if (mDelWaitPI == null) return;
             if (sender == btnOrderDeliveryPgUp) mDelWaitPI.PagePrev(); else mDelWaitPI.PageNext();
             fillOrderList(listViewOrderDelivery, mlData, mDelWaitPI);
-            labelDeliveryOderPage.Text = string.Format("{0} / {1}", mDelWaitPI.mCurPage, mDelWaitPI.GetTotalPages());
+            labelDeliveryOderPage.Text = string.Format("{0} / {1}", mDelWaitPI.mCurPage, Math.Max(1, mDelWaitPI.GetTotalPages()));
         }
 
         private void btnOrderShopPage_Click(object sender, EventArgs e)
@@ -153,7 +153,7 @@ namespace QUADARIO.MyCall.App
             if (_pageInfoShop == null) return;
             if (sender == btnOrderShopPgUp) _pageInfoShop.PagePrev(); else _pageInfoShop.PageNext();
             fillOrderList(listViewOrderShop, _orderShopList, _pageInfoShop);
-            labelShopOrderPage.Text = string.Format("{0} / {1}", _pageInfoShop.mCurPage, _pageInfoShop.GetTotalPages());
+            labelShopOrderPage.Text = string.Format("{0} / {1}", _pageInfoShop.mCurPage, Math.Max(1, _pageInfoShop.GetTotalPages()));
         }
 
         private void buttonOrderDelivery_Click(object sender, EventArgs e)

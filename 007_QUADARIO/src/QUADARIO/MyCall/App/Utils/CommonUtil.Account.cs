@@ -83,7 +83,7 @@ namespace QUADARIO.MyCall.App.Utils
         }
 
         /// <summary>
-        /// Reads an account reply (/envelop/return/Values/&lt;FIELD&gt;…) into a MyInfo: each
+        /// Reads an account reply (/envelop/return/Values/value/&lt;FIELD&gt;…) into a MyInfo: each
         /// element named like a MyInfo property sets it. Null when the reply has no Values.
         /// </summary>
         public static MyInfo ParseMyInf(string xml)
@@ -91,7 +91,7 @@ namespace QUADARIO.MyCall.App.Utils
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.LoadXml(xml);
-            XmlNode values = doc.SelectSingleNode("/envelop/return/Values");
+            XmlNode values = doc.SelectSingleNode("/envelop/return/Values/value");
             if (values == null)
             {
                 return null;
