@@ -260,11 +260,12 @@ namespace IBatisNet.DataMapper.Commands
 
         internal static MemberInfo FindMember(Type type, string name)
         {
-            const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase;
-            PropertyInfo p = type.GetProperty(name, flags);
+            // The exact name first: a class may hold two names that differ only in case (DISCOUNT and Discount).
+            const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance;
+            PropertyInfo p = type.GetProperty(name, flags) ?? type.GetProperty(name, flags | BindingFlags.IgnoreCase);
             if (p != null && p.GetIndexParameters().Length == 0)
                 return p;
-            return type.GetField(name, flags);
+            return type.GetField(name, flags) ?? type.GetField(name, flags | BindingFlags.IgnoreCase);
         }
     }
 }

@@ -10,8 +10,7 @@ using Xunit;
 namespace QUADARIO.Tests.OrderApps
 {
     /// <summary>
-    /// Pending until DaoBaseCRM, Model/Order.cs and the order managers are in the build (rename to .cs then):
-    /// a print job fed to a capture port goes through the app's order manager to a saved customer, order and
+    /// A print job fed to a capture port goes through the app's order manager to a saved customer, order and
     /// lines, and the delivery-app history it leaves makes the same app order a duplicate.
     /// </summary>
     public class CaptureToOrderTests

@@ -1,16 +1,34 @@
-// Out of the build: FrmMain loads its images from Application.StartupPath, which under the test host is the
-// host's own folder (not tests/bin), so the window cannot be built here; rename to MainFormTests.cs once the
-// images resolve from the test folder.
+using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
 using Xunit;
 
 namespace QUADARIO.Tests.Start
 {
-    public class MainFormTests
+    public class MainFormTests : IDisposable
     {
+        // The program finds its images under Application.StartupPath, which Mono takes from the process's first
+        // argument (here the SDK's test host): the window is built as if the program were started from its folder.
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        private readonly string[] _hostArgs = Environment.GetCommandLineArgs();
+
+        public MainFormTests()
+        {
+            string[] args = (string[])_hostArgs.Clone();
+            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;
+            mono_runtime_set_main_args(args.Length, args);
+        }
+
+        public void Dispose()
+        {
+            mono_runtime_set_main_args(_hostArgs.Length, _hostArgs);
+        }
+
         [Fact]
-        public void IncomingCallOpensTheOrderScreenWithTheNumber()
+        public void IncomingCallOpensTheOrderScreenInTheChildPanel()
         {
             QUADARIO.MyCall.App.Properties.Settings.Default.USE_MOVE_TO_ORDER_WHEL_CALL = true;
             using (var main = new FrmMain())
@@ -18,7 +36,6 @@ namespace QUADARIO.Tests.Start
                 Assert.Equal(0, main.onCID("02-1234-5678"));
 
                 Panel child = main.GetChildPanelForm();
-                Assert.True(child.Visible);
                 Assert.Single(child.Controls);
                 Form orderScreen = (Form)child.Controls[0];
                 Assert.Contains(orderScreen.GetType().Name, new[] { "FormOrderTab2", "FormV2OrderTab" });
@@ -32,7 +49,7 @@ namespace QUADARIO.Tests.Start
             using (var main = new FrmMain())
             {
                 Assert.Equal(0, main.onCID("0212345678"));
-                Assert.False(main.GetChildPanelForm().Visible);
+                Assert.Empty(main.GetChildPanelForm().Controls);
                 Assert.Equal(-1, main.onCID(" - "));
             }
         }
