@@ -261,10 +261,11 @@ namespace IBatisNet.DataMapper.Commands
         internal static MemberInfo FindMember(Type type, string name)
         {
             const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase;
-            PropertyInfo p = type.GetProperty(name, flags);
+            // The exact name first: a class may hold names that differ only in case (Order.DISCOUNT, Order.Discount).
+            PropertyInfo p = type.GetProperty(name, flags & ~BindingFlags.IgnoreCase) ?? type.GetProperty(name, flags);
             if (p != null && p.GetIndexParameters().Length == 0)
                 return p;
-            return type.GetField(name, flags);
+            return type.GetField(name, flags & ~BindingFlags.IgnoreCase) ?? type.GetField(name, flags);
         }
     }
 }

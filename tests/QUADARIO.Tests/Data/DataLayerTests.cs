@@ -44,6 +44,9 @@ namespace QUADARIO.Tests.DataLayer
             IList<OrderDetail> lines = mapper.QueryForList<OrderDetail>("Order.SelectOrderDetail", new Hashtable { { "ORDER_NO", "20260101-D0001" } });
             Assert.Equal("no 'onion'", lines[0].SUB_MENU_NOTE);
             Assert.Equal(2, lines[0].QTY);
+            // The exact name wins where two differ only in case (Order.DISCOUNT and the computed Order.Discount).
+            mapper.Insert("Order.InsertOrder", new Order { ORDER_NO = "20260101-D0002", ORDER_TYPE = "D", ORDER_STATUS = "S", AMOUNT = 20000, DISCOUNT = 10, DISCOUNT_TYPE = "%", ORDER_DATE = new DateTime(2026, 1, 1) });
+            Assert.Equal(10L, Convert.ToInt64(mapper.QueryForList<Hashtable>("Order.SelectOrderByOrderID", new Hashtable { { "ORDER_NO", "20260101-D0002" } })[0]["DISCOUNT"]));
 
             // <dynamic prepend="WHERE">: the condition's own prepend gives way to WHERE, and a missing key drops it.
             mapper.Insert("Manager.InsertDeliveryArea", new Hashtable { { "DELIVERY_AREA_TITLE", "A" }, { "DELIVERY_AREA_GUBUN", "D" } });
