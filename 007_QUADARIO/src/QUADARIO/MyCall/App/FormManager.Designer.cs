@@ -403,6 +403,7 @@ namespace QUADARIO.MyCall.App
             this.tabPageMgr.Controls.Add(this.tabPageMgrDeliveryAgency);
             this.tabPageMgr.Location = new System.Drawing.Point(0, 50);
             this.tabPageMgr.Size = new System.Drawing.Size(1200, 700);
+            this.tabPageMgr.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.tabPageMgr.Name = "tabPageMgr";
             this.tabPageMgr.SelectedIndexChanged += new System.EventHandler(this.tabControlManager_SelectedIndexChanged);
             // 
