@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using QUADARIO.MyCall.App;
+using QUADARIO.MyCall.App.DAO;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.SpecialDelivery;
+using QUADARIO.Tests.Parsers;
+using Xunit;
+
+namespace QUADARIO.Tests.OrderApps
+{
+    /// <summary>
+    /// Pending until DaoBaseCRM, Model/Order.cs and the order managers are in the build (rename to .cs then):
+    /// a print job fed to a capture port goes through the app's order manager to a saved customer, order and
+    /// lines, and the delivery-app history it leaves makes the same app order a duplicate.
+    /// </summary>
+    public class CaptureToOrderTests
+    {
+        [Fact]
+        public void SpecialDeliveryJobBecomesASavedOrderAndThenADuplicate()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-data-" + Guid.NewGuid().ToString("N")));
+            Assert.Equal(0, new DBMigration().doMigration());
+
+            byte[] receipt = PrintJob.Slip(
+                "영수증 [배달특급] 배달\n상호: 테스트가게\n사업자번호: 123-45-67890\n주문시간: 2024-04-02 20:30:33\n" +
+                "주문NO: SD12345\n주문번호: 0042\n연락처: 010-1234-5678\n배달주소: 경기도 수원시 팔달구 인계동 123-4\n\n" +
+                "--------------------------------\n메뉴명 수량 금액\n--------------------------------\n" +
+                "후라이드 치킨 1 20,000\n- 콜라 1 1,800\n--------------------------------\n배달팁 2,000\n" +
+                "================================\n총결제금액 23,800\n", PrintJob.CutGS_V1);
+            byte[] page = Assert.Single(PrintJob.Feed(95, 1, receipt));
+            bool testPrint, isOrderSheet; string error;
+            DeliveryAppOrderPaper paper = SpecialDeliveryParser.parser(page, out testPrint, out isOrderSheet, out error);
+
+            SpecialDeliveryOrderManager manager = new SpecialDeliveryOrderManager();
+            Assert.Null(manager.findDeliveryAppHistoryByOrderPaper(paper));
+            Assert.Null(manager.findMybellCustomer(paper));
+            Customer customer = new Customer { CUSTOMER_TEL_NUM = "01012345678", CUSTOMER_ADDRESS_2 = paper.landLotBasedAddress, ADDRESS_GUBUN = "J" };
+            Assert.True(manager.saveMybellCustomer(customer, paper.landLotBasedAddress, paper.roadNameAddress) >= 0);
+
+            DaoBaseCRM dao = new DaoBaseCRM();
+            Order order = new Order
+            {
+                ORDER_NO = "20240402-D0001", ORDER_NO_SUB = paper.orderNumber, CUSTOMER_TEL_NUM = customer.CUSTOMER_TEL_NUM,
+                ORDER_TYPE = "D", ORDER_FROM = SpecialDeliveryOrderManager.NAME, AMOUNT = paper.amount, PAYMENT = paper.amount,
+                ORDER_DATE = DateTime.Now, ORDER_STATUS = "S",
+                mLstOrderDetail = manager.getMybellOrderDetail("20240402-D0001", paper)
+            };
+            Assert.Equal(2, order.mLstOrderDetail.Count);
+            Assert.True(dao.SaveOrderInfor(ref order, false));
+            foreach (OrderDetail detail in order.mLstOrderDetail)
+            {
+                dao.SaveOrderDetail(detail);
+            }
+            Assert.True(manager.insertDeliveryAppHistory(order.ORDER_NO, customer.CUSTOMER_TEL_NUM, new QUADARIO.MyCall.App.SpecialDelivery.Model.Order { customer = paper as QUADARIO.MyCall.App.SpecialDelivery.Model.OrderPaper }) >= 0);
+
+            Assert.Equal(paper.orderNumber, dao.SelectOrderByOrderID(order.ORDER_NO).ORDER_NO_SUB);
+            Assert.Equal(2, dao.SelectOrderDetail(order).Count);
+            Assert.NotNull(manager.findMybellCustomer(paper));
+            Assert.Equal(order.ORDER_NO, manager.findDeliveryAppHistoryByOrderPaper(paper).ORDER_NO_MYBELL);
+        }
+    }
+}
