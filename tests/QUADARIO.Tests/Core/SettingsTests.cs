@@ -20,7 +20,8 @@ namespace QUADARIO.Tests.Core
                 settings.Save();
                 settings.Reload();
                 Assert.Equal("COM3", settings.CID_PORT);
-                Assert.Equal(CommonUtil.DEVICE_TYPE.NONE, CommonUtil.getCIDType());
+                // nothing set: -1, which the settings window's caller-ID tab takes as "offer the device and KT/LGU+ panels"
+                Assert.Equal(-1, CommonUtil.getCIDType());
 
                 settings.CID_MODEL = "SUNPO";
                 Assert.Equal(1, CommonUtil.getCIDType());
