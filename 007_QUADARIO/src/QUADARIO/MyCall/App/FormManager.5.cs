@@ -197,6 +197,9 @@ namespace QUADARIO.MyCall.App
                     textBoxSerialNetworkPrintPort.Focus();
                     return;
                 }
+                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SERIAL_NETWOROK_PRINTER_SERVER, cbPrinterNo.SelectedIndex, strIp);
+                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SERIAL_NETWOROK_PRINTER_PORT, cbPrinterNo.SelectedIndex, strPort);
+                QUADARIO.MyCall.App.Properties.Settings.Default.Save();
                 // This manager is local and never stored in Program.gPrintMgrList, so a network
                 // test leaves the slot's shared manager as it was.
                 PrinterMgr localMain = new PrinterMgr((EPRINTER_NO)cbPrinterNo.SelectedIndex);

@@ -122,6 +122,7 @@ namespace QUADARIO.MyCall.App.Printer
         /// </summary>
         public bool ConnectSerialNetworkPrinter(string strIp, int iPort)
         {
+            mStrPrinterName = CPrinterStatic.PRINTER_SUPORTED[3];
             mConnectedPrinter = PRINTER_TYPE.SERIAL_NETWORK;
             mSerialPrinter = new SerialNetworkPrinter();
             mIsConnected = mSerialPrinter.ConnectPrinter(strIp, iPort);
