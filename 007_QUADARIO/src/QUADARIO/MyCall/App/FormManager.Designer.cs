@@ -1772,7 +1772,7 @@ namespace QUADARIO.MyCall.App
             this.cmbPrintNote.Size = new System.Drawing.Size(180, 21);
             this.cmbPrintNote.Name = "cmbPrintNote";
             this.cmbPrintNote.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbPrintNote.Items.AddRange(new object[] {"출력 안함", "출력"});
+            this.cmbPrintNote.Items.AddRange(new object[] {"출력 안함", "영수증/배송표", "영수증", "배송표", "주문지", "배송표+주문지", "영수증/배송표+주문지", "배송앱"});
             this.cmbPrintNote.SelectedIndexChanged += new System.EventHandler(this.cmbPrintNote_SelectedIndexChanged);
             // 
             // labelDeliveryAppPrintOption
