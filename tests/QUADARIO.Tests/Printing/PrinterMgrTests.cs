@@ -125,6 +125,16 @@ namespace QUADARIO.Tests.Printing
             Assert.True(EndsWith(bytes, Cut));
         }
 
+        [Fact]
+        public void SettingsTestPageNamesTheNetworkPrinterTypeAndAddress()
+        {
+            m_Mgr.TestPrint();
+
+            byte[] bytes = Received(Cut);
+            Assert.True(IndexOf(bytes, EucKr.GetBytes("종  류 : 시리얼네트워크프린터")) >= 0);
+            Assert.True(IndexOf(bytes, EucKr.GetBytes("포  트 : 127.0.0.1:" + m_Listener.Port)) >= 0);
+        }
+
         [Theory]
         [InlineData("BIXOLON", PRINTER_TYPE.BIXOLON)]
         [InlineData("VENDOR THERMAL PRINTER", PRINTER_TYPE.DEFAULT)]
