@@ -200,6 +200,12 @@ namespace QUADARIO.MyCall.App
                 // update order detail information
                 this.SaveOrderDetail(aOldOrderDetail);
 
+                // 카드: taken on the configured terminal in the payment dialog (approval, PaymentDetail, slip)
+                if (this.mNewOrder.PAYMENT_METHOD == "C")
+                {
+                    Payment.CPaymentMgr.ChangeDeliveryPaymentType(this.mDao, this.mNewOrder);
+                }
+
                 //인서트 일때만... 
                 if (!this.mModifyMode)
                 {

@@ -553,6 +553,10 @@ namespace QUADARIO.MyCall.App
             mNewOrder.ORDER_STATUS = mNewOrder.ORDER_STATUS == null ? "S" : mNewOrder.ORDER_STATUS;
             mNewOrder.PREPAIDCMPID = 0;
             mNewOrder.PREPAIDCMPCODE = "";
+            // 결제 전: unpaid (N), what is not paid yet is still to be collected
+            if (string.IsNullOrEmpty(mNewOrder.PAYMENT_METHOD))
+                mNewOrder.PAYMENT_METHOD = "N";
+            mNewOrder.UNPAID = mNewOrder.PAYMENT - mNewOrder.PAID;
 
             if (!mDao.SaveOrderInfor(ref mNewOrder, mModifyMode))
                 return false;
