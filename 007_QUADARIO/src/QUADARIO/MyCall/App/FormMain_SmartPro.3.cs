@@ -165,5 +165,53 @@ namespace QUADARIO.MyCall.App
         {
             mMain.CallDeliveryMan();
         }
+
+        /// <summary>
+        /// 포장주문: the order screen, where a takeout order is started.
+        /// </summary>
+        private void buttonOrderTogo_Click(object sender, EventArgs e)
+        {
+            mMain.Goto_OrderForm();
+        }
+
+        /// <summary>
+        /// 마감: the normal close prompt for the orders since the last close; on 마감 the orders are
+        /// closed under today and the day's report is shown, as the close manager does.
+        /// </summary>
+        private void btnClosing_Click(object sender, EventArgs e)
+        {
+            SalesClose scLast = mDao.SelectLastClosingData("");
+            DateTime dtOld = scLast != null ? scLast.CREATE_DATE : new DateTime(2000, 1, 1, 0, 0, 0);
+            AutoSalesClose.FormAutoSalesClose_Normal fasc = new AutoSalesClose.FormAutoSalesClose_Normal(mDao, dtOld, DateTime.Now);
+            fasc.ShowDialog(this);
+            if (fasc.m_eUserSelect != AutoSalesClose.EAutoSalesUserSelect.DO_SALES_CLOSE) return;
+
+            if (fasc.m_bNPShopOrder) FormSalesCloseMain.DoAllFinishedWorkForShopOrder(mDao, dtOld, DateTime.Now);
+            int iRes = FormSalesCloseMain.doClosing(mDao, true, DateTime.Now.ToString("yyyyMMdd"));
+            if (iRes < 0)
+            {
+                MsgBox.Error(string.Format("정산 처리시 에러 : {0}", iRes));
+                return;
+            }
+            new FormSalesStatusByDate(Utils.Report_SalesStatus.REPORT_TYPE.eDaily, mDao.SelectLastClosingData(""), "정산 완료 되었습니다.").ShowDialog(this);
+            FillScreenData(false);
+        }
+
+        /// <summary>
+        /// A click on a delivery row's map (column 4), order copy (5) or delivery status (7) cell.
+        /// </summary>
+        private void listViewOrderDelivery_MouseClick(object sender, MouseEventArgs e)
+        {
+            ListViewHitTestInfo hit = listViewOrderDelivery.HitTest(e.Location);
+            if (hit.Item == null || hit.SubItem == null) return;
+            Model.OrderListViewItem row = hit.Item.Tag as Model.OrderListViewItem;
+            if (row == null) return;
+            switch (hit.Item.SubItems.IndexOf(hit.SubItem))
+            {
+                case 4: OnlistViewOrderDeliveryMapClick(row); break;
+                case 5: OnlistViewCopyOrderInformatonClick(row); break;
+                case 7: OnlistViewOrderDeliveryAgentClick(row); break;
+            }
+        }
     }
 }

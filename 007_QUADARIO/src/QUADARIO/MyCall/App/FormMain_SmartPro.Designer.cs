@@ -800,6 +800,10 @@ namespace QUADARIO.MyCall.App
             this.btnOrderShopPgDn.Click += new System.EventHandler(this.btnOrderShopPage_Click);
             this.buttonOrderDelivery.Click += new System.EventHandler(this.buttonOrderDelivery_Click);
             this.btnDelivery.Click += new System.EventHandler(this.btnDelivery_Click);
+            this.buttonOrderTogo.Click += new System.EventHandler(this.buttonOrderTogo_Click);
+            this.imageButtonPackageOrder.Click += new System.EventHandler(this.buttonOrderTogo_Click);
+            this.btnClosing.Click += new System.EventHandler(this.btnClosing_Click);
+            this.listViewOrderDelivery.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listViewOrderDelivery_MouseClick);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(235, 239, 242);
             this.ClientSize = new System.Drawing.Size(894, 700);

@@ -1530,6 +1530,7 @@ namespace QUADARIO.MyCall.App
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1008, 673);
+            this.AutoScroll = true;
             this.Controls.Add(this.buttonFilterOrderKiosk);
             this.Controls.Add(this.buttonFilterOrderTogo);
             this.Controls.Add(this.buttonFilterOrderDelivery);
