@@ -86,7 +86,9 @@ namespace GUI_Windows.UIControl
                 image = DownImage;
             else if (hover && HoverImage != null)
                 image = HoverImage;
-            Image = image;
+            // PictureBox.Image invalidates the control: set only on a change, or each paint asks for the next
+            if (Image != image)
+                Image = image;
 
             base.OnPaint(pe);
 
