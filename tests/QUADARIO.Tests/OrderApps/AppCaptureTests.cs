@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using QUADARIO.MyCall.App;
+using QUADARIO.MyCall.App.DAO;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.Tests.Parsers;
+using Xunit;
+
+namespace QUADARIO.Tests.OrderApps
+{
+    /// <summary>
+    /// A delivery app's print job handed to the main window's receive handler (as its capture port does)
+    /// becomes, through the app's order manager, a saved order with its customer and lines.
+    /// </summary>
+    public class AppCaptureTests : IDisposable
+    {
+        // The main window reads its images under Application.StartupPath (Mono: the process's first argument).
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        private readonly string[] _hostArgs = Environment.GetCommandLineArgs();
+        private readonly FrmMain _main;
+        private readonly DaoBaseCRM _dao;
+
+        public AppCaptureTests()
+        {
+            string[] args = (string[])_hostArgs.Clone();
+            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;
+            mono_runtime_set_main_args(args.Length, args);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-capture-" + Guid.NewGuid().ToString("N")));
+            QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORDER_PAPER_PRINT = false;
+            QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORDER_PAPER_PRINT = false;
+            QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORDER_PAPER_PRINT = false;
+            _main = new FrmMain();
+            _dao = new DaoBaseCRM();
+        }
+
+        public void Dispose()
+        {
+            _main.Dispose();
+            mono_runtime_set_main_args(_hostArgs.Length, _hostArgs);
+        }
+
+        private IList<Order> Saved(string appOrderNumber)
+        {
+            return _dao.SelectOrderListInProcessingAppOrder(appOrderNumber, null, null);
+        }
+
+        /// <summary>Runs the window's message loop until the app order is saved or the wait is over.</summary>
+        private IList<Order> WaitSaved(string appOrderNumber, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (Saved(appOrderNumber).Count == 0 && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return Saved(appOrderNumber);
+        }
+
+        [Fact]
+        public void BaeminCopiesBecomeOneSavedOrderAndASecondPrintIsADuplicate()
+        {
+            byte[] customerCopy = PrintJob.Slip("[배달의민족] 배달 [고객용]\n" + DeliveryAppParserTests.BaeminBody, PrintJob.CutGS_V1);
+            byte[] storeCopy = PrintJob.Slip("[배달의민족] 배달 [매장용]\n" + DeliveryAppParserTests.BaeminBody, PrintJob.CutGS_V1);
+
+            _main.ReceivedPageBaeminEventHandler(customerCopy);
+            Assert.Empty(Saved("B1AB00012345"));            // waits for its store copy
+            _main.ReceivedPageBaeminEventHandler(storeCopy);  // the pair is complete: saved at once
+
+            Order order = Assert.Single(Saved("B1AB00012345"));
+            Assert.Equal("배달의 민족", order.ORDER_FROM);
+            Assert.Equal("05012345678", order.CUSTOMER_TEL_NUM);
+            Assert.Equal(59800, order.AMOUNT);
+            Assert.Equal("P", order.PAYMENT_METHOD);
+            Assert.Equal("PP001", order.PREPAIDCMPCODE);
+            IList<OrderDetail> lines = _dao.SelectOrderDetail(order);
+            Assert.Equal(new[] { 1, 2 }, new[] { lines[0].QTY, lines[1].QTY });
+            Assert.NotEqual(lines[0].GOODS_CODE, lines[1].GOODS_CODE);   // each menu its own goods
+            Assert.Equal("서울특별시 강남구 역삼동 123-4", Assert.Single(_dao.SelectCustomerByCustomerTelNum("05012345678")).CUSTOMER_ADDRESS_1);
+
+            // Printed again while the first is in process: the delivery-app history makes it a duplicate.
+            _main.ReceivedPageBaeminEventHandler(customerCopy);
+            _main.ReceivedPageBaeminEventHandler(storeCopy);
+            Assert.Single(Saved("B1AB00012345"));
+        }
+
+        [Fact]
+        public void DdangyoCustomerCopyWithoutItsPartnerIsSavedWhenTheWaitRunsOut()
+        {
+            _main.ReceivedPageDdangyoEventHandler(PrintJob.Slip(DeliveryAppParserTests.DdangyoJob, PrintJob.CutGS_V1));
+            Assert.Empty(Saved("B2404021234"));
+
+            Order order = Assert.Single(WaitSaved("B2404021234", 6000));   // the 3 s pairing timer
+            Assert.Equal("땡겨요", order.ORDER_FROM);
+            Assert.Equal("PP016", order.PREPAIDCMPCODE);
+            Assert.Equal(22000, order.AMOUNT);
+            Assert.Equal(2, _dao.SelectOrderDetail(order).Count);   // the menu and the delivery fee
+            Assert.Single(_dao.SelectCustomerByCustomerTelNum("05012345678"));
+        }
+
+        [Fact]
+        public void CoupangEatsCustomerAndStoreCopiesBecomeOneSavedOrder()
+        {
+            _main.ReceivedPageCoupangEatsEventHandler(PrintJob.Slip("coupang eats 샘플 [고객용]\n" + DeliveryAppParserTests.CoupangEatsBody, PrintJob.CutGS_V1));
+            _main.ReceivedPageCoupangEatsEventHandler(PrintJob.Slip("coupang eats 샘플 [매장용]\n" + DeliveryAppParserTests.CoupangEatsBody, PrintJob.CutESC_i));
+
+            Order order = Assert.Single(Saved("ABC123XYZ"));
+            Assert.Equal("쿠팡이츠", order.ORDER_FROM);
+            Assert.Equal("PP009", order.PREPAIDCMPCODE);
+            Assert.Equal(17000, order.AMOUNT);
+            OrderDetail line = Assert.Single(_dao.SelectOrderDetail(order));
+            Assert.Equal(2, line.QTY);
+            Assert.Single(_dao.SelectCustomerByCustomerTelNum(order.CUSTOMER_TEL_NUM));
+        }
+    }
+}
