@@ -126,8 +126,7 @@ namespace QUADARIO.MyCall.App
 
         /// <summary>
         /// Registers one paired Ddangyo order as a customer and an order, then records it in the
-        /// delivery-app history, prints it and notifies the user. Exceptions are swallowed, so a
-        /// failure here leaves no record and shows no message.
+        /// delivery-app history, prints it and notifies the user.
         /// </summary>
         private void receiveDdangyoOrder(Ddangyo.Model.Order orderDdangyo)
         {
@@ -137,14 +136,27 @@ namespace QUADARIO.MyCall.App
                 return;
             }
 
+            receiveDeliveryAppOrder(orderDdangyo, new Ddangyo.DdangyoOrderManager(), Ddangyo.DdangyoOrderManager.NAME, "PP016",
+                Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORDER_PAPER_PRINT,
+                () => Sound.SoundManager.playSoundOrderFromDdangyo(Properties.Settings.Default.DELIVERY_APP_DDANGYO_NOTIFICATION_SOUND, false));
+        }
+
+        /// <summary>
+        /// Registers one paired delivery-app order (Ddangyo, Baemin) as a customer and an order
+        /// through the app's manager, then records it in the delivery-app history, prints it
+        /// (printOrderPaper) and notifies the user. Exceptions are swallowed, so a failure here
+        /// leaves no record and shows no message.
+        /// </summary>
+        private void receiveDeliveryAppOrder<TOrder>(TOrder appOrder, IDeliveryAppOrderManager<TOrder> manager, string appName,
+            string prepaidCompanyCode, bool printOrderPaper, Action playSound) where TOrder : DeliveryAppOrder
+        {
             try
             {
             // The store copy takes priority when both copies are present. The customer copy is
             // used only when the store copy is missing.
-            DeliveryAppOrderPaper data = orderDdangyo.store == null ? orderDdangyo.customer : orderDdangyo.store;
+            DeliveryAppOrderPaper data = appOrder.store == null ? appOrder.customer : appOrder.store;
             if (data != null)
             {
-                Ddangyo.DdangyoOrderManager manager = new Ddangyo.DdangyoOrderManager();
                 DateTime orderDateTime = DateTime.UtcNow.AddHours(9);
 
                 DeliveryAppHistory appHistory = manager.findDeliveryAppHistoryByOrderPaper(data);
@@ -161,7 +173,7 @@ namespace QUADARIO.MyCall.App
                     }
                     else
                     {
-                        if (MessageBox.Show(this, "이미 등록된 \"땡겨요\" 주문입니다.\r\n주문번호 : " + appHistory.ORDER_NO_MYBELL + "\r\n\r\n새로운 주문으로 다시 등록 하시겠습니까?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
+                        if (MessageBox.Show(this, "이미 등록된 \"" + appName + "\" 주문입니다.\r\n주문번호 : " + appHistory.ORDER_NO_MYBELL + "\r\n\r\n새로운 주문으로 다시 등록 하시겠습니까?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
                     }
                 }
 
@@ -173,7 +185,7 @@ namespace QUADARIO.MyCall.App
                 string PAYMENT_METHOD = DeliveryAppOrderPaper.getPAYMENT_METHOD(data);
                 // A prepaid company code is set only when the payment method is "P", compared
                 // without regard to case. All other methods get an empty code.
-                string PREPAIDCMPCODE = String.Compare(PAYMENT_METHOD, "P", true) == 0 ? "PP016" : String.Empty;
+                string PREPAIDCMPCODE = String.Compare(PAYMENT_METHOD, "P", true) == 0 ? prepaidCompanyCode : String.Empty;
                 string ORDER_TEL_NUM = data.phone.Replace("-", String.Empty);
                 // When the address cannot be split, part 1 is empty and part 2 holds the whole
                 // unsplit address.
@@ -187,10 +199,10 @@ namespace QUADARIO.MyCall.App
                 string DISPLAY_ADDR = String.Compare(ADDRESS_GUBUN, "R", true) == 0 && addressPart_RoadName != null ? addressPart_RoadName.middle : addressPart_LandLotBased == null ? String.Empty : addressPart_LandLotBased.middle;
                 // The store name comes from the customer copy when it has one, otherwise from the
                 // store copy, and it is null when neither has it.
-                string mEventNo = orderDdangyo.customer == null
-                    || String.IsNullOrEmpty(orderDdangyo.customer.orderStore)
-                    ? orderDdangyo.store == null ? null : orderDdangyo.store.orderStore :
-                    orderDdangyo.customer.orderStore;
+                string mEventNo = appOrder.customer == null
+                    || String.IsNullOrEmpty(appOrder.customer.orderStore)
+                    ? appOrder.store == null ? null : appOrder.store.orderStore :
+                    appOrder.customer.orderStore;
 
                 // Set to "R" only when USE_RECOVERY_PLATE is "Y", compared without regard to case.
                 // Otherwise it is "N".
@@ -206,7 +218,7 @@ namespace QUADARIO.MyCall.App
                     customer = new Model.Customer()
                     {
                         CUSTOMER_TEL_NUM = data.phone.Replace("-", string.Empty).Trim(),
-                        CUSTOMER_NAME = Ddangyo.DdangyoOrderManager.NAME,
+                        CUSTOMER_NAME = appName,
                         ZIPCODE = "",
                         CUSTOMER_ADDRESS_1 = CUSTOMER_ADDRESS_1,
                         CUSTOMER_ADDRESS_2 = CUSTOMER_ADDRESS_2,
@@ -257,7 +269,7 @@ namespace QUADARIO.MyCall.App
                     CUSTOMER_NAME = string.Empty,
                     mLstOrderDetail = Program.UseV2 ? null : manager.getMybellOrderDetail(orderNo, data),
                     OrderGoodsList = Program.UseV2 ? manager.getMybellV2OrderGoods(orderNo, data, ORDER_TYPE_SUB, memoList) : null,
-                    ORDER_FROM = Ddangyo.DdangyoOrderManager.NAME,
+                    ORDER_FROM = appName,
                     ORDER_TEL_NUM = ORDER_TEL_NUM,
                     LAND_LOT_BASED_ADDRESS = data.landLotBasedAddress,
                     ROAD_NAME_ADDRESS = data.roadNameAddress
@@ -267,7 +279,7 @@ namespace QUADARIO.MyCall.App
                 {
                     // An empty goods list only raises a toast. The order header is still saved.
                     if (mMybellOrder.OrderGoodsList == null || mMybellOrder.OrderGoodsList.Count < 1)
-                        ToastsManager.toastsError(String.Format("땡겨요 주문 상품을 확인 할 수 없습니다." ), 10000);
+                        ToastsManager.toastsError(String.Format(appName + " 주문 상품을 확인 할 수 없습니다." ), 10000);
                     if (mDao.SaveOrderInfor(ref mMybellOrder, false))
                     {
                         // Goods are saved only after the order header is saved, and each item is
@@ -315,21 +327,21 @@ namespace QUADARIO.MyCall.App
                 
                 // The original printout is printed and the notice is shown only when the history
                 // record was written. The sound plays in either case.
-                if (manager.insertDeliveryAppHistory(orderNo, customer.CUSTOMER_TEL_NUM, orderDdangyo) < 0)
+                if (manager.insertDeliveryAppHistory(orderNo, customer.CUSTOMER_TEL_NUM, appOrder) < 0)
                 {
-                    MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n땡겨요 주문을 확인 하십시오.", false);
+                    MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n" + appName + " 주문을 확인 하십시오.", false);
                 }
                 else
                 {
-                    if (Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORDER_PAPER_PRINT && QUADARIO.MyCall.App.Printer.PrinterMgr.Print_Check_PayMethod(mMybellOrder))
+                    if (printOrderPaper && QUADARIO.MyCall.App.Printer.PrinterMgr.Print_Check_PayMethod(mMybellOrder))
                     {
                         PrinterMgr.Print_DeliveryPaper_OrderPaper_Receipt(mMybellOrder, true, false, null, null, false);
                     }
 
-                        new FormDeliveryAppOrderInfomation(orderDdangyo, 5000, null).Show(this);
+                        new FormDeliveryAppOrderInfomation(appOrder, 5000, null).Show(this);
                 }
 
-                Sound.SoundManager.playSoundOrderFromDdangyo(Properties.Settings.Default.DELIVERY_APP_DDANGYO_NOTIFICATION_SOUND, false);
+                playSound();
             }
             }
             catch (Exception) { }

@@ -10,7 +10,7 @@ using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.V2.Model;
  
 namespace QUADARIO.MyCall.App.Ddangyo {
-  class DdangyoOrderManager {
+  class DdangyoOrderManager : IDeliveryAppOrderManager<Model.Order> {
     public static readonly string NAME = DdangyoOrderParser.NAME;
     public static readonly string GOODS_CATEGORY_ID = "ddangyo";
     public static readonly string GOODS_CATEGORY_NAME = NAME;

@@ -13,7 +13,7 @@ namespace QUADARIO.MyCall.App.Baemin {
     /// Maps delivery app orders onto the shop's goods, customers and history tables. Every method
     /// traps its own exceptions and returns null or a negative code instead of throwing.
     /// </summary>
-    public class BaeminOrderManager {
+    public class BaeminOrderManager : IDeliveryAppOrderManager<Model.Order> {
         public static readonly string NAME = "배달의 민족";
 		
 		public static readonly string GOODS_CATEGORY_ID = "baemin";
