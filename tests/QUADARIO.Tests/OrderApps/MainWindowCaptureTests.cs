@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using QUADARIO.MyCall.App;
+using QUADARIO.MyCall.App.DAO;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.Yogiyo;
+using QUADARIO.Tests.Parsers;
+using Xunit;
+
+namespace QUADARIO.Tests.OrderApps
+{
+    /// <summary>
+    /// A delivery app's page as the capture port hands it to the main window's receive handler (the receiver
+    /// itself opens only for paid accounts, so the test calls the handler): saved order, customer, lines and
+    /// history, the new-order window; the same job again is a duplicate.
+    /// </summary>
+    public class MainWindowCaptureTests : IDisposable
+    {
+        // The main window finds its images under Application.StartupPath, which Mono takes from the first argument.
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        private readonly string[] _hostArgs = Environment.GetCommandLineArgs();
+
+        public MainWindowCaptureTests()
+        {
+            string[] args = (string[])_hostArgs.Clone();
+            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;
+            mono_runtime_set_main_args(args.Length, args);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-data-" + Guid.NewGuid().ToString("N")));
+            Assert.Equal(0, new DBMigration().doMigration());
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>().ToList())
+                form.Close();
+            mono_runtime_set_main_args(_hostArgs.Length, _hostArgs);
+        }
+
+        [Fact]
+        public void YogiyoJobBecomesASavedAnnouncedOrderAndAgainIsADuplicate()
+        {
+            QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORDER_PAPER_PRINT = false;
+            byte[] page = Assert.Single(PrintJob.Feed(96, 1, PrintJob.Slip(
+                "[고객용]\n주문 매장 : 테스트가게\n주문 일시 : 2024-04-02 20:30:33\n주문 번호 : 172000-006100-1250\n" +
+                "결제 방법 : 요기요 결제 완료\n연락처 : 050-1234-5678\n--------------------------------\n" +
+                "배달주소 : (도로명) 테헤란로 1 (지번) 역삼동 123-4\n--------------------------------\n" +
+                "메뉴명            수량        가격\n--------------------------------\n" +
+                "후라이드 치킨           1        20,000\n  - 콜라(변경)          1         1,800\n" +
+                "--------------------------------\n배달료 :    2,000\n합계 :   23,800\n", PrintJob.CutGS_V1)));
+
+            using (var main = new FrmMain())
+            {
+                main.ReceivedPageYogiyoEventHandler(page);
+                main.ReceivedPageYogiyoEventHandler(page);
+            }
+
+            DaoBaseCRM dao = new DaoBaseCRM();
+            Order order = Assert.Single(dao.SelectOrderListInProcessingAppOrder("172000-006100-1250", null, null));
+            Assert.Equal(YogiyoOrderManager.NAME, order.ORDER_FROM);
+            Assert.Equal("D", order.ORDER_TYPE);
+            Assert.Equal(23800, order.AMOUNT);
+            Assert.Equal("PP002", order.PREPAIDCMPCODE);
+            Assert.Equal("05012345678", Assert.Single(dao.SelectCustomerByCustomerTelNum("05012345678")).CUSTOMER_TEL_NUM);
+            OrderDetail line = Assert.Single(dao.SelectOrderDetail(order));
+            Assert.Equal(20000, line.AMOUNT);
+            Assert.Equal(order.ORDER_NO, new YogiyoOrderManager().findDeliveryAppHistoryByOrderPaper(new DeliveryAppOrderPaper { orderNumber = order.ORDER_NO_SUB }).ORDER_NO_MYBELL);
+            Assert.Equal("요기요 주문", Assert.Single(Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>()).Text);
+        }
+    }
+}
