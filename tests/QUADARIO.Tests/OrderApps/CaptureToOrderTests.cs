@@ -1,10 +1,11 @@
-// Out of the build: with all of 007 in, this test hangs the test host under Mono (it never returns; a DAO error
-// likely waits in a modal MsgBox). Rename to .cs when that is found.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.OrderSheetProcess;
+using QUADARIO.MyCall.App.OrderSheetProcess.Model;
 using QUADARIO.MyCall.App.SpecialDelivery;
 using QUADARIO.Tests.Parsers;
 using Xunit;
@@ -58,6 +59,50 @@ namespace QUADARIO.Tests.OrderApps
             Assert.Equal(paper.orderNumber, dao.SelectOrderByOrderID(order.ORDER_NO).ORDER_NO_SUB);
             Assert.Equal(2, dao.SelectOrderDetail(order).Count);
             Assert.NotNull(manager.findMybellCustomer(paper));
+            Assert.Equal(order.ORDER_NO, manager.findDeliveryAppHistoryByOrderPaper(paper).ORDER_NO_MYBELL);
+        }
+        [Fact]
+        public void OrderSheetTheServerReadBecomesASavedOrderAndThenADuplicate()
+        {
+            // The main window hands an order sheet to the manager only with the order-sheet server's reading of it
+            // (GlobalValue.STOPPED_OSP_SERVER keeps that server off): this is such a reading of a takeout slip.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-data-" + Guid.NewGuid().ToString("N")));
+            Assert.Equal(0, new DBMigration().doMigration());
+            var company = new OrderCompany { order_co_id = "CO-1", order_co_name = "주문처", order_receipt_count = 1 };
+            var sheet = new OrderSheet
+            {
+                name = "주문앱", prepaid_code = "PP016", order_type = 1, order_type_detail = 1, order_store = "테스트가게",
+                order_id = "OS-0001", order_id_2 = "17", order_datetime = "2024-04-02 20:30:33", order_pay = 2, order_amount = 17000,
+                order_detail = new List<MainMenu> { new MainMenu { name = "불고기", quantity = 2, price = 8000, amount = 16000,
+                    options = new List<OptionMenu> { new OptionMenu { name = "계란추가", quantity = 1, price = 1000 } } } },
+                parse_rate = 100,
+            };
+            DeliveryAppOrder appOrder = OrderSheetOrderManager.convertDeliveryAppOrder(company, sheet, PrintJob.Slip("주문서 OS-0001\n", PrintJob.CutESC_i));
+            DeliveryAppOrderPaper paper = appOrder.customer;
+
+            OrderSheetOrderManager manager = new OrderSheetOrderManager(company);
+            Assert.Null(manager.findDeliveryAppHistoryByOrderPaper(paper));
+            Customer customer = new Customer { CUSTOMER_TEL_NUM = paper.phone, CUSTOMER_ADDRESS_2 = paper.landLotBasedAddress };
+            Assert.True(manager.saveMybellCustomer(customer, paper.landLotBasedAddress, paper.roadNameAddress) >= 0);
+            DaoBaseCRM dao = new DaoBaseCRM();
+            Order order = new Order
+            {
+                ORDER_NO = "20240402-D0002", ORDER_NO_SUB = paper.orderNumber, CUSTOMER_TEL_NUM = customer.CUSTOMER_TEL_NUM,
+                ORDER_TYPE = "D", ORDER_FROM = appOrder.name, AMOUNT = paper.amount, PAYMENT = paper.amount,
+                ORDER_DATE = DateTime.Now, ORDER_STATUS = "S",
+                mLstOrderDetail = manager.getMybellOrderDetail("20240402-D0002", paper)
+            };
+            Assert.True(dao.SaveOrderInfor(ref order, false));
+            foreach (OrderDetail detail in order.mLstOrderDetail)
+            {
+                dao.SaveOrderDetail(detail);
+            }
+            Assert.True(manager.insertDeliveryAppHistory(order.ORDER_NO, customer.CUSTOMER_TEL_NUM, appOrder) >= 0);
+
+            Assert.Equal("OS-0001", dao.SelectOrderByOrderID(order.ORDER_NO).ORDER_NO_SUB);
+            OrderDetail line = Assert.Single(dao.SelectOrderDetail(order));
+            Assert.Equal(2, line.QTY);
+            Assert.Equal("주문앱", Assert.Single(dao.SelectCustomerByCustomerTelNum("주문앱")).CUSTOMER_TEL_NUM);
             Assert.Equal(order.ORDER_NO, manager.findDeliveryAppHistoryByOrderPaper(paper).ORDER_NO_MYBELL);
         }
     }
