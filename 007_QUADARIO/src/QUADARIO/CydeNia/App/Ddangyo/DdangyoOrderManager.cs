@@ -17,9 +17,20 @@ namespace QUADARIO.MyCall.App.Ddangyo {
 
     DaoBaseCRM mDao;
     string mGOODS_GUBUN_CODE_L = "800";
+    readonly string mNAME = NAME;
+    readonly string mGOODS_CATEGORY_ID = GOODS_CATEGORY_ID;
+    readonly string mGOODS_CATEGORY_NAME = GOODS_CATEGORY_NAME;
 
     public DdangyoOrderManager() {
       mDao = new DaoBaseCRM();
+    }
+
+    /// <summary>Another delivery app's manager: the same steps under that app's name, goods category and goods block.</summary>
+    protected DdangyoOrderManager(string name, string goodsCategoryId, string goodsGubunCodeL) : this() {
+      mNAME = name;
+      mGOODS_CATEGORY_ID = goodsCategoryId;
+      mGOODS_CATEGORY_NAME = name;
+      mGOODS_GUBUN_CODE_L = goodsGubunCodeL;
     }
 
     /// <summary>
@@ -129,7 +140,7 @@ namespace QUADARIO.MyCall.App.Ddangyo {
 
     private V2Goods findMyBellV2Goods(string GOODS_NAME, int GOODS_PRICE, string SHOP_ID = "") {
       try {
-        string CATEGORY_ID = GOODS_CATEGORY_ID;
+        string CATEGORY_ID = mGOODS_CATEGORY_ID;
         IList<V2Goods> goods = mDao.V2SelectGoods(SHOP_ID, CATEGORY_ID, GOODS_NAME, GOODS_PRICE, null, null, null, null, null, null, null, null);
         if (goods != null && goods.Count > 0) {
           return goods.ElementAt(0);
@@ -161,11 +172,11 @@ namespace QUADARIO.MyCall.App.Ddangyo {
           if (ret >= 0) return ret;
         }
 
-        string CATEGORY_ID = GOODS_CATEGORY_ID;
+        string CATEGORY_ID = mGOODS_CATEGORY_ID;
         // The item category is created on first use, so that the goods insert below has a parent
         // category. A category failure is returned as -1000 plus the DAO result.
         if (mDao.V2GetGoodsCategory(SHOP_ID, CATEGORY_ID, null) == null) {
-          int r = mDao.V2InsertGoodsCategory(CATEGORY_ID, SHOP_ID, GOODS_CATEGORY_NAME, "N");
+          int r = mDao.V2InsertGoodsCategory(CATEGORY_ID, SHOP_ID, mGOODS_CATEGORY_NAME, "N");
           if (r < 0) return -1000 + r;
         }
 
@@ -204,7 +215,7 @@ namespace QUADARIO.MyCall.App.Ddangyo {
       GOODS_OPTION_ID = null;
       try {
         string _GOODS_OPTION_ID = ShortGuid.NewGuid().Value;
-        int ret = mDao.V2InsertGoodsOption(_GOODS_OPTION_ID, GOODS_CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, "Y", false, "", "Y", "N", 0, null, "N");
+        int ret = mDao.V2InsertGoodsOption(_GOODS_OPTION_ID, mGOODS_CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, "Y", false, "", "Y", "N", 0, null, "N");
         GOODS_OPTION_ID = ret < 0 ? null : _GOODS_OPTION_ID;
         return ret;
       } catch (Exception ex) {
@@ -296,12 +307,12 @@ namespace QUADARIO.MyCall.App.Ddangyo {
       try {
         IList<Customer> matchedAddrCustomers = null;
         if (!String.IsNullOrEmpty(roadNameAddress)) {
-          matchedAddrCustomers = mDao.SelectCustomerByCustomerAddressRoadName(NAME, roadNameAddress);
+          matchedAddrCustomers = mDao.SelectCustomerByCustomerAddressRoadName(mNAME, roadNameAddress);
         }
         // The lot-based address is searched only when the road-name search was skipped. A
         // road-name search that returns an empty list does not fall back.
         if (matchedAddrCustomers == null && !String.IsNullOrEmpty(landLotBasedAddress)) {
-          matchedAddrCustomers = mDao.SelectCustomerByCustomerAddressLandLotBase(NAME, landLotBasedAddress);
+          matchedAddrCustomers = mDao.SelectCustomerByCustomerAddressLandLotBase(mNAME, landLotBasedAddress);
         }
 
         // Numbers starting with 050 are skipped. First() throws when nothing remains or the list
@@ -336,7 +347,7 @@ namespace QUADARIO.MyCall.App.Ddangyo {
 
     public CustomerAddress findMybellCustomerAddress(string CUSTOMER_TEL_NUM) {
       try {
-        IList<CustomerAddress> list = mDao.SelectCustomerAddress(CUSTOMER_TEL_NUM, NAME, null, null);
+        IList<CustomerAddress> list = mDao.SelectCustomerAddress(CUSTOMER_TEL_NUM, mNAME, null, null);
         return list != null && list.Count > 0 ? list.ElementAt(0) : null;
       } catch (Exception ex) {
       }
@@ -345,7 +356,7 @@ namespace QUADARIO.MyCall.App.Ddangyo {
 
     public int insertMybellCustomerAddress(string CUSTOMER_TEL_NUM, string LAND_LOT_BASED, string ROAD_NAME) {
       try {
-        return mDao.InsertCustomerAddress(CUSTOMER_TEL_NUM, NAME, LAND_LOT_BASED, ROAD_NAME);
+        return mDao.InsertCustomerAddress(CUSTOMER_TEL_NUM, mNAME, LAND_LOT_BASED, ROAD_NAME);
       } catch (Exception ex) {
       }
       return -99;
@@ -353,7 +364,7 @@ namespace QUADARIO.MyCall.App.Ddangyo {
 
     public int updateMybellCustomerAddress(string CUSTOMER_TEL_NUM, string LAND_LOT_BASED, string ROAD_NAME) {
       try {
-        return mDao.UpdateCustomerAddress(CUSTOMER_TEL_NUM, NAME, LAND_LOT_BASED, ROAD_NAME);
+        return mDao.UpdateCustomerAddress(CUSTOMER_TEL_NUM, mNAME, LAND_LOT_BASED, ROAD_NAME);
       } catch (Exception ex) {
       }
       return -99;
@@ -363,9 +374,9 @@ namespace QUADARIO.MyCall.App.Ddangyo {
       try {
         CustomerAddress custAddr = findMybellCustomerAddress(CUSTOMER_TEL_NUM);
         if (custAddr == null) {
-          return mDao.InsertCustomerAddress(CUSTOMER_TEL_NUM, NAME, LAND_LOT_BASED, ROAD_NAME);
+          return mDao.InsertCustomerAddress(CUSTOMER_TEL_NUM, mNAME, LAND_LOT_BASED, ROAD_NAME);
         } else {
-          return mDao.UpdateCustomerAddress(CUSTOMER_TEL_NUM, NAME, LAND_LOT_BASED, ROAD_NAME);
+          return mDao.UpdateCustomerAddress(CUSTOMER_TEL_NUM, mNAME, LAND_LOT_BASED, ROAD_NAME);
         }
       } catch (Exception ex) {
       }
@@ -472,7 +483,7 @@ namespace QUADARIO.MyCall.App.Ddangyo {
               int AMOUNT = GOODS_OPTION_PRICE * QUANTITY;
 
               // The option lookup is scoped to the item's own category, while a new option is
-              // always stored under the ddangyo category.
+              // always stored under this manager's category.
               V2GoodsOption goodsOption = findMyBellV2GoodsOption(goods.GOODS_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, SHOP_ID, goods.CATEGORY_ID);
               if (goodsOption == null) {
                 string GOODS_OPTION_ID = null;
@@ -531,13 +542,13 @@ namespace QUADARIO.MyCall.App.Ddangyo {
       return null;
     }
 
-    public int insertDeliveryAppHistory(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, Model.Order order) {
+    public int insertDeliveryAppHistory<TOrder>(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, TOrder order) where TOrder : DeliveryAppOrder {
       try {
         // The store view of the order is preferred, and the customer view is used when there is no
         // store view. Returns -10 when both are absent.
         DeliveryAppOrderPaper common = order.store == null ? order.customer : order.store;
         if (null == common) return -10;
-        string NAME = DdangyoOrderManager.NAME;
+        string NAME = mNAME;
         string ORDER_NO = common.orderNumber;
         string STORE_TEL_NUM = common.phone.Replace("-", string.Empty).Trim();
         double PAY_AMT = common.amount;
@@ -546,7 +557,7 @@ namespace QUADARIO.MyCall.App.Ddangyo {
         string JSON = JsonUtils.getJsonString(order);
         // A parse failure here throws, so the history row is not written for an order that cannot
         // be read back from its own JSON.
-        JsonUtils.getJsonObject<Model.Order>(JSON);
+        JsonUtils.getJsonObject<TOrder>(JSON);
         return mDao.InsertDeliveryAppHistory(NAME, ORDER_NO, ORDER_NO_MYBELL, STORE_TEL_NUM, CUSTOMER_TEL_NUM, PAY_AMT, ADDR_OK_LOTNO, ADDR_OK_ROAD, JSON);
       } catch (Exception ex) {
       }
@@ -555,9 +566,9 @@ namespace QUADARIO.MyCall.App.Ddangyo {
 
     public DeliveryAppHistory findDeliveryAppHistoryByOrderNumber(string ORDER_NO) {
       try {
-        // The first history row with the ddangyo name and this order number is returned, or null
+        // The first history row with this manager's name and this order number is returned, or null
         // when there is none.
-        IList<DeliveryAppHistory> list = mDao.SelectDeliveryAppHistory(-1, NAME, ORDER_NO, null, null, 0.0, null, null);
+        IList<DeliveryAppHistory> list = mDao.SelectDeliveryAppHistory(-1, mNAME, ORDER_NO, null, null, 0.0, null, null);
         if (list != null && list.Count > 0) {
           return list.ElementAt(0);
         }
@@ -568,7 +579,7 @@ namespace QUADARIO.MyCall.App.Ddangyo {
 
     public DeliveryAppHistory findDeliveryAppHistoryByOrderPaper(DeliveryAppOrderPaper orderPaper) {
       try {
-        IList<DeliveryAppHistory> list = mDao.SelectDeliveryAppHistory(-1, NAME, orderPaper.orderNumber, null, null, 0.0, null, null);
+        IList<DeliveryAppHistory> list = mDao.SelectDeliveryAppHistory(-1, mNAME, orderPaper.orderNumber, null, null, 0.0, null, null);
         if (list != null && list.Count > 0) {
           return list.ElementAt(0);
         }
