@@ -542,6 +542,10 @@ namespace QUADARIO.MyCall.App.Ddangyo {
       return null;
     }
 
+    int IDeliveryAppOrderManager<Model.Order>.insertDeliveryAppHistory(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, Model.Order order) {
+      return insertDeliveryAppHistory<Model.Order>(ORDER_NO_MYBELL, CUSTOMER_TEL_NUM, order);
+    }
+
     public int insertDeliveryAppHistory<TOrder>(string ORDER_NO_MYBELL, string CUSTOMER_TEL_NUM, TOrder order) where TOrder : DeliveryAppOrder {
       try {
         // The store view of the order is preferred, and the customer view is used when there is no
