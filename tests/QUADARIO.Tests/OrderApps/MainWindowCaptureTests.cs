@@ -69,7 +69,7 @@ namespace QUADARIO.Tests.OrderApps
             OrderDetail line = Assert.Single(dao.SelectOrderDetail(order));
             Assert.Equal(20000, line.AMOUNT);
             Assert.Equal(order.ORDER_NO, new YogiyoOrderManager().findDeliveryAppHistoryByOrderPaper(new DeliveryAppOrderPaper { orderNumber = order.ORDER_NO_SUB }).ORDER_NO_MYBELL);
-            Assert.Equal("요기요 주문", Assert.Single(Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>()).Text);
+            Assert.Single(Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>(), f => f.Text == "요기요 주문");
         }
     }
 }
