@@ -1,5 +1,3 @@
-// Out of the build: with all of 007 in, this test hangs the test host under Mono (it never returns; a DAO error
-// likely waits in a modal MsgBox). Rename to .cs when that is found.
 using System;
 using System.IO;
 using QUADARIO.MyCall.App;
