@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.Model;
@@ -49,6 +50,8 @@ namespace QUADARIO.Tests.OrderApps
                 mLstOrderDetail = manager.getMybellOrderDetail("20240402-D0001", paper)
             };
             Assert.Equal(2, order.mLstOrderDetail.Count);
+            // each new menu gets its own goods code in the app's block (the last code was not found, so each took the first)
+            Assert.Equal(2, order.mLstOrderDetail.Select(d => d.GOODS_CODE).Distinct().Count());
             Assert.True(dao.SaveOrderInfor(ref order, false));
             foreach (OrderDetail detail in order.mLstOrderDetail)
             {
