@@ -202,6 +202,7 @@ namespace QUADARIO.MyCall.App
         /// </summary>
         private void listViewOrderDelivery_MouseClick(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;  // the right button opens the row's menu
             ListViewHitTestInfo hit = listViewOrderDelivery.HitTest(e.Location);
             if (hit.Item == null || hit.SubItem == null) return;
             Model.OrderListViewItem row = hit.Item.Tag as Model.OrderListViewItem;
@@ -212,6 +213,19 @@ namespace QUADARIO.MyCall.App
                 case 5: OnlistViewCopyOrderInformatonClick(row); break;
                 case 7: OnlistViewOrderDeliveryAgentClick(row); break;
             }
+        }
+
+        /// <summary>주문 수정 / 주문 취소 of the delivery row's menu: the main window's edit or cancel of that order.</summary>
+        private void toolStripMenuItemOrderModifyCancel_Click(object sender, EventArgs e)
+        {
+            if (listViewOrderDelivery.SelectedItems.Count < 1) return;
+            Model.OrderListViewItem row = listViewOrderDelivery.SelectedItems[0].Tag as Model.OrderListViewItem;
+            if (row == null) return;
+            if (sender == toolStripMenuItemOrderModify)
+                mMain.orderModify(row.ORDER_NO);
+            else
+                mMain.orderCancel(row.ORDER_NO, true, true);
+            FillScreenData(false);
         }
     }
 }

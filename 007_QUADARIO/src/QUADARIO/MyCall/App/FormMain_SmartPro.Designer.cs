@@ -804,6 +804,8 @@ namespace QUADARIO.MyCall.App
             this.imageButtonPackageOrder.Click += new System.EventHandler(this.buttonOrderTogo_Click);
             this.btnClosing.Click += new System.EventHandler(this.btnClosing_Click);
             this.listViewOrderDelivery.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listViewOrderDelivery_MouseClick);
+            this.toolStripMenuItemOrderModify.Click += new System.EventHandler(this.toolStripMenuItemOrderModifyCancel_Click);
+            this.toolStripMenuItemOrderCancel.Click += new System.EventHandler(this.toolStripMenuItemOrderModifyCancel_Click);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(235, 239, 242);
             this.ClientSize = new System.Drawing.Size(894, 700);
