@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using QUADARIO.MyCall.App;
+using QUADARIO.MyCall.App.DAO;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.PackageOrder;
+using QUADARIO.MyCall.App.Properties;
+using QUADARIO.MyCall.App.V2.Forms;
+using QUADARIO.MyCall.App.V2.Model;
+using Xunit;
+
+namespace QUADARIO.Tests.OrderEntry
+{
+    /// <summary>
+    /// The order jobs through the forms' and managers' own save code on a temp database: a takeout
+    /// order saved before payment, an order with an option and a discount, a cancel with points, a
+    /// courier run.
+    /// </summary>
+    public class OrderJobsTests
+    {
+        static DaoBaseCRM NewDao()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-order-" + Guid.NewGuid().ToString("N")));
+            Program.mAppPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return new DaoBaseCRM();
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static void SetField(object o, string name, object value)
+        {
+            o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            foreach (MethodInfo m in o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                if (m.Name == name && m.GetParameters().Length == args.Length) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(name);
+        }
+
+        static Order SavedDeliveryOrder(DaoBaseCRM dao, string orderNo, int payment, string method)
+        {
+            Order order = new Order
+            {
+                ORDER_NO = orderNo, ORDER_TYPE = "D", ORDER_STATUS = "S", CUSTOMER_TEL_NUM = "01012345678",
+                CUSTOMER_ADDRESS_1 = "Seoul Gangnam Yeoksam", CUSTOMER_ADDRESS_2 = "101", ADDRESS_GUBUN = "D",
+                AMOUNT = payment, PAYMENT = payment, PAYMENT_METHOD = method, ORDER_DATE = DateTime.Now,
+                mLstOrderDetail = new List<OrderDetail> { new OrderDetail { ORDER_NO = orderNo, NO = 1, GOODS_CODE = "001001001", QTY = 1, AMOUNT = payment } }
+            };
+            Assert.True(dao.SaveOrderInfor(ref order, false));
+            dao.SaveOrderDetail(order.mLstOrderDetail[0]);
+            return order;
+        }
+
+        [Fact]
+        public void TakeoutOrderSavedBeforePaymentIsUnpaid()
+        {
+            DaoBaseCRM dao = NewDao();
+            using (FormShopOrder form = new FormShopOrder(null))
+            {
+                form.Table = new ShopTable { TABLE_NUMBER = PackageOrderDefine.TABLE_VIRTUAL_START_ID + 1, TABLE_NAME = "포장1" };
+                Call(form, "DoAddOrderMenu", new Goods { GOODS_CODE = "001001001", GOODS_NAME = "짜장면", GOODS_AMOUNT = 7000 });
+                Call(form, "DoAddOrderMenu", new Goods { GOODS_CODE = "001001002", GOODS_NAME = "짬뽕", GOODS_AMOUNT = 8000 });
+
+                Assert.True((bool)Call(form, "SaveOrderInfo"));
+
+                Order saved = dao.SelectOrderByOrderID(Field<Order>(form, "mNewOrder").ORDER_NO);
+                Assert.Equal(new[] { "S", "T", "N" }, new[] { saved.ORDER_TYPE, saved.ORDER_TYPE_SUB, saved.PAYMENT_METHOD });
+                Assert.Equal(new[] { 15000, 15000, 0, 15000 }, new[] { saved.AMOUNT, saved.PAYMENT, saved.PAID, saved.UNPAID });
+                Assert.Equal(2, dao.SelectOrderDetail(saved).Count);
+            }
+        }
+
+        [Fact]
+        public void OrderOfTwoGoodsWithAnOptionAndATenPercentDiscountSavesItsTotalsAndLines()
+        {
+            DaoBaseCRM dao = NewDao();
+            using (FormV2ShopOrder2 form = new FormV2ShopOrder2(null))
+            {
+                form.Table = new ShopTable { TABLE_NUMBER = 3, TABLE_NAME = "3번" };
+                V2OrderGoods chicken = new V2OrderGoods { ORDER_ITEM_ID = "I1", DISPLAY_ORDER = 1, GOODS_ID = "G1", NAME = "후라이드", PRICE = 18000, QUANTITY = 1,
+                    options = new List<V2OrderGoodsOption> { new V2OrderGoodsOption { ORDER_ITEM_ID = "I1", GOODS_ID = "G1", GOODS_OPTION_ID = "O1", NAME = "치즈", DISPLAY_ORDER = 1, OPTION_DISPLAY_ORDER = 0, PRICE = 2000, QUANTITY = 1 } } };
+                V2OrderGoods cola = new V2OrderGoods { ORDER_ITEM_ID = "I2", DISPLAY_ORDER = 2, GOODS_ID = "G2", NAME = "콜라", PRICE = 2000, QUANTITY = 2, options = new List<V2OrderGoodsOption>() };
+                SetField(form, "mNewOrder", new Order { DISCOUNT = 10, DISCOUNT_TYPE = "%", OrderGoodsList = new List<V2OrderGoods> { chicken, cola } });
+                Call(form, "UpdateOrderItems", true);
+
+                Assert.True((bool)Call(form, "SaveOrderInfo"));
+
+                Order saved = dao.SelectOrderByOrderID(Field<Order>(form, "mNewOrder").ORDER_NO);
+                Assert.Equal(new[] { 24000, 21600 }, new[] { saved.AMOUNT, saved.PAYMENT });
+                List<V2OrderGoods> lines = dao.V2SelectOrderGoods(saved);
+                Assert.Equal(new[] { "G1", "G2" }, new[] { lines[0].GOODS_ID, lines[1].GOODS_ID });
+                Assert.Equal(new[] { 20000, 4000 }, new[] { lines[0].TOTAL_AMOUNT, lines[1].TOTAL_AMOUNT });
+                V2OrderGoodsOption cheese = Assert.Single(lines[0].options);
+                Assert.Equal(new object[] { "O1", 2000 }, new object[] { cheese.GOODS_OPTION_ID, cheese.PRICE });
+            }
+        }
+
+        [Fact]
+        public void CancelSetsStatusCAndGivesTheUsedPointsBack()
+        {
+            DaoBaseCRM dao = NewDao();
+            Settings s = Settings.Default;
+            bool use = s.RD_USE_REWARD_SYSTEM, cash = s.RD_REWARD_TARGET2_CASH;
+            double ratio = s.RD_REWARD_RATIO;
+            uint min = s.RD_REWARD_MIN_MONEY;
+            s.RD_USE_REWARD_SYSTEM = true; s.RD_REWARD_TARGET2_CASH = true; s.RD_REWARD_RATIO = 10; s.RD_REWARD_MIN_MONEY = 0;
+            try
+            {
+                MypointMgr points = new MypointMgr(dao);
+                Assert.True(points.ChargeMyPoint(SavedDeliveryOrder(dao, "20261213-D0001", 20000, "S"), false));
+                Assert.Equal(2000, MypointMgr.SUM_RewardPoint(dao, "01012345678"));
+
+                Order order = SavedDeliveryOrder(dao, "20261213-D0002", 9000, "S");
+                order.MPAIDPOINT = 1500;
+                Assert.True(points.UseMyPoint(order));
+                Assert.Equal(500, MypointMgr.SUM_RewardPoint(dao, "01012345678"));
+
+                Assert.True(COrderMgr.CancelOrder(dao, order, false, true));
+
+                Assert.Equal("C", dao.SelectOrderByOrderID(order.ORDER_NO).ORDER_STATUS);
+                Assert.Equal(2000, MypointMgr.SUM_RewardPoint(dao, "01012345678"));
+            }
+            finally
+            {
+                s.RD_USE_REWARD_SYSTEM = use; s.RD_REWARD_TARGET2_CASH = cash; s.RD_REWARD_RATIO = ratio; s.RD_REWARD_MIN_MONEY = min;
+            }
+        }
+
+        [Fact]
+        public void CourierRunStartsAWaitingOrderAndFinishesItPartlyPaid()
+        {
+            DaoBaseCRM dao = NewDao();
+            Order order = SavedDeliveryOrder(dao, "20261213-D0001", 15000, "S");
+            using (FormDeliveryProc form = new FormDeliveryProc("1", "Kim"))
+            {
+                form.Show();
+                ListView waiting = Field<ListView>(form, "listViewDelWait");
+                Assert.Single(waiting.Items);
+                Assert.True(waiting.Items[0].Selected);
+
+                Call(form, "btnDelStart_Click", form, EventArgs.Empty);
+
+                Order started = dao.SelectOrderByOrderID(order.ORDER_NO);
+                Assert.Equal(new[] { "D", "1" }, new[] { started.ORDER_STATUS, started.DELIVERY_MAN });
+                Assert.Empty(waiting.Items);
+                ListView running = Field<ListView>(form, "listViewDelSalesClose");
+                Assert.Single(running.Items);
+
+                // 미수: 10,000 of the 15,000 collected (the amount pad's entry)
+                running.Items[0].Selected = true;
+                Call(form, "imgradioBtnUnpaidOn");
+                Field<TextBox>(form, "tbPaid").Text = "10,000";
+                Call(form, "btnDelFin_Click", form, EventArgs.Empty);
+
+                Order finished = dao.SelectOrderByOrderID(order.ORDER_NO);
+                Assert.Equal(new[] { "F", "N" }, new[] { finished.ORDER_STATUS, finished.PAYMENT_METHOD });
+                Assert.Equal(new[] { 10000, 5000 }, new[] { finished.PAID, finished.UNPAID });
+                form.Close();
+            }
+        }
+    }
+}
