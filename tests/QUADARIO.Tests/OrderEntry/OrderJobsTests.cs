@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.PackageOrder;
+using QUADARIO.MyCall.App.Payment;
 using QUADARIO.MyCall.App.Properties;
 using QUADARIO.MyCall.App.V2.Forms;
 using QUADARIO.MyCall.App.V2.Model;
@@ -82,6 +86,72 @@ namespace QUADARIO.Tests.OrderEntry
                 Assert.Equal(new[] { "S", "T", "N" }, new[] { saved.ORDER_TYPE, saved.ORDER_TYPE_SUB, saved.PAYMENT_METHOD });
                 Assert.Equal(new[] { 15000, 15000, 0, 15000 }, new[] { saved.AMOUNT, saved.PAYMENT, saved.PAID, saved.UNPAID });
                 Assert.Equal(2, dao.SelectOrderDetail(saved).Count);
+            }
+        }
+
+        [Fact]
+        public void DeliveryOrderByCardIsSavedThenPaidOnTheTerminal()
+        {
+            DaoBaseCRM dao = NewDao();
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            CardTerminalDaemon.CardTerminalDaemon daemon = new CardTerminalDaemon.CardTerminalDaemon(port);
+            daemon.Start();
+            Settings s = Settings.Default;
+            int company = s.PAYMENT_DEVICE_COMPANY_INDEX, device = s.PAYMENT_DEVICE_NAME_SUB_INDEX, daemonPort = s.KICC_DEAMON_PORT;
+            s.PAYMENT_DEVICE_COMPANY_INDEX = (int)EPAYMENT_DEVICE_COMPANY.KICC;
+            s.PAYMENT_DEVICE_NAME_SUB_INDEX = 1;     // "KICC 데몬 지원 기기용"
+            s.KICC_DEAMON_PORT = port;
+            // the payment dialog opened by the save: its 카드 button; any other box is closed and reported
+            string unexpected = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (f is FormOrderPayment)
+                    {
+                        timer.Stop();
+                        f.Controls.OfType<Button>().First(b => b.Text == "카드").PerformClick();
+                    }
+                    else if (f.Modal)
+                    {
+                        unexpected = f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+                        f.Close();
+                    }
+                }
+            };
+            try
+            {
+                CommonResources.initialize();
+                using (FormOrder2 form = new FormOrder2(null))
+                {
+                    form.SetCID("01012345678");
+                    Field<TextBox>(form, "tbAddress1").Text = "Seoul Gangnam Yeoksam";
+                    Field<TextBox>(form, "tbAddress2").Text = "101";
+                    Field<TextBox>(form, "tbDispAddress1").Text = "Yeoksam";
+                    Call(form, "DoAddOrderMenu", new Goods { GOODS_CODE = "001001001", GOODS_NAME = "짜장면", GOODS_AMOUNT = 7000 });
+                    Call(form, "DoAddOrderMenu", new Goods { GOODS_CODE = "001001002", GOODS_NAME = "짬뽕", GOODS_AMOUNT = 8000 });
+                    Call(form, "imgradioBtnCard_Click", form, EventArgs.Empty);
+                    timer.Start();
+
+                    Assert.True((bool)Call(form, "SaveOrderInfo"));
+                    Assert.Null(unexpected);
+
+                    Order saved = dao.SelectOrderByOrderID(Field<Order>(form, "mNewOrder").ORDER_NO);
+                    Assert.Equal(new[] { "D", "C" }, new[] { saved.ORDER_TYPE, saved.PAYMENT_METHOD });
+                    Assert.Equal(new[] { 15000, 15000, 0, 15000 }, new[] { saved.PAYMENT, saved.PAID, saved.UNPAID, saved.MPAIDCARD });
+                    PaymentDetail approval = dao.SelectLastPaymentInfo(saved.ORDER_NO);
+                    Assert.Equal("15000", approval.APPROVAL_AMOUNT);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                daemon.Stop();
+                s.PAYMENT_DEVICE_COMPANY_INDEX = company; s.PAYMENT_DEVICE_NAME_SUB_INDEX = device; s.KICC_DEAMON_PORT = daemonPort;
             }
         }
 
