@@ -86,7 +86,8 @@ namespace GUI_Windows.UIControl
                 image = DownImage;
             else if (hover && HoverImage != null)
                 image = HoverImage;
-            Image = image;
+            // PictureBox.Image invalidates on every set: set only a change, else painting never ends.
+            if (!ReferenceEquals(Image, image)) Image = image;
 
             base.OnPaint(pe);
 

@@ -167,6 +167,14 @@ namespace QUADARIO.MyCall.App
         }
 
         /// <summary>
+        /// 그릇회수 (shown while plate recovery is in use): the plate-recovery screen.
+        /// </summary>
+        private void btnRecoveryPlate_Click(object sender, EventArgs e)
+        {
+            mMain.CallRecoveryPlate();
+        }
+
+        /// <summary>
         /// 포장주문: the order screen, where a takeout order is started.
         /// </summary>
         private void buttonOrderTogo_Click(object sender, EventArgs e)

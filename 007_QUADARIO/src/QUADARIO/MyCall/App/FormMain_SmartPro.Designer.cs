@@ -800,6 +800,7 @@ namespace QUADARIO.MyCall.App
             this.btnOrderShopPgDn.Click += new System.EventHandler(this.btnOrderShopPage_Click);
             this.buttonOrderDelivery.Click += new System.EventHandler(this.buttonOrderDelivery_Click);
             this.btnDelivery.Click += new System.EventHandler(this.btnDelivery_Click);
+            this.btnRecoveryPlate.Click += new System.EventHandler(this.btnRecoveryPlate_Click);
             this.buttonOrderTogo.Click += new System.EventHandler(this.buttonOrderTogo_Click);
             this.imageButtonPackageOrder.Click += new System.EventHandler(this.buttonOrderTogo_Click);
             this.btnClosing.Click += new System.EventHandler(this.btnClosing_Click);
