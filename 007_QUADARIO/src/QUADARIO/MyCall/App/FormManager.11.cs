@@ -168,6 +168,33 @@ namespace QUADARIO.MyCall.App
             }
         }
 
+        private void checkBoxUseFullScreenMaximize_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBoxUseFullScreenMaximize.Checked != Properties.Settings.Default.USE_FULLSCREEN_MAXIMAIZE)
+            {
+                Properties.Settings.Default.USE_FULLSCREEN_MAXIMAIZE = checkBoxUseFullScreenMaximize.Checked;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        private void comboBoxAddressMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBoxAddressMode.SelectedIndex >= 0 && comboBoxAddressMode.SelectedIndex != Properties.Settings.Default.ADDRESS_MODE)
+            {
+                Properties.Settings.Default.ADDRESS_MODE = comboBoxAddressMode.SelectedIndex;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        private void checkBoxRelayNaverApi_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBoxRelayNaverApi.Checked != Common.Settings.Data.UseRelayNaverApi)
+            {
+                Common.Settings.Data.UseRelayNaverApi = checkBoxRelayNaverApi.Checked;
+                Common.Settings.save(false);
+            }
+        }
+
         private void InitOrderServerUI()
         {
             textBoxOrderServer.Text = Common.Settings.Data.OrderServer.Server;

@@ -2133,6 +2133,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxUseFullScreenMaximize.Size = new System.Drawing.Size(200, 24);
             this.checkBoxUseFullScreenMaximize.Name = "checkBoxUseFullScreenMaximize";
             this.checkBoxUseFullScreenMaximize.Text = "전체 화면";
+            this.checkBoxUseFullScreenMaximize.CheckedChanged += new System.EventHandler(this.checkBoxUseFullScreenMaximize_CheckedChanged);
             // 
             // labelAddressMode
             // 
@@ -2148,6 +2149,7 @@ namespace QUADARIO.MyCall.App
             this.comboBoxAddressMode.Name = "comboBoxAddressMode";
             this.comboBoxAddressMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxAddressMode.Items.AddRange(new object[] {"지번", "도로명"});
+            this.comboBoxAddressMode.SelectedIndexChanged += new System.EventHandler(this.comboBoxAddressMode_SelectedIndexChanged);
             // 
             // checkBoxRelayNaverApi
             // 
@@ -2155,6 +2157,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxRelayNaverApi.Size = new System.Drawing.Size(200, 24);
             this.checkBoxRelayNaverApi.Name = "checkBoxRelayNaverApi";
             this.checkBoxRelayNaverApi.Text = "네이버 API 중계";
+            this.checkBoxRelayNaverApi.CheckedChanged += new System.EventHandler(this.checkBoxRelayNaverApi_CheckedChanged);
             // 
             // m_cbxUseRewardSystem
             // 
