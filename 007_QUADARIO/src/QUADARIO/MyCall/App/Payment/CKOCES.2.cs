@@ -11,9 +11,22 @@ namespace QUADARIO.MyCall.App.Payment
         const int TRADE_DATA_BUFFER_SIZE = 4096;
 
         /// <summary>
+        /// TradeCmd of a KOCES terminal DLL (Term.dll here, Term_D500.dll for CKOCES_D500).
+        /// </summary>
+        internal unsafe delegate int TradeCmdFunc(byte* pReq);
+
+        /// <summary>
         /// Reads the reply to the request SendTotalCmd sent: strOutMsg gets the reply text.
         /// </summary>
-        public static ECOMMON_PAYMENT_RETURN TradeData(ref string strOutMsg)
+        public static unsafe ECOMMON_PAYMENT_RETURN TradeData(ref string strOutMsg)
+        {
+            return TradeData(TradeCmd, ref strOutMsg);
+        }
+
+        /// <summary>
+        /// Reads the reply through fnTradeCmd into strOutMsg.
+        /// </summary>
+        internal static ECOMMON_PAYMENT_RETURN TradeData(TradeCmdFunc fnTradeCmd, ref string strOutMsg)
         {
             byte[] byRes = new byte[TRADE_DATA_BUFFER_SIZE];
             int iRet;
@@ -22,7 +35,7 @@ namespace QUADARIO.MyCall.App.Payment
             {
                 fixed (byte* pRes = byRes)
                 {
-                    iRet = TradeCmd(pRes);
+                    iRet = fnTradeCmd(pRes);
                 }
             }
 

@@ -359,28 +359,9 @@ namespace QUADARIO.MyCall.App.Payment
                         return ECOMMON_PAYMENT_RETURN.INPUT_METHOD_PARAMETER;
                 }
 
+                eRet = ReadReply(terminal, false, eType, eRet, strOut, RMgr, ref strMsg);
                 if (eRet != ECOMMON_PAYMENT_RETURN.SUCCESS)
                 {
-                    strMsg = ReturnMessage(eRet, strOut);
-                    return eRet;
-                }
-
-                string strExplain = "";
-                try
-                {
-                    eRet = terminal.ParseApprovalResultData(eType, strOut, RMgr, ref strExplain, null);
-                }
-                catch (Exception ex)
-                {
-                    // a reply the terminal accepted but whose fields do not read
-                    strExplain = GetErrorMsg(ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR) + "\r\n" + ex.Message;
-                    eRet = ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR;
-                }
-                strMsg = strExplain;
-
-                if (eRet != ECOMMON_PAYMENT_RETURN.SUCCESS)
-                {
-                    strMsg = eRet == ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR ? strExplain : ReturnMessage(eRet, strExplain);
                     return eRet;
                 }
 
@@ -441,28 +422,9 @@ namespace QUADARIO.MyCall.App.Payment
                         return ECOMMON_PAYMENT_RETURN.INPUT_METHOD_PARAMETER;
                 }
 
+                eRet = ReadReply(terminal, true, eType, eRet, strOut, RMgr, ref strMsg);
                 if (eRet != ECOMMON_PAYMENT_RETURN.SUCCESS)
                 {
-                    strMsg = ReturnMessage(eRet, strOut);
-                    return eRet;
-                }
-
-                string strExplain = "";
-                try
-                {
-                    eRet = terminal.ParseCancelResultData(eType, strOut, RMgr, ref strExplain, null);
-                }
-                catch (Exception ex)
-                {
-                    // a reply the terminal accepted but whose fields do not read
-                    strExplain = GetErrorMsg(ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR) + "\r\n" + ex.Message;
-                    eRet = ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR;
-                }
-                strMsg = strExplain;
-
-                if (eRet != ECOMMON_PAYMENT_RETURN.SUCCESS)
-                {
-                    strMsg = eRet == ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR ? strExplain : ReturnMessage(eRet, strExplain);
                     return eRet;
                 }
 
@@ -486,6 +448,34 @@ namespace QUADARIO.MyCall.App.Payment
             {
                 ReleaseDeviceModule();
             }
+        }
+
+        /// <summary>
+        /// The terminal's reply to a request that returned eRet, parsed into RMgr (as a cancel when
+        /// bCancel): strMsg gets the parsed explanation, or the error text when either step failed.
+        /// </summary>
+        static ECOMMON_PAYMENT_RETURN ReadReply(ICardTerminal terminal, bool bCancel, PAYMENT_TYPE eType, ECOMMON_PAYMENT_RETURN eRet, string strOut, CApprovalResultMgr RMgr, ref string strMsg)
+        {
+            if (eRet != ECOMMON_PAYMENT_RETURN.SUCCESS)
+            {
+                strMsg = ReturnMessage(eRet, strOut);
+                return eRet;
+            }
+
+            string strExplain = "";
+            try
+            {
+                eRet = bCancel ? terminal.ParseCancelResultData(eType, strOut, RMgr, ref strExplain, null)
+                               : terminal.ParseApprovalResultData(eType, strOut, RMgr, ref strExplain, null);
+            }
+            catch (Exception ex)
+            {
+                // a reply the terminal accepted but whose fields do not read
+                strExplain = GetErrorMsg(ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR) + "\r\n" + ex.Message;
+                eRet = ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR;
+            }
+            strMsg = eRet == ECOMMON_PAYMENT_RETURN.SUCCESS || eRet == ECOMMON_PAYMENT_RETURN.PARSE_DATA_ERROR ? strExplain : ReturnMessage(eRet, strExplain);
+            return eRet;
         }
 
         static string ReturnMessage(ECOMMON_PAYMENT_RETURN eRet, string strOut)
