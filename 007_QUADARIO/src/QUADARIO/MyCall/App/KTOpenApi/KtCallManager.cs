@@ -1,11 +1,10 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using AxKTPCBizLib;
-using Microsoft.Win32;
+using QUADARIO.MyCall.App.Utils;
 
 namespace QUADARIO.MyCall.App.KTOpenApi
 {
@@ -88,13 +87,13 @@ namespace QUADARIO.MyCall.App.KTOpenApi
         /// <summary>True when the KT control is registered (its ProgID has a CLSID).</summary>
         public static bool isRegistedRegistry()
         {
-            return isRegisteredProgId(KT_PROGID);
+            return CommonUtil.isRegisteredProgId(KT_PROGID);
         }
 
         /// <summary>Registers the KT control beside the program: 0 done, -1 control missing, -2 regsvr32 could not run, -3 it failed.</summary>
         public static int executeRegisteToRegistry()
         {
-            return registerOcx(KT_OCX, KT_PROGID);
+            return CommonUtil.registerOcx(KT_OCX, KT_PROGID);
         }
 
         /// <summary>Registers the KT control when it is not (or always, when forced) and it ships with the program.</summary>
@@ -109,51 +108,6 @@ namespace QUADARIO.MyCall.App.KTOpenApi
                 return 1;
             }
             return executeRegisteToRegistry();
-        }
-
-        internal static bool isRegisteredProgId(string progId)
-        {
-            try
-            {
-                using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(progId + @"\CLSID"))
-                {
-                    return key != null && !string.IsNullOrEmpty(key.GetValue("") as string);
-                }
-            }
-            catch (Exception ex)
-            {
-                Log.Error("isRegisteredProgId", ex);
-                return false;
-            }
-        }
-
-        internal static int registerOcx(string ocxName, string progId)
-        {
-            string ocx = Path.Combine(Application.StartupPath, ocxName);
-            if (!File.Exists(ocx))
-            {
-                return -1;
-            }
-            try
-            {
-                ProcessStartInfo psi = new ProcessStartInfo("regsvr32.exe", "/s \"" + ocx + "\"");
-                psi.UseShellExecute = true;
-                psi.Verb = "runas";
-                using (Process process = Process.Start(psi))
-                {
-                    process.WaitForExit();
-                    if (process.ExitCode != 0)
-                    {
-                        return -3;
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                Log.Error("registerOcx", ex);
-                return -2;
-            }
-            return isRegisteredProgId(progId) ? 0 : -3;
         }
 
         #endregion

@@ -1,8 +1,3 @@
-using System;
-using System.Diagnostics;
-using System.IO;
-using System.Linq;
-
 namespace QUADARIO.MyCall.App.Utils
 {
     /// <summary>
@@ -23,31 +18,7 @@ namespace QUADARIO.MyCall.App.Utils
         /// </summary>
         public static int runSeupFabulaTechVertualSerialPortControl()
         {
-            string startup = System.Windows.Forms.Application.StartupPath;
-            string setup = new[] { startup, Path.Combine(startup, "FabulaTech") }
-                .Where(Directory.Exists)
-                .SelectMany(dir => Directory.GetFiles(dir, "FabulaTech*.exe"))
-                .FirstOrDefault();
-            if (setup == null)
-            {
-                return -100;
-            }
-            try
-            {
-                ProcessStartInfo psi = new ProcessStartInfo(setup, "/S");
-                psi.UseShellExecute = true;
-                psi.Verb = "runas";
-                using (Process process = Process.Start(psi))
-                {
-                    process.WaitForExit();
-                    return process.ExitCode;
-                }
-            }
-            catch (Exception ex)
-            {
-                Log.Error("runSeupFabulaTechVertualSerialPortControl", ex);
-                return -2;
-            }
+            return CommonUtil.runSilentSetup("FabulaTech", "FabulaTech*.exe", -100);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using AxLGUBASEOPENAPILib;
 using QUADARIO.MyCall.App.KTOpenApi;
+using QUADARIO.MyCall.App.Utils;
 
 namespace QUADARIO.MyCall.App.lgu
 {
@@ -62,12 +63,12 @@ namespace QUADARIO.MyCall.App.lgu
 
         public static bool isRegistedRegistry()
         {
-            return KtCallManager.isRegisteredProgId(LGU_PROGID);
+            return CommonUtil.isRegisteredProgId(LGU_PROGID);
         }
 
         public static int executeRegisteToRegistry()
         {
-            return KtCallManager.registerOcx(LGU_OCX, LGU_PROGID);
+            return CommonUtil.registerOcx(LGU_OCX, LGU_PROGID);
         }
 
         public static string encryptUserInformation(string uid, string id, string password)
