@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Threading;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Printer;
@@ -14,73 +13,41 @@ namespace QUADARIO.Tests.Printing
     /// slot set to the network printer type, read back from the stand-in listener.
     /// </summary>
     [Collection("Printer settings")]
-    public class PrintJobTests
+    public class PrintJobTests : PrinterListenerTest
     {
-        static readonly Encoding EucKr = Encoding.GetEncoding(51949);
-        static readonly byte[] Cut = { 0x1D, 0x56, 0x42, 0x00 };
-
-        static int Count(byte[] bytes, byte[] part)
-        {
-            int n = 0;
-            for (int i = 0; i + part.Length <= bytes.Length; i++)
-                if (bytes.Skip(i).Take(part.Length).SequenceEqual(part))
-                    n++;
-            return n;
-        }
-
         [Fact]
         public void DeliveryOrderPrintsSlipAndReceiptCopiesOnTheNetworkPrinter()
         {
-            string file = Path.Combine(Path.GetTempPath(), "printer_" + Guid.NewGuid().ToString("N") + ".bin");
-            var listener = new PrinterListener.PrinterListener(0, file);
-            listener.Start();
-            NetworkPrinterTests.UseDefaultOptions();
-            try
+            UseListenerAsPrinter0();
+            CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINTER_OUT_NOTE, 0, (int)EPRINTER_OUT_NOTE.RECEIPT_DELIVERY);
+            CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.DELIVERY_PRINT_COUNT, 0, 1);
+            CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.RECEIPT_PRINT_COUNT, 0, 2);
+
+            var order = new Order
             {
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, 0, "시리얼네트워크프린터");
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SERIAL_NETWOROK_PRINTER_SERVER, 0, "127.0.0.1");
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SERIAL_NETWOROK_PRINTER_PORT, 0, listener.Port.ToString());
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINTER_OUT_NOTE, 0, (int)EPRINTER_OUT_NOTE.RECEIPT_DELIVERY);
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.DELIVERY_PRINT_COUNT, 0, 1);
-                CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.RECEIPT_PRINT_COUNT, 0, 2);
+                ORDER_NO = "202612130021",
+                ORDER_DATE = new DateTime(2026, 12, 13, 18, 5, 0),
+                ORDER_TYPE = "D",
+                CUSTOMER_TEL_NUM = "01012345678",
+                CUSTOMER_ADDRESS_2 = "101동 1203호",
+                AMOUNT = 31000,
+                PAYMENT = 31000,
+                UNPAID = 31000,
+                PAYMENT_METHOD = "S",
+            };
+            PrinterMgr.Print_DeliveryPaper_OrderPaper_Receipt(order, true, false, null);
 
-                var order = new Order
-                {
-                    ORDER_NO = "202612130021",
-                    ORDER_DATE = new DateTime(2026, 12, 13, 18, 5, 0),
-                    ORDER_TYPE = "D",
-                    CUSTOMER_TEL_NUM = "01012345678",
-                    CUSTOMER_ADDRESS_2 = "101동 1203호",
-                    AMOUNT = 31000,
-                    PAYMENT = 31000,
-                    UNPAID = 31000,
-                    PAYMENT_METHOD = "S",
-                };
-                PrinterMgr.Print_DeliveryPaper_OrderPaper_Receipt(order, true, false, null);
+            Received(b => Count(b, Cut) >= 2, 200);
+            Thread.Sleep(300);
+            byte[] bytes = File.ReadAllBytes(m_File);
 
-                byte[] bytes = new byte[0];
-                for (int i = 0; i < 200 && Count(bytes, Cut) < 2; i++)
-                {
-                    Thread.Sleep(50);
-                    if (File.Exists(file)) bytes = File.ReadAllBytes(file);
-                }
-                Thread.Sleep(300);
-                bytes = File.ReadAllBytes(file);
-
-                // delivery slip once, then two receipts: a cut between the receipts and one at the end
-                Assert.Equal(1, Count(bytes, EucKr.GetBytes("[배 송 표]")));
-                Assert.Equal(2, Count(bytes, EucKr.GetBytes("[영 수 증]")));
-                Assert.Equal(2, Count(bytes, Cut));
-                Assert.True(Count(bytes, EucKr.GetBytes("101동 1203호")) >= 1);
-                Assert.Equal(6, Count(bytes, EucKr.GetBytes("31,000원")));
-                Assert.Equal(new byte[] { 0x1B, 0x40 }, bytes.Take(2).ToArray());
-            }
-            finally
-            {
-                NetworkPrinterTests.UseDefaultOptions();
-                listener.Stop();
-                File.Delete(file);
-            }
+            // delivery slip once, then two receipts: a cut between the receipts and one at the end
+            Assert.Equal(1, Count(bytes, EucKr.GetBytes("[배 송 표]")));
+            Assert.Equal(2, Count(bytes, EucKr.GetBytes("[영 수 증]")));
+            Assert.Equal(2, Count(bytes, Cut));
+            Assert.True(Count(bytes, EucKr.GetBytes("101동 1203호")) >= 1);
+            Assert.Equal(6, Count(bytes, EucKr.GetBytes("31,000원")));
+            Assert.Equal(new byte[] { 0x1B, 0x40 }, bytes.Take(2).ToArray());
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Printer;
 using QUADARIO.MyCall.App.V2.Model;
@@ -15,54 +13,19 @@ namespace QUADARIO.Tests.Printing
     /// stand-in listener (stubs/PrinterListener).
     /// </summary>
     [Collection("Printer settings")]
-    public class PrinterMgrTests : IDisposable
+    public class PrinterMgrTests : PrinterListenerTest
     {
-        static readonly Encoding EucKr = Encoding.GetEncoding(51949);
-        readonly string m_File = Path.Combine(Path.GetTempPath(), "printer_" + Guid.NewGuid().ToString("N") + ".bin");
-        readonly PrinterListener.PrinterListener m_Listener;
         readonly PrinterMgr m_Mgr = new PrinterMgr(EPRINTER_NO.NO_0);
 
         public PrinterMgrTests()
         {
-            NetworkPrinterTests.UseDefaultOptions();
-            m_Listener = new PrinterListener.PrinterListener(0, m_File);
-            m_Listener.Start();
             Assert.True(m_Mgr.ConnectSerialNetworkPrinter("127.0.0.1", m_Listener.Port));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            NetworkPrinterTests.UseDefaultOptions();
             m_Mgr.DeInitPrinter();
-            m_Listener.Stop();
-            File.Delete(m_File);
-        }
-
-        byte[] Received(byte[] lastBytes)
-        {
-            byte[] bytes = new byte[0];
-            for (int i = 0; i < 100; i++)
-            {
-                System.Threading.Thread.Sleep(50);
-                if (File.Exists(m_File))
-                    bytes = File.ReadAllBytes(m_File);
-                if (EndsWith(bytes, lastBytes))
-                    break;
-            }
-            return bytes;
-        }
-
-        static bool EndsWith(byte[] bytes, byte[] tail)
-        {
-            return bytes.Length >= tail.Length && bytes.Skip(bytes.Length - tail.Length).SequenceEqual(tail);
-        }
-
-        static int IndexOf(byte[] bytes, byte[] part)
-        {
-            for (int i = 0; i + part.Length <= bytes.Length; i++)
-                if (bytes.Skip(i).Take(part.Length).SequenceEqual(part))
-                    return i;
-            return -1;
+            base.Dispose();
         }
 
         static byte[] Line(string text, params byte[] before)
@@ -71,7 +34,6 @@ namespace QUADARIO.Tests.Printing
         }
 
         static readonly byte[] Reset = { 0x1B, 0x40 };
-        static readonly byte[] Cut = { 0x1D, 0x56, 0x42, 0x00 };
 
         [Fact]
         public void ShopReceiptArrivesWithResetOrderLinesAmountsAndCut()
@@ -91,9 +53,9 @@ namespace QUADARIO.Tests.Printing
             m_Mgr.PrintReceipt(order, false, true);
             m_Mgr.T_EndPrint();
 
-            byte[] bytes = Received(Cut);
+            byte[] bytes = Received(EndsWithCut);
             Assert.Equal(Reset, bytes.Take(2).ToArray());
-            Assert.True(EndsWith(bytes, Cut));
+            Assert.True(EndsWithCut(bytes));
             // the title region follows RECEIPT_PRINT_SIZE (default MEDIUM: double height)
             int title = IndexOf(bytes, Line("[영 수 증]", 0x1B, 0x61, 0x01, 0x1B, 0x21, 0x10));
             int chicken = IndexOf(bytes, EucKr.GetBytes("후라이드치킨"));
@@ -116,13 +78,13 @@ namespace QUADARIO.Tests.Printing
 
             m_Mgr.TestPrint("배민 연동 테스트", new List<string> { "정상 연결 되었습니다." });
 
-            byte[] bytes = Received(Cut);
+            byte[] bytes = Received(EndsWithCut);
             Assert.Equal(Reset, bytes.Take(2).ToArray());
             // title: centered, double height (plus bold when all bold)
             Assert.True(IndexOf(bytes, Line("배민 연동 테스트", 0x1B, 0x61, 0x01, 0x1B, 0x21, (byte)(0x10 | plainMode))) >= 0);
             // body: left, normal size
             Assert.True(IndexOf(bytes, Line("정상 연결 되었습니다.", 0x1B, 0x61, 0x00, 0x1B, 0x21, plainMode)) >= 0);
-            Assert.True(EndsWith(bytes, Cut));
+            Assert.True(EndsWithCut(bytes));
         }
 
         [Fact]
@@ -130,7 +92,7 @@ namespace QUADARIO.Tests.Printing
         {
             m_Mgr.TestPrint();
 
-            byte[] bytes = Received(Cut);
+            byte[] bytes = Received(EndsWithCut);
             Assert.True(IndexOf(bytes, EucKr.GetBytes("종  류 : 시리얼네트워크프린터")) >= 0);
             Assert.True(IndexOf(bytes, EucKr.GetBytes("포  트 : 127.0.0.1:" + m_Listener.Port)) >= 0);
         }

@@ -1,9 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Text;
-using System.Threading;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Printer;
 using Xunit;
@@ -14,31 +9,15 @@ namespace QUADARIO.Tests.Printing
     /// The sales-close report printed through PrinterMgr to the network printer type.
     /// </summary>
     [Collection("Printer settings")]
-    public class SalesCloseReportTests
+    public class SalesCloseReportTests : PrinterListenerTest
     {
-        static readonly Encoding EucKr = Encoding.GetEncoding(51949);
-        static readonly byte[] Cut = { 0x1D, 0x56, 0x42, 0x00 };
-
-        static int Count(byte[] bytes, byte[] part)
-        {
-            int n = 0;
-            for (int i = 0; i + part.Length <= bytes.Length; i++)
-                if (bytes.Skip(i).Take(part.Length).SequenceEqual(part))
-                    n++;
-            return n;
-        }
-
         [Fact]
         public void CourierSlipsWithSalesThenTheTotalEachEndWithACut()
         {
-            string file = Path.Combine(Path.GetTempPath(), "printer_" + Guid.NewGuid().ToString("N") + ".bin");
-            var listener = new PrinterListener.PrinterListener(0, file);
-            listener.Start();
-            NetworkPrinterTests.UseDefaultOptions();
             var mgr = new PrinterMgr(EPRINTER_NO.NO_0);
             try
             {
-                Assert.True(mgr.ConnectSerialNetworkPrinter("127.0.0.1", listener.Port));
+                Assert.True(mgr.ConnectSerialNetworkPrinter("127.0.0.1", m_Listener.Port));
                 var total = new SalesCloseEx
                 {
                     LAST_SALES_CLOSE_DATE = "20261213",
@@ -57,12 +36,7 @@ namespace QUADARIO.Tests.Printing
 
                 Assert.True(mgr.PrintSalesClose2(total, couriers));
 
-                byte[] bytes = new byte[0];
-                for (int i = 0; i < 100 && Count(bytes, Cut) < 2; i++)
-                {
-                    Thread.Sleep(50);
-                    if (File.Exists(file)) bytes = File.ReadAllBytes(file);
-                }
+                byte[] bytes = Received(b => Count(b, Cut) >= 2);
 
                 // one slip for the courier with sales (none for the idle one), a cut, the total, a cut
                 Assert.Equal(1, Count(bytes, EucKr.GetBytes("김배달")));
@@ -75,14 +49,7 @@ namespace QUADARIO.Tests.Printing
             finally
             {
                 mgr.DeInitPrinter();
-                listener.Stop();
-                File.Delete(file);
             }
-        }
-
-        static bool EndsWithCut(byte[] bytes)
-        {
-            return bytes.Length >= Cut.Length && bytes.Skip(bytes.Length - Cut.Length).SequenceEqual(Cut);
         }
     }
 }
