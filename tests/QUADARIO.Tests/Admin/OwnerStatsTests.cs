@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using QUADARIO.MyCall.App;
@@ -17,20 +15,11 @@ namespace QUADARIO.Tests.Admin
     /// <summary>Owner stats: today's sales go up to the stat host (the stand-in server) under the account that logged in.</summary>
     public class OwnerStatsTests
     {
-        static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         [Fact]
         public void TodaysSalesAreUploadedWithTheLoggedInAccount()
         {
             string folder = Path.Combine(Path.GetTempPath(), "admin-stats-" + Guid.NewGuid().ToString("N"));
-            var server = new StandInServer.Server(folder, FreePort(), FreePort(), FreePort());
+            var server = new StandInServer.Server(folder, OrderApps.OrderSocketClientTests.FreePort(), OrderApps.OrderSocketClientTests.FreePort(), OrderApps.OrderSocketClientTests.FreePort());
             server.Start();
             MyInfo saved = Program.gMyInfo;
             try

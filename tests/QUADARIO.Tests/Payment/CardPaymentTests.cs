@@ -1,5 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Payment;
 using QUADARIO.MyCall.App.Properties;
@@ -17,10 +15,7 @@ namespace QUADARIO.Tests.Payment
 
         public CardPaymentTests()
         {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            int port = OrderApps.OrderSocketClientTests.FreePort();
 
             m_Daemon = new CardTerminalDaemon.CardTerminalDaemon(port);
             m_Daemon.Start();

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Xml;
@@ -21,7 +20,7 @@ namespace QUADARIO.Tests.Server
 
         public StandInServerTests()
         {
-            _server = new StandInServer.Server(_folder, FreePort(), FreePort(), FreePort());
+            _server = new StandInServer.Server(_folder, OrderApps.OrderSocketClientTests.FreePort(), OrderApps.OrderSocketClientTests.FreePort(), OrderApps.OrderSocketClientTests.FreePort());
             _server.Start();
             _base = _server.Http.BaseUrl;
             _server.Command("adduser shop01 secret1 테스트가게");
@@ -31,15 +30,6 @@ namespace QUADARIO.Tests.Server
         {
             _server.Stop();
             Directory.Delete(_folder, true);
-        }
-
-        private static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         // The program posts forms (CommonUtil.SendData_POST(url, data, "form", "")) and JSON ("json").

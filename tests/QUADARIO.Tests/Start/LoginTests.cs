@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.Provision;
 using Xunit;
@@ -16,7 +14,7 @@ namespace QUADARIO.Tests.Start
 
         public LoginTests()
         {
-            _server = new StandInServer.Server(_folder, FreePort(), FreePort(), FreePort());
+            _server = new StandInServer.Server(_folder, OrderApps.OrderSocketClientTests.FreePort(), OrderApps.OrderSocketClientTests.FreePort(), OrderApps.OrderSocketClientTests.FreePort());
             _server.Start();
             _server.Command("adduser shop01 secret1 테스트가게");
             File.WriteAllText(_provision, "{ \"acct\": \"" + _server.Http.BaseUrl + "/\", \"download\": \"" + _server.Http.BaseUrl + "\" }");
@@ -30,15 +28,6 @@ namespace QUADARIO.Tests.Start
             _server.Stop();
             Directory.Delete(_folder, true);
             File.Delete(_provision);
-        }
-
-        private static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         [Fact]
