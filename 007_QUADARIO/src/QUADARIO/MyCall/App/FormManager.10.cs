@@ -25,20 +25,8 @@ namespace QUADARIO.MyCall.App
 
             // Ports already taken by the delivery-app inputs and outputs are passed to the dialog
             // alongside the current printer port and baud rate.
-            var usePortList = new List<string>();
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_OUT);
-           
-            var f = new FormSelectSerialPrinter(portName, portBaudRate, usePortList, null);
-            if(f.ShowDialog(this) == DialogResult.OK)
+            var f = pickOriginalOrderPaperPrinter(portName, portBaudRate);
+            if(f != null)
             {
                 // Saved only on OK; after saving, the on-screen printer info is refreshed from the
                 // new settings.

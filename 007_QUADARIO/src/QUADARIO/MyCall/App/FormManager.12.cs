@@ -247,22 +247,9 @@ namespace QUADARIO.MyCall.App
 
         private void buttonDeliveryAppBaeminOriginalOrderPaperPrint_Click(object sender, EventArgs e)
         {
-            var portName = global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORIGINAL_ORDER_PAPER_PRINT_PORT;
-            var portBaudRate = global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE;
-            var usePortList = new List<string>();
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_OUT);
-           
-            var f = new FormSelectSerialPrinter(portName, portBaudRate, usePortList, null);
-            if(f.ShowDialog(this) == DialogResult.OK)
+            var f = pickOriginalOrderPaperPrinter(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORIGINAL_ORDER_PAPER_PRINT_PORT,
+                global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE);
+            if (f != null)
             {
                 saveDeliveryAppBaeminOriginalOrderPaperPrintPort(f.PortName, f.PortBaudRate);
                 updatelDeliveryAppBaeminOriginalOrderPaperPrintInfo();
@@ -271,22 +258,9 @@ namespace QUADARIO.MyCall.App
 
         private void buttonDeliveryAppYogiyoOriginalOrderPaperPrint_Click(object sender, EventArgs e)
         {
-            var portName = global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORIGINAL_ORDER_PAPER_PRINT_PORT;
-            var portBaudRate = global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE;
-            var usePortList = new List<string>();
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_OUT);
-           
-            var f = new FormSelectSerialPrinter(portName, portBaudRate, usePortList, null);
-            if(f.ShowDialog(this) == DialogResult.OK)
+            var f = pickOriginalOrderPaperPrinter(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORIGINAL_ORDER_PAPER_PRINT_PORT,
+                global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE);
+            if (f != null)
             {
                 saveDeliveryAppYogiyoOriginalOrderPaperPrintPort(f.PortName, f.PortBaudRate);
                 updatelDeliveryAppYogiyoOriginalOrderPaperPrintInfo();
@@ -295,22 +269,9 @@ namespace QUADARIO.MyCall.App
 
         private void buttonDeliveryAppCoupangEatsOriginalOrderPaperPrint_Click(object sender, EventArgs e)
         {
-            var portName = global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_PORT;
-            var portBaudRate = global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE;
-            var usePortList = new List<string>();
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_OUT);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_IN);
-            usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_OUT);
-           
-            var f = new FormSelectSerialPrinter(portName, portBaudRate, usePortList, null);
-            if(f.ShowDialog(this) == DialogResult.OK)
+            var f = pickOriginalOrderPaperPrinter(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_PORT,
+                global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE);
+            if (f != null)
             {
                 saveDeliveryAppCoupangEatsOriginalOrderPaperPrintPort(f.PortName, f.PortBaudRate);
                 updatelDeliveryAppCoupangEatsOriginalOrderPaperPrintInfo();
@@ -319,8 +280,22 @@ namespace QUADARIO.MyCall.App
 
         private void buttonDeliveryAppSpecialDeliveryOriginalOrderPaperPrint_Click(object sender, EventArgs e)
         {
-            var portName = global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT_PORT;
-            var portBaudRate = global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE;
+            var f = pickOriginalOrderPaperPrinter(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT_PORT,
+                global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT_BAUDRATE);
+            if (f != null)
+            {
+                saveDeliveryAppSpecialDeliveryOriginalOrderPaperPrintPort(f.PortName, f.PortBaudRate);
+                updatelDeliveryAppSpecialDeliveryOriginalOrderPaperPrintInfo();
+            }
+        }
+
+        /// <summary>
+        /// The slip printer of a delivery app's original order paper, picked in FormSelectSerialPrinter
+        /// from the app's current port and speed; the ports the apps' inputs and outputs hold are passed
+        /// as taken. The dialog on OK, else null.
+        /// </summary>
+        private FormSelectSerialPrinter pickOriginalOrderPaperPrinter(string portName, int portBaudRate)
+        {
             var usePortList = new List<string>();
             usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_IN);
             usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_OUT);
@@ -332,13 +307,9 @@ namespace QUADARIO.MyCall.App
             usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_OUT);
             usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_IN);
             usePortList.Add(global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_OUT);
-           
+
             var f = new FormSelectSerialPrinter(portName, portBaudRate, usePortList, null);
-            if(f.ShowDialog(this) == DialogResult.OK)
-            {
-                saveDeliveryAppSpecialDeliveryOriginalOrderPaperPrintPort(f.PortName, f.PortBaudRate);
-                updatelDeliveryAppSpecialDeliveryOriginalOrderPaperPrintInfo();
-            }
+            return f.ShowDialog(this) == DialogResult.OK ? f : null;
         }
     }
 }
