@@ -1883,6 +1883,7 @@ namespace QUADARIO.MyCall.App
 			this.lblWaitCnt.TextAlign = ContentAlignment.MiddleCenter;
 			base.AutoScaleMode = AutoScaleMode.None;
 			base.ClientSize = new Size(1008, 673);
+			base.AutoScroll = true;
 			base.Controls.Add(this.lblWaitCnt);
 			base.Controls.Add(this.panelHeaderbar2);
 			base.Controls.Add(this.panelHeaderbar);
