@@ -25,19 +25,27 @@ namespace QUADARIO.MyCall.App
 
         private void imgBtnBackSpc_Click(object sender, EventArgs e)
         {
-            int cursor = tbAddress2.SelectionStart;
-            string str = tbAddress2.Text;
+            DeleteBeforeCaret(tbAddress2);
+        }
+
+        /// <summary>
+        /// 지우기: the character before the caret of an address box (both delivery forms' key).
+        /// </summary>
+        internal static void DeleteBeforeCaret(TextBox tb)
+        {
+            int cursor = tb.SelectionStart;
+            string str = tb.Text;
             if (string.IsNullOrEmpty(str) || cursor <= 0)
             {
-                tbAddress2.Focus();
+                tb.Focus();
                 return;
             }
             if (cursor > str.Length)
                 cursor = str.Length;
 
-            tbAddress2.Text = str.Substring(0, cursor - 1) + str.Substring(cursor);
-            tbAddress2.SelectionStart = cursor - 1;
-            tbAddress2.Focus();
+            tb.Text = str.Substring(0, cursor - 1) + str.Substring(cursor);
+            tb.SelectionStart = cursor - 1;
+            tb.Focus();
         }
 
         private void tbAddress2_KeyDown(object sender, KeyEventArgs e)
@@ -74,15 +82,21 @@ namespace QUADARIO.MyCall.App
         /// </summary>
         private void ConvertRoad_Address1()
         {
-            if (mAddressType != "R" || string.IsNullOrEmpty(tbAddress1.Text.Trim()))
-                return;
+            tbAddress1.Text = RoadAddress1(tbAddress1.Text, tbAddress2.Text, mAddressType);
+        }
+
+        /// <summary>
+        /// The first address line in its road form from the address service (road mode only);
+        /// otherwise, or when the service has none, the line as typed.
+        /// </summary>
+        internal static string RoadAddress1(string address1, string address2, string addressType)
+        {
+            if (addressType != "R" || string.IsNullOrEmpty(address1.Trim()))
+                return address1;
 
             JusoApi jusoApi = new JusoApi();
-            jusoApi.Load(tbAddress1.Text, tbAddress2.Text, mAddressType);
-            if (!string.IsNullOrEmpty(jusoApi.mRoadAddr1))
-            {
-                tbAddress1.Text = jusoApi.mRoadAddr1;
-            }
+            jusoApi.Load(address1, address2, addressType);
+            return string.IsNullOrEmpty(jusoApi.mRoadAddr1) ? address1 : jusoApi.mRoadAddr1;
         }
 
         private void chkNeedRecoveryPlate_Click(object sender, EventArgs e)
@@ -96,13 +110,27 @@ namespace QUADARIO.MyCall.App
         /// </summary>
         private void ReserveNoticeBtn_Click(object sender, EventArgs e)
         {
+            ReserveNotify.CReserveNotifyInfo info = PickReserveTime(this, m_ReserveNotifyInfo);
+            if (info == null)
+                return;
+
+            m_ReserveNotifyInfo = info;
+            ReserveNoticeBtn.Text = info.m_dtReserveTime.ToString("HH:mm");
+        }
+
+        /// <summary>
+        /// The reserve time picked in a small dialog (from the current one, else 30 minutes on);
+        /// null when it is closed.
+        /// </summary>
+        internal static ReserveNotify.CReserveNotifyInfo PickReserveTime(IWin32Window owner, ReserveNotify.CReserveNotifyInfo current)
+        {
             using (Form frm = new Form())
             {
                 DateTimePicker picker = new DateTimePicker
                 {
                     Format = DateTimePickerFormat.Custom,
                     CustomFormat = "yyyy-MM-dd HH:mm",
-                    Value = m_ReserveNotifyInfo != null ? m_ReserveNotifyInfo.m_dtReserveTime : DateTime.Now.AddMinutes(30),
+                    Value = current != null ? current.m_dtReserveTime : DateTime.Now.AddMinutes(30),
                     MinDate = DateTime.Today,
                     Dock = DockStyle.Top
                 };
@@ -114,12 +142,12 @@ namespace QUADARIO.MyCall.App
                 frm.Controls.Add(picker);
                 frm.Controls.Add(ok);
                 frm.AcceptButton = ok;
-                if (frm.ShowDialog(this) != DialogResult.OK)
-                    return;
+                if (frm.ShowDialog(owner) != DialogResult.OK)
+                    return null;
 
-                m_ReserveNotifyInfo = new ReserveNotify.CReserveNotifyInfo();
-                m_ReserveNotifyInfo.m_dtReserveTime = picker.Value;
-                ReserveNoticeBtn.Text = picker.Value.ToString("HH:mm");
+                ReserveNotify.CReserveNotifyInfo info = new ReserveNotify.CReserveNotifyInfo();
+                info.m_dtReserveTime = picker.Value;
+                return info;
             }
         }
 
@@ -128,13 +156,18 @@ namespace QUADARIO.MyCall.App
         /// </summary>
         private void UpdateCIDHistory(string sTelNum, string sOrderNo)
         {
+            UpdateCIDHistory(mDao, sTelNum, sOrderNo);
+        }
+
+        internal static void UpdateCIDHistory(DAO.DaoBaseCRM dao, string sTelNum, string sOrderNo)
+        {
             if (string.IsNullOrEmpty(sTelNum) || string.IsNullOrEmpty(sOrderNo))
                 return;
 
             Hashtable param = new Hashtable();
             param.Add("CUSTOMER_TEL_NUM", StringUtil.RemoveDash(sTelNum));
             param.Add("ORDER_NO", sOrderNo);
-            mDao.UpdateData("Order.UpdateCIDHistory", param);
+            dao.UpdateData("Order.UpdateCIDHistory", param);
         }
 
         private void imgradioBtnPackage_Click(object sender, EventArgs e)
@@ -155,8 +188,18 @@ namespace QUADARIO.MyCall.App
                 return;
             }
 
+            AskDiscountAndPoints(this, mDao, mNewOrder, mCID);
+            UpdateOrderItems(true);
+        }
+
+        /// <summary>
+        /// The discount of an order (won, or a number ending in % for a rate) and, with rewards
+        /// on, the points it uses, asked on the number pad (both delivery forms' 할인 button).
+        /// </summary>
+        internal static void AskDiscountAndPoints(IWin32Window owner, DAO.DaoBaseCRM dao, Order order, string cid)
+        {
             FormInputPhoneNum inputDiscount = new FormInputPhoneNum("할인 (금액 또는 %)", false);
-            inputDiscount.ShowDialog(this);
+            inputDiscount.ShowDialog(owner);
             if (inputDiscount.mPhoneNum != null)
             {
                 string value = inputDiscount.mPhoneNum.Replace(",", "").Trim();
@@ -167,26 +210,25 @@ namespace QUADARIO.MyCall.App
                 if (rate && discount > 100)
                     discount = 100;
 
-                mNewOrder.DISCOUNT = discount;
-                mNewOrder.DISCOUNT_TYPE = discount == 0 ? "" : (rate ? "%" : "W");
+                order.DISCOUNT = discount;
+                order.DISCOUNT_TYPE = discount == 0 ? "" : (rate ? "%" : "W");
             }
 
             // 포인트 사용: up to the caller's points
-            if (Settings.Default.RD_USE_REWARD_SYSTEM && Settings.Default.RD_REWARD_TARGET_D && !string.IsNullOrEmpty(mCID))
+            if (Settings.Default.RD_USE_REWARD_SYSTEM && Settings.Default.RD_REWARD_TARGET_D && !string.IsNullOrEmpty(cid))
             {
-                int havePoint = MypointMgr.SUM_RewardPoint(mDao, StringUtil.RemoveDash(mCID), false);
-                if (havePoint > 0 || mNewOrder.MPAIDPOINT > 0)
+                int havePoint = MypointMgr.SUM_RewardPoint(dao, StringUtil.RemoveDash(cid), false);
+                if (havePoint > 0 || order.MPAIDPOINT > 0)
                 {
                     FormInputPhoneNum inputPoint = new FormInputPhoneNum(string.Format("포인트 사용 (보유 {0:#,##0}점)", havePoint), false);
-                    inputPoint.ShowDialog(this);
+                    inputPoint.ShowDialog(owner);
                     int point;
                     if (inputPoint.mPhoneNum != null && int.TryParse(inputPoint.mPhoneNum.Replace(",", "").Trim(), out point))
                     {
-                        mNewOrder.MPAIDPOINT = Math.Max(0, Math.Min(point, havePoint));
+                        order.MPAIDPOINT = Math.Max(0, Math.Min(point, havePoint));
                     }
                 }
             }
-            UpdateOrderItems(true);
         }
 
         /// <summary>

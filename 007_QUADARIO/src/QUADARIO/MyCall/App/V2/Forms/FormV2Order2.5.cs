@@ -575,37 +575,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 return;
             }
 
-            FormInputPhoneNum inputDiscount = new FormInputPhoneNum("할인 (금액 또는 %)", false);
-            inputDiscount.ShowDialog(this);
-            if (inputDiscount.mPhoneNum != null)
-            {
-                string value = inputDiscount.mPhoneNum.Replace(",", "").Trim();
-                bool rate = value.EndsWith("%");
-                int discount;
-                if (!int.TryParse(value.TrimEnd('%'), out discount) || discount < 0)
-                    discount = 0;
-                if (rate && discount > 100)
-                    discount = 100;
-
-                mNewOrder.DISCOUNT = discount;
-                mNewOrder.DISCOUNT_TYPE = discount == 0 ? "" : (rate ? "%" : "W");
-            }
-
-            // 포인트 사용: up to the caller's points
-            if (Settings.Default.RD_USE_REWARD_SYSTEM && Settings.Default.RD_REWARD_TARGET_D && !string.IsNullOrEmpty(mCID))
-            {
-                int havePoint = MypointMgr.SUM_RewardPoint(mDao, StringUtil.RemoveDash(mCID), false);
-                if (havePoint > 0 || mNewOrder.MPAIDPOINT > 0)
-                {
-                    FormInputPhoneNum inputPoint = new FormInputPhoneNum(string.Format("포인트 사용 (보유 {0:#,##0}점)", havePoint), false);
-                    inputPoint.ShowDialog(this);
-                    int point;
-                    if (inputPoint.mPhoneNum != null && int.TryParse(inputPoint.mPhoneNum.Replace(",", "").Trim(), out point))
-                    {
-                        mNewOrder.MPAIDPOINT = Math.Max(0, Math.Min(point, havePoint));
-                    }
-                }
-            }
+            FormOrder2.AskDiscountAndPoints(this, mDao, mNewOrder, mCID);
             UpdateOrderItems(true, false);
         }
 
@@ -751,19 +721,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
         private void imgBtnBackSpc_Click(object sender, EventArgs e)
         {
-            int cursor = tbAddress2.SelectionStart;
-            string str = tbAddress2.Text;
-            if (string.IsNullOrEmpty(str) || cursor <= 0)
-            {
-                tbAddress2.Focus();
-                return;
-            }
-            if (cursor > str.Length)
-                cursor = str.Length;
-
-            tbAddress2.Text = str.Substring(0, cursor - 1) + str.Substring(cursor);
-            tbAddress2.SelectionStart = cursor - 1;
-            tbAddress2.Focus();
+            FormOrder2.DeleteBeforeCaret(tbAddress2);
         }
 
         private void tbAddress2_KeyDown(object sender, KeyEventArgs e)
@@ -800,15 +758,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
         /// </summary>
         private void ConvertRoad_Address1()
         {
-            if (mAddressType != "R" || string.IsNullOrEmpty(tbAddress1.Text.Trim()))
-                return;
-
-            JusoApi jusoApi = new JusoApi();
-            jusoApi.Load(tbAddress1.Text, tbAddress2.Text, mAddressType);
-            if (!string.IsNullOrEmpty(jusoApi.mRoadAddr1))
-            {
-                tbAddress1.Text = jusoApi.mRoadAddr1;
-            }
+            tbAddress1.Text = FormOrder2.RoadAddress1(tbAddress1.Text, tbAddress2.Text, mAddressType);
         }
 
         private void imgBtnBuild_Click(object sender, EventArgs e)
@@ -1065,31 +1015,12 @@ namespace QUADARIO.MyCall.App.V2.Forms
         /// </summary>
         private void ReserveNoticeBtn_Click(object sender, EventArgs e)
         {
-            using (Form frm = new Form())
-            {
-                DateTimePicker picker = new DateTimePicker
-                {
-                    Format = DateTimePickerFormat.Custom,
-                    CustomFormat = "yyyy-MM-dd HH:mm",
-                    Value = m_ReserveNotifyInfo != null ? m_ReserveNotifyInfo.m_dtReserveTime : DateTime.Now.AddMinutes(30),
-                    MinDate = DateTime.Today,
-                    Dock = DockStyle.Top
-                };
-                Button ok = new Button { Text = "확인", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-                frm.Text = "예약 알림";
-                frm.StartPosition = FormStartPosition.CenterParent;
-                frm.ClientSize = new Size(260, 70);
-                frm.FormBorderStyle = FormBorderStyle.FixedDialog;
-                frm.Controls.Add(picker);
-                frm.Controls.Add(ok);
-                frm.AcceptButton = ok;
-                if (frm.ShowDialog(this) != DialogResult.OK)
-                    return;
+            ReserveNotify.CReserveNotifyInfo info = FormOrder2.PickReserveTime(this, m_ReserveNotifyInfo);
+            if (info == null)
+                return;
 
-                m_ReserveNotifyInfo = new ReserveNotify.CReserveNotifyInfo();
-                m_ReserveNotifyInfo.m_dtReserveTime = picker.Value;
-                ReserveNoticeBtn.Text = picker.Value.ToString("HH:mm");
-            }
+            m_ReserveNotifyInfo = info;
+            ReserveNoticeBtn.Text = info.m_dtReserveTime.ToString("HH:mm");
         }
 
         private void imgBtnCancel_Click(object sender, EventArgs e)
@@ -1115,13 +1046,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
         /// </summary>
         private void UpdateCIDHistory(string sTelNum, string sOrderNo)
         {
-            if (string.IsNullOrEmpty(sTelNum) || string.IsNullOrEmpty(sOrderNo))
-                return;
-
-            Hashtable param = new Hashtable();
-            param.Add("CUSTOMER_TEL_NUM", StringUtil.RemoveDash(sTelNum));
-            param.Add("ORDER_NO", sOrderNo);
-            mDao.UpdateData("Order.UpdateCIDHistory", param);
+            FormOrder2.UpdateCIDHistory(mDao, sTelNum, sOrderNo);
         }
 
         #endregion
