@@ -181,6 +181,28 @@ namespace QUADARIO.Tests.OrderEntry
         }
 
         [Fact]
+        public void RemovingALineKeepsTheOptionsOfTheLinesAfterItWithThem()
+        {
+            DaoBaseCRM dao = NewDao();
+            using (FormV2ShopOrder2 form = new FormV2ShopOrder2(null))
+            {
+                form.Table = new ShopTable { TABLE_NUMBER = 4, TABLE_NAME = "4번" };
+                V2OrderGoods cola = new V2OrderGoods { ORDER_ITEM_ID = "I1", DISPLAY_ORDER = 0, GOODS_ID = "G2", NAME = "콜라", PRICE = 2000, QUANTITY = 1, options = new List<V2OrderGoodsOption>() };
+                V2OrderGoods chicken = new V2OrderGoods { ORDER_ITEM_ID = "I2", DISPLAY_ORDER = 1, GOODS_ID = "G1", NAME = "후라이드", PRICE = 18000, QUANTITY = 1,
+                    options = new List<V2OrderGoodsOption> { new V2OrderGoodsOption { ORDER_ITEM_ID = "I2", GOODS_ID = "G1", GOODS_OPTION_ID = "O1", NAME = "치즈", DISPLAY_ORDER = 1, PRICE = 2000, QUANTITY = 1 } } };
+                SetField(form, "mNewOrder", new Order { OrderGoodsList = new List<V2OrderGoods> { cola, chicken } });
+
+                Call(form, "removeOrderGoods", cola);
+                Assert.True((bool)Call(form, "SaveOrderInfo"));
+
+                Order saved = dao.SelectOrderByOrderID(Field<Order>(form, "mNewOrder").ORDER_NO);
+                Assert.Equal(20000, saved.AMOUNT);
+                V2OrderGoods line = Assert.Single(dao.V2SelectOrderGoods(saved));
+                Assert.Equal("O1", Assert.Single(line.options).GOODS_OPTION_ID);
+            }
+        }
+
+        [Fact]
         public void CancelSetsStatusCAndGivesTheUsedPointsBack()
         {
             DaoBaseCRM dao = NewDao();

@@ -518,6 +518,8 @@ namespace QUADARIO.MyCall.App.V2.Forms
             for (int i = 0; i < mNewOrder.OrderGoodsList.Count; i++)
             {
                 mNewOrder.OrderGoodsList[i].DISPLAY_ORDER = i;
+                if (mNewOrder.OrderGoodsList[i].options != null)
+                    mNewOrder.OrderGoodsList[i].options.ForEach(o => o.DISPLAY_ORDER = i);
             }
             UpdateOrderItems(true, false);
         }

@@ -456,13 +456,15 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 this.mNewOrder.OrderGoodsList.Remove(removeOrderGoods);
 
                 // DISPLAY_ORDER is renumbered to stay a gap-free sequence from 0. The shown row
-                // numbers depend on this.
+                // numbers depend on this; a line's options carry its number (they are read back by it).
                 for (int i = 0; i < this.mNewOrder.OrderGoodsList.Count; i++)
                 {
                     V2OrderGoods item = this.mNewOrder.OrderGoodsList.ElementAt(i);
                     if (item != null)
                     {
                         item.DISPLAY_ORDER = i;
+                        if (item.options != null)
+                            item.options.ForEach(o => o.DISPLAY_ORDER = i);
                     }
                 }
 
