@@ -7,28 +7,17 @@ namespace QUADARIO.MyCall.App.AutoSalesClose
     /// Auto close found unpaid shop orders: finish them (as cash) and close, or change to normal
     /// closing.
     /// </summary>
-    public partial class FormAutoSalesClose_Process : Form
+    public class FormAutoSalesClose_Process : FormAutoSalesCloseBase
     {
-        public EAutoSalesUserSelect m_eUserSelect = EAutoSalesUserSelect.DO_NOT_SALES_CLOSE;
-
         public FormAutoSalesClose_Process()
         {
-            InitializeComponent();
-
             this.Text = "자동 정산";
             labelMessage.Text = "결제되지 않은 매장 주문이 있습니다.\n완료 처리 후 자동 정산 하시겠습니까?\n(아니오 : 일반 정산으로 변경)";
             checkBoxNPShopOrder.Visible = false;
             buttonCancel.Text = "일반 정산으로";
         }
 
-        private void buttonSalesClose_Click(object sender, EventArgs e)
-        {
-            m_eUserSelect = EAutoSalesUserSelect.DO_SALES_CLOSE;
-            DialogResult = DialogResult.OK;
-            Close();
-        }
-
-        private void buttonCancel_Click(object sender, EventArgs e)
+        protected override void buttonCancel_Click(object sender, EventArgs e)
         {
             m_eUserSelect = EAutoSalesUserSelect.CHANGE_TO_NORMAL;
             DialogResult = DialogResult.Cancel;

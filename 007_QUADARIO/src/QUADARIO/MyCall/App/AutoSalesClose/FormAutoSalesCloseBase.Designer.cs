@@ -1,6 +1,6 @@
 namespace QUADARIO.MyCall.App.AutoSalesClose
 {
-    partial class FormAutoSalesClose_Normal
+    partial class FormAutoSalesCloseBase
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -56,7 +56,7 @@ namespace QUADARIO.MyCall.App.AutoSalesClose
             this.buttonCancel.Text = "나중에";
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 
-            // FormAutoSalesClose_Normal
+            // FormAutoSalesCloseBase
             // 
             this.ClientSize = new System.Drawing.Size(400, 185);
             this.Controls.Add(this.labelMessage);
@@ -66,16 +66,16 @@ namespace QUADARIO.MyCall.App.AutoSalesClose
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FormAutoSalesClose_Normal";
+            this.Name = "FormAutoSalesCloseBase";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
         }
 
         #endregion
 
-        private System.Windows.Forms.Label labelMessage;
-        private System.Windows.Forms.CheckBox checkBoxNPShopOrder;
-        private System.Windows.Forms.Button buttonSalesClose;
-        private System.Windows.Forms.Button buttonCancel;
+        protected System.Windows.Forms.Label labelMessage;
+        protected System.Windows.Forms.CheckBox checkBoxNPShopOrder;
+        protected System.Windows.Forms.Button buttonSalesClose;
+        protected System.Windows.Forms.Button buttonCancel;
     }
 }
