@@ -41,5 +41,27 @@ namespace QUADARIO.Tests.Admin
                 CAutoSalesCloseMgr.SaveDefaultOpenChangeTime();
             }
         }
+
+        [Fact]
+        public void AnUnclosedModeTimeFromLastMonthIsDropped_ThoughItsDayOfMonthIsLater()
+        {
+            MyInfo saved = Program.gMyInfo;
+            try
+            {
+                Program.gMyInfo = new MyInfo { SHOP_OPEN_TIME = "00:00" };
+                // the last day of the previous month, late: its day number is not below today's
+                DateTime lastMonth = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMinutes(-1);
+                CAutoSalesCloseMgr.SaveShopOpenChangeTime(lastMonth);
+
+                Assert.False(CAutoSalesCloseMgr.GetShopOpenChangeTime().bChange);
+                Assert.Equal("", QUADARIO.MyCall.App.Properties.Settings.Default.SHOP_OPEN_CHANGE_TIME);
+                Assert.Equal(DateTime.Today, COwnerStatsMgr.GetShopOpenTime());
+            }
+            finally
+            {
+                Program.gMyInfo = saved;
+                CAutoSalesCloseMgr.SaveDefaultOpenChangeTime();
+            }
+        }
     }
 }
