@@ -10,7 +10,7 @@ namespace QUADARIO.MyCall.App
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDeliveryAgencyCall));
+            // The progress-step icons (pictureBoxProgressStatus01..05) had their images in a .resx that is not there: no image.
             this.panelCaption = new System.Windows.Forms.Panel();
             this.buttonDeliveryManSMSCall = new JalreLin.TRNinePatchImageButtonWithImage();
             this.labelTitle = new System.Windows.Forms.Label();
@@ -988,7 +988,6 @@ namespace QUADARIO.MyCall.App
             // 
             // pictureBoxProgressStatus05
             // 
-            this.pictureBoxProgressStatus05.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxProgressStatus05.Image")));
             this.pictureBoxProgressStatus05.Location = new System.Drawing.Point(18, 345);
             this.pictureBoxProgressStatus05.Margin = new System.Windows.Forms.Padding(0);
             this.pictureBoxProgressStatus05.Name = "pictureBoxProgressStatus05";
@@ -1023,7 +1022,6 @@ namespace QUADARIO.MyCall.App
             // 
             // pictureBoxProgressStatus04
             // 
-            this.pictureBoxProgressStatus04.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxProgressStatus04.Image")));
             this.pictureBoxProgressStatus04.Location = new System.Drawing.Point(18, 304);
             this.pictureBoxProgressStatus04.Margin = new System.Windows.Forms.Padding(0);
             this.pictureBoxProgressStatus04.Name = "pictureBoxProgressStatus04";
@@ -1058,7 +1056,6 @@ namespace QUADARIO.MyCall.App
             // 
             // pictureBoxProgressStatus03
             // 
-            this.pictureBoxProgressStatus03.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxProgressStatus03.Image")));
             this.pictureBoxProgressStatus03.Location = new System.Drawing.Point(18, 263);
             this.pictureBoxProgressStatus03.Margin = new System.Windows.Forms.Padding(0);
             this.pictureBoxProgressStatus03.Name = "pictureBoxProgressStatus03";
@@ -1093,7 +1090,6 @@ namespace QUADARIO.MyCall.App
             // 
             // pictureBoxProgressStatus02
             // 
-            this.pictureBoxProgressStatus02.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxProgressStatus02.Image")));
             this.pictureBoxProgressStatus02.Location = new System.Drawing.Point(18, 222);
             this.pictureBoxProgressStatus02.Margin = new System.Windows.Forms.Padding(0);
             this.pictureBoxProgressStatus02.Name = "pictureBoxProgressStatus02";
@@ -1128,7 +1124,6 @@ namespace QUADARIO.MyCall.App
             // 
             // pictureBoxProgressStatus01
             // 
-            this.pictureBoxProgressStatus01.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxProgressStatus01.Image")));
             this.pictureBoxProgressStatus01.Location = new System.Drawing.Point(18, 181);
             this.pictureBoxProgressStatus01.Margin = new System.Windows.Forms.Padding(0);
             this.pictureBoxProgressStatus01.Name = "pictureBoxProgressStatus01";

@@ -232,6 +232,8 @@ namespace QUADARIO.MyCall.App.GUIControl
             // sizes the non-client area, so no room is reserved for the bars.
             if (m.Msg == 131)
             {
+                try
+                {
                 int style = ListViewWithoutScrollBar.GetWindowLong(base.Handle, GWL_STYLE);
 
                 if ((style & WS_HSCROLL) == WS_HSCROLL)
@@ -244,6 +246,12 @@ namespace QUADARIO.MyCall.App.GUIControl
                 if ((style & WS_VSCROLL) == WS_VSCROLL)
                 {
                     ListViewWithoutScrollBar.SetWindowLong(base.Handle, GWL_STYLE, style & ~WS_VSCROLL);
+                }
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // No user32 window styles (Mono): the bars stay. Escaping the window procedure,
+                    // the error would end the program (Application.Exit with no ThreadException handler).
                 }
 
                 base.WndProc(ref m);

@@ -159,7 +159,7 @@ namespace QUADARIO.MyCall.App.Utils
         }
 
         /// <summary>
-        /// Geocodes an address through the map server's geocoding relay (GET map/geocode?query=…,
+        /// Geocodes an address through the map server's geocoding relay (GET map/map-geocode/v2/geocode?query=…,
         /// answered in the Naver geocoding format). 0 found; -1 no address, -2 the request
         /// failed, -3 nothing found, -4 the answer could not be read.
         /// </summary>
@@ -171,7 +171,7 @@ namespace QUADARIO.MyCall.App.Utils
                 return -1;
             }
             QUADARIO.MyCall.App.Model.openapi.RestApiResult<GeocodeResponse> response = ApiUtils.callApiGet<GeocodeResponse>(
-                new Uri(new Uri(ProvisionManager.Provision.map), "geocode?query=" + Uri.EscapeDataString(address.Trim())), null, 10);
+                new Uri(new Uri(ProvisionManager.Provision.map), "map-geocode/v2/geocode?query=" + Uri.EscapeDataString(address.Trim())), null, 10);
             if (!ApiUtils.isSuccess(response))
             {
                 Log.Error("getNaverGeocode : " + ApiUtils.getResultMessage(response));
