@@ -86,7 +86,7 @@ namespace QUADARIO.MyCall.App
             int page = mDelWaitPI == null ? 1 : mDelWaitPI.mCurPage;
             mDelWaitPI = new PageInfo(mlData.Count, m_nPagePerDeliveryCount);
             mDelWaitPI.mCurPage = Math.Max(1, Math.Min(page, mDelWaitPI.GetTotalPages()));
-            fillOrderList(listViewOrderDelivery, mlData, mDelWaitPI);
+            fillOrderList(listViewOrderDelivery, mlData, mDelWaitPI, deliveryOrderIcon);
             labelDeliveryOderPage.Text = string.Format("{0} / {1}", mDelWaitPI.mCurPage, Math.Max(1, mDelWaitPI.GetTotalPages()));
         }
 
@@ -102,24 +102,143 @@ namespace QUADARIO.MyCall.App
             int page = _pageInfoShop == null ? 1 : _pageInfoShop.mCurPage;
             _pageInfoShop = new PageInfo(_orderShopList.Count, m_nPagePerDeliveryCount);
             _pageInfoShop.mCurPage = Math.Max(1, Math.Min(page, _pageInfoShop.GetTotalPages()));
-            fillOrderList(listViewOrderShop, _orderShopList, _pageInfoShop);
+            fillOrderList(listViewOrderShop, _orderShopList, _pageInfoShop, shopOrderIcon);
             labelShopOrderPage.Text = string.Format("{0} / {1}", _pageInfoShop.mCurPage, Math.Max(1, _pageInfoShop.GetTotalPages()));
         }
 
-        private static void fillOrderList(ListView listView, IList<Model.Order> orders, PageInfo pageInfo)
+        private void fillOrderList(ListView listView, IList<Model.Order> orders, PageInfo pageInfo, Func<Model.OrderListViewItem, int> orderIcon)
         {
             listView.BeginUpdate();
             listView.Items.Clear();
             int start = (Math.Max(1, pageInfo.mCurPage) - 1) * pageInfo.mItemPerPage;
             for (int i = start; i < orders.Count && i < start + pageInfo.mItemPerPage; i++)
             {
-                Model.OrderListViewItem row = new Model.OrderListViewItem(orders[i]);
-                row.orderFrom = OrderFrom.getFrom(orders[i].ORDER_FROM);
-                ListViewItem item = new ListViewItem(new string[listView.Columns.Count]);
-                item.Tag = row;
-                listView.Items.Add(item);
+                Model.OrderListViewItem row = newOrderListViewItem(mDao, orders[i]);
+                row.displayOrderFrom = orderIcon(row);
+                listView.Items.Add(newListViewItem(row, listView.Columns.Count));
             }
             listView.EndUpdate();
+        }
+
+        /// <summary>
+        /// The dashboard row of an order: the order with its lines, the texts the list drawing shows
+        /// (orderer, order time, amount, payment, status, address, menu summary) and, for a delivery,
+        /// its delivery-agency call. displayOrderFrom (the icon) is the list's own.
+        /// </summary>
+        internal static Model.OrderListViewItem newOrderListViewItem(DAO.DaoBaseCRM dao, Model.Order order)
+        {
+            COrderMgr.GetOrderDetails(dao, ref order);
+            Model.OrderListViewItem row = new Model.OrderListViewItem(order);
+            row.orderFrom = OrderFrom.getFrom(order.ORDER_FROM);
+            row.displayOrderFromName = order.ORDER_FROM ?? string.Empty;
+            DeliveryAppOrderPaper.OrderTypeSub orderTypeSub = DeliveryAppOrderPaper.getORDER_TYPE_SUBToOrderType(order.ORDER_TYPE_SUB);
+            if (orderTypeSub != DeliveryAppOrderPaper.OrderTypeSub.Unknown) row.orderTypeSub = orderTypeSub;
+            bool togo = order.ORDER_TYPE_SUB == "T";
+
+            if (order.ORDER_TYPE == "S")
+            {
+                row.displayOrderer = string.Format("{0} {1}", order.FLOOR_NAME, order.TABLE_NAME).Trim();
+            }
+            else if (order.ORDER_TYPE == "K")
+            {
+                row.displayOrderer = shortOrderNo(order);
+                row.displayOrderNumber = true;
+            }
+            else
+            {
+                row.displayOrderer = Utils.StringUtil.getOrderTelNumber(order);
+                if (string.IsNullOrEmpty(row.displayOrderer)) row.displayOrderer = order.CUSTOMER_NAME;
+            }
+            row.displayOrderTime = order.ORDER_DATE.ToString("HH:mm");
+            row.displayAmount = order.PAYMENT.ToString("#,##0");
+            // A shop order shows its payment once paid (finished); empty means still to pay.
+            row.displayPayment = order.ORDER_TYPE == "S" && order.ORDER_STATUS != "F" ? string.Empty : Utils.StringUtil.convPayMethodStr(order.PAYMENT_METHOD);
+            row.displayStatus = orderStatusText(order, togo);
+            row.displayAddress = order.ORDER_TYPE == "S" || order.ORDER_TYPE == "K" ? order.ORDER_MEMO : order.GetAddressTextByType(order.ADDRESS_GUBUN, false).Trim();
+            row.displayOrderMenuSummary = Utils.StringUtil.getOrderMenuSummary(order);
+            if (order.ORDER_TYPE == "D" && !togo) row.deliveryAgencyCall = dao.SelectDeliveryAgencyCallByOrderNo(order.ORDER_NO);
+            return row;
+        }
+
+        /// <summary>
+        /// The list item of a row: column 1 the order number (the elapsed time is drawn under it),
+        /// column 7 the delivery status cell, "등록하기" in the colours of an order with no agency call.
+        /// </summary>
+        internal static ListViewItem newListViewItem(Model.OrderListViewItem row, int columns)
+        {
+            ListViewItem item = new ListViewItem(new string[columns]) { UseItemStyleForSubItems = false, Tag = row };
+            if (columns > 1) item.SubItems[1].Text = shortOrderNo(row);
+            if (columns > 7 && row.ORDER_TYPE == "D")
+            {
+                item.SubItems[7].Text = DeliveryAgencyCall.getDeliveryAgencyCallStatusString(DeliveryAgencyCall.Status.Unknown);
+                item.SubItems[7].BackColor = DeliveryAgencyCall.getDeliveryAgencyCallStatusBackColor(DeliveryAgencyCall.Status.Unknown);
+                item.SubItems[7].ForeColor = Color.White;
+            }
+            return item;
+        }
+
+        /// <summary>The order number without its year, as the status board shows it ("1213-D0001").</summary>
+        private static string shortOrderNo(Model.Order order)
+        {
+            return order.ORDER_NO != null && order.ORDER_NO.Length > 4 ? order.ORDER_NO.Substring(4) : order.ORDER_NO;
+        }
+
+        /// <summary>The status under the icon, in the words of the order status board.</summary>
+        private static string orderStatusText(Model.Order order, bool togo)
+        {
+            bool home = order.ORDER_TYPE == "D";
+            bool package = order.ORDER_PACKAGE_FLAG == "P";
+            switch (order.ORDER_STATUS)
+            {
+                case "S":
+                    if (togo) return package ? "포장(결제)" : home ? "포장(픽업)" : "포장";
+                    return home ? "배달대기" : "주문";
+                case "D":
+                    if (togo) return package ? "포장(결제)대기" : home ? "포장(픽업)" : "포장";
+                    return home ? "배달중" : "결제대기중";
+                case "F":
+                    return (togo ? (package ? "포장(결제)" : "포장") : string.Empty) + "완료";
+                case "C":
+                    return "주문취소";
+            }
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// The icon of the delivery list (images of InitCustomizingComponent: phone, mobile, baemin,
+        /// yogiyo, bdtong, kakao, wmpo, coupangeats, baemin1, yogiyo express, special delivery,
+        /// foodnet24, ddangyo, then the order-sheet icons by platform name).
+        /// </summary>
+        private int deliveryOrderIcon(Model.OrderListViewItem row)
+        {
+            int icon;
+            if (row.orderFrom >= OrderFrom.ORDER_SHEET_START && _orderSheetFromIcon.TryGetValue(row.ORDER_FROM, out icon)) return icon;
+            return orderFromIcon(row);
+        }
+
+        /// <summary>The icon of the delivery list for the phone and the delivery apps (0 phone).</summary>
+        internal static int orderFromIcon(Model.OrderListViewItem row)
+        {
+            switch (row.orderFrom)
+            {
+                case OrderFrom.DELIVERY_APP_BAEMIN: return row.orderTypeSub == DeliveryAppOrderPaper.OrderTypeSub.Baemin1 ? 8 : 2;
+                case OrderFrom.DELIVERY_APP_YOGIYO: return row.orderTypeSub == DeliveryAppOrderPaper.OrderTypeSub.YogiyoExpress ? 9 : 3;
+                case OrderFrom.DELIVERY_APP_KAKAO: return 5;
+                case OrderFrom.DELIVERY_APP_WMPO: return 6;
+                case OrderFrom.DELIVERY_APP_COUPANGEATS: return 7;
+                case OrderFrom.DELIVERY_APP_SPECIAL_DELIVERY: return 10;
+                case OrderFrom.DELIVERY_APP_FOODNET24: return 11;
+                case OrderFrom.DELIVERY_APP_DDANGYO: return 12;
+                case OrderFrom.KIOSK:
+                case OrderFrom.ORDER_TAB: return 1;
+            }
+            return 0;
+        }
+
+        /// <summary>The icon of the shop list: 0 table, 1 takeout.</summary>
+        private static int shopOrderIcon(Model.OrderListViewItem row)
+        {
+            return row.ORDER_TYPE_SUB == "T" ? 1 : 0;
         }
 
         private void buttonOrderMode_Click(object sender, EventArgs e)
@@ -144,7 +263,7 @@ namespace QUADARIO.MyCall.App
         {
             if (mDelWaitPI == null) return;
             if (sender == btnOrderDeliveryPgUp) mDelWaitPI.PagePrev(); else mDelWaitPI.PageNext();
-            fillOrderList(listViewOrderDelivery, mlData, mDelWaitPI);
+            fillOrderList(listViewOrderDelivery, mlData, mDelWaitPI, deliveryOrderIcon);
             labelDeliveryOderPage.Text = string.Format("{0} / {1}", mDelWaitPI.mCurPage, Math.Max(1, mDelWaitPI.GetTotalPages()));
         }
 
@@ -152,7 +271,7 @@ namespace QUADARIO.MyCall.App
         {
             if (_pageInfoShop == null) return;
             if (sender == btnOrderShopPgUp) _pageInfoShop.PagePrev(); else _pageInfoShop.PageNext();
-            fillOrderList(listViewOrderShop, _orderShopList, _pageInfoShop);
+            fillOrderList(listViewOrderShop, _orderShopList, _pageInfoShop, shopOrderIcon);
             labelShopOrderPage.Text = string.Format("{0} / {1}", _pageInfoShop.mCurPage, Math.Max(1, _pageInfoShop.GetTotalPages()));
         }
 

@@ -40,6 +40,12 @@ namespace QUADARIO.MyCall.App
         /// <summary>The orders of this view.</summary>
         protected abstract IList<Model.Order> readOrders();
 
+        /// <summary>The row's icon among this view's images (the one image of a single-kind view).</summary>
+        protected virtual int orderIcon(Model.OrderListViewItem row)
+        {
+            return 0;
+        }
+
         /// <summary>The count of this view's orders in the dashboard counts.</summary>
         protected abstract Model.DashboardOrderCountData count();
 
@@ -55,9 +61,9 @@ namespace QUADARIO.MyCall.App
             mListView.Items.Clear();
             foreach (Model.Order order in orders)
             {
-                Model.OrderListViewItem row = new Model.OrderListViewItem(order);
-                row.orderFrom = Model.OrderFrom.getFrom(order.ORDER_FROM);
-                mListView.Items.Add(new ListViewItem(new string[mListView.Columns.Count]) { Tag = row });
+                Model.OrderListViewItem row = FormMain_SmartPro.newOrderListViewItem(mDao, order);
+                row.displayOrderFrom = orderIcon(row);
+                mListView.Items.Add(FormMain_SmartPro.newListViewItem(row, mListView.Columns.Count));
             }
             mListView.EndUpdate();
         }
@@ -83,7 +89,8 @@ namespace QUADARIO.MyCall.App
         {
             mExtender = new ListViewExtenderForSmartProAll(mListView, false, null);
             foreach (string file in new[] { "order_phone.png", "order_mobile.png", "order_baemin.png", "order_yogiyo.png", "order_bdtong.png", "order_Kakao.png",
-                "order_wmpo.png", "order_coupangeats.png", "order_baemin1.png", "order_yogiyo_express.png", "order_specialdelivery.png", "order_foodnet24.png", "order_ddangyo.png" })
+                "order_wmpo.png", "order_coupangeats.png", "order_baemin1.png", "order_yogiyo_express.png", "order_specialdelivery.png", "order_foodnet24.png", "order_ddangyo.png",
+                "order_table.png", "order_togo.png", "order_kiosk.png" })
             {
                 mExtender.addImage(imagePath(file));
             }
@@ -92,6 +99,12 @@ namespace QUADARIO.MyCall.App
         protected override IList<Model.Order> readOrders()
         {
             return mDao.getMainOrderListAll(0);
+        }
+
+        /// <summary>Takeout, table and kiosk orders have the last three images; the others their origin's.</summary>
+        protected override int orderIcon(Model.OrderListViewItem row)
+        {
+            return row.ORDER_TYPE_SUB == "T" ? 14 : row.ORDER_TYPE == "S" ? 13 : row.ORDER_TYPE == "K" ? 15 : FormMain_SmartPro.orderFromIcon(row);
         }
 
         protected override Model.DashboardOrderCountData count()
