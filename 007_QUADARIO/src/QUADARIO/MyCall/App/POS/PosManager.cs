@@ -436,7 +436,7 @@ namespace QUADARIO.MyCall.App.POS
                     return (int)mForm.Invoke(new sendToMybellSalesDelegate(this.sendToMybellSales), order, status);
                 }
 
-                // For a normal sale (status 0), an order with nothing paid and nothing unpaid is
+                // For a cancellation (status 0), an order with nothing paid and nothing unpaid is
                 // skipped and reported as 1, not sent.
                 if (status == 0)
                 {

@@ -112,12 +112,12 @@ namespace QUADARIO.MyCall.App.POS.Astems
         }
 
         /// <summary>
-        /// Sends one sale (status 0 or more) or its cancellation (status below 0). 0 when the
-        /// server took it; -1 not sent.
+        /// Sends one sale (status 1) or its cancellation (status 0, what the callers pass after a
+        /// cancel). 0 when the server took it; -1 not sent.
         /// </summary>
         public int sendSalesInformation(DateTime salesDate, Order order, int status)
         {
-            bool cancel = status < 0;
+            bool cancel = status == 0;
             int sign = cancel ? -1 : 1;
             SalesInformation sales = new SalesInformation
             {

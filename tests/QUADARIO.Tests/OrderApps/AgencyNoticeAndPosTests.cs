@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using DeliveryAgency;
+using DeliveryAgency.Util;
+using Newtonsoft.Json.Linq;
+using QUADARIO.MyCall.App;
+using QUADARIO.MyCall.App.DAO;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.POS;
+using QUADARIO.MyCall.App.Provision;
+using QUADARIO.MyCall.App.Utils;
+using Xunit;
+
+namespace QUADARIO.Tests.OrderApps
+{
+    /// <summary>
+    /// The agency's state change reaches the order's stored call the way the push notice handler takes it
+    /// (call_get, then the call saved over the stored one), and a finished or cancelled sale reaches the POS link.
+    /// </summary>
+    public class AgencyNoticeAndPosTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "agency-pos-" + Guid.NewGuid().ToString("N"));
+        private readonly StandInServer.Server _server;
+
+        public AgencyNoticeAndPosTests()
+        {
+            _server = new StandInServer.Server(_folder, OrderSocketClientTests.FreePort(), 0, 0);
+            _server.Start();
+            _server.Command("adduser shop01 secret1 테스트가게");
+            _server.Command("set shop01 ADDRESS1 서울특별시 중구 세종대로 110");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_folder, "data"));
+            Assert.Equal(0, new DBMigration().doMigration());
+        }
+
+        public void Dispose()
+        {
+            ProvisionManager.provisioning(Path.Combine(_folder, "none.json"));   // back to the defaults
+            Program.gPosInterworking = null;
+            _server.Stop();
+        }
+
+        [Fact]
+        public void AssignNoticeUpdatesTheStoredCall()
+        {
+            var manager = new DeliveryAgencyManager(new DeliveryCompany { ID = "standin", API_URL_MYBELL = _server.Http.BaseUrl + "delivery-agency/standin/" });
+            DaoBaseCRM dao = new DaoBaseCRM();
+            DeliveryAgencyCallV2 placed;
+            Assert.Equal(0, manager.call_new("shop01", "shop01", "20261213-D0001", null, "서울특별시 종로구 세종대로 175", null, null, "문 앞", 20, "card",
+                17000, 17000, 0, "01012345678", "01012345678", null, null, null, null, out placed).result);
+            Assert.True(dao.SaveDeliveryAgencyCall(DeliveryAgencyCommon.convertToV1(placed)) >= 0);
+
+            Assert.Equal("ok", _server.Command("call " + placed.CALL_NO + " assign 김기사 01099998888"));
+            DeliveryAgencyCall got;
+            Assert.Equal(0, manager.call_get("shop01", "shop01", "20261213-D0001", placed.CALL_NO, null, out got).result);
+            Assert.True(dao.SaveDeliveryAgencyCall(got) >= 0);
+
+            DeliveryAgencyCall stored = dao.SelectDeliveryAgencyCallByOrderNo("20261213-D0001");
+            Assert.Equal(DeliveryAgencyCallV2.ASSIGN, stored.STATUS);
+            Assert.Equal("01099998888", stored.DELIVERY_MAN_PHONE);
+            Assert.Equal(placed.CALL_NO, dao.SelectDeliveryAgencyCallByOrderNoV2(null, placed.CALL_NO).CALL_NO);
+        }
+
+        [Fact]
+        public void FinishedSaleAndItsCancelReachThePos()
+        {
+            string provision = Path.Combine(_folder, "provision.json");
+            File.WriteAllText(provision, "{\"acct\": \"" + _server.Http.BaseUrl + "\"}");
+            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CommonUtil.GetContentsPath(), "astems")).FullName, "interworking.json"),
+                "{\"pos\": {\"company\": \"astems\", \"token\": \"t\"}, \"shop\": {\"id\": \"MS01\", \"businessRegistrationNumber\": \"1234567890\"}}");
+            Program.gPosInterworking = "astems";
+
+            using (Form form = new Form())
+            {
+                PosManager pos = new PosManager(form);
+                Assert.Equal(0, pos.initialize());
+                Order order = new Order
+                {
+                    ORDER_NO = "20261213-S0001", ORDER_TYPE = "S", ORDER_DATE = new DateTime(2026, 12, 13, 12, 0, 0), ORDER_STATUS = "F",
+                    AMOUNT = 12000, PAYMENT = 12000, PAID = 12000, PAYMENT_METHOD = "C",
+                    mLstOrderDetail = new List<OrderDetail> { new OrderDetail { GOODS_CODE = "100001", QTY = 2, AMOUNT = 6000 } }
+                };
+                Assert.Equal(0, pos.sendSalesInformation(order, 1));
+                order.ORDER_STATUS = "C";
+                Assert.Equal(0, pos.sendSalesInformation(order, 0));
+            }
+
+            JArray sales = JArray.Parse(_server.Command("sales"));
+            Assert.Equal(2, sales.Count);
+            Assert.Equal("S", (string)sales[0]["SaleType"]);
+            Assert.Equal("MS01", (string)sales[0]["MsNo"]);
+            Assert.Equal("20261213", (string)sales[0]["SaleDate"]);
+            Assert.Equal("12000", (string)sales[0]["CardDeposit"]);
+            Assert.Equal("2", (string)sales[0]["Details"][0]["Qty"]);
+            Assert.Equal("R", (string)sales[1]["SaleType"]);
+            Assert.Equal("-12000", (string)sales[1]["SaleAmt"]);
+            Assert.Equal("20261213-S0001", (string)sales[1]["OrgBillNo"]);
+        }
+    }
+}
