@@ -38,10 +38,10 @@ namespace QUADARIO.MyCall.App.Utils
                 && Program.gPosManager.POSInterworking != null;
         }
 
-        /// <summary>The delivery-agency feature is offered to a logged-in, paid account.</summary>
+        /// <summary>The delivery-agency feature is offered to a logged-in, paid account the server allows it (IS_CAN_USE_DELIVERY_AGENCY).</summary>
         public static bool isDeliveryAgencyCanUse()
         {
-            return isPaidVersion();
+            return isPaidVersion() && Program.gMyInfo.IS_CAN_USE_DELIVERY_AGENCY;
         }
 
         /// <summary>The delivery agency is usable and switched on, with an agency account linked.</summary>
@@ -117,6 +117,10 @@ namespace QUADARIO.MyCall.App.Utils
                 {
                     int n;
                     if (int.TryParse(text, out n)) prop.SetValue(info, n, null);
+                }
+                else if (prop.PropertyType == typeof(bool))
+                {
+                    prop.SetValue(info, string.Compare(text, "Y", true) == 0 || string.Compare(text, "true", true) == 0 || text == "1", null);
                 }
                 else if (prop.PropertyType == typeof(DateTime))
                 {
