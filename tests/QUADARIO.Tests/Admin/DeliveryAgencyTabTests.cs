@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Linq;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
@@ -12,6 +14,7 @@ namespace QUADARIO.Tests.Admin
     /// <summary>
     /// The settings window's delivery-agency tab (FormManager): a paid shop's options are saved
     /// when changed and shown again; an unpaid one sees them off and disabled, and they stay stored.
+    /// 배달대행 연결하기 links the account at its delivery company and switches the agency on.
     /// </summary>
     public class DeliveryAgencyTabTests
     {
@@ -40,7 +43,7 @@ namespace QUADARIO.Tests.Admin
             int cooking = Settings.Default.DELIVERY_AGENCY_COOKING_TIME;
             try
             {
-                Program.gMyInfo = new MyInfo { UID = "shop01", HasPaid = "Y" };
+                Program.gMyInfo = new MyInfo { UID = "shop01", HasPaid = "Y", IS_CAN_USE_DELIVERY_AGENCY = true };
                 Settings.Default.DELIVERY_AGENCY_USE = true;
                 Settings.Default.DELIVERY_AGENCY_ORDER_COMPLETE_WHEN_DELIVERY_COMPLETE = false;
                 Settings.Default.DELIVERY_AGENCY_NOTIFICATION_SOUND = true;
@@ -80,6 +83,64 @@ namespace QUADARIO.Tests.Admin
                 Settings.Default.DELIVERY_AGENCY_NOTIFICATION_SOUND = sound;
                 Settings.Default.DELIVERY_AGENCY_COOKING_TIME = cooking;
                 Settings.Default.Save();
+            }
+        }
+
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        [Fact]
+        public void ConnectLinksTheShopsAgencyIdAndSwitchesTheAgencyOn()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "quadario-agency-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(folder, "data"));
+            var server = new StandInServer.Server(folder, QUADARIO.Tests.OrderApps.OrderSocketClientTests.FreePort(), 0, 0);
+            server.Start();
+            server.Command("adduser shop01 secret1 Shop");
+            string[] hostArgs = Environment.GetCommandLineArgs(), args = (string[])hostArgs.Clone();
+            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;   // the window's images, as in MainFormTests
+            mono_runtime_set_main_args(args.Length, args);
+            MyInfo saved = Program.gMyInfo;
+            try
+            {
+                Program.gMyInfo = new MyInfo { UID = "shop01", HasPaid = "Y", IS_CAN_USE_DELIVERY_AGENCY = true, COMP_REG_NUM = "1234567890",
+                    USER_DELIVERY_COMPANIES = new List<DeliveryCompany> { new DeliveryCompany { ID = "standin", NAME = "대행",
+                        API_URL_MYBELL = server.Http.BaseUrl + "delivery-agency/standin/" } } };
+                Settings.Default.DELIVERY_AGENCY_USE = false;
+                Settings.Default.DELIVERY_AGENCY_ID = "";
+                using (FrmMain main = new FrmMain())
+                using (FormManager mgr = Open())
+                {
+                    mgr.SetMainfrom(main);
+                    Timer answer = new Timer { Interval = 100 };
+                    answer.Tick += (s, e) =>
+                    {
+                        Form ask = Application.OpenForms.OfType<FormInputLoginInformation>().FirstOrDefault();
+                        if (ask == null) return;
+                        answer.Stop();
+                        ask.Controls.OfType<TextBox>().First(t => t.Visible).Text = "AG01";
+                        ask.Controls.OfType<Button>().First(b => b.Text == "확인").PerformClick();
+                    };
+                    answer.Start();
+                    Find<CheckBox>(mgr, "checkBoxDeliveryAgencyUse").Checked = true;   // the panel with the button opens
+                    Find<Button>(mgr, "buttonDeliveryAgencyConnect").PerformClick();
+                    answer.Dispose();
+
+                    Assert.Equal("standin-AG01", server.Store.Data.AgencyMappings["shop01"]);
+                    Assert.Equal(new object[] { true, "standin-AG01", "shop01", "standin" }, new object[] { Settings.Default.DELIVERY_AGENCY_USE,
+                        Settings.Default.DELIVERY_AGENCY_ID, Settings.Default.DELIVERY_AGENCY_ID_MYBELL, Settings.Default.DELIVERY_AGENCY_COMPANY });
+                    Assert.Contains("standin-AG01", Find<Label>(mgr, "labelDeliveryAgencyAccountInformation").Text);
+                }
+            }
+            finally
+            {
+                mono_runtime_set_main_args(hostArgs.Length, hostArgs);
+                Program.gMyInfo = saved;
+                Program.gDeliveryAgencyManager = null;
+                Settings.Default.DELIVERY_AGENCY_USE = false;
+                Settings.Default.DELIVERY_AGENCY_ID = "";
+                Settings.Default.Save();
+                server.Stop();
             }
         }
     }

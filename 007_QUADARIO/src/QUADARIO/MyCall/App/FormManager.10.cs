@@ -651,6 +651,40 @@ namespace QUADARIO.MyCall.App
         }
 
         /// <summary>
+        /// 배달대행 연결하기: links this account with the shop's id at the account's delivery company
+        /// (mDeliveryCompany) and switches the delivery agency on; the agency's answer is shown when it refuses.
+        /// </summary>
+        private void buttonDeliveryAgencyConnect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if(mDeliveryCompany == null || mMainFrm == null)
+                {
+                    return;
+                }
+                FormInputLoginInformation form = new FormInputLoginInformation(mDeliveryCompany.NAME + " 아이디", false);
+                if(form.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                Program.gDeliveryAgencyManager = new DeliveryAgency.DeliveryAgencyManager(mDeliveryCompany);
+                var apiResult = mMainFrm.mappingDeliveryAgency(Program.gMyInfo.UID, form.Id, Program.gMyInfo.COMP_REG_NUM);
+                if(apiResult.result != 0)
+                {
+                    MsgBox.Error(apiResult.message);
+                    return;
+                }
+                saveDeliveryAgencyAccount(Program.gMyInfo.UID, apiResult.valueString, mDeliveryCompany.ID);
+                saveDeliveryAgencyUse(true);
+                mMainFrm.UpdateDeviceStatus();
+                updateDeliveryAgencyAccountInformation();
+            }
+            catch(Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// These save helpers swallow exceptions, so a failed save leaves the in-memory setting
         /// changed but not persisted.
         /// </summary>

@@ -358,6 +358,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxDeliveryAgencyUse = new System.Windows.Forms.CheckBox();
             this.panelDeliveryAgency = new System.Windows.Forms.Panel();
             this.labelDeliveryAgencyAccountInformation = new System.Windows.Forms.Label();
+            this.buttonDeliveryAgencyConnect = new System.Windows.Forms.Button();
             this.checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete = new System.Windows.Forms.CheckBox();
             this.checkBoxDeliveryAgencyNotificationSound = new System.Windows.Forms.CheckBox();
             this.labelCookingTime = new System.Windows.Forms.Label();
@@ -3132,6 +3133,7 @@ namespace QUADARIO.MyCall.App
             // panelDeliveryAgency
             // 
             this.panelDeliveryAgency.Controls.Add(this.labelDeliveryAgencyAccountInformation);
+            this.panelDeliveryAgency.Controls.Add(this.buttonDeliveryAgencyConnect);
             this.panelDeliveryAgency.Controls.Add(this.checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete);
             this.panelDeliveryAgency.Controls.Add(this.checkBoxDeliveryAgencyNotificationSound);
             this.panelDeliveryAgency.Controls.Add(this.labelCookingTime);
@@ -3145,6 +3147,14 @@ namespace QUADARIO.MyCall.App
             this.labelDeliveryAgencyAccountInformation.Location = new System.Drawing.Point(10, 10);
             this.labelDeliveryAgencyAccountInformation.Size = new System.Drawing.Size(500, 20);
             this.labelDeliveryAgencyAccountInformation.Name = "labelDeliveryAgencyAccountInformation";
+            // 
+            // buttonDeliveryAgencyConnect
+            // 
+            this.buttonDeliveryAgencyConnect.Location = new System.Drawing.Point(726, 38);
+            this.buttonDeliveryAgencyConnect.Size = new System.Drawing.Size(200, 30);
+            this.buttonDeliveryAgencyConnect.Name = "buttonDeliveryAgencyConnect";
+            this.buttonDeliveryAgencyConnect.Text = "배달대행 연결하기";
+            this.buttonDeliveryAgencyConnect.Click += new System.EventHandler(this.buttonDeliveryAgencyConnect_Click);
             // 
             // checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete
             // 
@@ -3541,6 +3551,7 @@ namespace QUADARIO.MyCall.App
         private System.Windows.Forms.CheckBox checkBoxDeliveryAgencyUse;
         private System.Windows.Forms.Panel panelDeliveryAgency;
         private System.Windows.Forms.Label labelDeliveryAgencyAccountInformation;
+        private System.Windows.Forms.Button buttonDeliveryAgencyConnect;
         private System.Windows.Forms.CheckBox checkBoxDeliveryAgencyOrderCompleteWhenDeliveryComplete;
         private System.Windows.Forms.CheckBox checkBoxDeliveryAgencyNotificationSound;
         private System.Windows.Forms.Label labelCookingTime;
