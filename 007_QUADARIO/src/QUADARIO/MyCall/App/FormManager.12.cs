@@ -18,6 +18,7 @@ namespace QUADARIO.MyCall.App
             {
                 saveDeliveryAppBaeminUse(ing);
             }
+            panelDeliveryAppBaemin.Enabled = ing;   // the app's options follow the box, as on loading
         }
 
         private void checkBoxDeliveryAppBaeminOrderPaperPrint_CheckedChanged(object sender, EventArgs e)
@@ -35,6 +36,7 @@ namespace QUADARIO.MyCall.App
             if (ing != global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORIGINAL_ORDER_PAPER_PRINT)
             {
                 saveDeliveryAppBaeminOriginalOrderPaperPrint(ing);
+                buttonDeliveryAppBaeminOriginalOrderPaperPrint.Enabled = labelDeliveryAppBaeminOriginalOrderPaperPrintInfo.Enabled = ing;
             }
         }
 
@@ -63,6 +65,7 @@ namespace QUADARIO.MyCall.App
             {
                 saveDeliveryAppYogiyoUse(ing);
             }
+            panelDeliveryAppYogiyo.Enabled = ing;   // the app's options follow the box, as on loading
         }
 
         private void checkBoxDeliveryAppYogiyoOrderPaperPrint_CheckedChanged(object sender, EventArgs e)
@@ -80,6 +83,7 @@ namespace QUADARIO.MyCall.App
             if (ing != global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORIGINAL_ORDER_PAPER_PRINT)
             {
                 saveDeliveryAppYogiyoOriginalOrderPaperPrint(ing);
+                buttonDeliveryAppYogiyoOriginalOrderPaperPrint.Enabled = labelDeliveryAppYogiyoOriginalOrderPaperPrintInfo.Enabled = ing;
             }
         }
 
@@ -108,6 +112,7 @@ namespace QUADARIO.MyCall.App
             {
                 saveDeliveryAppCoupangEatsUse(ing);
             }
+            panelDeliveryAppCoupangEats.Enabled = ing;   // the app's options follow the box, as on loading
         }
 
         private void checkBoxDeliveryAppCoupangEatsOrderPaperPrint_CheckedChanged(object sender, EventArgs e)
@@ -125,6 +130,7 @@ namespace QUADARIO.MyCall.App
             if (ing != global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT)
             {
                 saveDeliveryAppCoupangEatsOriginalOrderPaperPrint(ing);
+                buttonDeliveryAppCoupangEatsOriginalOrderPaperPrint.Enabled = labelDeliveryAppCoupangEatsOriginalOrderPaperPrintInfo.Enabled = ing;
             }
         }
 
@@ -153,6 +159,7 @@ namespace QUADARIO.MyCall.App
             {
                 saveDeliveryAppSpecialDeliveryUse(ing);
             }
+            panelDeliveryAppSpecialDelivery.Enabled = ing;   // the app's options follow the box, as on loading
         }
 
         private void checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint_CheckedChanged(object sender, EventArgs e)
@@ -170,6 +177,7 @@ namespace QUADARIO.MyCall.App
             if (ing != global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT)
             {
                 saveDeliveryAppSpecialDeliveryOriginalOrderPaperPrint(ing);
+                buttonDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Enabled = labelDeliveryAppSpecialDeliveryOriginalOrderPaperPrintInfo.Enabled = ing;
             }
         }
 
@@ -198,6 +206,7 @@ namespace QUADARIO.MyCall.App
             {
                 saveDeliveryAppDdangyoUse(ing);
             }
+            panelDeliveryAppDdangyo.Enabled = ing;   // the app's options follow the box, as on loading
         }
 
         private void checkBoxDeliveryAppDdangyoOrderPaperPrint_CheckedChanged(object sender, EventArgs e)
@@ -215,6 +224,7 @@ namespace QUADARIO.MyCall.App
             if (ing != global::QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORIGINAL_ORDER_PAPER_PRINT)
             {
                 saveDeliveryAppDdangyoOriginalOrderPaperPrint(ing);
+                buttonDeliveryAppDdangyoOriginalOrderPaperPrint.Enabled = labelDeliveryAppDdangyoOriginalOrderPaperPrintInfo.Enabled = ing;
             }
         }
 
