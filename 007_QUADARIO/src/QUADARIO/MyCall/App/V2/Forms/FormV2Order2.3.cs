@@ -609,6 +609,11 @@ namespace QUADARIO.MyCall.App.V2.Forms
                     this.mDao.UpdateOrderInfo_Delivery_MultiPayment(this.mNewOrder.ORDER_NO, this.mNewOrder.MPAIDCASH, this.mNewOrder.MPAIDCARD, this.mNewOrder.MPAIDFINTECH);
                 }
                 this.SaveOrderDetail(previousV2OrderGoodsList);
+                // 카드: taken on the configured terminal in the payment dialog (approval, PaymentDetail, slip)
+                if (this.mNewOrder.PAYMENT_METHOD == "C")
+                {
+                    Payment.CPaymentMgr.ChangeDeliveryPaymentType(this.mDao, this.mNewOrder);
+                }
                 if (!this.mModifyMode)
                 {
                     this.UpdateCIDHistory(this.mNewOrder.CUSTOMER_TEL_NUM, this.mNewOrder.ORDER_NO);

@@ -510,6 +510,13 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 if (card == DialogResult.Cancel)
                     return;
                 paymentMethod = card == DialogResult.Yes ? "C" : "S";
+                // 카드: taken on the configured terminal in the payment dialog (approval, PaymentDetail, slip)
+                if (card == DialogResult.Yes)
+                {
+                    if (Payment.CPaymentMgr.ChangeDeliveryPaymentType(mDao, mNewOrder) != 0)
+                        return;
+                    paymentMethod = mNewOrder.PAYMENT_METHOD;
+                }
             }
 
             Hashtable hashtable = new Hashtable();

@@ -686,6 +686,10 @@ namespace QUADARIO.MyCall.App.V2.Forms
             // 무인주문을 위해  설정 추가 
             this.mNewOrder.PREPAIDCMPID = 0;
             this.mNewOrder.PREPAIDCMPCODE = "";
+            // 결제 전: unpaid (N), what is not paid yet is still to be collected
+            if (string.IsNullOrEmpty(this.mNewOrder.PAYMENT_METHOD))
+                this.mNewOrder.PAYMENT_METHOD = "N";
+            this.mNewOrder.UNPAID = this.mNewOrder.PAYMENT - this.mNewOrder.PAID;
 
             if (this.mDao.SaveOrderInfor(ref mNewOrder, this.mModifyMode))
             {
