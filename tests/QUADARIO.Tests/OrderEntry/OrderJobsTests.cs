@@ -172,6 +172,8 @@ namespace QUADARIO.Tests.OrderEntry
 
                 Order saved = dao.SelectOrderByOrderID(Field<Order>(form, "mNewOrder").ORDER_NO);
                 Assert.Equal(new[] { 24000, 21600 }, new[] { saved.AMOUNT, saved.PAYMENT });
+                // saved before payment: unpaid, on its table
+                Assert.Equal(new object[] { "N", 21600, "3번" }, new object[] { saved.PAYMENT_METHOD, saved.UNPAID, saved.TABLE_NAME });
                 List<V2OrderGoods> lines = dao.V2SelectOrderGoods(saved);
                 Assert.Equal(new[] { "G1", "G2" }, new[] { lines[0].GOODS_ID, lines[1].GOODS_ID });
                 Assert.Equal(new[] { 20000, 4000 }, new[] { lines[0].TOTAL_AMOUNT, lines[1].TOTAL_AMOUNT });

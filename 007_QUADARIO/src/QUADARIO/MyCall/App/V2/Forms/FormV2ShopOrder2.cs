@@ -677,6 +677,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
             this.mNewOrder.ORDER_MEMO = "";
             this.mNewOrder.CUSTOMER_TEL_NUM = this.mTable.TABLE_NUMBER.ToString();
+            this.mNewOrder.TABLE_NAME = this.mTable.TABLE_NAME;
             // AMOUNT is truncated to int. PAYMENT is AMOUNT less the total discount.
             this.mNewOrder.AMOUNT = (int)calculateTotalAmount(this.mNewOrder.OrderGoodsList);
             this.mNewOrder.PAYMENT = this.mNewOrder.AMOUNT - this.mNewOrder.DiscountTotalAmount;
