@@ -156,6 +156,66 @@ namespace QUADARIO.Tests.OrderEntry
         }
 
         [Fact]
+        public void V2TakeoutOrderPaidByCardIsApprovedOnTheTerminal()
+        {
+            DaoBaseCRM dao = NewDao();
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            CardTerminalDaemon.CardTerminalDaemon daemon = new CardTerminalDaemon.CardTerminalDaemon(port);
+            daemon.Start();
+            Settings s = Settings.Default;
+            int company = s.PAYMENT_DEVICE_COMPANY_INDEX, device = s.PAYMENT_DEVICE_NAME_SUB_INDEX, daemonPort = s.KICC_DEAMON_PORT;
+            s.PAYMENT_DEVICE_COMPANY_INDEX = (int)EPAYMENT_DEVICE_COMPANY.KICC;
+            s.PAYMENT_DEVICE_NAME_SUB_INDEX = 1;     // "KICC 데몬 지원 기기용"
+            s.KICC_DEAMON_PORT = port;
+            // 결제: [예] (card) in the question box, then 카드 in the payment dialog
+            string orderNo = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (f is FormOrderPayment)
+                    {
+                        timer.Stop();
+                        orderNo = Field<Order>(f, "m_Order").ORDER_NO;
+                        f.Controls.OfType<Button>().First(b => b.Text == "카드").PerformClick();
+                    }
+                    else if (f.Modal)
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                }
+            };
+            try
+            {
+                using (FormV2ShopOrder2 form = new FormV2ShopOrder2(null))
+                {
+                    form.Table = new ShopTable { TABLE_NUMBER = PackageOrderDefine.TABLE_VIRTUAL_START_ID + 1, TABLE_NAME = "포장1" };
+                    V2OrderGoods cola = new V2OrderGoods { ORDER_ITEM_ID = "I1", DISPLAY_ORDER = 1, GOODS_ID = "G2", NAME = "콜라", PRICE = 2000, QUANTITY = 2, options = new List<V2OrderGoodsOption>() };
+                    SetField(form, "mNewOrder", new Order { OrderGoodsList = new List<V2OrderGoods> { cola } });
+                    Call(form, "UpdateOrderItems", true);
+                    timer.Start();
+
+                    Call(form, "DoPayment", false);
+
+                    Order saved = dao.SelectOrderByOrderID(orderNo);
+                    Assert.Equal(new[] { "C", "F" }, new[] { saved.PAYMENT_METHOD, saved.ORDER_STATUS });
+                    Assert.Equal(new[] { 4000, 0 }, new[] { saved.PAID, saved.UNPAID });
+                    Assert.Equal("4000", dao.SelectLastPaymentInfo(orderNo).APPROVAL_AMOUNT);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                daemon.Stop();
+                s.PAYMENT_DEVICE_COMPANY_INDEX = company; s.PAYMENT_DEVICE_NAME_SUB_INDEX = device; s.KICC_DEAMON_PORT = daemonPort;
+            }
+        }
+
+        [Fact]
         public void OrderOfTwoGoodsWithAnOptionAndATenPercentDiscountSavesItsTotalsAndLines()
         {
             DaoBaseCRM dao = NewDao();
