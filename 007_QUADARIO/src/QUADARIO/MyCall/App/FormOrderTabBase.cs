@@ -203,9 +203,10 @@ namespace QUADARIO.MyCall.App
             page.Tag = order;
             page.Controls.Add(order);
             tabOrders.TabPages.Add(page);
-            order.Show();
+            // selected before it shows: the number it asks for on showing titles its own tab
             if (select)
                 tabOrders.SelectedTab = page;
+            order.Show();
         }
 
         /// <summary>The delivery order form of this host, with the caller's number when there is one.</summary>
