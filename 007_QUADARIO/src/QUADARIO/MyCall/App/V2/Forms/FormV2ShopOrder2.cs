@@ -679,6 +679,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
             this.mNewOrder.ORDER_MEMO = "";
             this.mNewOrder.CUSTOMER_TEL_NUM = this.mTable.TABLE_NUMBER.ToString();
+            this.mNewOrder.TABLE_NAME = this.mTable.TABLE_NAME;
             // AMOUNT is truncated to int. PAYMENT is AMOUNT less the total discount.
             this.mNewOrder.AMOUNT = (int)calculateTotalAmount(this.mNewOrder.OrderGoodsList);
             this.mNewOrder.PAYMENT = this.mNewOrder.AMOUNT - this.mNewOrder.DiscountTotalAmount;
@@ -688,6 +689,10 @@ namespace QUADARIO.MyCall.App.V2.Forms
             // 무인주문을 위해  설정 추가 
             this.mNewOrder.PREPAIDCMPID = 0;
             this.mNewOrder.PREPAIDCMPCODE = "";
+            // 결제 전: unpaid (N), what is not paid yet is still to be collected
+            if (string.IsNullOrEmpty(this.mNewOrder.PAYMENT_METHOD))
+                this.mNewOrder.PAYMENT_METHOD = "N";
+            this.mNewOrder.UNPAID = this.mNewOrder.PAYMENT - this.mNewOrder.PAID;
 
             if (this.mDao.SaveOrderInfor(ref mNewOrder, this.mModifyMode))
             {
