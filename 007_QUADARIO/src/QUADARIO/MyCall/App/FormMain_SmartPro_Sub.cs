@@ -21,7 +21,7 @@ namespace QUADARIO.MyCall.App
         protected readonly ListView mListView;
         private readonly Label mLabelCount;
 
-        protected FormMain_SmartProOrderList(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao, string title)
+        protected FormMain_SmartProOrderList(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao, string title, int[] columnWidths)
         {
             mMain = main;
             mSmartPro = smartPro;
@@ -30,8 +30,7 @@ namespace QUADARIO.MyCall.App
             mLabelCount = new Label() { Dock = DockStyle.Top, Height = 32, Text = title, TextAlign = ContentAlignment.MiddleLeft };
             mListView = new ListView() { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false, HeaderStyle = ColumnHeaderStyle.None, OwnerDraw = true };
             mListView.SmallImageList = new ImageList() { ImageSize = new Size(1, Model.LayoutData.Normal.Height) };
-            mListView.Columns.Add(string.Empty, 0);
-            for (int i = 0; i < 6; i++) mListView.Columns.Add(string.Empty, 120);
+            foreach (int width in columnWidths) mListView.Columns.Add(string.Empty, width);
             Controls.Add(mListView);
             Controls.Add(mLabelCount);
             Text = title;
@@ -85,7 +84,7 @@ namespace QUADARIO.MyCall.App
     {
         private readonly ListViewExtenderForSmartProAll mExtender;
 
-        public FormMain_SmartPro_All(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao) : base(main, smartPro, dao, "전체 주문")
+        public FormMain_SmartPro_All(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao) : base(main, smartPro, dao, "전체 주문", new[] { 62, 75, 250, 140, 50, 50, 0, 117 })
         {
             mExtender = new ListViewExtenderForSmartProAll(mListView, false, null);
             foreach (string file in new[] { "order_phone.png", "order_mobile.png", "order_baemin.png", "order_yogiyo.png", "order_bdtong.png", "order_Kakao.png",
@@ -117,7 +116,7 @@ namespace QUADARIO.MyCall.App
     {
         private readonly ListViewExtenderForSmartProTogo mExtender;
 
-        public FormMain_SmartPro_Togo(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao) : base(main, smartPro, dao, "포장 주문")
+        public FormMain_SmartPro_Togo(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao) : base(main, smartPro, dao, "포장 주문", new[] { 62, 75, 250, 240, 117 })
         {
             mExtender = new ListViewExtenderForSmartProTogo(mListView, false, null);
             mExtender.addImage(imagePath("order_togo.png"));
@@ -138,7 +137,7 @@ namespace QUADARIO.MyCall.App
     {
         private readonly ListViewExtenderForSmartProKiosk mExtender;
 
-        public FormMain_SmartPro_Kiosk(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao) : base(main, smartPro, dao, "키오스크 주문")
+        public FormMain_SmartPro_Kiosk(FrmMain main, FormMain_SmartPro smartPro, DaoBaseCRM dao) : base(main, smartPro, dao, "키오스크 주문", new[] { 62, 75, 250, 240, 117 })
         {
             mExtender = new ListViewExtenderForSmartProKiosk(mListView, false, null);
             mExtender.addImage(imagePath("order_table.png"));
