@@ -146,9 +146,9 @@ namespace QUADARIO.MyCall.App
             }
             else
             {
-                // "name: phone" as the courier screen shows the orderer
+                // the phone fills the orderer cell; the name stands in for a missing one
                 row.displayOrderer = Utils.StringUtil.getOrderTelNumber(order);
-                if (!string.IsNullOrEmpty(order.CUSTOMER_NAME)) row.displayOrderer = order.CUSTOMER_NAME + ": " + row.displayOrderer;
+                if (string.IsNullOrEmpty(row.displayOrderer)) row.displayOrderer = order.CUSTOMER_NAME;
             }
             row.displayOrderTime = order.ORDER_DATE.ToString("HH:mm");
             row.displayAmount = order.PAYMENT.ToString("#,##0");
