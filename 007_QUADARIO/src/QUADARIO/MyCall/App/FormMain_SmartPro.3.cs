@@ -321,6 +321,9 @@ namespace QUADARIO.MyCall.App
                 MsgBox.Error(string.Format("정산 처리시 에러 : {0}", iRes));
                 return;
             }
+            // the counts start again from this close, as the lists do (the program read it only at start)
+            Common.GlobalValue.LastSalesCloseDateTime = mDao.SelectLastSalesCloseDateTime();
+            Common.GlobalValue.LastSalesClose = mDao.SelectLastClosingData("");
             new FormSalesStatusByDate(Utils.Report_SalesStatus.REPORT_TYPE.eDaily, mDao.SelectLastClosingData(""), "정산 완료 되었습니다.").ShowDialog(this);
             FillScreenData(false);
         }
