@@ -292,11 +292,12 @@ namespace QUADARIO.MyCall.App
 
         public void ShowHidePanelWithMode(Panel panel, bool bShow, MYBELL_MODE? mybellMode)
         {
-            ShowHidePanel(panel, bShow);
+            // the mode first: hiding the panel refills the dashboard's list of the current mode
             if (!bShow && mSubMain != null)
             {
                 mSubMain.ISM_UpdateMode(mybellMode);
             }
+            ShowHidePanel(panel, bShow);
         }
 
         public void windowBringToTop()
