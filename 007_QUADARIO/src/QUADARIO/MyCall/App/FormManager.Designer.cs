@@ -3150,7 +3150,7 @@ namespace QUADARIO.MyCall.App
             // 
             // buttonDeliveryAgencyConnect
             // 
-            this.buttonDeliveryAgencyConnect.Location = new System.Drawing.Point(726, 38);
+            this.buttonDeliveryAgencyConnect.Location = new System.Drawing.Point(518, 38);
             this.buttonDeliveryAgencyConnect.Size = new System.Drawing.Size(200, 30);
             this.buttonDeliveryAgencyConnect.Name = "buttonDeliveryAgencyConnect";
             this.buttonDeliveryAgencyConnect.Text = "배달대행 연결하기";
