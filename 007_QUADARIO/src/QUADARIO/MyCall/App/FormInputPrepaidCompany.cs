@@ -12,7 +12,7 @@ namespace QUADARIO.MyCall.App
     /// </summary>
     public class FormInputPrepaidCompany : Form
     {
-        public const string PREPAID_GRP = "PREPAIDCMP";
+        public const string PREPAID_GRP = "PREPAIDCOMPANY";
 
         private static readonly string[][] DeliveryAppPrepaidCompanies =
         {
