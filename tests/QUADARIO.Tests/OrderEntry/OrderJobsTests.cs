@@ -156,6 +156,49 @@ namespace QUADARIO.Tests.OrderEntry
         }
 
         [Fact]
+        public void V2DeliveryOrderPaidInAdvanceKeepsThePickedCompany()
+        {
+            DaoBaseCRM dao = NewDao();
+            Assert.True(new FormInputPrepaidCompany().SyncPrepaidComp());   // as at login
+            // 선입금: the company picker lists the registered companies; 요기요 is picked
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (f is FormPickPrepaidType)
+                    {
+                        timer.Stop();
+                        Field<Panel>(f, "panelCompany").Controls.OfType<Button>().First(b => b.Text == "요기요").PerformClick();
+                    }
+                }
+            };
+            try
+            {
+                CommonResources.initialize();
+                using (FormV2Order2 form = new FormV2Order2(null))
+                {
+                    form.SetCID("01012345678");
+                    Field<TextBox>(form, "tbAddress1").Text = "Seoul Gangnam Yeoksam";
+                    Field<TextBox>(form, "tbAddress2").Text = "101";
+                    Field<TextBox>(form, "tbDispAddress1").Text = "Yeoksam";
+                    Call(form, "DoAddOrderMenu", new V2Goods { GOODS_ID = "G1", GOODS_NAME = "후라이드", GOODS_PRICE = 18000 });
+                    timer.Start();
+                    Call(form, "imgradioBtnPrePaid_Click", form, EventArgs.Empty);
+
+                    Assert.True((bool)Call(form, "SaveOrderInfo"));
+
+                    Order saved = dao.SelectOrderByOrderID(Field<Order>(form, "mNewOrder").ORDER_NO);
+                    Assert.Equal(new[] { "D", "P", "PP002" }, new[] { saved.ORDER_TYPE, saved.PAYMENT_METHOD, saved.PREPAIDCMPCODE });
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
         public void V2TakeoutOrderPaidByCardIsApprovedOnTheTerminal()
         {
             DaoBaseCRM dao = NewDao();
