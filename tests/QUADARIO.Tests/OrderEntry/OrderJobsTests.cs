@@ -199,6 +199,38 @@ namespace QUADARIO.Tests.OrderEntry
         }
 
         [Fact]
+        public void V2EditedOrderKeepsItsOwnPaymentMethod()
+        {
+            DaoBaseCRM dao = NewDao();
+            SavedDeliveryOrder(dao, "20261213-D0001", 10000, "C");
+            SavedDeliveryOrder(dao, "20261213-D0002", 10000, "P");     // the caller's last order: prepaid
+            dao.InsertData("Order.InsertCustomer", new System.Collections.Hashtable { { "CUSTOMER_TEL_NUM", "01012345678" }, { "CUSTOMER_ADDRESS_1", "Seoul Gangnam Yeoksam" }, { "CUSTOMER_ADDRESS_2", "101" }, { "ADDRESS_GUBUN", "D" } });
+            CommonResources.initialize();
+            dao.V2SelectDisplayMenu(out V2OrderDisplayMenus menus);
+            Program.gV2OrderDisplayMenus = menus;
+            using (FormV2Order2 form = new FormV2Order2(null))
+            {
+                Order edit = dao.SelectOrderByOrderID("20261213-D0001");
+                form.SetCID(edit.CUSTOMER_TEL_NUM);
+                form.SetEditing(true, edit);
+                bool[] cardPrepaid = null;
+                Timer timer = new Timer { Interval = 300 };
+                timer.Tick += (o, e) =>
+                {
+                    timer.Stop();
+                    cardPrepaid = new[] { Field<JalreLin.TRNinePatchRadioButton>(form, "imgradioBtnCard").Checked, Field<JalreLin.TRNinePatchRadioButton>(form, "imgradioBtnPrePaid").Checked };
+                    form.Close();
+                };
+                timer.Start();
+                form.ShowDialog();
+                timer.Dispose();
+
+                Assert.Equal(new[] { true, false }, cardPrepaid);
+                Assert.Equal("C", edit.PAYMENT_METHOD);
+            }
+        }
+
+        [Fact]
         public void V2TakeoutOrderPaidByCardIsApprovedOnTheTerminal()
         {
             DaoBaseCRM dao = NewDao();

@@ -70,7 +70,8 @@ namespace QUADARIO.MyCall.App
                     // The payment button follows the caller's own last order, even when the count
                     // above is for the whole family.
                     Order order = mDao.SelectLastOrderData(sPhoneNum, "D", null);
-                    if (order != null)
+                    // an order being edited keeps its own payment method
+                    if (order != null && !mModifyMode)
                     {
                         EOrderButtonType eType = GetButonTypeByOrder(order);
                         // On first opening of the form a past MULTI payment is shown as CASH.

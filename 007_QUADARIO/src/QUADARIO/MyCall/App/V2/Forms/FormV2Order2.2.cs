@@ -78,7 +78,8 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
                     //이전 주문 버튼
                     Order _paidOrder = mDao.SelectLastOrderData(sPhoneNum, "D");
-                    if (_paidOrder != null)
+                    // an order being edited keeps its own payment method
+                    if (_paidOrder != null && !this.mModifyMode)
                     {
                         EOrderButtonType buttonType = this.GetButonTypeByOrder(_paidOrder);
 
