@@ -156,6 +156,81 @@ namespace QUADARIO.Tests.OrderEntry
         }
 
         [Fact]
+        public void V2DeliveryOrderPaidInAdvanceKeepsThePickedCompany()
+        {
+            DaoBaseCRM dao = NewDao();
+            Assert.True(new FormInputPrepaidCompany().SyncPrepaidComp());   // as at login
+            // 선입금: the company picker lists the registered companies; 요기요 is picked
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (f is FormPickPrepaidType)
+                    {
+                        timer.Stop();
+                        Field<Panel>(f, "panelCompany").Controls.OfType<Button>().First(b => b.Text == "요기요").PerformClick();
+                    }
+                }
+            };
+            try
+            {
+                CommonResources.initialize();
+                using (FormV2Order2 form = new FormV2Order2(null))
+                {
+                    form.SetCID("01012345678");
+                    Field<TextBox>(form, "tbAddress1").Text = "Seoul Gangnam Yeoksam";
+                    Field<TextBox>(form, "tbAddress2").Text = "101";
+                    Field<TextBox>(form, "tbDispAddress1").Text = "Yeoksam";
+                    Call(form, "DoAddOrderMenu", new V2Goods { GOODS_ID = "G1", GOODS_NAME = "후라이드", GOODS_PRICE = 18000 });
+                    timer.Start();
+                    Call(form, "imgradioBtnPrePaid_Click", form, EventArgs.Empty);
+
+                    Assert.True((bool)Call(form, "SaveOrderInfo"));
+
+                    Order saved = dao.SelectOrderByOrderID(Field<Order>(form, "mNewOrder").ORDER_NO);
+                    Assert.Equal(new[] { "D", "P", "PP002" }, new[] { saved.ORDER_TYPE, saved.PAYMENT_METHOD, saved.PREPAIDCMPCODE });
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
+        public void V2EditedOrderKeepsItsOwnPaymentMethod()
+        {
+            DaoBaseCRM dao = NewDao();
+            SavedDeliveryOrder(dao, "20261213-D0001", 10000, "C");
+            SavedDeliveryOrder(dao, "20261213-D0002", 10000, "P");     // the caller's last order: prepaid
+            dao.InsertData("Order.InsertCustomer", new System.Collections.Hashtable { { "CUSTOMER_TEL_NUM", "01012345678" }, { "CUSTOMER_ADDRESS_1", "Seoul Gangnam Yeoksam" }, { "CUSTOMER_ADDRESS_2", "101" }, { "ADDRESS_GUBUN", "D" } });
+            CommonResources.initialize();
+            dao.V2SelectDisplayMenu(out V2OrderDisplayMenus menus);
+            Program.gV2OrderDisplayMenus = menus;
+            using (FormV2Order2 form = new FormV2Order2(null))
+            {
+                Order edit = dao.SelectOrderByOrderID("20261213-D0001");
+                form.SetCID(edit.CUSTOMER_TEL_NUM);
+                form.SetEditing(true, edit);
+                bool[] cardPrepaid = null;
+                Timer timer = new Timer { Interval = 300 };
+                timer.Tick += (o, e) =>
+                {
+                    timer.Stop();
+                    cardPrepaid = new[] { Field<JalreLin.TRNinePatchRadioButton>(form, "imgradioBtnCard").Checked, Field<JalreLin.TRNinePatchRadioButton>(form, "imgradioBtnPrePaid").Checked };
+                    form.Close();
+                };
+                timer.Start();
+                form.ShowDialog();
+                timer.Dispose();
+
+                Assert.Equal(new[] { true, false }, cardPrepaid);
+                Assert.Equal("C", edit.PAYMENT_METHOD);
+            }
+        }
+
+        [Fact]
         public void V2TakeoutOrderPaidByCardIsApprovedOnTheTerminal()
         {
             DaoBaseCRM dao = NewDao();
