@@ -26,9 +26,9 @@ namespace QUADARIO.MyCall.App
         {
             try
             {
-                if (this.InvokeRequired)
+                if (this.InvokeRequired || System.Threading.Thread.CurrentThread != mUiThread)
                 {
-                    this.Invoke(new updateContentsDelegate(updateContents), new object[] { });
+                    this.EndInvoke(this.BeginInvoke(new updateContentsDelegate(updateContents), new object[] { }));
                     return;
                 }
 
@@ -229,9 +229,9 @@ namespace QUADARIO.MyCall.App
         {
             try
             {
-                if (this.InvokeRequired)
+                if (this.InvokeRequired || System.Threading.Thread.CurrentThread != mUiThread)
                 {
-                    this.Invoke(new setControlVisibleDelegate(setControlVisible), new object[] { control, visible });
+                    this.EndInvoke(this.BeginInvoke(new setControlVisibleDelegate(setControlVisible), new object[] { control, visible }));
                     return;
                 }
                 control.Visible = visible;
@@ -245,9 +245,9 @@ namespace QUADARIO.MyCall.App
         {
             try
             {
-                if (this.InvokeRequired)
+                if (this.InvokeRequired || System.Threading.Thread.CurrentThread != mUiThread)
                 {
-                    this.Invoke(new setControlTextDelegate(setControlText), new object[] { control, text });
+                    this.EndInvoke(this.BeginInvoke(new setControlTextDelegate(setControlText), new object[] { control, text }));
                     return;
                 }
                 control.Text = text;

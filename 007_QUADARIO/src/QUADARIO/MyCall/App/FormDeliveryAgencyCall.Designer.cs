@@ -1137,7 +1137,7 @@ namespace QUADARIO.MyCall.App
             this.labelDeliveryManPhone.Location = new System.Drawing.Point(110, 136);
             this.labelDeliveryManPhone.Margin = new System.Windows.Forms.Padding(0);
             this.labelDeliveryManPhone.Name = "labelDeliveryManPhone";
-            this.labelDeliveryManPhone.Padding = new System.Windows.Forms.Padding(10);
+            this.labelDeliveryManPhone.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.labelDeliveryManPhone.Size = new System.Drawing.Size(266, 33);
             this.labelDeliveryManPhone.TabIndex = 61;
             this.labelDeliveryManPhone.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1162,7 +1162,7 @@ namespace QUADARIO.MyCall.App
             this.labelDeliveryManName.Location = new System.Drawing.Point(110, 102);
             this.labelDeliveryManName.Margin = new System.Windows.Forms.Padding(0);
             this.labelDeliveryManName.Name = "labelDeliveryManName";
-            this.labelDeliveryManName.Padding = new System.Windows.Forms.Padding(10);
+            this.labelDeliveryManName.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.labelDeliveryManName.Size = new System.Drawing.Size(266, 33);
             this.labelDeliveryManName.TabIndex = 59;
             this.labelDeliveryManName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1220,7 +1220,7 @@ namespace QUADARIO.MyCall.App
             this.labelDeliveryCallNo.Location = new System.Drawing.Point(110, 34);
             this.labelDeliveryCallNo.Margin = new System.Windows.Forms.Padding(0);
             this.labelDeliveryCallNo.Name = "labelDeliveryCallNo";
-            this.labelDeliveryCallNo.Padding = new System.Windows.Forms.Padding(10);
+            this.labelDeliveryCallNo.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.labelDeliveryCallNo.Size = new System.Drawing.Size(266, 33);
             this.labelDeliveryCallNo.TabIndex = 54;
             this.labelDeliveryCallNo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1245,7 +1245,7 @@ namespace QUADARIO.MyCall.App
             this.labelOrderNo.Location = new System.Drawing.Point(110, 0);
             this.labelOrderNo.Margin = new System.Windows.Forms.Padding(0);
             this.labelOrderNo.Name = "labelOrderNo";
-            this.labelOrderNo.Padding = new System.Windows.Forms.Padding(10);
+            this.labelOrderNo.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.labelOrderNo.Size = new System.Drawing.Size(266, 33);
             this.labelOrderNo.TabIndex = 52;
             this.labelOrderNo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
