@@ -15,6 +15,8 @@ namespace QUADARIO.MyCall.App
     public class FormAppOrderConfirm : Form
     {
         private static readonly int[] EstimatedTimes = { 10, 20, 30, 40, 50, 60 };
+        // the refusal reasons' texts, in CANCEL_REASON's order (1..6)
+        private static readonly string[] ReasonTexts = { "고객요청", "매장운영사유", "재료소진", "배달불가", "주문오류", "기타" };
 
         private readonly Timer mTimer = new Timer();
         private readonly Label mLabelTime = new Label();
@@ -60,9 +62,9 @@ namespace QUADARIO.MyCall.App
             mComboReason.Size = new Size(270, 24);
             foreach (AppOrderCommon.CANCEL_REASON reason in Enum.GetValues(typeof(AppOrderCommon.CANCEL_REASON)))
             {
-                mComboReason.Items.Add(reason);
+                mComboReason.Items.Add(new ItemDataInt((int)reason, ReasonTexts[(int)reason - 1]));
             }
-            mComboReason.SelectedItem = AppOrderCommon.CANCEL_REASON.STORE_REASON;
+            mComboReason.SelectedIndex = (int)AppOrderCommon.CANCEL_REASON.STORE_REASON - 1;
             Controls.Add(mComboReason);
 
             Button buttonRefuse = new Button { Location = new Point(288, 204), Size = new Size(120, 34), Text = "주문 거부" };
@@ -112,7 +114,7 @@ namespace QUADARIO.MyCall.App
             mTimer.Stop();
             if (mComboReason.SelectedItem != null)
             {
-                Reason = ((int)(AppOrderCommon.CANCEL_REASON)mComboReason.SelectedItem).ToString();
+                Reason = ((ItemDataInt)mComboReason.SelectedItem).m_nValue.ToString();
             }
             DialogResult = DialogResult.Cancel;
             Close();
