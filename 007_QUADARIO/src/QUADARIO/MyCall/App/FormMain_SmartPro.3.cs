@@ -346,6 +346,33 @@ namespace QUADARIO.MyCall.App
             }
         }
 
+        /// <summary>A click on a shop row's status cell (column 7, 매장(결제) / 포장(결제)).</summary>
+        private void listViewOrderShop_MouseClick(object sender, MouseEventArgs e)
+        {
+            ListViewHitTestInfo hit = listViewOrderShop.HitTest(e.Location);
+            if (e.Button != MouseButtons.Left || hit.Item == null || hit.Item.SubItems.IndexOf(hit.SubItem) != 7) return;
+            OnOrderStatusClick(hit.Item.Tag as Model.OrderListViewItem);
+        }
+
+        /// <summary>
+        /// The status cell of a row in any of the dashboard's lists: a shop order not yet paid opens
+        /// in its order form through the main window's edit (결제, 수정, 주문 취소 there); a
+        /// delivery order goes to its package payment or courier / agency.
+        /// </summary>
+        internal void OnOrderStatusClick(Model.OrderListViewItem row)
+        {
+            if (row == null) return;
+            if (row.ORDER_TYPE == "D")
+            {
+                OnlistViewOrderDeliveryAgentClick(row);
+            }
+            else if (row.ORDER_TYPE == "S" && row.ORDER_STATUS != "F")
+            {
+                mMain.orderModify(row.ORDER_NO);
+                FillScreenData(false);
+            }
+        }
+
         /// <summary>주문 수정 / 주문 취소 of the delivery row's menu: the main window's edit or cancel of that order.</summary>
         private void toolStripMenuItemOrderModifyCancel_Click(object sender, EventArgs e)
         {

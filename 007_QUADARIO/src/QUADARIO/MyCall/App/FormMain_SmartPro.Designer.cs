@@ -727,9 +727,9 @@ namespace QUADARIO.MyCall.App
             this.listViewOrderShop.Columns.Add(this.columnShopHeaderDummy);
             this.columnShopHeader1.Width = 50;
             this.listViewOrderShop.Columns.Add(this.columnShopHeader1);
-            this.columnShopHeader2.Width = 170;
+            this.columnShopHeader2.Width = 150;
             this.listViewOrderShop.Columns.Add(this.columnShopHeader2);
-            this.columnShopHeader3.Width = 112;
+            this.columnShopHeader3.Width = 52;
             this.listViewOrderShop.Columns.Add(this.columnShopHeader3);
             this.columnShopHeader4.Width = 0;
             this.listViewOrderShop.Columns.Add(this.columnShopHeader4);
@@ -737,6 +737,8 @@ namespace QUADARIO.MyCall.App
             this.listViewOrderShop.Columns.Add(this.columnShopHeader5);
             this.columnShopHeader6.Width = 0;
             this.listViewOrderShop.Columns.Add(this.columnShopHeader6);
+            // column 7: the shop layout's status cell (매장(결제) / 포장(결제) / 완료)
+            this.listViewOrderShop.Columns.Add(string.Empty, 80);
             this.panelShopListViewPage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelShopListViewPage.Location = new System.Drawing.Point(0, 560);
             this.panelShopListViewPage.Size = new System.Drawing.Size(744, 44);
@@ -805,6 +807,7 @@ namespace QUADARIO.MyCall.App
             this.imageButtonPackageOrder.Click += new System.EventHandler(this.buttonOrderTogo_Click);
             this.btnClosing.Click += new System.EventHandler(this.btnClosing_Click);
             this.listViewOrderDelivery.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listViewOrderDelivery_MouseClick);
+            this.listViewOrderShop.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listViewOrderShop_MouseClick);
             this.toolStripMenuItemOrderModify.Click += new System.EventHandler(this.toolStripMenuItemOrderModifyCancel_Click);
             this.toolStripMenuItemOrderCancel.Click += new System.EventHandler(this.toolStripMenuItemOrderModifyCancel_Click);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;

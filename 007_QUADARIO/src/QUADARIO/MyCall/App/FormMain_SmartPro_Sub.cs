@@ -31,9 +31,18 @@ namespace QUADARIO.MyCall.App
             mListView = new ListView() { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false, HeaderStyle = ColumnHeaderStyle.None, OwnerDraw = true };
             mListView.SmallImageList = new ImageList() { ImageSize = new Size(1, Model.LayoutData.Normal.Height) };
             foreach (int width in columnWidths) mListView.Columns.Add(string.Empty, width);
+            mListView.MouseClick += listView_MouseClick;
             Controls.Add(mListView);
             Controls.Add(mLabelCount);
             Text = title;
+        }
+
+        /// <summary>A click on a row's status cell (the last column) does what it does on the dashboard's own lists.</summary>
+        private void listView_MouseClick(object sender, MouseEventArgs e)
+        {
+            ListViewHitTestInfo hit = mListView.HitTest(e.Location);
+            if (e.Button != MouseButtons.Left || hit.Item == null || hit.Item.SubItems.IndexOf(hit.SubItem) != mListView.Columns.Count - 1) return;
+            mSmartPro.OnOrderStatusClick(hit.Item.Tag as Model.OrderListViewItem);
         }
 
         /// <summary>The orders of this view.</summary>
