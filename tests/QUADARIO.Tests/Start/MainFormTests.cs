@@ -93,5 +93,32 @@ namespace QUADARIO.Tests.Start
                 Assert.Equal("1213-D0001", list.Items[0].SubItems[1].Text);
             }
         }
+
+        [Fact]
+        public void DashboardShopRowOfAnUnpaidTakeoutOrderHasTheStatusCellItsDrawingUses()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-dash-" + Guid.NewGuid().ToString("N")));
+            DaoBaseCRM dao = new DaoBaseCRM();
+            Order order = new Order
+            {
+                ORDER_NO = "20261213-S0001", ORDER_TYPE = "S", ORDER_TYPE_SUB = "T", ORDER_STATUS = "S", CUSTOMER_TEL_NUM = "900000001",
+                TABLE_NAME = "포장주문", AMOUNT = 18000, PAYMENT = 18000, UNPAID = 18000, PAYMENT_METHOD = "N", ORDER_DATE = new DateTime(2099, 1, 1, 18, 5, 0)
+            };
+            Assert.True(dao.SaveOrderInfor(ref order, false));
+
+            Program.gIsLogIn = true;
+            using (var main = new FrmMain())
+            {
+                FormMain_SmartPro dashboard = (FormMain_SmartPro)typeof(FrmMain).GetField("mSubMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                dashboard.updateMybellMode(MYBELL_MODE.SHOP);
+                dashboard.FillScreenData();
+
+                ListView list = (ListView)typeof(FormMain_SmartPro).GetField("listViewOrderShop", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dashboard);
+                ListViewItem item = Assert.Single(list.Items.Cast<ListViewItem>());
+                Assert.Equal(string.Empty, ((OrderListViewItem)item.Tag).displayPayment);  // drawn as 포장(결제) in column 7
+                Assert.True(list.Columns.Count > 7 && list.Columns[7].Width > 0);
+                Assert.True(list.Columns.Cast<ColumnHeader>().Sum(c => c.Width) <= list.Width);
+            }
+        }
     }
 }
