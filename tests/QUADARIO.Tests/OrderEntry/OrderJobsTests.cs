@@ -89,21 +89,36 @@ namespace QUADARIO.Tests.OrderEntry
             }
         }
 
+        /// <summary>The KICC daemon stand-in on a free port as the configured card terminal; Dispose stops it and puts the settings back.</summary>
+        sealed class KiccTerminal : IDisposable
+        {
+            readonly CardTerminalDaemon.CardTerminalDaemon _daemon;
+            readonly int _company, _device, _port;
+
+            public KiccTerminal()
+            {
+                Settings s = Settings.Default;
+                _company = s.PAYMENT_DEVICE_COMPANY_INDEX; _device = s.PAYMENT_DEVICE_NAME_SUB_INDEX; _port = s.KICC_DEAMON_PORT;
+                _daemon = new CardTerminalDaemon.CardTerminalDaemon(QUADARIO.Tests.OrderApps.OrderSocketClientTests.FreePort());
+                _daemon.Start();
+                s.PAYMENT_DEVICE_COMPANY_INDEX = (int)EPAYMENT_DEVICE_COMPANY.KICC;
+                s.PAYMENT_DEVICE_NAME_SUB_INDEX = 1;     // "KICC 데몬 지원 기기용"
+                s.KICC_DEAMON_PORT = _daemon.Port;
+            }
+
+            public void Dispose()
+            {
+                _daemon.Stop();
+                Settings s = Settings.Default;
+                s.PAYMENT_DEVICE_COMPANY_INDEX = _company; s.PAYMENT_DEVICE_NAME_SUB_INDEX = _device; s.KICC_DEAMON_PORT = _port;
+            }
+        }
+
         [Fact]
         public void DeliveryOrderByCardIsSavedThenPaidOnTheTerminal()
         {
             DaoBaseCRM dao = NewDao();
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            CardTerminalDaemon.CardTerminalDaemon daemon = new CardTerminalDaemon.CardTerminalDaemon(port);
-            daemon.Start();
-            Settings s = Settings.Default;
-            int company = s.PAYMENT_DEVICE_COMPANY_INDEX, device = s.PAYMENT_DEVICE_NAME_SUB_INDEX, daemonPort = s.KICC_DEAMON_PORT;
-            s.PAYMENT_DEVICE_COMPANY_INDEX = (int)EPAYMENT_DEVICE_COMPANY.KICC;
-            s.PAYMENT_DEVICE_NAME_SUB_INDEX = 1;     // "KICC 데몬 지원 기기용"
-            s.KICC_DEAMON_PORT = port;
+            KiccTerminal terminal = new KiccTerminal();
             // the payment dialog opened by the save: its 카드 button; any other box is closed and reported
             string unexpected = null;
             Timer timer = new Timer { Interval = 200 };
@@ -150,8 +165,7 @@ namespace QUADARIO.Tests.OrderEntry
             finally
             {
                 timer.Dispose();
-                daemon.Stop();
-                s.PAYMENT_DEVICE_COMPANY_INDEX = company; s.PAYMENT_DEVICE_NAME_SUB_INDEX = device; s.KICC_DEAMON_PORT = daemonPort;
+                terminal.Dispose();
             }
         }
 
@@ -234,17 +248,7 @@ namespace QUADARIO.Tests.OrderEntry
         public void V2TakeoutOrderPaidByCardIsApprovedOnTheTerminal()
         {
             DaoBaseCRM dao = NewDao();
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            CardTerminalDaemon.CardTerminalDaemon daemon = new CardTerminalDaemon.CardTerminalDaemon(port);
-            daemon.Start();
-            Settings s = Settings.Default;
-            int company = s.PAYMENT_DEVICE_COMPANY_INDEX, device = s.PAYMENT_DEVICE_NAME_SUB_INDEX, daemonPort = s.KICC_DEAMON_PORT;
-            s.PAYMENT_DEVICE_COMPANY_INDEX = (int)EPAYMENT_DEVICE_COMPANY.KICC;
-            s.PAYMENT_DEVICE_NAME_SUB_INDEX = 1;     // "KICC 데몬 지원 기기용"
-            s.KICC_DEAMON_PORT = port;
+            KiccTerminal terminal = new KiccTerminal();
             // 결제: [예] (card) in the question box, then 카드 in the payment dialog
             string orderNo = null;
             Timer timer = new Timer { Interval = 200 };
@@ -285,8 +289,7 @@ namespace QUADARIO.Tests.OrderEntry
             finally
             {
                 timer.Dispose();
-                daemon.Stop();
-                s.PAYMENT_DEVICE_COMPANY_INDEX = company; s.PAYMENT_DEVICE_NAME_SUB_INDEX = device; s.KICC_DEAMON_PORT = daemonPort;
+                terminal.Dispose();
             }
         }
 
