@@ -10,6 +10,7 @@ using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Model.DeliveryAgency;
+using QUADARIO.MyCall.App.Provision;
 using Xunit;
 using Settings = QUADARIO.MyCall.App.Properties.Settings;
 
@@ -34,6 +35,9 @@ namespace QUADARIO.Tests.OrderApps
             server.Start();
             server.Command("adduser shop01 secret1 테스트가게");
             server.Command("set shop01 ADDRESS1 서울특별시 중구 세종대로 110");
+            string provision = Path.Combine(folder, "provision.json");   // the order's address is geocoded on the map host
+            File.WriteAllText(provision, "{\"map\": \"" + server.Http.BaseUrl + "\"}");
+            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
             string[] hostArgs = Environment.GetCommandLineArgs(), args = (string[])hostArgs.Clone();
             args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;   // the dialog's images, as in MainFormTests
             mono_runtime_set_main_args(args.Length, args);
@@ -82,6 +86,7 @@ namespace QUADARIO.Tests.OrderApps
                 Program.gMyInfo = saved;
                 Program.gDeliveryAgencyManager = null;
                 Settings.Default.DELIVERY_AGENCY_ID = agencyId;
+                ProvisionManager.provisioning(Path.Combine(folder, "none.json"));   // back to the defaults
                 server.Stop();
             }
         }

@@ -28,6 +28,7 @@ namespace QUADARIO.Tests.Start
             _server.Stop();
             Directory.Delete(_folder, true);
             File.Delete(_provision);
+            ProvisionManager.provisioning(_provision);   // back to the defaults
         }
 
         [Fact]
