@@ -98,5 +98,35 @@ namespace QUADARIO.Tests.OrderApps
             Assert.Equal("-12000", (string)sales[1]["SaleAmt"]);
             Assert.Equal("20261213-S0001", (string)sales[1]["OrgBillNo"]);
         }
+
+        [Fact]
+        public void GoodsSyncReplacesTheLocalGoodsWithThePosGoods()
+        {
+            string provision = Path.Combine(_folder, "provision.json");
+            File.WriteAllText(provision, "{\"acct\": \"" + _server.Http.BaseUrl + "\"}");
+            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CommonUtil.GetContentsPath(), "astems")).FullName, "interworking.json"),
+                "{\"pos\": {\"company\": \"astems\", \"token\": \"t\"}, \"shop\": {\"id\": \"MS01\", \"businessRegistrationNumber\": \"1234567890\"}}");
+            Program.gPosInterworking = "astems";
+            _server.Command("set shop01 POS_SHOP_ID MS01");
+            _server.Command("set shop01 POS_GOODS [{\"GOODS_CD\":\"100001\",\"GOODS_NM\":\"Coffee\",\"SALE_PRICE\":\"3000\",\"PRINT_NO\":\"1\"}]");
+            DaoBaseCRM dao = new DaoBaseCRM();
+            var stale = new System.Collections.Hashtable { { "GOODS_CODE", "001001001" }, { "GOODS_NAME", "Old" }, { "GOODS_DISCOUNT", 0 }, { "GOODS_AMOUNT", 1000 },
+                { "ORDER_IDX", 1 }, { "GOODS_GUBUN_CODE_L", "001" }, { "GOODS_GUBUN_CODE_M", "001" }, { "GOODS_GUBUN_CODE_S", "001" } };
+            Assert.True(dao.InsertData("Manager.AddGoodsItem2", stale));
+
+            using (Form form = new Form())
+            {
+                PosManager pos = new PosManager(form);
+                Assert.Equal(0, pos.initialize());
+                Assert.Equal(0, pos.invalidateFillGoodsWaitDialog(null, false));
+                Assert.Equal(0, pos.invalidateFillGoodsWaitDialog(null, false));
+            }
+
+            // the sync clears the table before it fills it: the old goods are gone and a second sync adds no copy
+            Assert.Empty(dao.GetGoodsByNameAmount("Old", 1000));
+            IList<Goods> goods = dao.GetGoodsByNameAmount("Coffee", 3000);
+            Assert.Equal("100001", Assert.Single(goods).RELATION_CODE);
+        }
     }
 }
