@@ -123,10 +123,12 @@ namespace QUADARIO.Tests.OrderApps
                 Assert.Equal(0, pos.invalidateFillGoodsWaitDialog(null, false));
             }
 
-            // the sync clears the table before it fills it: the old goods are gone and a second sync adds no copy
+            // the sync clears the table before it fills it (the old goods are gone, a second sync adds no copy) and keeps
+            // the printers it worked out from the POS's printer of each goods
             Assert.Empty(dao.GetGoodsByNameAmount("Old", 1000));
             IList<Goods> goods = dao.GetGoodsByNameAmount("Coffee", 3000);
             Assert.Equal("100001", Assert.Single(goods).RELATION_CODE);
+            Assert.Equal("1,2", goods[0].PIDS);   // the default printer and the POS's printer 1, one up
         }
     }
 }
