@@ -129,6 +129,9 @@ namespace QUADARIO.Tests.OrderApps
             IList<Goods> goods = dao.GetGoodsByNameAmount("Coffee", 3000);
             Assert.Equal("100001", Assert.Single(goods).RELATION_CODE);
             Assert.Equal("1,2", goods[0].PIDS);   // the default printer and the POS's printer 1, one up
+            // laid out as the order screen lists goods: under one category of the first group
+            Assert.Equal("POS", Assert.Single(dao.GetGoodsGroupList("001", "000")).GOODS_NAME);
+            Assert.Equal("001001001", Assert.Single(dao.GetGoodsGroupList("001", "001")).GOODS_CODE);
         }
     }
 }

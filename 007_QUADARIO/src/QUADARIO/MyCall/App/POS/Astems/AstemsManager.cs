@@ -75,15 +75,27 @@ namespace QUADARIO.MyCall.App.POS.Astems
             return category;
         }
 
+        /// <summary>
+        /// The POS's goods as the goods screens lay them out (FormManagerGoods3): one category named
+        /// CATEGORY_NAME (code 001001000) and its goods 001001001, 001001002, ... in the POS's order.
+        /// </summary>
         public List<Goods> getAllGoodsV1(string shopId, Dictionary<string, object> args)
         {
             List<GoodsInformationResponse.Detail> details = getGoodsInformation(shopId);
-            return details == null ? null : details.Select(d => new Goods
+            if (details == null) return null;
+            List<Goods> goods = new List<Goods> { newGoodsV1(0, CATEGORY_NAME, 0, null) };
+            goods.AddRange(details.Select((d, i) => newGoodsV1(i + 1, d.goodsNm, toLong(d.salePrice), d.goodsCd)));
+            return goods;
+        }
+
+        private static Goods newGoodsV1(int small, string name, long price, string relationCode)
+        {
+            return new Goods
             {
-                GOODS_NAME = d.goodsNm,
-                GOODS_AMOUNT = toLong(d.salePrice),
-                RELATION_CODE = d.goodsCd
-            }).ToList();
+                GOODS_GUBUN_CODE_L = "001", GOODS_GUBUN_CODE_M = "001", GOODS_GUBUN_CODE_S = small.ToString("000"),
+                GOODS_CODE = "001001" + small.ToString("000"), ORDER_IDX = Math.Max(0, small - 1),
+                GOODS_NAME = name, GOODS_AMOUNT = price, RELATION_CODE = relationCode
+            };
         }
 
         public List<V2Goods> getAllGoodsV2(string shopId, Dictionary<string, object> args)
