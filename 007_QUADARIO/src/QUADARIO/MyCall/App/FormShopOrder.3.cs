@@ -604,53 +604,64 @@ namespace QUADARIO.MyCall.App
         {
             if (!SaveOrderInfo())
                 return;
+            if (PayAndFinish(this, mDao, mNewOrder, split))
+                GoHome();
+        }
 
+        /// <summary>
+        /// Pays a saved shop order whole (card on the configured terminal, or cash) or split between
+        /// card and cash, then finishes it (status F, points rechecked, the sale sent to the POS link);
+        /// false when the payment is cancelled or not saved. The legacy and V2 shop order forms share it.
+        /// </summary>
+        internal static bool PayAndFinish(IWin32Window owner, DaoBaseCRM dao, Order order, bool split)
+        {
             string paymentMethod;
             if (split)
             {
-                FormPaymentSelect_Delivery frm = new FormPaymentSelect_Delivery(mNewOrder);
-                if (frm.ShowDialog(this) != DialogResult.OK)
-                    return;
+                FormPaymentSelect_Delivery frm = new FormPaymentSelect_Delivery(order);
+                if (frm.ShowDialog(owner) != DialogResult.OK)
+                    return false;
                 paymentMethod = "M";
-                mNewOrder.MPAIDCARD = frm.mMultiCard;
-                mNewOrder.MPAIDCASH = frm.mMultiCash;
-                mDao.UpdateOrderInfo_Delivery_MultiPayment(mNewOrder.ORDER_NO, mNewOrder.MPAIDCASH, mNewOrder.MPAIDCARD, mNewOrder.MPAIDFINTECH);
+                order.MPAIDCARD = frm.mMultiCard;
+                order.MPAIDCASH = frm.mMultiCash;
+                dao.UpdateOrderInfo_Delivery_MultiPayment(order.ORDER_NO, order.MPAIDCASH, order.MPAIDCARD, order.MPAIDFINTECH);
             }
             else
             {
-                DialogResult card = MessageBox.Show(this, string.Format("{0:#,##0}원\n카드 결제는 [예], 현금 결제는 [아니오]", mNewOrder.PAYMENT),
+                DialogResult card = MessageBox.Show(owner, string.Format("{0:#,##0}원\n카드 결제는 [예], 현금 결제는 [아니오]", order.PAYMENT),
                     "결제", MessageBoxButtons.YesNoCancel);
                 if (card == DialogResult.Cancel)
-                    return;
+                    return false;
                 paymentMethod = card == DialogResult.Yes ? "C" : "S";
                 // 카드: taken on the configured terminal in the payment dialog (approval, PaymentDetail, slip)
                 if (card == DialogResult.Yes)
                 {
-                    if (Payment.CPaymentMgr.ChangeDeliveryPaymentType(mDao, mNewOrder) != 0)
-                        return;
-                    paymentMethod = mNewOrder.PAYMENT_METHOD;
+                    if (Payment.CPaymentMgr.ChangeDeliveryPaymentType(dao, order) != 0)
+                        return false;
+                    paymentMethod = order.PAYMENT_METHOD;
                 }
             }
 
             Hashtable hashtable = new Hashtable();
-            hashtable.Add("ORDER_NO", mNewOrder.ORDER_NO);
-            hashtable.Add("PAID", mNewOrder.PAYMENT);
+            hashtable.Add("ORDER_NO", order.ORDER_NO);
+            hashtable.Add("PAID", order.PAYMENT);
             hashtable.Add("UNPAID", 0);
             hashtable.Add("PAYMENT_METHOD", paymentMethod);
             hashtable.Add("ORDER_STATUS", "F");
-            if (!mDao.DeliveryFinished(hashtable))
+            if (!dao.DeliveryFinished(hashtable))
             {
                 ToastsManager.toastsError("결제 정보를 저장 할 수 없습니다.");
-                return;
+                return false;
             }
-            mNewOrder.PAYMENT_METHOD = paymentMethod;
-            mNewOrder.ORDER_STATUS = "F";
-            new MypointMgr(mDao).RecheckPointPayMethod(mNewOrder);
+            order.PAYMENT_METHOD = paymentMethod;
+            order.PAID = order.PAYMENT;
+            order.ORDER_STATUS = "F";
+            new MypointMgr(dao).RecheckPointPayMethod(order);
             if (Program.gPosManager != null)
             {
-                Program.gPosManager.sendSalesInformation(mNewOrder, 1);
+                Program.gPosManager.sendSalesInformation(order, 1);
             }
-            GoHome();
+            return true;
         }
 
         private void PrintReceipt(bool bOrderPaper)

@@ -490,55 +490,8 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
             if (!OrderGoods(false))
                 return;
-
-            string paymentMethod;
-            if (split)
-            {
-                FormPaymentSelect_Delivery frm = new FormPaymentSelect_Delivery(mNewOrder);
-                if (frm.ShowDialog(this) != DialogResult.OK)
-                    return;
-
-                paymentMethod = "M";
-                mNewOrder.MPAIDCARD = frm.mMultiCard;
-                mNewOrder.MPAIDCASH = frm.mMultiCash;
-                mDao.UpdateOrderInfo_Delivery_MultiPayment(mNewOrder.ORDER_NO, mNewOrder.MPAIDCASH, mNewOrder.MPAIDCARD, mNewOrder.MPAIDFINTECH);
-            }
-            else
-            {
-                DialogResult card = MessageBox.Show(this, string.Format("{0:#,##0}원\n카드 결제는 [예], 현금 결제는 [아니오]", mNewOrder.PAYMENT),
-                    "결제", MessageBoxButtons.YesNoCancel);
-                if (card == DialogResult.Cancel)
-                    return;
-                paymentMethod = card == DialogResult.Yes ? "C" : "S";
-                // 카드: taken on the configured terminal in the payment dialog (approval, PaymentDetail, slip)
-                if (card == DialogResult.Yes)
-                {
-                    if (Payment.CPaymentMgr.ChangeDeliveryPaymentType(mDao, mNewOrder) != 0)
-                        return;
-                    paymentMethod = mNewOrder.PAYMENT_METHOD;
-                }
-            }
-
-            Hashtable hashtable = new Hashtable();
-            hashtable.Add("ORDER_NO", mNewOrder.ORDER_NO);
-            hashtable.Add("PAID", mNewOrder.PAYMENT);
-            hashtable.Add("UNPAID", 0);
-            hashtable.Add("PAYMENT_METHOD", paymentMethod);
-            hashtable.Add("ORDER_STATUS", "F");
-            if (!mDao.DeliveryFinished(hashtable))
-            {
-                ToastsManager.toastsError("결제 정보를 저장 할 수 없습니다.");
+            if (!FormShopOrder.PayAndFinish(this, mDao, mNewOrder, split))
                 return;
-            }
-
-            mNewOrder.PAYMENT_METHOD = paymentMethod;
-            mNewOrder.PAID = mNewOrder.PAYMENT;
-            mNewOrder.ORDER_STATUS = "F";
-            new MypointMgr(mDao).RecheckPointPayMethod(mNewOrder);
-            if (Program.gPosManager != null)
-            {
-                Program.gPosManager.sendSalesInformation(mNewOrder, 1);
-            }
 
             if (_printAfterPayment)
             {
