@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Linq;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
@@ -86,9 +85,6 @@ namespace QUADARIO.Tests.Admin
             }
         }
 
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
         [Fact]
         public void ConnectLinksTheShopsAgencyIdAndSwitchesTheAgencyOn()
         {
@@ -97,9 +93,7 @@ namespace QUADARIO.Tests.Admin
             var server = new StandInServer.Server(folder, QUADARIO.Tests.OrderApps.OrderSocketClientTests.FreePort(), 0, 0);
             server.Start();
             server.Command("adduser shop01 secret1 Shop");
-            string[] hostArgs = Environment.GetCommandLineArgs(), args = (string[])hostArgs.Clone();
-            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;   // the window's images, as in MainFormTests
-            mono_runtime_set_main_args(args.Length, args);
+            var programFolder = new QUADARIO.Tests.Start.ProgramFolder();   // the window's images
             MyInfo saved = Program.gMyInfo;
             try
             {
@@ -134,7 +128,7 @@ namespace QUADARIO.Tests.Admin
             }
             finally
             {
-                mono_runtime_set_main_args(hostArgs.Length, hostArgs);
+                programFolder.Dispose();
                 Program.gMyInfo = saved;
                 Program.gDeliveryAgencyManager = null;
                 Settings.Default.DELIVERY_AGENCY_USE = false;

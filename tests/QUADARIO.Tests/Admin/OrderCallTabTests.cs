@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.Model;
@@ -13,16 +12,11 @@ namespace QUADARIO.Tests.Admin
     /// <summary>The settings window's 주문 호출 tab: ticking a delivery app saves it and opens that app's options at once.</summary>
     public class OrderCallTabTests
     {
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
         [Fact]
         public void TickingAnAppSavesItAndOpensItsOptions()
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-ordercall-" + Guid.NewGuid().ToString("N")));
-            string[] hostArgs = Environment.GetCommandLineArgs(), args = (string[])hostArgs.Clone();
-            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;   // the window's images, as in MainFormTests
-            mono_runtime_set_main_args(args.Length, args);
+            var programFolder = new QUADARIO.Tests.Start.ProgramFolder();   // the window's images
             MyInfo saved = Program.gMyInfo;
             try
             {
@@ -43,7 +37,7 @@ namespace QUADARIO.Tests.Admin
             }
             finally
             {
-                mono_runtime_set_main_args(hostArgs.Length, hostArgs);
+                programFolder.Dispose();
                 Program.gMyInfo = saved;
                 Settings.Default.DELIVERY_APP_USE_BAEMIN = false;
                 Settings.Default.Save();

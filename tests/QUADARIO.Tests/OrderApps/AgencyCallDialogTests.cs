@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DeliveryAgency;
@@ -23,9 +22,6 @@ namespace QUADARIO.Tests.OrderApps
     /// </summary>
     public class AgencyCallDialogTests
     {
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
         [Fact]
         public void NewCall_TheButtonShownAfterTheChargeCheckIsMadeOnTheDialogsThreadAndPlacesTheCall()
         {
@@ -38,9 +34,7 @@ namespace QUADARIO.Tests.OrderApps
             string provision = Path.Combine(folder, "provision.json");   // the order's address is geocoded on the map host
             File.WriteAllText(provision, "{\"map\": \"" + server.Http.BaseUrl + "\"}");
             Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
-            string[] hostArgs = Environment.GetCommandLineArgs(), args = (string[])hostArgs.Clone();
-            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;   // the dialog's images, as in MainFormTests
-            mono_runtime_set_main_args(args.Length, args);
+            var programFolder = new QUADARIO.Tests.Start.ProgramFolder();   // the dialog's images
             MyInfo saved = Program.gMyInfo;
             string agencyId = Settings.Default.DELIVERY_AGENCY_ID;
             try
@@ -82,7 +76,7 @@ namespace QUADARIO.Tests.OrderApps
             }
             finally
             {
-                mono_runtime_set_main_args(hostArgs.Length, hostArgs);
+                programFolder.Dispose();
                 Program.gMyInfo = saved;
                 Program.gDeliveryAgencyManager = null;
                 Settings.Default.DELIVERY_AGENCY_ID = agencyId;

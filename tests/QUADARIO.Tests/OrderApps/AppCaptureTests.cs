@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
@@ -18,19 +17,12 @@ namespace QUADARIO.Tests.OrderApps
     /// </summary>
     public class AppCaptureTests : IDisposable
     {
-        // The main window reads its images under Application.StartupPath (Mono: the process's first argument).
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-        private readonly string[] _hostArgs = Environment.GetCommandLineArgs();
+        private readonly QUADARIO.Tests.Start.ProgramFolder _programFolder = new QUADARIO.Tests.Start.ProgramFolder();
         private readonly FrmMain _main;
         private readonly DaoBaseCRM _dao;
 
         public AppCaptureTests()
         {
-            string[] args = (string[])_hostArgs.Clone();
-            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;
-            mono_runtime_set_main_args(args.Length, args);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-capture-" + Guid.NewGuid().ToString("N")));
             QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORDER_PAPER_PRINT = false;
             QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORDER_PAPER_PRINT = false;
@@ -42,7 +34,7 @@ namespace QUADARIO.Tests.OrderApps
         public void Dispose()
         {
             _main.Dispose();
-            mono_runtime_set_main_args(_hostArgs.Length, _hostArgs);
+            _programFolder.Dispose();
         }
 
         private IList<Order> Saved(string appOrderNumber)

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.DAO;
@@ -19,17 +18,10 @@ namespace QUADARIO.Tests.OrderApps
     /// </summary>
     public class MainWindowCaptureTests : IDisposable
     {
-        // The main window finds its images under Application.StartupPath, which Mono takes from the first argument.
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-        private readonly string[] _hostArgs = Environment.GetCommandLineArgs();
+        private readonly QUADARIO.Tests.Start.ProgramFolder _programFolder = new QUADARIO.Tests.Start.ProgramFolder();
 
         public MainWindowCaptureTests()
         {
-            string[] args = (string[])_hostArgs.Clone();
-            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;
-            mono_runtime_set_main_args(args.Length, args);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-data-" + Guid.NewGuid().ToString("N")));
             Assert.Equal(0, new DBMigration().doMigration());
         }
@@ -38,7 +30,7 @@ namespace QUADARIO.Tests.OrderApps
         {
             foreach (Form form in Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>().ToList())
                 form.Close();
-            mono_runtime_set_main_args(_hostArgs.Length, _hostArgs);
+            _programFolder.Dispose();
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.DAO;
@@ -14,23 +13,11 @@ namespace QUADARIO.Tests.Start
 {
     public class MainFormTests : IDisposable
     {
-        // The program finds its images under Application.StartupPath, which Mono takes from the process's first
-        // argument (here the SDK's test host): the window is built as if the program were started from its folder.
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-        private readonly string[] _hostArgs = Environment.GetCommandLineArgs();
-
-        public MainFormTests()
-        {
-            string[] args = (string[])_hostArgs.Clone();
-            args[0] = new Uri(typeof(FrmMain).Assembly.CodeBase).LocalPath;
-            mono_runtime_set_main_args(args.Length, args);
-        }
+        private readonly ProgramFolder _programFolder = new ProgramFolder();
 
         public void Dispose()
         {
-            mono_runtime_set_main_args(_hostArgs.Length, _hostArgs);
+            _programFolder.Dispose();
         }
 
         [Fact]
