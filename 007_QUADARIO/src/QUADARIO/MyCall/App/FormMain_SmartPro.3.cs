@@ -53,6 +53,7 @@ namespace QUADARIO.MyCall.App
             TRNinePatchImageOrNull(buttonShopOrderTogo);
             TRNinePatchImageOrNull(buttonShopOrderDone);
             mShopOrderListFilter = 0;
+            InitShopTableArea();
         }
 
         private static void TRNinePatchImageOrNull(JalreLin.TRNinePatchImageButtonWithImage button)
@@ -90,7 +91,7 @@ namespace QUADARIO.MyCall.App
             labelDeliveryOderPage.Text = string.Format("{0} / {1}", mDelWaitPI.mCurPage, Math.Max(1, mDelWaitPI.GetTotalPages()));
         }
 
-        /// <summary>The shop (table and take-out) orders since the last sales close, one page at a time.</summary>
+        /// <summary>The shop (table and take-out) orders since the last sales close, of the filter, one page at a time, and the table area.</summary>
         private void ShowOrderShop()
         {
             Hashtable ht = new Hashtable();
@@ -98,12 +99,13 @@ namespace QUADARIO.MyCall.App
             ht.Add("STATUS1", "S");
             ht.Add("STATUS2", "D");
             ht.Add("STATUS3", "F");
-            _orderShopList = mDao.getMainOrderList2(ht) ?? new List<Model.Order>();
+            _orderShopList = shopOrdersOfFilter(mDao.getMainOrderList2(ht), mShopOrderListFilter);
             int page = _pageInfoShop == null ? 1 : _pageInfoShop.mCurPage;
             _pageInfoShop = new PageInfo(_orderShopList.Count, m_nPagePerDeliveryCount);
             _pageInfoShop.mCurPage = Math.Max(1, Math.Min(page, _pageInfoShop.GetTotalPages()));
             fillOrderList(listViewOrderShop, _orderShopList, _pageInfoShop, shopOrderIcon);
             labelShopOrderPage.Text = string.Format("{0} / {1}", _pageInfoShop.mCurPage, Math.Max(1, _pageInfoShop.GetTotalPages()));
+            ShowShopTables();
         }
 
         private void fillOrderList(ListView listView, IList<Model.Order> orders, PageInfo pageInfo, Func<Model.OrderListViewItem, int> orderIcon)
@@ -295,11 +297,11 @@ namespace QUADARIO.MyCall.App
         }
 
         /// <summary>
-        /// 포장주문: the order screen, where a takeout order is started.
+        /// 포장주문: the order screen with a takeout order, as its own 포장주문 starts one.
         /// </summary>
         private void buttonOrderTogo_Click(object sender, EventArgs e)
         {
-            mMain.Goto_OrderForm();
+            mMain.Goto_OrderForm(string.Empty, FormOrderTabBase.NewTogoTable());
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace QUADARIO.MyCall.App
         private Button btnTogoOrder;
         private Panel mParentPanel;
         private string mCID = string.Empty;
+        private Model.ShopTable mShopTable;
         private int mOrderSeq = 0;
 
         protected FormOrderTabBase()
@@ -67,6 +68,12 @@ namespace QUADARIO.MyCall.App
             mCID = sCID;
         }
 
+        /// <summary>The table the first order is for: the host opens with a shop order for it instead of a delivery order.</summary>
+        public void SetShopTable(Model.ShopTable table)
+        {
+            mShopTable = table;
+        }
+
         public void SetParentPanel(Panel parentPanel)
         {
             mParentPanel = parentPanel;
@@ -74,7 +81,10 @@ namespace QUADARIO.MyCall.App
 
         private void FormOrderTab_Load(object sender, EventArgs e)
         {
-            AddOrder(mCID, true);
+            if (mShopTable != null)
+                AddShopOrder(mShopTable);
+            else
+                AddOrder(mCID, true);
             FormOrderTab_Resize(sender, e);
         }
 
@@ -107,9 +117,15 @@ namespace QUADARIO.MyCall.App
         /// </summary>
         private void btnTogoOrder_Click(object sender, EventArgs e)
         {
+            AddShopOrder(NewTogoTable());
+        }
+
+        /// <summary>A new virtual takeout table, the table of a takeout order.</summary>
+        public static Model.ShopTable NewTogoTable()
+        {
             Model.ShopTable table = PackageOrder.CPackageOrderMgr.CreateDefaultVirtualShopTable();
             table.TABLE_NUMBER = PackageOrder.CPackageOrderMgr.CreateShopTableVirtualID();
-            AddShopOrder(table);
+            return table;
         }
 
         private void AddShopOrder(Model.ShopTable table)

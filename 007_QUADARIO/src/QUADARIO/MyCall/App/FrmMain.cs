@@ -746,7 +746,8 @@ namespace QUADARIO.MyCall.App
         }
 
 
-        public void Goto_OrderForm(string sCID = "")
+        /// <summary>The order screen; with a table, it opens with a shop order for that table.</summary>
+        public void Goto_OrderForm(string sCID = "", ShopTable shopTable = null)
         {
             panelChildFrm.Controls.Clear();
 
@@ -760,6 +761,7 @@ namespace QUADARIO.MyCall.App
                 {
                     form.SetCID(sCID);
                 }
+                form.SetShopTable(shopTable);
                 form.SetParentPanel(panelChildFrm);
                 SetChildFormToPanel(form);
                 return;
@@ -769,6 +771,7 @@ namespace QUADARIO.MyCall.App
             {
                 form2.SetCID(sCID);
             }
+            form2.SetShopTable(shopTable);
             form2.SetParentPanel(panelChildFrm);
             SetChildFormToPanel(form2);
         }
