@@ -337,13 +337,19 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
         private void buttonGoodsCategoryManage_Click(object sender, EventArgs e)
         {
-            IList<V2GoodsCategory> categories = mDao.V2SelectGoodsCategory(SHOP_ID, null, "Y");
-            ToastsManager.toastsInformation(string.Format("상품 카테고리 {0}개", categories != null ? categories.Count : 0), 2000);
+            buttonGoodsManage_Click(sender, e);
         }
 
+        /// <summary> the editor of the categories, goods and options; the lists and counts here are read again after it </summary>
         private void buttonGoodsManage_Click(object sender, EventArgs e)
         {
-            ToastsManager.toastsInformation(string.Format("상품 {0}개", mDao.V2SelectGoodsCount()), 2000);
+            using (FormV2GoodsEditor editor = new FormV2GoodsEditor())
+            {
+                editor.ShowDialog(TopLevelControl);
+            }
+            LoadCategoryList();
+            LoadGoodsList();
+            UpdateGoodsCount();
         }
         #endregion [주문메뉴]
 

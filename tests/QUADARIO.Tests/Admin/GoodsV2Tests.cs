@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QUADARIO.MyCall.App;
+using QUADARIO.MyCall.App.DAO;
+using QUADARIO.MyCall.App.GUIControl;
+using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.Properties;
+using QUADARIO.MyCall.App.V2.Forms;
+using QUADARIO.MyCall.App.V2.Model;
+using Xunit;
+
+namespace QUADARIO.Tests.Admin
+{
+    /// <summary>
+    /// V2 goods: the --goodsV2Upgrade conversion of the V1 goods tab's goods, and the editor of the V2
+    /// goods tab (categories, goods, options) whose goods the order screen sells with their options.
+    /// </summary>
+    public class GoodsV2Tests
+    {
+        static DaoBaseCRM NewDao()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-goodsv2-" + Guid.NewGuid().ToString("N")));
+            Program.mAppPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return new DaoBaseCRM();
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            foreach (MethodInfo m in o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                if (m.Name == name && m.GetParameters().Length == args.Length) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(name);
+        }
+
+        /// <summary>Runs body on the dialog of type T once it is open (the caller's ShowDialog waits meanwhile).</summary>
+        static Timer OnDialog<T>(Action<T> body) where T : Form
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                body(dialog);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void Edit(Form editor, string box, string text, string button)
+        {
+            Field<TextBox>(editor, box).Text = text;
+            Call(editor, button, editor, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void UpgradeMakesEachV1CategoryAV2CategoryOfItsOwnGoodsAndNoCategoryAGoods()
+        {
+            DaoBaseCRM dao = NewDao();
+            using (FormManagerGoods3 v1 = new FormManagerGoods3())
+            {
+                Call(v1, "InitGoodsList");
+                Field<TextBox>(v1, "tbCategory01").Text = "면류";
+                Field<TextBox>(v1, "tbCategory02").Text = "밥류";
+                Call(v1, "btnApply_Click", v1, EventArgs.Empty);
+                Field<TextBox>(v1, "tbMenuText01").Text = "짜장면";
+                Field<TextBox>(v1, "tbMenuPrice01").Text = "7000";
+                Field<TextBox>(v1, "tbMenuText02").Text = "짬뽕";
+                Field<TextBox>(v1, "tbMenuPrice02").Text = "8000";
+                Call(v1, "btnApply_Click", v1, EventArgs.Empty);
+                Call(v1, "btnCategorySel_Click", Field<Button>(v1, "btnCategorySel02"), EventArgs.Empty);
+                Field<TextBox>(v1, "tbMenuText01").Text = "볶음밥";
+                Field<TextBox>(v1, "tbMenuPrice01").Text = "7500";
+                Call(v1, "btnApply_Click", v1, EventArgs.Empty);
+            }
+
+            int dbVersion = Settings.Default.LOCAL_DB_VER;
+            try
+            {
+                // --goodsV2Upgrade Goods Goods: the conversion runs when its window shows
+                using (FormV2Migration migration = new FormV2Migration("Goods", "Goods"))
+                {
+                    migration.Show();
+                    Application.DoEvents();
+                }
+                Assert.Equal(2, Settings.Default.LOCAL_DB_VER);
+            }
+            finally
+            {
+                Settings.Default.LOCAL_DB_VER = dbVersion;
+                Settings.Default.Save();
+            }
+
+            Assert.Equal(3, dao.V2SelectGoodsCount());
+            dao.V2SelectDisplayMenu(out V2OrderDisplayMenus menus);
+            Assert.Equal(new[] { "면류: 짜장면 7000, 짬뽕 8000", "밥류: 볶음밥 7500" },
+                menus.OrderDisplayCategoryList.Select(c => c.Name + ": " + string.Join(", ", c.GoodsList.Select(g => g.Name + " " + g.Goods.GOODS_PRICE))));
+        }
+
+        [Fact]
+        public void GoodsMadeInTheEditorIsSoldWithItsOptionOnTheOrderScreen()
+        {
+            DaoBaseCRM dao = NewDao();
+            CommonResources.initialize();
+            using (FormManagerV2Goods goodsTab = new FormManagerV2Goods())
+            {
+                goodsTab.Show();
+                Timer timer = OnDialog<FormV2GoodsEditor>(editor =>
+                {
+                    Edit(editor, "tbCategoryName", "치킨", "btnCategoryAdd_Click");
+                    Field<TextBox>(editor, "tbGoodsPrice").Text = "18,000";
+                    Edit(editor, "tbGoodsName", "후라이드", "btnGoodsAdd_Click");
+                    Edit(editor, "tbGoodsPrice", "19000", "btnGoodsSave_Click");
+                    Field<TextBox>(editor, "tbOptionPrice").Text = "2000";
+                    Edit(editor, "tbOptionName", "치즈추가", "btnOptionAdd_Click");
+                    editor.Close();
+                });
+                Call(goodsTab, "buttonGoodsManage_Click", goodsTab, EventArgs.Empty);
+                timer.Dispose();
+                Assert.Equal("1", Field<Label>(goodsTab, "labelGoodsCount").Text);
+            }
+
+            // put on the order menu as the tab's slot buttons do
+            V2GoodsCategory chicken = Assert.Single(dao.V2SelectGoodsCategory());
+            V2Goods fried = Assert.Single(dao.V2SelectGoods("", chicken.CATEGORY_ID));
+            dao.V2SaveDisplayMenuCategory("", 0, chicken.CATEGORY_ID, "Y");
+            dao.V2SaveDisplayMenuGoods("", 0, 0, chicken.CATEGORY_ID, fried.GOODS_ID, "Y");
+            dao.V2SelectDisplayMenu(out V2OrderDisplayMenus menus);
+            Program.gV2OrderDisplayMenus = menus;
+
+            using (FormV2ShopOrder2 form = new FormV2ShopOrder2(null))
+            {
+                form.Table = new ShopTable { TABLE_NUMBER = 3, TABLE_NAME = "3번" };
+                form.Show();
+                Application.DoEvents();
+                List<Control> controls = new List<Control> { form };
+                for (int i = 0; i < controls.Count; i++) controls.AddRange(controls[i].Controls.Cast<Control>());
+                Line2TextImgButton button = controls.OfType<Line2TextImgButton>().First(b => b.mTag is V2OrderDisplayGoods && ((V2OrderDisplayGoods)b.mTag).Name == "후라이드");
+
+                Timer timer = OnDialog<FormV2OrderGoodsDetail>(detail =>
+                {
+                    Field<CheckedListBox>(detail, "listOptions").SetItemChecked(0, true);
+                    Call(detail, "btnOk_Click", detail, EventArgs.Empty);
+                });
+                Call(form, "imgBtnMenu_MouseDown", button, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                timer.Dispose();
+                Assert.True((bool)Call(form, "SaveOrderInfo"));
+
+                Order saved = dao.SelectOrderByOrderID(Field<Order>(form, "mNewOrder").ORDER_NO);
+                Assert.Equal(21000, saved.AMOUNT);
+                V2OrderGoodsOption cheese = Assert.Single(Assert.Single(dao.V2SelectOrderGoods(saved)).options);
+                Assert.Equal(new object[] { "치즈추가", 2000 }, new object[] { cheese.NAME, cheese.PRICE });
+            }
+        }
+
+        [Fact]
+        public void EditorChangesKeepTheRestOfTheRowAndDeletesTakeOnlyWhatHangsOnThem()
+        {
+            DaoBaseCRM dao = NewDao();
+            using (FormV2GoodsEditor editor = new FormV2GoodsEditor())
+            {
+                editor.Show();
+                Edit(editor, "tbCategoryName", "음료", "btnCategoryAdd_Click");
+                Field<TextBox>(editor, "tbGoodsPrice").Text = "2000";
+                Edit(editor, "tbGoodsName", "콜라", "btnGoodsAdd_Click");
+                Edit(editor, "tbCategoryName", "치킨", "btnCategoryAdd_Click");
+                foreach (string name in new[] { "후라이드", "양념" })
+                {
+                    Field<TextBox>(editor, "tbGoodsPrice").Text = "18000";
+                    Edit(editor, "tbGoodsName", name, "btnGoodsAdd_Click");
+                    Field<TextBox>(editor, "tbOptionPrice").Text = "500";
+                    Edit(editor, "tbOptionName", "소스", "btnOptionAdd_Click");
+                }
+
+                // renamed: the columns not given stay (still in use, on the same goods)
+                Edit(editor, "tbOptionName", "치즈", "btnOptionSave_Click");
+                Edit(editor, "tbCategoryName", "닭", "btnCategorySave_Click");
+                Assert.Equal(new[] { "닭", "음료" }, dao.V2SelectGoodsCategory(USE_YN: "Y").Select(c => c.CATEGORY_NAME));
+                V2GoodsOption cheese = Assert.Single(dao.V2SelectGoodsOption(GOODS_OPTION_NAME: "치즈", USE_YN: "Y"));
+                Assert.Equal(Assert.Single(dao.V2SelectGoods(GOODS_NAME: "양념")).GOODS_ID, cheese.GOODS_ID);
+
+                Field<ListBox>(editor, "lbGoods").SelectedIndex = 1;     // 양념
+                Call(editor, "btnGoodsDel_Click", editor, EventArgs.Empty);
+                Assert.Equal(new[] { "콜라", "후라이드" }, dao.V2SelectGoods().Select(g => g.GOODS_NAME).OrderBy(n => n));
+                Assert.Equal("소스", Assert.Single(dao.V2SelectGoodsOption()).GOODS_OPTION_NAME);
+
+                Call(editor, "btnCategoryDel_Click", editor, EventArgs.Empty);     // 닭
+                Assert.Equal("음료", Assert.Single(dao.V2SelectGoodsCategory()).CATEGORY_NAME);
+                Assert.Equal("콜라", Assert.Single(dao.V2SelectGoods()).GOODS_NAME);
+                Assert.Empty(dao.V2SelectGoodsOption());
+            }
+        }
+    }
+}
