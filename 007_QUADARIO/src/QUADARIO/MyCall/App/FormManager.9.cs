@@ -183,6 +183,7 @@ namespace QUADARIO.MyCall.App {
 			labelAppOrderAnalysisVersion.Text = string.Format("모듈 : {0}", string.IsNullOrEmpty(Program.gVersionModuleDeliveryAppOrderAnalysis) ? "알 수 없음" : Program.gVersionModuleDeliveryAppOrderAnalysis);
 
 
+			initDeliveryAppConnectButtons();
 			#region 배달의민족 연동
 
 			// 유료버전에서만 활성화 시킨다.(@#6556)
@@ -398,14 +399,23 @@ namespace QUADARIO.MyCall.App {
 		#region - 주문서 연동(배달의민족) -
 
 		#region - (COM) 설치/삭제/포트선택 -
+		private void buttonDeliveryAppBaeminPortAuto_Click(object sender, EventArgs e) {
+			connectDeliveryAppPort("배달의 민족", new Com0ComManager(mCom0ComBaemin, Properties.Settings.Default.DELIVERY_APP_BAEMIN_USE_PHYSICAL_PORT, "COM_BAEMIN"),
+				Properties.Settings.Default.DELIVERY_APP_BAEMIN_IN, saveDeliveryAppBaeminPort, updateDeliveryAppBaeminInfomation);
+		}
+
 		/// <summary>
-		/// This handler installs com0com if it is missing, resets this app's virtual port pair,
-		/// saves the pair's port names and restarts the order receiver. Every failure is reported
+		/// An app's connect button (appName: its name in the messages): with the FabulaTech driver chosen,
+		/// the app's one virtual port; else installs com0com if it is missing and resets this app's virtual
+		/// port pair. Then saves the port names and restarts the order receivers. Every failure is reported
 		/// as a toast and ends the handler early.
 		/// </summary>
-		private void buttonDeliveryAppBaeminPortAuto_Click(object sender, EventArgs e) {
+		private void connectDeliveryAppPort(string appName, Com0ComManager com0ComManager, string portIn, Action<string, string> savePort, Action<string, string> updateInfomation) {
 			try {
-				Com0ComManager com0ComManager;
+				if (CommonUtil.getUseVirtualSerialPort() == 1) {
+					connectDeliveryAppFabulaTechPort(appName, portIn, savePort, updateInfomation);
+					return;
+				}
 				string outPortNumber;    // 주문 송신 포트 번호.
 				string inPortNumber;     // 주문 수신 포트 번호.
 				int doJobResult;                     // doJob결과.
@@ -414,7 +424,7 @@ namespace QUADARIO.MyCall.App {
 				#region Com0Com이 설치되지 않았을 때 먼저 설치 한다.
 				if (!Com0ComManager.isInstalledCom0Com()) {
 					// 설치여부 질문.
-					if (MsgBox.AskYesNo("배달의 민족 주문연동에 필요한 장치를 찾을 수 없습니다.\r\n장치를 설치 하시겠습니까?", false, false) != DialogResult.Yes) {
+					if (MsgBox.AskYesNo(appName + " 주문연동에 필요한 장치를 찾을 수 없습니다.\r\n장치를 설치 하시겠습니까?", false, false) != DialogResult.Yes) {
 						return;
 					}
 					// com0com 설치 작업을 진행한다.[프로세스 진행대화상자]
@@ -433,9 +443,6 @@ namespace QUADARIO.MyCall.App {
 				#endregion
 
 				#region Com0Com 설정
-				// com0com Open Port
-				com0ComManager = new Com0ComManager(mCom0ComBaemin, Properties.Settings.Default.DELIVERY_APP_BAEMIN_USE_PHYSICAL_PORT, "COM_BAEMIN");
-
 				// 배달의 민족 주문 시스템이 가동 중이라면 리시브를 종료시킨다.
 				if (null != mMainFrm) {
 					// The running receiver is closed before the reset so it is not holding the
@@ -469,26 +476,26 @@ namespace QUADARIO.MyCall.App {
 				outPortNumber = com0ComManager.getPairAPortName();
 				inPortNumber = com0ComManager.getPairBPortName();
 
-				updateDeliveryAppBaeminInfomation(outPortNumber, inPortNumber);
+				updateInfomation(outPortNumber, inPortNumber);
 				// The ports are saved before the receiver starts, so the new names persist even if
 				// the receiver fails to start.
-				saveDeliveryAppBaeminPort(outPortNumber, inPortNumber);
+				savePort(outPortNumber, inPortNumber);
 
 				#endregion
 
 				if (null == mMainFrm) {
-					ToastsManager.toastsError("배달의 민족 주문 연결 기능을 설정 할 수 없습니다.", 10000);
+					ToastsManager.toastsError(appName + " 주문 연결 기능을 설정 할 수 없습니다.", 10000);
 					return;
 				}
 
 				// 2019.10.23 add start #1370 기동시 배달의 민족 사용에 체크되어있으면 설치 즉시 주문수신기 시작하도록 처리 -->
 				doJobResult = mMainFrm.initDeliveryAppOrderReceiver();
 				if (doJobResult < 0) {
-					ToastsManager.toastsError("배달의 민족 주문 연결 시작 중 오류 발생 하였습니다.(" + doJobResult.ToString() + ")", 10000);
+					ToastsManager.toastsError(appName + " 주문 연결 시작 중 오류 발생 하였습니다.(" + doJobResult.ToString() + ")", 10000);
 					return;
 				}
 				// <-- 2019.10.23 add start #1370
-				ToastsManager.toastsInformation("배달의 민족 주문 연동이 시작 되었습니다.", 5000);
+				ToastsManager.toastsInformation(appName + " 주문 연동이 시작 되었습니다.", 5000);
 
 			} catch (Exception) {
 			}

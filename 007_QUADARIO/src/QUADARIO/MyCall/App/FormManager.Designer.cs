@@ -2597,7 +2597,8 @@ namespace QUADARIO.MyCall.App
             this.comboBoxVirtualSerialPort.Size = new System.Drawing.Size(180, 21);
             this.comboBoxVirtualSerialPort.Name = "comboBoxVirtualSerialPort";
             this.comboBoxVirtualSerialPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxVirtualSerialPort.Items.AddRange(new object[] {"COM1", "COM2", "COM3", "COM4", "COM5", "COM6", "COM7", "COM8", "COM9", "COM10", "COM11", "COM12", "COM13", "COM14", "COM15", "COM16", "COM17", "COM18", "COM19", "COM20"});
+            this.comboBoxVirtualSerialPort.Items.AddRange(new object[] {"com0com", "FabulaTech"});
+            this.comboBoxVirtualSerialPort.SelectedIndexChanged += new System.EventHandler(this.comboBoxVirtualSerialPort_SelectedIndexChanged);
             // 
             // labelVirtualSerialPortSub
             // 
@@ -2612,7 +2613,8 @@ namespace QUADARIO.MyCall.App
             this.comboBoxVirtualSerialPortSub.Size = new System.Drawing.Size(180, 21);
             this.comboBoxVirtualSerialPortSub.Name = "comboBoxVirtualSerialPortSub";
             this.comboBoxVirtualSerialPortSub.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxVirtualSerialPortSub.Items.AddRange(new object[] {"COM1", "COM2", "COM3", "COM4", "COM5", "COM6", "COM7", "COM8", "COM9", "COM10", "COM11", "COM12", "COM13", "COM14", "COM15", "COM16", "COM17", "COM18", "COM19", "COM20"});
+            this.comboBoxVirtualSerialPortSub.Items.AddRange(new object[] {"사용 안 함", "NF.Daemon.VirtualSerialPort"});
+            this.comboBoxVirtualSerialPortSub.SelectedIndexChanged += new System.EventHandler(this.comboBoxVirtualSerialPortSub_SelectedIndexChanged);
             // 
             // checkBoxVirtualSerialPortPermanent
             // 
@@ -2620,6 +2622,7 @@ namespace QUADARIO.MyCall.App
             this.checkBoxVirtualSerialPortPermanent.Size = new System.Drawing.Size(200, 24);
             this.checkBoxVirtualSerialPortPermanent.Name = "checkBoxVirtualSerialPortPermanent";
             this.checkBoxVirtualSerialPortPermanent.Text = "포트 유지";
+            this.checkBoxVirtualSerialPortPermanent.CheckedChanged += new System.EventHandler(this.checkBoxVirtualSerialPortPermanent_CheckedChanged);
             // 
             // labelAppOrderAnalysisVersion
             // 
@@ -2724,7 +2727,7 @@ namespace QUADARIO.MyCall.App
             this.buttonDeliveryAppBaeminPortAuto.Location = new System.Drawing.Point(426, 10);
             this.buttonDeliveryAppBaeminPortAuto.Size = new System.Drawing.Size(140, 30);
             this.buttonDeliveryAppBaeminPortAuto.Name = "buttonDeliveryAppBaeminPortAuto";
-            this.buttonDeliveryAppBaeminPortAuto.Text = "포트 자동 설정";
+            this.buttonDeliveryAppBaeminPortAuto.Text = "배달의 민족 연결";
             this.buttonDeliveryAppBaeminPortAuto.Click += new System.EventHandler(this.buttonDeliveryAppBaeminPortAuto_Click);
             // 
             // checkBoxDeliveryAppBaeminOrderPaperPrint
