@@ -199,6 +199,7 @@ namespace QUADARIO.MyCall.App
         {
             textBoxOrderServer.Text = Common.Settings.Data.OrderServer.Server;
             textBoxOrderServerPort.Text = Common.Settings.Data.OrderServer.Port.ToString();
+            initOrderServerUseUI();
         }
 
         private void buttonOrderServerSave_Click(object sender, EventArgs e)

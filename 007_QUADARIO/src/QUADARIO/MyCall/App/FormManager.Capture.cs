@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using QUADARIO.MyCall.App.events;
 using QUADARIO.MyCall.App.Notification;
 using QUADARIO.MyCall.App.Port;
 using QUADARIO.MyCall.App.Utils;
@@ -8,9 +9,10 @@ using QUADARIO.MyCall.App.Utils;
 namespace QUADARIO.MyCall.App
 {
     /// <summary>
-    /// Delivery-app capture in the settings window: the virtual port driver boxes of the 주문 호출
-    /// tab and the connect buttons that the Yogiyo, CoupangEats, 배달특급 and Ddangyo panels'
-    /// labels ask for (Baemin's steps over each app's port savers).
+    /// Delivery-app capture and the order server in the settings window: the virtual port driver
+    /// boxes of the 주문 호출 tab, the connect buttons that the Yogiyo, CoupangEats, 배달특급 and
+    /// Ddangyo panels' labels ask for (Baemin's steps over each app's port savers), and the order
+    /// server's use box on the 모드 / 포인트 tab.
     /// </summary>
     public partial class FormManager : Form, IMainFormChildFrm
     {
@@ -18,6 +20,7 @@ namespace QUADARIO.MyCall.App
         private Button buttonDeliveryAppCoupangEatsPortAuto;
         private Button buttonDeliveryAppSpecialDeliveryPortAuto;
         private Button buttonDeliveryAppDdangyoPortAuto;
+        private CheckBox checkBoxUseOrderServer;
 
         /// <summary>The value each driver box item stands for: item 0 none (com0com, no sub service), item 1 its text.</summary>
         private static string virtualSerialPortValue(ComboBox comboBox)
@@ -132,6 +135,37 @@ namespace QUADARIO.MyCall.App
                 return;
             }
             ToastsManager.toastsInformation(appName + " 주문 연동이 시작 되었습니다.", 5000);
+        }
+
+        /// <summary>The order server's use box, made once under its host (paid accounts, as the server itself).</summary>
+        private void initOrderServerUseUI()
+        {
+            if (checkBoxUseOrderServer == null)
+            {
+                checkBoxUseOrderServer = new CheckBox
+                {
+                    Location = new Point(426, 465),
+                    Size = new Size(200, 24),
+                    Name = "checkBoxUseOrderServer",
+                    Text = "주문 서버 사용"
+                };
+                tabPageMgrMode.Controls.Add(checkBoxUseOrderServer);
+                checkBoxUseOrderServer.Checked = Properties.Settings.Default.USE_ORDER_SERVER;
+                checkBoxUseOrderServer.CheckedChanged += checkBoxUseOrderServer_CheckedChanged;
+            }
+            checkBoxUseOrderServer.Enabled = CommonUtil.isPaidVersion();
+        }
+
+        /// <summary>Saves USE_ORDER_SERVER; the main window then connects to the saved server, or disconnects.</summary>
+        private void checkBoxUseOrderServer_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBoxUseOrderServer.Checked == Properties.Settings.Default.USE_ORDER_SERVER)
+            {
+                return;
+            }
+            Properties.Settings.Default.USE_ORDER_SERVER = checkBoxUseOrderServer.Checked;
+            Properties.Settings.Default.Save();
+            MainFormEvents.OrderServerManage(OrderServerManageParm1.USE);
         }
     }
 }
