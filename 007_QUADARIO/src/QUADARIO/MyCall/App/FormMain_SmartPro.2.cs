@@ -84,6 +84,7 @@ namespace QUADARIO.MyCall.App
 
             buttonDisplayModeDelivery.setImage(ninePatchImage758291, ninePatchImage758291, ninePatchImage8894a1);
             this.btnRecoveryPlate.setImage(ninePatchImage758291, ninePatchImage758291, ninePatchImage8894a1);
+            InitRightButtonsAndRowMenu();
 
             listViewOrderDelivery.Items.Clear();
             SetDoubleBuffering(listViewOrderDelivery, true);

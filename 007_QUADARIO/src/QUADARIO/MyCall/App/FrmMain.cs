@@ -832,7 +832,7 @@ namespace QUADARIO.MyCall.App
             /* 임시로 주문현황은 막아둔다.(20141028) */
         }
 
-        private void btnDeliveryManStat_Click(object sender, EventArgs e)
+        internal void btnDeliveryManStat_Click(object sender, EventArgs e)
         {
             panelChildFrm.Controls.Clear();
             FormOrderDeliveryStatus form = new FormOrderDeliveryStatus();
@@ -848,7 +848,7 @@ namespace QUADARIO.MyCall.App
             SetChildFormToPanel(form);
         }
 
-        private void btnCustomInfo_Click(object sender, EventArgs e)
+        internal void btnCustomInfo_Click(object sender, EventArgs e)
         {
             panelChildFrm.Controls.Clear();
             FormCustomer2 form = new FormCustomer2();
@@ -856,7 +856,7 @@ namespace QUADARIO.MyCall.App
             SetChildFormToPanel(form);
         }
 
-        private void btnSupport_Click(object sender, EventArgs e)
+        internal void btnSupport_Click(object sender, EventArgs e)
         {
             panelChildFrm.Controls.Clear();
 
