@@ -9,7 +9,7 @@ using Xunit;
 
 namespace QUADARIO.Tests.Admin
 {
-    /// <summary>Plate recovery (FormRecoveryPlate): the list of each tab and the address it shows.</summary>
+    /// <summary>Plate recovery (FormRecoveryPlate): the list of each tab, the address it shows and the ticked count.</summary>
     public class RecoveryPlateTests
     {
         static void Order(DaoBaseCRM dao, string no, string recoveryStatus)
@@ -46,6 +46,28 @@ namespace QUADARIO.Tests.Admin
 
                 typeof(FormRecoveryPlate).GetMethod("imageRadioBtnFinished_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
                 Assert.Equal(new[] { "1213-D0003 Seoul 123 3" }, Rows(form));
+            }
+        }
+
+        [Fact]
+        public void FinishingTheTickedOrdersClearsTheSelectionCount()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-plate-" + Guid.NewGuid().ToString("N")));
+            DaoBaseCRM dao = new DaoBaseCRM();
+            Order(dao, "20261213-D0001", "P");
+            dao.UpdateData("RecoveryPlate.UpdateRecoveryStatus", new Hashtable { { "ORDER_NO", "20261213-D0001" }, { "RECOVERY_STATUS", "P" }, { "RECOVERY_MAN", "1" } });
+            using (FormRecoveryPlate form = new FormRecoveryPlate())
+            {
+                typeof(FormRecoveryPlate).GetMethod("imageRadioBtnStarted_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                ListView list = (ListView)typeof(FormRecoveryPlate).GetField("listViewRecoveryPlate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Label label = (Label)typeof(FormRecoveryPlate).GetField("labelChecked", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                GC.KeepAlive(list.Handle);
+                list.Items[0].Checked = true;
+                Assert.Equal("선택 : 1", label.Text);
+
+                typeof(FormRecoveryPlate).GetMethod("btnFinishRecovery_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.Empty(Rows(form));
+                Assert.Equal("선택 : 0", label.Text);
             }
         }
     }

@@ -102,6 +102,7 @@ namespace QUADARIO.MyCall.App
                 // same: "no selection".
                 m_chkListRecoveryPlate = null;
             }
+            labelChecked.Text = "선택 : 0";
         }
 
         void InitRecoveryData()
