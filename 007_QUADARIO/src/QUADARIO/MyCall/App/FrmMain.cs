@@ -835,7 +835,7 @@ namespace QUADARIO.MyCall.App
             /* 임시로 주문현황은 막아둔다.(20141028) */
         }
 
-        private void btnDeliveryManStat_Click(object sender, EventArgs e)
+        internal void btnDeliveryManStat_Click(object sender, EventArgs e)
         {
             panelChildFrm.Controls.Clear();
             FormOrderDeliveryStatus form = new FormOrderDeliveryStatus();
@@ -851,7 +851,7 @@ namespace QUADARIO.MyCall.App
             SetChildFormToPanel(form);
         }
 
-        private void btnCustomInfo_Click(object sender, EventArgs e)
+        internal void btnCustomInfo_Click(object sender, EventArgs e)
         {
             panelChildFrm.Controls.Clear();
             FormCustomer2 form = new FormCustomer2();
@@ -859,7 +859,7 @@ namespace QUADARIO.MyCall.App
             SetChildFormToPanel(form);
         }
 
-        private void btnSupport_Click(object sender, EventArgs e)
+        internal void btnSupport_Click(object sender, EventArgs e)
         {
             panelChildFrm.Controls.Clear();
 
