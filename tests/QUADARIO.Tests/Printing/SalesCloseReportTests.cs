@@ -1,12 +1,22 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QUADARIO.MyCall.App;
+using QUADARIO.MyCall.App.AutoSalesClose;
+using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Printer;
+using QUADARIO.MyCall.App.Properties;
 using Xunit;
 
 namespace QUADARIO.Tests.Printing
 {
     /// <summary>
-    /// The sales-close report printed through PrinterMgr to the network printer type.
+    /// The sales-close report printed through PrinterMgr to the network printer type, and by the
+    /// program's own close.
     /// </summary>
     [Collection("Printer settings")]
     public class SalesCloseReportTests : PrinterListenerTest
@@ -49,6 +59,66 @@ namespace QUADARIO.Tests.Printing
             finally
             {
                 mgr.DeInitPrinter();
+            }
+        }
+
+        [Fact]
+        public void TheAutomaticCloseAtTheOpenTimePrintsTheReportOfTheOrders_AndItsReportWindowPrintsItAgain()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-close-" + Guid.NewGuid().ToString("N")));
+            DaoBaseCRM dao = new DaoBaseCRM();
+            UseListenerAsPrinter0();
+            // yesterday's orders, paid and finished: cash 7000, card 15000; a cancelled one
+            DateTime yesterday = DateTime.Today.AddHours(-2);
+            foreach (object[] o in new[] { new object[] { "S-0001", "S", 7000, "F" }, new object[] { "S-0002", "C", 15000, "F" }, new object[] { "S-0003", "S", 5000, "C" } })
+                dao.mSqlMapper.Insert("Order.InsertOrder", new Hashtable {
+                    { "ORDER_NO", o[0] }, { "ORDER_TYPE", "S" }, { "ORDER_STATUS", o[3] }, { "AMOUNT", o[2] }, { "PAYMENT", o[2] },
+                    { "PAYMENT_METHOD", o[1] }, { "ORDER_DATE", yesterday } });
+
+            MyInfo savedInfo = Program.gMyInfo;
+            int savedOption = Settings.Default.AUTO_SALES_CLOSE_OPTION;
+            string title = null, unexpected = null;
+            // the report window the close shows: its 인쇄, then 닫기
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is FormSalesStatusByDate)
+                    {
+                        timer.Stop();
+                        title = f.Controls["labelTitle"].Text;
+                        ((Button)f.Controls["buttonPrint"]).PerformClick();
+                        ((Button)f.Controls["buttonClose"]).PerformClick();
+                    }
+                    else if (f.Modal)
+                    {
+                        unexpected = f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+                        f.Close();
+                    }
+                }
+            };
+            try
+            {
+                Program.gMyInfo = new MyInfo { UID = "shop01", COMP_NAME = "Shop", SHOP_OPEN_TIME = "00:00" };
+                CAutoSalesCloseMgr.SaveDefaultOpenChangeTime();
+                Settings.Default.AUTO_SALES_CLOSE_OPTION = 1;
+                timer.Start();
+                new CAutoSalesCloseMgr(dao).Process();
+
+                Assert.Null(unexpected);
+                Assert.Equal("자동 정산 완료 되었습니다.", title);
+                Assert.Equal(yesterday.ToString("yyyyMMdd"), dao.SelectLastClosingData("").SALES_CLOSE_DATE);
+                byte[] bytes = Received(b => Count(b, Cut) >= 2);
+                Assert.Equal(2, Count(bytes, EucKr.GetBytes("[ 정산 보고서 ]")));
+                foreach (string line in new[] { "총 주문수 : 2건", "총 매출액 : 22,000원", "현     금 : 7,000원", "카     드 : 15,000원" })
+                    Assert.True(Count(bytes, EucKr.GetBytes(line)) >= 2, line);
+            }
+            finally
+            {
+                timer.Dispose();
+                Program.gMyInfo = savedInfo;
+                Settings.Default.AUTO_SALES_CLOSE_OPTION = savedOption;
             }
         }
     }

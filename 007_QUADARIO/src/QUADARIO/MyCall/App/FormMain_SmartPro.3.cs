@@ -304,7 +304,7 @@ namespace QUADARIO.MyCall.App
 
         /// <summary>
         /// 마감: the normal close prompt for the orders since the last close; on 마감 the orders are
-        /// closed under today and the day's report is shown, as the close manager does.
+        /// closed under today, the close report printed and the day's report shown, as the close manager does.
         /// </summary>
         private void btnClosing_Click(object sender, EventArgs e)
         {
@@ -324,6 +324,7 @@ namespace QUADARIO.MyCall.App
             // the counts start again from this close, as the lists do (the program read it only at start)
             Common.GlobalValue.LastSalesCloseDateTime = mDao.SelectLastSalesCloseDateTime();
             Common.GlobalValue.LastSalesClose = mDao.SelectLastClosingData("");
+            FormSalesCloseMain.PrintSalesClose(Common.GlobalValue.LastSalesClose);
             new FormSalesStatusByDate(Utils.Report_SalesStatus.REPORT_TYPE.eDaily, mDao.SelectLastClosingData(""), "정산 완료 되었습니다.").ShowDialog(this);
             FillScreenData(false);
         }

@@ -71,6 +71,41 @@ namespace QUADARIO.MyCall.App
         }
         #endregion [정산]
 
+        #region [정산서 출력]
+        /// <summary>
+        /// Prints the close report of the closing sc (the orders after the closing before it up to
+        /// its CREATE_DATE) on the first printer that connects; the V2 report when the program runs
+        /// on the V2 goods.
+        /// </summary>
+        public static void PrintSalesClose(SalesClose sc)
+        {
+            if (sc == null)
+            {
+                return;
+            }
+            string sCreateDate = sc.CREATE_DATE.ToString(DATE_FORMAT);
+            if (Program.UseV2)
+            {
+                Printer.CSalesClosePrinterMgrV2 mgr = new Printer.CSalesClosePrinterMgrV2();
+                if (mgr.Create(sc.SALES_CLOSE_DATE, sCreateDate, ""))
+                {
+                    mgr.PrintSalesClose();
+                    return;
+                }
+            }
+            else
+            {
+                Printer.CSalesClosePrinterMgr mgr = new Printer.CSalesClosePrinterMgr();
+                if (mgr.Create(sc.SALES_CLOSE_DATE, sCreateDate, ""))
+                {
+                    mgr.PrintSalesClose();
+                    return;
+                }
+            }
+            ToastsManager.toastsError("정산서를 만들지 못했습니다.", 3000);
+        }
+        #endregion [정산서 출력]
+
         #region [재정산]
         /// <summary>
         /// Recomputes the closing that holds an order of dtOrder (the first closing made after it),

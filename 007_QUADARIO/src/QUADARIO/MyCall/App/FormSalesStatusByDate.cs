@@ -19,6 +19,7 @@ namespace QUADARIO.MyCall.App
             mSalesClose = sc;
             labelTitle.Text = sTitle;
             FillSalesStatus();
+            AddPrintButton();
         }
 
         void FillSalesStatus()

@@ -586,10 +586,14 @@ namespace QUADARIO.MyCall.App.AutoSalesClose
         void CheckDoSalesCloseRes(int iRes)
         {
             // doClosing reports failure as a negative code. Zero and positive values are treated
-            // as success and give no message.
+            // as success: the close report of the new closing is printed.
             if (iRes < 0)
             {
                 MsgBox.Error(string.Format("정산 처리시 에러 : {0}", iRes));
+            }
+            else
+            {
+                FormSalesCloseMain.PrintSalesClose(m_Dao.SelectLastClosingData(""));
             }
         }
         #endregion [체킹함수정의]
