@@ -149,7 +149,8 @@ namespace StandInServer
         private static readonly Dictionary<string, string> EditFields = new Dictionary<string, string> {
             { "COMP_NAME", "COMP_NAME" }, { "EMAIL", "E_MAIL" }, { "ZIPCODE", "ZIP_CODE" }, { "ADDRESS1", "ADDRESS1" },
             { "ADDRESS2", "ADDRESS2" }, { "ADDRESS_GUBUN", "ADDRESS_GUBUN" }, { "PHONE1", "PHONE1" }, { "PHONE2", "PHONE2" },
-            { "COMP_REG_NUM", "COMP_REG_NUM" }, { "CATEGORY", "CATEGORY" }, { "REPRESENTATIVE", "REPRESENTATIVE" } };
+            { "COMP_REG_NUM", "COMP_REG_NUM" }, { "CATEGORY", "CATEGORY" }, { "REPRESENTATIVE", "REPRESENTATIVE" },
+            { "SHOP_OPEN_TIME", "SHOP_OPEN_TIME" } };
 
         private static XElement Envelope(bool ok, string message, XElement values)
         {

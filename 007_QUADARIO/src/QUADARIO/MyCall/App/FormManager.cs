@@ -178,6 +178,7 @@ namespace QUADARIO.MyCall.App
             }
             else if (this.tabPageMgr.SelectedTab.Text == "모드 / 포인트")
             {
+                InitAutoSalesCloseUI();
                 InitMyBellMode();
                 InitRewardUI();
                 InitCustomerScreenUI();
