@@ -23,15 +23,15 @@ namespace QUADARIO.MyCall.App
         {
             if (radioButtonSalesCloseNormal == null)
             {
-                Label labelSalesClose = new Label { Text = "마감 방식", Location = new Point(10, 478), Size = new Size(100, 20) };
-                Panel panelSalesClose = new Panel { Location = new Point(110, 470), Size = new Size(260, 34) };
+                Label labelSalesClose = new Label { Text = "마감 방식", Location = new Point(10, 514), Size = new Size(100, 20) };
+                Panel panelSalesClose = new Panel { Location = new Point(110, 506), Size = new Size(260, 34) };
                 radioButtonSalesCloseNormal = new RadioButton { Text = "일반 정산", Location = new Point(0, 6), Size = new Size(120, 24) };
                 radioButtonSalesCloseAuto = new RadioButton { Text = "자동 정산", Location = new Point(128, 6), Size = new Size(120, 24) };
                 panelSalesClose.Controls.Add(radioButtonSalesCloseNormal);
                 panelSalesClose.Controls.Add(radioButtonSalesCloseAuto);
-                Label labelSalesCloseTime = new Label { Text = "정산 시간(영업 시작)", Location = new Point(380, 478), Size = new Size(150, 20) };
-                dateTimePickerSalesCloseTime = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true, Location = new Point(530, 475), Size = new Size(80, 21) };
-                Button buttonSalesCloseTimeSave = new Button { Text = "저장", Location = new Point(618, 470), Size = new Size(140, 30) };
+                Label labelSalesCloseTime = new Label { Text = "정산 시간(영업 시작)", Location = new Point(380, 514), Size = new Size(150, 20) };
+                dateTimePickerSalesCloseTime = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true, Location = new Point(530, 511), Size = new Size(80, 21) };
+                Button buttonSalesCloseTimeSave = new Button { Text = "저장", Location = new Point(618, 506), Size = new Size(140, 30) };
                 radioButtonSalesCloseAuto.CheckedChanged += radioButtonSalesCloseAuto_CheckedChanged;
                 buttonSalesCloseTimeSave.Click += buttonSalesCloseTimeSave_Click;
                 tabPageMgrMode.Controls.AddRange(new Control[] { labelSalesClose, panelSalesClose, labelSalesCloseTime, dateTimePickerSalesCloseTime, buttonSalesCloseTimeSave });
