@@ -440,10 +440,10 @@ namespace QUADARIO.MyCall.App
                 // number when updating the parent tab.
                 if (mIF != null && !String.IsNullOrEmpty(mIF.tbPhoneNo))
                 {
-                    mParentTab.UpdateCID(mIF.tbPhoneNo);
+                    mParentTab.UpdateCID(this, mIF.tbPhoneNo);
                 }
                 else
-                    mParentTab.UpdateCID(mCID);
+                    mParentTab.UpdateCID(this, mCID);
             }
             return true;
         }

@@ -148,13 +148,18 @@ namespace QUADARIO.MyCall.App
         }
 
         /// <summary>
-        /// The number of the order being taken (looked up or typed) becomes its tab's title.
+        /// The number of an order (looked up or typed) becomes the title of that order form's own tab,
+        /// selected or waiting.
         /// </summary>
-        public void UpdateCID(string sCID)
+        public void UpdateCID(Form order, string sCID)
         {
-            TabPage page = tabOrders.SelectedTab;
-            if (page != null && !string.IsNullOrEmpty(sCID))
-                page.Text = sCID;
+            if (string.IsNullOrEmpty(sCID))
+                return;
+            foreach (TabPage page in tabOrders.TabPages)
+            {
+                if (page.Tag == order)
+                    page.Text = sCID;
+            }
         }
 
         /// <summary>
@@ -173,6 +178,9 @@ namespace QUADARIO.MyCall.App
                 // the list the main screen shows next: the one the order went to
                 mybellMode = MyBellModeOf(form);
 
+                // another tab is selected first: with the selected page removed, its neighbour showed blank
+                if (page == tabOrders.SelectedTab && tabOrders.TabPages.Count > 1)
+                    tabOrders.SelectedIndex = tabOrders.SelectedIndex == 0 ? 1 : 0;
                 tabOrders.TabPages.Remove(page);
                 form.Close();
                 form.Dispose();

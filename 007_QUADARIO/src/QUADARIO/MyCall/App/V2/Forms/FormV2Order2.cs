@@ -538,10 +538,10 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 // number when updating the parent tab.
                 if (mIF != null && !String.IsNullOrEmpty(mIF.tbPhoneNo))
                 {
-                    mParentTab.UpdateCID(mIF.tbPhoneNo);
+                    mParentTab.UpdateCID(this, mIF.tbPhoneNo);
                 }
                 else
-                    mParentTab.UpdateCID(mCID);
+                    mParentTab.UpdateCID(this, mCID);
             }
             return true;
         }
