@@ -164,6 +164,8 @@ namespace QUADARIO.MyCall.App
 
             LoadSettings();
             initToolTip();
+            m_pboxPhoneIcon.Click += new EventHandler(m_pboxPhoneIcon_Click);
+            buttonBoardNotice.Click += new EventHandler(buttonBoardNotice_Click);
             updateNewNoticeBoardIcon();
             ToastsManager.setBouns(this);
             labelDateTimeNow.Text = DateTime.Now.ToString("yyyy.MM.dd hh:mm tt");
@@ -391,6 +393,7 @@ namespace QUADARIO.MyCall.App
                 return -1;
             }
 
+            InsertCIDHistory(cid);
             mAbsenceTelInfo.RemoveAll(x => x.strTelNo == cid);
             mAbsenceTelInfo.Add(new S_ABSENCE_TEL_INFO() { strTelNo = cid, sCallTime = DateTime.Now, iOrderNo = 0 });
             if (mPhoneIconTimer != null) mPhoneIconTimer.Start();
