@@ -161,6 +161,8 @@ namespace StandInServer
         {
             NameValueCollection form = HttpUtility.ParseQueryString(Encoding.UTF8.GetString(body));
             string uid = form["ID"];
+            Reply board = Board(name, form);
+            if (board != null) return board;
             switch (name)
             {
                 case "login":

@@ -85,6 +85,10 @@ namespace StandInServer
                     // note ID|* TITLE TEXT
                     if (w.Length < 4) return "note ID|* TITLE TEXT";
                     return "note " + Http.AddNote(w[1], w[2], w[3], "standin", 0).SEQ;
+                case "board":
+                    // board GROUP_ID NAME [DESCRIPTION]: a board of that shop group
+                    if (w.Length < 3) return "board GROUP_ID NAME [DESCRIPTION]";
+                    return "board " + Http.AddBoard(w[1], w[2], w.Length > 3 ? w[3] : "").BBS_ID;
                 case "order":
                 {
                     // order FLOOR TABLE ORDER_SHEET_JSON_FILE: place_order to the connected POS
@@ -96,7 +100,7 @@ namespace StandInServer
                 case "sessions":
                     return string.Join(" ", Push.LoggedIn());
             }
-            return "commands: adduser, set, push, call, note, order, sales, sessions, quit";
+            return "commands: adduser, set, push, call, note, board, order, sales, sessions, quit";
         }
 
         private static string Option(string[] args, string name, string env, string dflt)

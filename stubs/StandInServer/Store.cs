@@ -44,6 +44,7 @@ namespace StandInServer
         public int PRIORITY;
         public DateTime CREATE_DT;
         public int READ_CNT;
+        public int BBS_ID;        // 0 = a notice to UID, else the group board it is written on
     }
 
     public class AddressRow
@@ -74,6 +75,7 @@ namespace StandInServer
         public Dictionary<string, Account> Accounts = new Dictionary<string, Account>(StringComparer.OrdinalIgnoreCase);
         public Dictionary<string, BackupRecord> Backups = new Dictionary<string, BackupRecord>(StringComparer.OrdinalIgnoreCase);
         public List<Note> Notes = new List<Note>();
+        public List<BoardRecord> Boards = new List<BoardRecord>();
         public Dictionary<string, JObject> Calls = new Dictionary<string, JObject>();
         public Dictionary<string, string> AgencyMappings = new Dictionary<string, string>();
         public List<JObject> AppOrderActions = new List<JObject>();
