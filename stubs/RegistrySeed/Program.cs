@@ -2,7 +2,9 @@
 // registry (under Mono the registry is a folder of files, ~/.mono/registry): the .NET Framework 3.5
 // entry the program checks at start (HKLM\SOFTWARE\Microsoft\NET Framework Setup\NDP\v3.5) and
 // the registrations of the caller-ID controls, whose stand-ins ship in stubs/ (the ProgIDs of the
-// Sunpo multi-CID, KT PC-biz and LGU+ OpenAPI controls, each with a CLSID).
+// Sunpo multi-CID, KT PC-biz and LGU+ OpenAPI controls, each with a CLSID) and the in-process
+// server of the KFTC terminal's control, whose registration the payment code checks before the
+// terminal's connection test.
 // Run once before the program: mono stubs/RegistrySeed/bin/Debug/RegistrySeed.exe
 using System;
 using Microsoft.Win32;
@@ -37,6 +39,11 @@ namespace RegistrySeed
                 {
                     key.SetValue("", control[1]);
                 }
+            }
+            // the KFTC control (CLSID of the 006 wrapper) and the file it is registered from
+            using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(@"CLSID\{4396f089-e08b-4f79-8f11-58480c180fa9}\InprocServer32"))
+            {
+                key.SetValue("", "KFTC_AsyncforPOS.ocx");
             }
             Console.WriteLine("registry seeded");
             return 0;

@@ -25,14 +25,14 @@ namespace QUADARIO.Tests.OrderEntry
     /// </summary>
     public class OrderJobsTests
     {
-        static DaoBaseCRM NewDao()
+        internal static DaoBaseCRM NewDao()
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-order-" + Guid.NewGuid().ToString("N")));
             Program.mAppPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return new DaoBaseCRM();
         }
 
-        static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {
@@ -47,7 +47,7 @@ namespace QUADARIO.Tests.OrderEntry
             o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
         }
 
-        static object Call(object o, string name, params object[] args)
+        internal static object Call(object o, string name, params object[] args)
         {
             foreach (MethodInfo m in o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
             {

@@ -110,6 +110,7 @@ namespace QUADARIO.MyCall.App
 		private void InitUIControl()
 		{
 			this.panelHeaderbar.BackColor = Color.FromArgb(252, 177, 80);
+			this.InitPaymentTab();
 		}
 
 		#endregion

@@ -218,9 +218,9 @@ namespace QUADARIO.MyCall.App
                 {
                     UseMyPoint(mNewOrder);
                 }
-                else
+                else if (this.mNewOrder.PAYMENT_METHOD != "C" || this.mNewOrder.RemainAmount <= 0)
                 {
-                    // save with my point
+                    // save with my point; a card order once its card payment is taken (else at delivery end)
                     this.SaveMyPoint(this.mNewOrder, this.mModifyMode);
                 }
 

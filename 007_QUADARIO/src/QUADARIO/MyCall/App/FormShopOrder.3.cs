@@ -610,7 +610,7 @@ namespace QUADARIO.MyCall.App
 
         /// <summary>
         /// Pays a saved shop order whole (card on the configured terminal, or cash) or split between
-        /// card and cash, then finishes it (status F, points rechecked, the sale sent to the POS link);
+        /// card and cash, then finishes it (status F, the sale sent to the POS link);
         /// false when the payment is cancelled or not saved. The legacy and V2 shop order forms share it.
         /// </summary>
         internal static bool PayAndFinish(IWin32Window owner, DaoBaseCRM dao, Order order, bool split)
@@ -656,7 +656,7 @@ namespace QUADARIO.MyCall.App
             order.PAYMENT_METHOD = paymentMethod;
             order.PAID = order.PAYMENT;
             order.ORDER_STATUS = "F";
-            new MypointMgr(dao).RecheckPointPayMethod(order);
+            // No points: a shop order has no customer (its CUSTOMER_TEL_NUM holds the table number).
             if (Program.gPosManager != null)
             {
                 Program.gPosManager.sendSalesInformation(order, 1);
@@ -673,7 +673,9 @@ namespace QUADARIO.MyCall.App
             if (history == null || history.Count < 1 || !PrinterMgr.Print_Check_PayMethod(mNewOrder))
                 return;
 
-            PrinterMgr.Print_DeliveryPaper_OrderPaper_Receipt(mNewOrder, false, !bOrderPaper, mDao, history[history.Keys.Max()], false);
+            // The print threads get a copy: GoHome disposes the order (its goods, which the bill
+            // reads) while they may still be printing.
+            PrinterMgr.Print_DeliveryPaper_OrderPaper_Receipt((Order)mNewOrder.Clone(), false, !bOrderPaper, mDao, history[history.Keys.Max()], false);
         }
 
         private void m_btnPrint_Click(object sender, EventArgs e)

@@ -503,6 +503,14 @@ namespace QUADARIO.MyCall.App
                         return 10;
                     }
 
+                    // An order paid on the card terminal gets its approval cancelled there first.
+                    string payMsg = "";
+                    if (!CPaymentMgr.CancelOrderApproval(mDao, Order.ORDER_NO, ref payMsg))
+                    {
+                        MsgBox.Inform("카드 승인을 취소할 수 없어 주문을 취소하지 않았습니다.\n" + payMsg, false);
+                        return -30;
+                    }
+
                     // When cancel reasons are enabled, leaving the reason dialog returns 10 like a
                     // declined confirmation, and a reason that can't be saved stops the cancel
                     // with -20.

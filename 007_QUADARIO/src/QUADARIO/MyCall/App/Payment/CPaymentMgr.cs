@@ -222,7 +222,7 @@ namespace QUADARIO.MyCall.App.Payment
             return list[iIndex];
         }
 
-        static string[] GetPaymentDeviceNameList(EPAYMENT_DEVICE_COMPANY eCompany)
+        internal static string[] GetPaymentDeviceNameList(EPAYMENT_DEVICE_COMPANY eCompany)
         {
             switch (eCompany)
             {
@@ -249,6 +249,22 @@ namespace QUADARIO.MyCall.App.Payment
             CKFTC.m_bDoNotRelease = bDoNotRelease;
             CKIS_Pos_Agent.m_bDoNotRelease = bDoNotRelease;
             CKSNet.m_bDoNotRelease = bDoNotRelease;
+        }
+
+        /// <summary>
+        /// Creates the control of a terminal that is driven through an ActiveX control (KFTC, the KIS
+        /// POS agent) before a request on it; ReleaseDeviceModule closes it again.
+        /// </summary>
+        static void CreateDeviceModule(ICardTerminal terminal)
+        {
+            if (terminal is IKftc_Jtec310)
+            {
+                CKFTC.Create();
+            }
+            else if (terminal is IKIS_Pos_Agent)
+            {
+                CKIS_Pos_Agent.Create();
+            }
         }
 
         /// <summary>
@@ -343,6 +359,7 @@ namespace QUADARIO.MyCall.App.Payment
 
             try
             {
+                CreateDeviceModule(terminal);
                 switch (eType)
                 {
                     case PAYMENT_TYPE.APPROVAL_CREDIT_CARD:
@@ -406,6 +423,7 @@ namespace QUADARIO.MyCall.App.Payment
 
             try
             {
+                CreateDeviceModule(terminal);
                 switch (eType)
                 {
                     case PAYMENT_TYPE.APPROVAL_CREDIT_CARD:
@@ -448,6 +466,26 @@ namespace QUADARIO.MyCall.App.Payment
             {
                 ReleaseDeviceModule();
             }
+        }
+
+        /// <summary>
+        /// Cancels on the configured terminal the approval that pays the order: its latest payment
+        /// row, when that is a card, cash-receipt or IC approval not cancelled yet. True when it was
+        /// cancelled or there is none; false, with the terminal's message in strMsg, when the
+        /// terminal refused.
+        /// </summary>
+        public static bool CancelOrderApproval(DaoBaseCRM Dao, string strOrderNo, ref string strMsg)
+        {
+            PaymentDetail PD = Dao.SelectLastPaymentInfo(strOrderNo);
+
+            if (PD == null || PD.APPROVAL_CHANGE_TYPE == (int)PAYMENT_TYPE.APPROVAL_CANCEL
+                || PD.APPROVAL_TYPE < (int)PAYMENT_TYPE.APPROVAL_CREDIT_CARD || PD.APPROVAL_TYPE > (int)PAYMENT_TYPE.APPROVAL_IC_CARD)
+            {
+                return true;
+            }
+
+            PaymentDetail CancelPD = null;
+            return Cancel(PD, Settings.Default.PAYMENT_DEVICE_PORT, new CApprovalResultMgr(), Dao, ref CancelPD, ref strMsg) == ECOMMON_PAYMENT_RETURN.SUCCESS;
         }
 
         /// <summary>

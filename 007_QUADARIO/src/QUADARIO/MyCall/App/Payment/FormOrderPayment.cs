@@ -80,7 +80,7 @@ namespace QUADARIO.MyCall.App.Payment
             PaymentDetail PD = null;
 
             // 부가세 포함 금액의 1/11, 현금영수증은 소득공제용(1)
-            ECOMMON_PAYMENT_RETURN eRet = CPaymentMgr.Approval(eType, 0, m_iAmount.ToString(), strMonth, (m_iAmount / 11).ToString(),
+            ECOMMON_PAYMENT_RETURN eRet = CPaymentMgr.Approval(eType, Properties.Settings.Default.PAYMENT_DEVICE_PORT, m_iAmount.ToString(), strMonth, (m_iAmount / 11).ToString(),
                 ((int)PAYMENT_CASH_DEAL_SEPARATION.DEDUCTION).ToString(), new CApprovalResultMgr(), m_Dao, m_Order.ORDER_NO, ref PD, ref strMsg);
 
             m_lblMessage.Text = strMsg;

@@ -17,7 +17,6 @@ namespace QUADARIO.MyCall.App.Payment
             ((ISupportInitialize)(m_ocxKFTC)).BeginInit();
             this.SuspendLayout();
             m_ocxKFTC.Name = "m_ocxKFTC";
-            m_ocxKFTC.Visible = false;
             this.Controls.Add(m_ocxKFTC);
             this.ShowInTaskbar = false;
             this.Text = "Form_KFTCOCX";

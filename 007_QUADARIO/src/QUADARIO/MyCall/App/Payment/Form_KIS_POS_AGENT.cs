@@ -18,7 +18,6 @@ namespace QUADARIO.MyCall.App.Payment
             ((ISupportInitialize)(m_ocxPosAgent)).BeginInit();
             this.SuspendLayout();
             m_ocxPosAgent.Name = "m_ocxPosAgent";
-            m_ocxPosAgent.Visible = false;
             this.Controls.Add(m_ocxPosAgent);
             this.ShowInTaskbar = false;
             this.Text = "Form_KIS_POS_AGENT";

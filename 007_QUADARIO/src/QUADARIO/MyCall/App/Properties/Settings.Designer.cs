@@ -1407,6 +1407,18 @@ namespace QUADARIO.MyCall.App.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public int PAYMENT_DEVICE_PORT {
+            get {
+                return ((int)(this["PAYMENT_DEVICE_PORT"]));
+            }
+            set {
+                this["PAYMENT_DEVICE_PORT"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public global::System.Collections.Specialized.StringCollection PRINTER_NO_STRING {
             get {
                 return ((global::System.Collections.Specialized.StringCollection)(this["PRINTER_NO_STRING"]));

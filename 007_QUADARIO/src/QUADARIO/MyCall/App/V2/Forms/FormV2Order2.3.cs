@@ -623,8 +623,9 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 {
                     this.UseMyPoint(this.mNewOrder);
                 }
-                else
+                else if (this.mNewOrder.PAYMENT_METHOD != "C" || this.mNewOrder.RemainAmount <= 0)
                 {
+                    // A card order earns points once its card payment is taken (else at delivery end).
                     this.SaveMyPoint(this.mNewOrder, this.mModifyMode);
                 }
                 this.UpdateOrderHistoryButton(this.mNewOrder.CUSTOMER_TEL_NUM, "", false);
