@@ -46,8 +46,8 @@ namespace QUADARIO.MyCall.App
         }
 
         /// <summary>
-        /// 영수증 인쇄: the order's receipt on the first printer that prints, as the main window's
-        /// orderPrintOrderSheet prints the delivery slip and the order sheet.
+        /// 영수증 인쇄: the order's receipt on the first printer that prints (FrmMain.printOnFirstPrinter,
+        /// as the main window's orderPrintOrderSheet prints the delivery slip and the order sheet).
         /// </summary>
         internal static int printReceipt(DAO.DaoBaseCRM dao, string orderNo)
         {
@@ -58,25 +58,9 @@ namespace QUADARIO.MyCall.App
                 return -1;
             }
             COrderMgr.GetOrderDetails(dao, ref order);
-            for (int i = 0; i < 6; i++)
-            {
-                string printerName = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal();
-                if (printerName == CPrinterStatic.PRINTER_NONE) continue;
-
-                PrinterMgr printer = new PrinterMgr((EPRINTER_NO)i);
-                bool printed = printer.ConnectPrinter(printerName) && printer.T_StartPrint(false, false);
-                if (printed)
-                {
-                    printer.PrintReceipt(order, CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_SHOP_ADDRESS, i).GetBoolVal(), CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_RECEIPT_ORDER_LIST, i).GetBoolVal());
-                    printer.T_EndPrint(false);
-                }
-                else
-                {
-                    ToastsManager.toastsError(string.Format("[{0}]번 프린터 연결 에러 : 프린터 연결 및 설정을 확인 해 주세요.", (i + 1)), 10000);
-                }
-                printer.DeInitPrinter();
-                if (printed) return 0;
-            }
+            FrmMain.printOnFirstPrinter((printer, i) => printer.PrintReceipt(order,
+                CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_SHOP_ADDRESS, i).GetBoolVal(),
+                CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_RECEIPT_ORDER_LIST, i).GetBoolVal()));
             return 0;
         }
     }

@@ -704,60 +704,26 @@ namespace QUADARIO.MyCall.App
                     }
                 }
 
-                bool bPrinted = false;
-                // Tries printer slots 0 to 5 in order and stops after the first one that prints.
-                // Slots named PRINTER_NONE are skipped; a slot that fails to connect shows a toast
-                // and the loop moves on to the next slot.
-                for (int i = 0; i < 6; i++)
+                printOnFirstPrinter((printer, i) =>
                 {
-                    if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal() == CPrinterStatic.PRINTER_NONE)
-                        continue;
-
-                    if (Program.gPrintMgrList[i] != null)
+                    if (bIsDelivery)
                     {
-                        Program.gPrintMgrList[i].DeInitPrinter();
-                        Program.gPrintMgrList[i] = null;
-                    }
-                    Program.gPrintMgrList[i] = new PrinterMgr((EPRINTER_NO)i);
-                    if (Program.gPrintMgrList[i].ConnectPrinter(CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal()))
-                    {
-                        if (Program.gPrintMgrList[i].T_StartPrint(false, false))
-                        {
-                            if (bIsDelivery)
-                            {
-                                // For delivery orders a PRINTER_OUT_NOTE value of 7 on this slot
-                                // selects the app-shop layout; any other value prints the delivery
-                                // info layout.
-                                if (7 != CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_OUT_NOTE, i).GetIntVal())
-                                    Program.gPrintMgrList[i].PrintDeliveryInfo(Order);
-                                else
-                                    Program.gPrintMgrList[i].PrintDeliveryApp_Shop(Order);
-                            }
-                            else
-                            {
-                                if (oCODHList != null)
-                                {
-                                    Program.gPrintMgrList[i].PrintOrderInfo(Order, oCODHList);
-                                }
-                            }
-                            Program.gPrintMgrList[i].T_EndPrint(false);
-                            bPrinted = true;
-                        }
+                        // For delivery orders a PRINTER_OUT_NOTE value of 7 on this slot
+                        // selects the app-shop layout; any other value prints the delivery
+                        // info layout.
+                        if (7 != CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_OUT_NOTE, i).GetIntVal())
+                            printer.PrintDeliveryInfo(Order);
+                        else
+                            printer.PrintDeliveryApp_Shop(Order);
                     }
                     else
                     {
-                        ToastsManager.toastsError(string.Format("[{0}]번 프린터 연결 에러 : 프린터 연결 및 설정을 확인 해 주세요.", (i + 1)), 10000);
+                        if (oCODHList != null)
+                        {
+                            printer.PrintOrderInfo(Order, oCODHList);
+                        }
                     }
-                    // The manager is released after every attempt, printed or not, so no slot
-                    // stays connected once this method returns.
-                    Program.gPrintMgrList[i].DeInitPrinter();
-                    Program.gPrintMgrList[i] = null;
-
-                    if (bPrinted)
-                    {
-                        break;
-                    }
-                }
+                });
 
                 // Returns 0 even when no printer printed; only the toasts tell the user about a
                 // failed print.
@@ -817,39 +783,7 @@ namespace QUADARIO.MyCall.App
                     }
                 }
 
-                bool bPrinted = false;
-                for (int i = 0; i < 6; i++)
-                {
-                    if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal() == CPrinterStatic.PRINTER_NONE)
-                        continue;
-
-                    if (Program.gPrintMgrList[i] != null)
-                    {
-                        Program.gPrintMgrList[i].DeInitPrinter();
-                        Program.gPrintMgrList[i] = null;
-                    }
-                    Program.gPrintMgrList[i] = new PrinterMgr((EPRINTER_NO)i);
-                    if (Program.gPrintMgrList[i].ConnectPrinter(CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal()))
-                    {
-                        if (Program.gPrintMgrList[i].T_StartPrint(false, false))
-                        {
-                            Program.gPrintMgrList[i].PrintOrderInfo(Order, null);
-                            Program.gPrintMgrList[i].T_EndPrint(false);
-                            bPrinted = true;
-                        }
-                    }
-                    else
-                    {
-                        ToastsManager.toastsError(string.Format("[{0}]번 프린터 연결 에러 : 프린터 연결 및 설정을 확인 해 주세요.", (i + 1)), 10000);
-                    }
-                    Program.gPrintMgrList[i].DeInitPrinter();
-                    Program.gPrintMgrList[i] = null;
-
-                    if (bPrinted)
-                    {
-                        break;
-                    }
-                }
+                printOnFirstPrinter((printer, i) => printer.PrintOrderInfo(Order, null));
 
                 return 0;
             }
@@ -857,6 +791,49 @@ namespace QUADARIO.MyCall.App
             {
                 ToastsManager.toastsError(e.ToString(), 10000);
                 return -99;
+            }
+        }
+
+        /// <summary>
+        /// Prints with print(printer, slot) on the first printer slot that prints: tries slots 0 to 5
+        /// in order and stops after the first one that prints. Slots named PRINTER_NONE are skipped;
+        /// a slot that fails to connect shows a toast and the next slot is tried. The manager is
+        /// released after every attempt, printed or not, so no slot stays connected afterwards.
+        /// </summary>
+        internal static void printOnFirstPrinter(Action<PrinterMgr, int> print)
+        {
+            for (int i = 0; i < 6; i++)
+            {
+                if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal() == CPrinterStatic.PRINTER_NONE)
+                    continue;
+
+                if (Program.gPrintMgrList[i] != null)
+                {
+                    Program.gPrintMgrList[i].DeInitPrinter();
+                    Program.gPrintMgrList[i] = null;
+                }
+                Program.gPrintMgrList[i] = new PrinterMgr((EPRINTER_NO)i);
+                bool bPrinted = false;
+                if (Program.gPrintMgrList[i].ConnectPrinter(CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal()))
+                {
+                    if (Program.gPrintMgrList[i].T_StartPrint(false, false))
+                    {
+                        print(Program.gPrintMgrList[i], i);
+                        Program.gPrintMgrList[i].T_EndPrint(false);
+                        bPrinted = true;
+                    }
+                }
+                else
+                {
+                    ToastsManager.toastsError(string.Format("[{0}]번 프린터 연결 에러 : 프린터 연결 및 설정을 확인 해 주세요.", (i + 1)), 10000);
+                }
+                Program.gPrintMgrList[i].DeInitPrinter();
+                Program.gPrintMgrList[i] = null;
+
+                if (bPrinted)
+                {
+                    break;
+                }
             }
         }
     }
