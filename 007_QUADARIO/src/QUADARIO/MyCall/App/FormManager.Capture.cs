@@ -17,9 +17,6 @@ namespace QUADARIO.MyCall.App
     public partial class FormManager : Form, IMainFormChildFrm
     {
         private Button buttonDeliveryAppYogiyoPortAuto;
-        private Button buttonDeliveryAppCoupangEatsPortAuto;
-        private Button buttonDeliveryAppSpecialDeliveryPortAuto;
-        private Button buttonDeliveryAppDdangyoPortAuto;
         private CheckBox checkBoxUseOrderServer;
 
         /// <summary>The value each driver box item stands for: item 0 none (com0com, no sub service), item 1 its text.</summary>
@@ -62,7 +59,7 @@ namespace QUADARIO.MyCall.App
             }
         }
 
-        /// <summary>The four apps' connect buttons, made once.</summary>
+        /// <summary>The four apps' connect buttons, made once (the first one's field tells).</summary>
         private void initDeliveryAppConnectButtons()
         {
             if (buttonDeliveryAppYogiyoPortAuto != null)
@@ -73,13 +70,13 @@ namespace QUADARIO.MyCall.App
             buttonDeliveryAppYogiyoPortAuto = addDeliveryAppConnectButton(panelDeliveryAppYogiyo, "요기요", (sender, e) =>
                 connectDeliveryAppPort("요기요", new Com0ComManager(mCom0ComYogiyo, s.DELIVERY_APP_YOGIYO_USE_PHYSICAL_PORT, "COM_YOGIYO"),
                     s.DELIVERY_APP_YOGIYO_IN, saveDeliveryAppYogiyoPort, updateDeliveryAppYogiyoInfomation));
-            buttonDeliveryAppCoupangEatsPortAuto = addDeliveryAppConnectButton(panelDeliveryAppCoupangEats, "쿠팡이츠", (sender, e) =>
+            addDeliveryAppConnectButton(panelDeliveryAppCoupangEats, "쿠팡이츠", (sender, e) =>
                 connectDeliveryAppPort("쿠팡이츠", new Com0ComManager(mCom0ComCoupangEats, s.DELIVERY_APP_COUPANGEATS_USE_PHYSICAL_PORT, "COM_COUPANGEATS"),
                     s.DELIVERY_APP_COUPANGEATS_IN, saveDeliveryAppCoupangEatsPort, updateDeliveryAppCoupangEatsInfomation));
-            buttonDeliveryAppSpecialDeliveryPortAuto = addDeliveryAppConnectButton(panelDeliveryAppSpecialDelivery, "배달특급", (sender, e) =>
+            addDeliveryAppConnectButton(panelDeliveryAppSpecialDelivery, "배달특급", (sender, e) =>
                 connectDeliveryAppPort("배달특급", new Com0ComManager(mCom0ComSpecialDelivery, s.DELIVERY_APP_SPECIAL_DELIVERY_USE_PHYSICAL_PORT, "COM_SPECIAL_DELIVERY"),
                     s.DELIVERY_APP_SPECIAL_DELIVERY_IN, saveDeliveryAppSpecialDeliveryPort, updateDeliveryAppSpecialDeliveryInfomation));
-            buttonDeliveryAppDdangyoPortAuto = addDeliveryAppConnectButton(panelDeliveryAppDdangyo, "땡겨요", (sender, e) =>
+            addDeliveryAppConnectButton(panelDeliveryAppDdangyo, "땡겨요", (sender, e) =>
                 connectDeliveryAppPort("땡겨요", new Com0ComManager(mCom0ComDdangyo, s.DELIVERY_APP_DDANGYO_USE_PHYSICAL_PORT, "COM_DDANGYO"),
                     s.DELIVERY_APP_DDANGYO_IN, saveDeliveryAppDdangyoPort, updateDeliveryAppDdangyoInfomation));
         }
