@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App.Model;
 
@@ -39,12 +40,17 @@ namespace QUADARIO.MyCall.App
         public void updateShopOrderListFilterButton(int filter)
         {
             mDeliveryOrderListFilter = filter;
-            buttonDeliveryOrderAll.ImageButton = filter == 0 ? CommonResources.check_on : CommonResources.check_off;
-            buttonDeliveryOrderInProgress.ImageButton = filter == 1 ? CommonResources.check_on : CommonResources.check_off;
-            buttonDeliveryOrderDone.ImageButton = filter == 2 ? CommonResources.check_on : CommonResources.check_off;
-            buttonDeliveryOrderAll.Invalidate();
-            buttonDeliveryOrderInProgress.Invalidate();
-            buttonDeliveryOrderDone.Invalidate();
+            checkFilterButton(filter, buttonDeliveryOrderAll, buttonDeliveryOrderInProgress, buttonDeliveryOrderDone);
+        }
+
+        /// <summary>Shows the check on the filter button at index iChecked, and none on the others.</summary>
+        private static void checkFilterButton(int iChecked, params JalreLin.TRNinePatchImageButtonWithImage[] buttons)
+        {
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i].ImageButton = i == iChecked ? CommonResources.check_on : CommonResources.check_off;
+                buttons[i].Invalidate();
+            }
         }
 
         private void InitCustomizingComponentShopOrder()
@@ -99,7 +105,8 @@ namespace QUADARIO.MyCall.App
             ht.Add("STATUS1", "S");
             ht.Add("STATUS2", "D");
             ht.Add("STATUS3", "F");
-            _orderShopList = shopOrdersOfFilter(mDao.getMainOrderList2(ht), mShopOrderListFilter);
+            m_listShopOrder = (mDao.getMainOrderList2(ht) ?? new List<Model.Order>()).ToList();
+            _orderShopList = shopOrdersOfFilter(m_listShopOrder, mShopOrderListFilter);
             int page = _pageInfoShop == null ? 1 : _pageInfoShop.mCurPage;
             _pageInfoShop = new PageInfo(_orderShopList.Count, m_nPagePerDeliveryCount);
             _pageInfoShop.mCurPage = Math.Max(1, Math.Min(page, _pageInfoShop.GetTotalPages()));
@@ -327,7 +334,7 @@ namespace QUADARIO.MyCall.App
             Common.GlobalValue.LastSalesCloseDateTime = mDao.SelectLastSalesCloseDateTime();
             Common.GlobalValue.LastSalesClose = mDao.SelectLastClosingData("");
             FormSalesCloseMain.PrintSalesClose(Common.GlobalValue.LastSalesClose);
-            new FormSalesStatusByDate(Utils.Report_SalesStatus.REPORT_TYPE.eDaily, mDao.SelectLastClosingData(""), "정산 완료 되었습니다.").ShowDialog(this);
+            new FormSalesStatusByDate(Utils.Report_SalesStatus.REPORT_TYPE.eDaily, Common.GlobalValue.LastSalesClose, "정산 완료 되었습니다.").ShowDialog(this);
             FillScreenData(false);
         }
 

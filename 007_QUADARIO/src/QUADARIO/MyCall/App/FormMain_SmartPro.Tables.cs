@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -41,8 +40,8 @@ namespace QUADARIO.MyCall.App
 
         /// <summary>
         /// The tables of the current floor (m_nCurFloorIndex among the floors that have tables), the
-        /// floor's name, and the open (not yet finished) shop order of each table, found by the
-        /// table number a shop order keeps in CUSTOMER_TEL_NUM.
+        /// floor's name, and the open (not yet finished) shop order of each table among the shop
+        /// orders ShowOrderShop read, found by the table number a shop order keeps in CUSTOMER_TEL_NUM.
         /// </summary>
         private void ShowShopTables()
         {
@@ -64,13 +63,8 @@ namespace QUADARIO.MyCall.App
             btnPrevFloor.Enabled = m_nCurFloorIndex > 0;
             btnNextFloor.Enabled = m_nCurFloorIndex < m_listShopTableSummarys.Count - 1;
 
-            Hashtable ht = new Hashtable();
-            ht.Add("ORDER_TYPE", "S");
-            ht.Add("STATUS1", "S");
-            ht.Add("STATUS2", "D");
-            m_listShopOrder = (mDao.getMainOrderList2(ht) ?? new List<Order>()).ToList();
             Dictionary<int, Order> openOrders = new Dictionary<int, Order>();
-            foreach (Order order in m_listShopOrder)
+            foreach (Order order in m_listShopOrder.Where(o => o.ORDER_STATUS == "S" || o.ORDER_STATUS == "D"))
             {
                 int tableNumber;
                 // the newest order of a table comes first
@@ -110,12 +104,7 @@ namespace QUADARIO.MyCall.App
         private void updateShopOrderFilterButton(int filter)
         {
             mShopOrderListFilter = filter;
-            buttonShopOrderTable.ImageButton = filter == 1 ? CommonResources.check_on : CommonResources.check_off;
-            buttonShopOrderTogo.ImageButton = filter == 2 ? CommonResources.check_on : CommonResources.check_off;
-            buttonShopOrderDone.ImageButton = filter == 3 ? CommonResources.check_on : CommonResources.check_off;
-            buttonShopOrderTable.Invalidate();
-            buttonShopOrderTogo.Invalidate();
-            buttonShopOrderDone.Invalidate();
+            checkFilterButton(filter - 1, buttonShopOrderTable, buttonShopOrderTogo, buttonShopOrderDone);
         }
 
         /// <summary>A filter button checks its filter; a click on the checked one shows all shop orders again.</summary>
