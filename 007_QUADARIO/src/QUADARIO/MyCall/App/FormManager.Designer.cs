@@ -1464,7 +1464,7 @@ namespace QUADARIO.MyCall.App
             this.m_cbShopPrintType.Size = new System.Drawing.Size(180, 21);
             this.m_cbShopPrintType.Name = "m_cbShopPrintType";
             this.m_cbShopPrintType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.m_cbShopPrintType.Items.AddRange(new object[] {"출력 안함", "계산서", "주문서", "계산서+주문서"});
+            this.m_cbShopPrintType.Items.AddRange(new object[] {"출력 안함", "주문서", "계산서", "주문서+계산서"});
             this.m_cbShopPrintType.SelectedIndexChanged += new System.EventHandler(this.m_cbShopPrintType_SelectedIndexChanged);
             // 
             // m_lblShopCalcPaperPrintCount
