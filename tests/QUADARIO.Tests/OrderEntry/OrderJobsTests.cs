@@ -5,12 +5,14 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.PackageOrder;
 using QUADARIO.MyCall.App.Payment;
+using QUADARIO.MyCall.App.Printer;
 using QUADARIO.MyCall.App.Properties;
 using QUADARIO.MyCall.App.V2.Forms;
 using QUADARIO.MyCall.App.V2.Model;
@@ -20,7 +22,7 @@ namespace QUADARIO.Tests.OrderEntry
 {
     /// <summary>
     /// The order jobs through the forms' and managers' own save code on a temp database: a takeout
-    /// order saved before payment, an order with an option and a discount, a cancel with points, a
+    /// order saved before payment, one paid at once printing its 주문서, an order with an option and a discount, a cancel with points, a
     /// courier run.
     /// </summary>
     public class OrderJobsTests
@@ -86,6 +88,50 @@ namespace QUADARIO.Tests.OrderEntry
                 Assert.Equal(new[] { "S", "T", "N" }, new[] { saved.ORDER_TYPE, saved.ORDER_TYPE_SUB, saved.PAYMENT_METHOD });
                 Assert.Equal(new[] { 15000, 15000, 0, 15000 }, new[] { saved.AMOUNT, saved.PAYMENT, saved.PAID, saved.UNPAID });
                 Assert.Equal(2, dao.SelectOrderDetail(saved).Count);
+            }
+        }
+
+        [Fact]
+        public void TakeoutOrderPaidAtOncePrintsItsOrderSheet()
+        {
+            DaoBaseCRM dao = NewDao();
+            string file = Path.GetTempFileName();
+            PrinterListener.PrinterListener listener = new PrinterListener.PrinterListener(0, file);
+            listener.Start();
+            QUADARIO.Tests.Printing.PrinterListenerTest.UseDefaultOptions();
+            CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, 0, "시리얼네트워크프린터");
+            CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SERIAL_NETWOROK_PRINTER_SERVER, 0, "127.0.0.1");
+            CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SERIAL_NETWOROK_PRINTER_PORT, 0, listener.Port.ToString());
+            CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SHOP_PRINT_TYPE, 0, (int)EPRINT_SHOP_TYPE.ORDER_INFO);
+            // 결제 without 주문 first: [아니오] (cash) in the question box
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.No; };
+            Order order;
+            try
+            {
+                using (FormShopOrder form = new FormShopOrder(null))
+                {
+                    form.Table = new ShopTable { TABLE_NUMBER = PackageOrderDefine.TABLE_VIRTUAL_START_ID + 1, TABLE_NAME = "포장1" };
+                    Goods goods = new Goods { GOODS_CODE = "001001001", GOODS_NAME = "짜장면", GOODS_AMOUNT = 7000, GOODS_GUBUN_CODE_L = "001", GOODS_GUBUN_CODE_M = "001", GOODS_GUBUN_CODE_S = "001" };
+                    dao.mSqlMapper.Insert("Manager.AddGoodsItem2", goods);
+                    Call(form, "DoAddOrderMenu", goods);
+                    order = Field<Order>(form, "mNewOrder");
+                    timer.Start();
+                    Call(form, "DoPayment", false);
+                }
+                Assert.Equal("F", dao.SelectOrderByOrderID(order.ORDER_NO).ORDER_STATUS);
+                string printed = "";
+                for (int i = 0; i < 100 && !printed.Contains("짜장면"); i++, System.Threading.Thread.Sleep(50))
+                    printed = Encoding.GetEncoding(51949).GetString(File.ReadAllBytes(file));
+                Assert.Contains("[주 문 서 - 포장1]", printed);
+                Assert.Contains("짜장면", printed);
+            }
+            finally
+            {
+                timer.Dispose();
+                listener.Stop();
+                QUADARIO.Tests.Printing.PrinterListenerTest.UseDefaultOptions();
+                File.Delete(file);
             }
         }
 

@@ -597,13 +597,16 @@ namespace QUADARIO.MyCall.App
         }
 
         /// <summary>
-        /// 결제: the order is saved, then paid whole (card or cash) or split between card and
-        /// cash; a paid order is finished (status F).
+        /// 결제: the order is saved (a new one prints its 주문서 as 주문 does), then paid whole
+        /// (card or cash) or split between card and cash; a paid order is finished (status F).
         /// </summary>
         private void DoPayment(bool split)
         {
+            bool newOrder = !mModifyMode;
             if (!SaveOrderInfo())
                 return;
+            if (newOrder)
+                PrintReceipt(true);
             if (PayAndFinish(this, mDao, mNewOrder, split))
                 GoHome();
         }
