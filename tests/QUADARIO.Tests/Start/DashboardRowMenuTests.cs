@@ -32,10 +32,10 @@ namespace QUADARIO.Tests.Start
             {
                 ORDER_NO = "20261213-D0001", ORDER_TYPE = "D", ORDER_STATUS = "D", CUSTOMER_TEL_NUM = "01012345678",
                 CUSTOMER_ADDRESS_1 = "Seoul Gangnam Yeoksam", CUSTOMER_ADDRESS_2 = "101", ADDRESS_GUBUN = "D",
-                AMOUNT = 7000, PAYMENT = 7000, PAYMENT_METHOD = "S", ORDER_DATE = DateTime.Now
+                AMOUNT = 14000, PAYMENT = 14000, PAYMENT_METHOD = "S", ORDER_DATE = DateTime.Now
             };
             Assert.True(dao.SaveOrderInfor(ref order, false));
-            dao.SaveOrderDetail(new OrderDetail { ORDER_NO = order.ORDER_NO, NO = 1, GOODS_CODE = "001001001", QTY = 1, AMOUNT = 7000 });
+            dao.SaveOrderDetail(new OrderDetail { ORDER_NO = order.ORDER_NO, NO = 1, GOODS_CODE = "001001001", QTY = 2, AMOUNT = 7000 });
             UseListenerAsPrinter0();
 
             Program.gIsLogIn = true;
@@ -57,6 +57,9 @@ namespace QUADARIO.Tests.Start
                 int sheet = IndexOf(bytes, EucKr.GetBytes("[주 문 서]"));
                 int receipt = IndexOf(bytes, EucKr.GetBytes("[영 수 증]"));
                 Assert.True(slip >= 0 && sheet > slip && receipt > sheet, string.Format("{0} {1} {2}", slip, sheet, receipt));
+                // the receipt's line is the line's amount (2 x 7,000), not its unit price
+                string receiptText = EucKr.GetString(bytes, receipt, bytes.Length - receipt);
+                Assert.Contains("14,000", receiptText.Substring(0, receiptText.IndexOf("합계 금액")));
 
                 list.Items[0].Selected = true;
                 ((ToolStripMenuItem)Field(dashboard, "toolStripMenuItemOrderComplete")).PerformClick();

@@ -40,7 +40,7 @@ namespace QUADARIO.Tests.Start
             Order order = new Order
             {
                 ORDER_NO = "20991231-S0001", ORDER_TYPE = "S", ORDER_STATUS = "S", CUSTOMER_TEL_NUM = "2", TABLE_NAME = "2",
-                AMOUNT = 6000, PAYMENT = 6000, UNPAID = 6000, PAYMENT_METHOD = "N", ORDER_DATE = new DateTime(2099, 12, 31, 12, 0, 0)
+                AMOUNT = 6000, PAYMENT = 6000, UNPAID = 6000, PAYMENT_METHOD = "N", ORDER_DATE = DateTime.Now.AddMinutes(-1)
             };
             Assert.True(dao.SaveOrderInfor(ref order, false));
             dao.SaveOrderDetail(new OrderDetail { ORDER_NO = order.ORDER_NO, NO = 1, GOODS_CODE = "001001001", QTY = 2, AMOUNT = 3000 });
@@ -59,6 +59,10 @@ namespace QUADARIO.Tests.Start
                 Assert.Null(tables()[0].OrderData);
                 Assert.Equal(order.ORDER_NO, tables()[1].OrderData.ORDER_NO);
                 Assert.Equal("Coffee", tables()[1].OrderData.mLstOrderDetail.Single().GOODS_NAME);
+                // 마감 without finishing the unpaid shop orders leaves the table's order open
+                Assert.Equal(0, FormSalesCloseMain.doClosing(dao, true, DateTime.Now.ToString("yyyyMMdd")));
+                dashboard.FillScreenData(false);
+                Assert.Equal(order.ORDER_NO, tables()[1].OrderData.ORDER_NO);
 
                 Field<JalreLin.TRNinePatchImageButtonWithImage>(dashboard, "btnNextFloor").PerformClick();
                 Assert.Equal("2층", Field<Label>(dashboard, "lblFloor").Text);

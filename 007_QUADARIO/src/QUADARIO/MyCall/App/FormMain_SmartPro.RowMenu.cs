@@ -58,6 +58,8 @@ namespace QUADARIO.MyCall.App
                 return -1;
             }
             COrderMgr.GetOrderDetails(dao, ref order);
+            if (order.mLstOrderDetail != null)
+                order.mLstOrderDetail.ForEach(detail => detail.Calc());
             FrmMain.printOnFirstPrinter((printer, i) => printer.PrintReceipt(order,
                 CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_SHOP_ADDRESS, i).GetBoolVal(),
                 CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_RECEIPT_ORDER_LIST, i).GetBoolVal()));

@@ -40,8 +40,8 @@ namespace QUADARIO.MyCall.App
 
         /// <summary>
         /// The tables of the current floor (m_nCurFloorIndex among the floors that have tables), the
-        /// floor's name, and the open (not yet finished) shop order of each table among the shop
-        /// orders ShowOrderShop read, found by the table number a shop order keeps in CUSTOMER_TEL_NUM.
+        /// floor's name, and the open (not yet finished) shop order of each table, whatever sales close
+        /// it falls after (마감 may leave it open), found by the table number a shop order keeps in CUSTOMER_TEL_NUM.
         /// </summary>
         private void ShowShopTables()
         {
@@ -64,7 +64,7 @@ namespace QUADARIO.MyCall.App
             btnNextFloor.Enabled = m_nCurFloorIndex < m_listShopTableSummarys.Count - 1;
 
             Dictionary<int, Order> openOrders = new Dictionary<int, Order>();
-            foreach (Order order in m_listShopOrder.Where(o => o.ORDER_STATUS == "S" || o.ORDER_STATUS == "D"))
+            foreach (Order order in (mDao.SelectOrder_NotFinished(DateTime.MinValue, "S") ?? new List<Order>()).Reverse())
             {
                 int tableNumber;
                 // the newest order of a table comes first
