@@ -253,13 +253,17 @@ namespace StandInServer
                 new XElement("IS_CAN_USE_DELIVERY_AGENCY", paid));
             AddressRow shop = FindAddress(ShopAddress(a)).FirstOrDefault();
             if (shop != null) v.Add(new XElement("LATLNG", string.Format("{0},{1}", shop.y, shop.x)));
-            // The stand-in is the shop's one delivery agency and one app-order company.
+            // The stand-in is the shop's one delivery agency and one app-order company. Its app orders are named 위메프오,
+            // the order-from name by which the program finds the company of an order it cancels, among the companies of
+            // the order's store; the shop's store at the stand-in is the shop's ID.
             v.Add(new XElement("USER_DELIVERY_COMPANIES", JsonConvert.SerializeObject(new[] { new {
                 ID = "standin", COMPANY = "STANDIN", BRAND = "STANDIN", NAME = "Stand-in agency", CODE = "standin", LOGO = "",
                 API_URL = BaseUrl + "delivery-agency/standin/", API_URL_MYBELL = BaseUrl + "delivery-agency/standin/", MODE = "TEST" } })));
             v.Add(new XElement("USER_APP_ORDER_COMPANIES", JsonConvert.SerializeObject(new[] { new {
-                ID = "standin", ORDER_FROM = "103", COMPANY = "STANDIN", BRAND = "STANDIN", NAME = "Stand-in app order", CODE = "standin",
+                ID = "standin", ORDER_FROM = "위메프오", COMPANY = "STANDIN", BRAND = "STANDIN", NAME = "Stand-in app order", CODE = "standin",
                 LOGO = "", API_URL = BaseUrl + "app-order/standin/", API_URL_MYBELL = BaseUrl + "app-order/standin/", MODE = "TEST" } })));
+            v.Add(new XElement("USER_APP_ORDER_COMPANY_USER", JsonConvert.SerializeObject(new[] { new {
+                UID = a.UID, ID = "standin", STORE_ID = a.UID, STORE_NAME = v.Element("COMP_NAME").Value, USE_YN = "Y" } })));
             return new XElement("Values", v);
         }
 

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.AppOrder;
 using QUADARIO.MyCall.App.Model;
+using QUADARIO.MyCall.App.Utils;
 using Xunit;
 
 namespace QUADARIO.Tests.OrderApps
@@ -20,6 +22,7 @@ namespace QUADARIO.Tests.OrderApps
 
         public void Dispose()
         {
+            Program.gMyInfo = null;
             _server.Stop();
             Directory.Delete(_folder, true);
         }
@@ -38,6 +41,20 @@ namespace QUADARIO.Tests.OrderApps
             var again = mapper.order_complete("shop01", "standin", "S-1", "20240105001", "A-100");
             Assert.True(again.result < 0);
             Assert.Equal("order_cancel", again.valueString);
+        }
+
+        [Fact]
+        public void AppOrderCancelledFromTheShopReachesItsCompanyByItsOrderFromName()
+        {
+            // the shop's app-order company and its store there, as the login gives them
+            Program.gMyInfo = CommonUtil.ParseMyInf(CommonUtil.SendData_POST(_server.Http.BaseUrl + "mybell/light/Login", "ID=shop01&PW=secret1", "form", ""));
+            AppOrderCompanyUser store = Program.gMyInfo.USER_APP_ORDER_COMPANY_USER[0];
+            AppOrderCompany company = AppOrderCommon.getAppOrderCompany(store.ID);
+
+            // the order as the pushed newOrder is saved: ORDER_FROM is the app's name, ORDERED_STORE its store
+            var order = new Order { ORDER_NO = "20240105-D0001", ORDER_NO_SUB = "A-200", ORDER_FROM = company.ORDER_FROM, ORDERED_STORE = store.STORE_ID };
+            Assert.Equal(0, COrderMgr.cancelOrderAppOrder(order, null, 1, false));
+            Assert.Contains(_server.Store.Data.AppOrderActions, x => (string)x["action"] == "order_cancel" && (string)x["appOrderId"] == "A-200");
         }
     }
 }
