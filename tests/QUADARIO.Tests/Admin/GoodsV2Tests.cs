@@ -189,15 +189,30 @@ namespace QUADARIO.Tests.Admin
                 V2GoodsOption cheese = Assert.Single(dao.V2SelectGoodsOption(GOODS_OPTION_NAME: "치즈", USE_YN: "Y"));
                 Assert.Equal(Assert.Single(dao.V2SelectGoods(GOODS_NAME: "양념")).GOODS_ID, cheese.GOODS_ID);
 
+                // on the order screen's menu (음료 slot 0: 콜라, 닭 slot 1: 후라이드, 양념), as read at login
+                foreach (string name in new[] { "콜라", "후라이드", "양념" })
+                {
+                    V2Goods g = Assert.Single(dao.V2SelectGoods(GOODS_NAME: name));
+                    int slot = name == "콜라" ? 0 : 1;
+                    dao.V2SaveDisplayMenuCategory("", slot, g.CATEGORY_ID, "Y");
+                    dao.V2SaveDisplayMenuGoods("", slot, name == "양념" ? 1 : 0, g.CATEGORY_ID, g.GOODS_ID, "Y");
+                }
+                dao.V2SelectDisplayMenu(out V2OrderDisplayMenus menus);
+                Program.gV2OrderDisplayMenus = menus;
+                Func<string> menu = () => string.Join("; ", Program.gV2OrderDisplayMenus.OrderDisplayCategoryList.Select(c => c.Name + ": " + string.Join(", ", c.GoodsList.Select(g => g.Name))));
+                Assert.Equal("음료: 콜라; 닭: 후라이드, 양념", menu());
+
                 Field<ListBox>(editor, "lbGoods").SelectedIndex = 1;     // 양념
                 Call(editor, "btnGoodsDel_Click", editor, EventArgs.Empty);
                 Assert.Equal(new[] { "콜라", "후라이드" }, dao.V2SelectGoods().Select(g => g.GOODS_NAME).OrderBy(n => n));
                 Assert.Equal("소스", Assert.Single(dao.V2SelectGoodsOption()).GOODS_OPTION_NAME);
+                Assert.Equal("음료: 콜라; 닭: 후라이드", menu());     // off the menu at once (read again from the rows)
 
                 Call(editor, "btnCategoryDel_Click", editor, EventArgs.Empty);     // 닭
                 Assert.Equal("음료", Assert.Single(dao.V2SelectGoodsCategory()).CATEGORY_NAME);
                 Assert.Equal("콜라", Assert.Single(dao.V2SelectGoods()).GOODS_NAME);
                 Assert.Empty(dao.V2SelectGoodsOption());
+                Assert.Equal("음료: 콜라", menu());
             }
         }
     }
