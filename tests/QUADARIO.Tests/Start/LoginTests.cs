@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.Provision;
 using Xunit;
@@ -43,6 +46,32 @@ namespace QUADARIO.Tests.Start
                 Assert.Equal("shop01", Program.gMyInfo.UID);
                 Assert.Equal("테스트가게", Program.gMyInfo.COMP_NAME);
                 Assert.False(QUADARIO.MyCall.App.Utils.CommonUtil.isPaidVersion());
+            }
+        }
+
+        [Fact]
+        public void AGroupBoardNoteKeepsItsTitleWhenWrittenAndChanged()
+        {
+            _server.Command("set shop01 GROUP_ID G1");
+            _server.Command("board G1 공지");
+            string message;
+            using (var form = new FormLogin()) Assert.Equal(0, form.logIn("shop01", "secret1", out message));
+            Program.gMySetting = Program.gMySetting ?? new QUADARIO.MyCall.App.Model.MySetting();   // as the main window makes it
+            using (var group = new FormMyGroup())
+            {
+                Func<string, object> field = name => typeof(FormMyGroup).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(group);
+                Action<string> click = name => typeof(FormMyGroup).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(group, new object[] { group, EventArgs.Empty });
+                ListView notes = (ListView)field("listViewNote");
+                group.Show();
+                ((TextBox)field("textBoxWriteTitle")).Text = "1+1 행사 & 할인";
+                ((TextBox)field("textBoxWriteNote")).Text = "이번 주";
+                click("buttonWrite_Click");
+                Assert.Equal("1+1 행사 & 할인", Assert.Single(notes.Items.Cast<ListViewItem>()).Text);
+
+                notes.Items[0].Selected = true;
+                ((TextBox)field("textBoxWriteTitle")).Text = "2+1 행사 & 할인=끝";
+                click("buttonUpdate_Click");
+                Assert.Equal("2+1 행사 & 할인=끝", Assert.Single(notes.Items.Cast<ListViewItem>()).Text);
             }
         }
 

@@ -487,9 +487,7 @@ namespace QUADARIO.MyCall.App
 			stReq += string.Format("&BBS_ID={0}", data.BBS_ID);
 			// TYPE is always "Q" here, whatever data.TYPE holds.
 			stReq += string.Format("&TYPE={0}", "Q");
-			// TITLE goes into the body unescaped, while NOTE is escaped. A title containing '&' or
-			// '=' would split into extra form fields.
-			stReq += string.Format("&TITLE={0}", data.TITLE);
+			stReq += string.Format("&TITLE={0}", Uri.EscapeDataString(data.TITLE));
 			// Uri.EscapeDataString throws ArgumentNullException when NOTE is null, so callers must
 			// set NOTE, at least to an empty string.
 			stReq += string.Format("&NOTE={0}", Uri.EscapeDataString(data.NOTE));
@@ -527,7 +525,7 @@ namespace QUADARIO.MyCall.App
 			// The edit is keyed by SEQ together with BBS_ID. A SEQ left at its default would
 			// target whatever note the server holds under that key.
 			stReq += string.Format("&SEQ={0}", data.SEQ);
-			stReq += string.Format("&TITLE={0}", data.TITLE);
+			stReq += string.Format("&TITLE={0}", Uri.EscapeDataString(data.TITLE));
 			stReq += string.Format("&NOTE={0}", Uri.EscapeDataString(data.NOTE));
 
 			string stRet = string.Empty;

@@ -117,9 +117,9 @@ namespace QUADARIO.MyCall.App.DataManage
         }
 
         /// <summary>
-        /// Returns false only when a restore begun at login is abandoned at the code step, in which
-        /// case the main form is closed. Every other outcome, including a refused precondition,
-        /// returns true.
+        /// Returns false when the main form is closed: after a completed restore, or when a restore
+        /// begun at login is abandoned at the code step. Every other outcome, including a refused
+        /// precondition, returns true.
         /// </summary>
         public bool RunManualCloudRestore(bool bStartLogin)
         {
@@ -188,8 +188,12 @@ namespace QUADARIO.MyCall.App.DataManage
                 }
 
                 m_frmCloudRestore = new FormDataManage_CloudRestore(false, spanModifyTime, false);
-                // Modal, so the restore is driven from this form's buttons until it closes.
-                m_frmCloudRestore.ShowDialog();
+                // Modal, so the restore is driven from this form's buttons until it closes; OK: restored.
+                if (m_frmCloudRestore.ShowDialog() == DialogResult.OK)
+                {
+                    FrmMain.gMain.Close();
+                    return false;
+                }
 
             }
             catch (Exception) // 예상 못한 에러
@@ -532,9 +536,10 @@ namespace QUADARIO.MyCall.App.DataManage
                 FrmMain.gMain.m_DataManageCR.RequestRestoreComplete();
                 MsgBox.Inform("클라우드 복구를 완료 했습니다.\n프로그램을 종료 합니다.\n마이벨을 재 실행 시켜주세요.", false);
 
-                // The app exits so the restored database is opened fresh on the next start.
-                // SetRestoreEnd is skipped on this path.
-                FrmMain.gMain.Close();
+                // The app exits so the restored database is opened fresh on the next start: the dialog
+                // closes with OK and RunManualCloudRestore closes the main window.
+                FrmMain.gMain.m_DataManageCR.SetRestoreEnd();
+                FrmMain.gMain.m_DataManageCR.m_frmCloudRestore.DialogResult = DialogResult.OK;
                 return;
 
             }

@@ -57,8 +57,8 @@ namespace QUADARIO.MyCall.App.DataManage
                             // A fresh restore object is made just for this run and cleared
                             // afterwards, so it never stays attached to the main form.
                             FrmMain.gMain.m_DataManageCR = new CDataManageCR(m_refDao);
-                            // False here means the user abandoned the restore at the code step and
-                            // the app is closing.
+                            // False here means the app is closing: the restore is done, or the user
+                            // abandoned it at the code step.
                             bRet = FrmMain.gMain.m_DataManageCR.RunManualCloudRestore(true);
                             FrmMain.gMain.m_DataManageCR = null;//익명 처리 - 다른 계정에 대한것
                         }
