@@ -22,7 +22,7 @@ namespace QUADARIO.Tests.OrderEntry
 {
     /// <summary>
     /// The order jobs through the forms' and managers' own save code on a temp database: a takeout
-    /// order saved before payment, one paid at once printing its 주문서, an order with an option and a discount, a cancel with points, a
+    /// order saved before payment, one paid at once printing its 주문서, goods added to an ordered one printing when paid, an order with an option and a discount, a cancel with points, a
     /// courier run.
     /// </summary>
     public class OrderJobsTests
@@ -91,11 +91,9 @@ namespace QUADARIO.Tests.OrderEntry
             }
         }
 
-        [Fact]
-        public void TakeoutOrderPaidAtOncePrintsItsOrderSheet()
+        /// <summary>A PrinterListener writing to file as printer slot 0, printing the shop's 주문서.</summary>
+        static PrinterListener.PrinterListener OrderSheetPrinter(string file)
         {
-            DaoBaseCRM dao = NewDao();
-            string file = Path.GetTempFileName();
             PrinterListener.PrinterListener listener = new PrinterListener.PrinterListener(0, file);
             listener.Start();
             QUADARIO.Tests.Printing.PrinterListenerTest.UseDefaultOptions();
@@ -103,6 +101,15 @@ namespace QUADARIO.Tests.OrderEntry
             CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SERIAL_NETWOROK_PRINTER_SERVER, 0, "127.0.0.1");
             CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SERIAL_NETWOROK_PRINTER_PORT, 0, listener.Port.ToString());
             CPrinterPropertyMgr.SetPropertyValue(EPRINTER_PROPERTY.SHOP_PRINT_TYPE, 0, (int)EPRINT_SHOP_TYPE.ORDER_INFO);
+            return listener;
+        }
+
+        [Fact]
+        public void TakeoutOrderPaidAtOncePrintsItsOrderSheet()
+        {
+            DaoBaseCRM dao = NewDao();
+            string file = Path.GetTempFileName();
+            PrinterListener.PrinterListener listener = OrderSheetPrinter(file);
             // 결제 without 주문 first: [아니오] (cash) in the question box
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (o, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.No; };
@@ -125,6 +132,69 @@ namespace QUADARIO.Tests.OrderEntry
                     printed = Encoding.GetEncoding(51949).GetString(File.ReadAllBytes(file));
                 Assert.Contains("[주 문 서 - 포장1]", printed);
                 Assert.Contains("짜장면", printed);
+            }
+            finally
+            {
+                timer.Dispose();
+                listener.Stop();
+                QUADARIO.Tests.Printing.PrinterListenerTest.UseDefaultOptions();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void GoodsAddedToAnOrderedTableOrderPrintWhenPaidAtOnce()
+        {
+            DaoBaseCRM dao = NewDao();
+            string file = Path.GetTempFileName();
+            PrinterListener.PrinterListener listener = OrderSheetPrinter(file);
+            Func<string, string> printed = text =>
+            {
+                string s;
+                for (int i = 0; !(s = Encoding.GetEncoding(51949).GetString(File.ReadAllBytes(file))).Contains(text) && i < 100; i++)
+                    System.Threading.Thread.Sleep(50);
+                return s;
+            };
+            // Every question box and payment dialog answered [아니오]: 결제 pays in cash, 복합결제 is left unpaid
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.No; };
+            Goods jjajang = new Goods { GOODS_CODE = "001001001", GOODS_NAME = "짜장면", GOODS_AMOUNT = 7000, GOODS_GUBUN_CODE_L = "001", GOODS_GUBUN_CODE_M = "001", GOODS_GUBUN_CODE_S = "001" };
+            Goods jjamppong = new Goods { GOODS_CODE = "001001002", GOODS_NAME = "짬뽕", GOODS_AMOUNT = 8000, GOODS_GUBUN_CODE_L = "001", GOODS_GUBUN_CODE_M = "001", GOODS_GUBUN_CODE_S = "001" };
+            dao.mSqlMapper.Insert("Manager.AddGoodsItem2", jjajang);
+            dao.mSqlMapper.Insert("Manager.AddGoodsItem2", jjamppong);
+            string orderNo;
+            try
+            {
+                using (FormShopOrder form = new FormShopOrder(null))
+                {
+                    form.Table = new ShopTable { TABLE_NUMBER = 3, TABLE_NAME = "3번" };
+                    Call(form, "DoAddOrderMenu", jjajang);
+                    Order order = Field<Order>(form, "mNewOrder");
+                    Call(form, "imgBtnDoOrder_Click", null, EventArgs.Empty);
+                    orderNo = order.ORDER_NO;
+                }
+                Assert.Contains("짜장면", printed("짜장면"));
+                timer.Start();
+                // reopened, 짬뽕 added, 복합결제: the change prints; reopened with no change since, 결제: nothing prints
+                Func<FormShopOrder> reopen = () =>
+                {
+                    FormShopOrder form = new FormShopOrder(null);
+                    Order order = dao.SelectOrderByOrderID(orderNo);
+                    order.mLstOrderDetail = dao.SelectOrderDetail(order).ToList();
+                    form.SetEditing(true, order);
+                    return form;
+                };
+                using (FormShopOrder form = reopen())
+                {
+                    Call(form, "DoAddOrderMenu", jjamppong);
+                    Call(form, "DoPayment", true);
+                }
+                Assert.Matches(@"\[주 문 서 - 3번\] \(변경\)[^짜]*짬뽕 +1 +추가", printed("추가"));
+                using (FormShopOrder form = reopen())
+                    Call(form, "DoPayment", false);
+                System.Threading.Thread.Sleep(1000);
+                Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(printed(""), "주 문 서").Count);
+                Assert.Equal("F", dao.SelectOrderByOrderID(orderNo).ORDER_STATUS);
             }
             finally
             {

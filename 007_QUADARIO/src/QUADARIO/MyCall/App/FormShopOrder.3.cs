@@ -124,6 +124,7 @@ namespace QUADARIO.MyCall.App
         Goods mCurSelectedCategory;
         string mCID = string.Empty;
         bool mModifyMode = false;
+        bool mSavedChange = false;
         int mCategoryColCnt;
         int mCurSubMenuPage;
         int mSubMenuCount;
@@ -575,6 +576,7 @@ namespace QUADARIO.MyCall.App
 
             List<OrderDetail> historyLines = oldDetails == null ? mNewOrder.mLstOrderDetail : COrderMgr.GetChangeData_Old_New(oldDetails, mNewOrder.mLstOrderDetail, 0);
             int modifyNo = oldDetails == null ? 1 : mDao.GetLastOrderDetailHistory_ModifyNo(mNewOrder.ORDER_NO) + 1;
+            mSavedChange = historyLines.Count > 0;
             foreach (OrderDetail od in historyLines)
             {
                 OrderDetailHistory history = new OrderDetailHistory();
@@ -597,15 +599,14 @@ namespace QUADARIO.MyCall.App
         }
 
         /// <summary>
-        /// 결제: the order is saved (a new one prints its 주문서 as 주문 does), then paid whole
+        /// 결제: the order is saved (a new one or a change prints its 주문서 as 주문 does), then paid whole
         /// (card or cash) or split between card and cash; a paid order is finished (status F).
         /// </summary>
         private void DoPayment(bool split)
         {
-            bool newOrder = !mModifyMode;
             if (!SaveOrderInfo())
                 return;
-            if (newOrder)
+            if (mSavedChange)
                 PrintReceipt(true);
             if (PayAndFinish(this, mDao, mNewOrder, split))
                 GoHome();
