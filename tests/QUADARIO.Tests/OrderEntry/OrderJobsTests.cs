@@ -190,10 +190,22 @@ namespace QUADARIO.Tests.OrderEntry
                     Call(form, "DoPayment", true);
                 }
                 Assert.Matches(@"\[주 문 서 - 3번\] \(변경\)[^짜]*짬뽕 +1 +추가", printed("추가"));
+                // a second change, 주문: its sheet holds that change alone (a change group of its own)
+                using (FormShopOrder form = reopen())
+                {
+                    Call(form, "DoAddOrderMenu", jjajang);
+                    Call(form, "imgBtnDoOrder_Click", null, EventArgs.Empty);
+                }
+                for (int i = 0; i < 100 && System.Text.RegularExpressions.Regex.Matches(printed(""), @"\(변경\)").Count < 2; i++)
+                    System.Threading.Thread.Sleep(50);
+                string second = printed("");
+                second = second.Substring(second.LastIndexOf("(변경)"));
+                Assert.Contains("짜장면", second);
+                Assert.DoesNotContain("짬뽕", second);
                 using (FormShopOrder form = reopen())
                     Call(form, "DoPayment", false);
                 System.Threading.Thread.Sleep(1000);
-                Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(printed(""), "주 문 서").Count);
+                Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(printed(""), "주 문 서").Count);
                 Assert.Equal("F", dao.SelectOrderByOrderID(orderNo).ORDER_STATUS);
             }
             finally
