@@ -437,6 +437,9 @@ namespace QUADARIO.MyCall.App {
                                 this.ISM_Show_OrderDelivery();
                             }
                         }
+                        // Disposed here: finalized later by the collector, its map would shut Mono's browser
+                        // engine down under the dialog open then, whose map throws when the wait dialog disables it.
+                        formDeliveryAgencyCall.Dispose();
                     } else {
                         bCallDeliveryMan = true;
                     }
