@@ -73,8 +73,20 @@ namespace PrinterListener
                     {
                         lock (m_FileLock)
                         {
-                            using (var file = new FileStream(OutputFile, FileMode.Append, FileAccess.Write, FileShare.Read))
-                                file.Write(buffer, 0, read);
+                            // a reader of the file (a test polling it) may hold it for a moment: try again
+                            for (int tries = 0; ; tries++)
+                            {
+                                try
+                                {
+                                    using (var file = new FileStream(OutputFile, FileMode.Append, FileAccess.Write, FileShare.Read))
+                                        file.Write(buffer, 0, read);
+                                    break;
+                                }
+                                catch (IOException) when (tries < 100)
+                                {
+                                    Thread.Sleep(10);
+                                }
+                            }
                         }
                     }
                 }
