@@ -104,6 +104,13 @@ namespace QUADARIO.Tests.OrderEntry
             return listener;
         }
 
+        /// <summary>The printed text (EUC-KR) of the listener's file, read until done holds (at most 5 s).</summary>
+        static string Printed(string file, Func<string, bool> done)
+        {
+            Encoding eucKr = Encoding.GetEncoding(51949);
+            return eucKr.GetString(QUADARIO.Tests.Printing.PrinterListenerTest.Received(file, b => done(eucKr.GetString(b))));
+        }
+
         [Fact]
         public void TakeoutOrderPaidAtOncePrintsItsOrderSheet()
         {
@@ -127,9 +134,7 @@ namespace QUADARIO.Tests.OrderEntry
                     Call(form, "DoPayment", false);
                 }
                 Assert.Equal("F", dao.SelectOrderByOrderID(order.ORDER_NO).ORDER_STATUS);
-                string printed = "";
-                for (int i = 0; i < 100 && !printed.Contains("짜장면"); i++, System.Threading.Thread.Sleep(50))
-                    printed = Encoding.GetEncoding(51949).GetString(File.ReadAllBytes(file));
+                string printed = Printed(file, text => text.Contains("짜장면"));
                 Assert.Contains("[주 문 서 - 포장1]", printed);
                 Assert.Contains("짜장면", printed);
             }
@@ -148,13 +153,7 @@ namespace QUADARIO.Tests.OrderEntry
             DaoBaseCRM dao = NewDao();
             string file = Path.GetTempFileName();
             PrinterListener.PrinterListener listener = OrderSheetPrinter(file);
-            Func<string, string> printed = text =>
-            {
-                string s;
-                for (int i = 0; !(s = Encoding.GetEncoding(51949).GetString(File.ReadAllBytes(file))).Contains(text) && i < 100; i++)
-                    System.Threading.Thread.Sleep(50);
-                return s;
-            };
+            Func<string, string> printed = part => Printed(file, text => text.Contains(part));
             // Every question box and payment dialog answered [아니오]: 결제 pays in cash, 복합결제 is left unpaid
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (o, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.No; };
@@ -196,16 +195,14 @@ namespace QUADARIO.Tests.OrderEntry
                     Call(form, "DoAddOrderMenu", jjajang);
                     Call(form, "imgBtnDoOrder_Click", null, EventArgs.Empty);
                 }
-                for (int i = 0; i < 100 && System.Text.RegularExpressions.Regex.Matches(printed(""), @"\(변경\)").Count < 2; i++)
-                    System.Threading.Thread.Sleep(50);
-                string second = printed("");
+                string second = Printed(file, text => System.Text.RegularExpressions.Regex.Matches(text, @"\(변경\)").Count >= 2);
                 second = second.Substring(second.LastIndexOf("(변경)"));
                 Assert.Contains("짜장면", second);
                 Assert.DoesNotContain("짬뽕", second);
                 using (FormShopOrder form = reopen())
                     Call(form, "DoPayment", false);
                 System.Threading.Thread.Sleep(1000);
-                Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(printed(""), "주 문 서").Count);
+                Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(printed("주 문 서"), "주 문 서").Count);
                 Assert.Equal("F", dao.SelectOrderByOrderID(orderNo).ORDER_STATUS);
             }
             finally

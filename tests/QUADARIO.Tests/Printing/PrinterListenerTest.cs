@@ -54,12 +54,18 @@ namespace QUADARIO.Tests.Printing
         /// <summary>What the listener has received, read every 50 ms (at most tries times) until done holds.</summary>
         protected byte[] Received(Func<byte[], bool> done, int tries = 100)
         {
+            return Received(m_File, done, tries);
+        }
+
+        /// <summary>What a listener has written to file, read every 50 ms (at most tries times) until done holds.</summary>
+        internal static byte[] Received(string file, Func<byte[], bool> done, int tries = 100)
+        {
             byte[] bytes = new byte[0];
             for (int i = 0; i < tries && !done(bytes); i++)
             {
                 Thread.Sleep(50);
-                if (File.Exists(m_File))
-                    bytes = File.ReadAllBytes(m_File);
+                if (File.Exists(file))
+                    bytes = File.ReadAllBytes(file);
             }
             return bytes;
         }
