@@ -32,7 +32,6 @@ namespace QUADARIO.Tests.Printing
                 CUSTOMER_ADDRESS_2 = "101동 1203호",
                 AMOUNT = 31000,
                 PAYMENT = 31000,
-                UNPAID = 31000,
                 PAYMENT_METHOD = "S",
             };
             PrinterMgr.Print_DeliveryPaper_OrderPaper_Receipt(order, true, false, null);
@@ -46,6 +45,8 @@ namespace QUADARIO.Tests.Printing
             Assert.Equal(2, Count(bytes, EucKr.GetBytes("[영 수 증]")));
             Assert.Equal(2, Count(bytes, Cut));
             Assert.True(Count(bytes, EucKr.GetBytes("101동 1203호")) >= 1);
+            // a cash order as the order screen saves it (PAID 0, UNPAID 0): the courier collects it all
+            Assert.Matches("받을 금액 +31,000원", EucKr.GetString(bytes));
             Assert.Equal(6, Count(bytes, EucKr.GetBytes("31,000원")));
             Assert.Equal(new byte[] { 0x1B, 0x40 }, bytes.Take(2).ToArray());
         }
