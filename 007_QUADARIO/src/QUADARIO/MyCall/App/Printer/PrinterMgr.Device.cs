@@ -524,9 +524,9 @@ namespace QUADARIO.MyCall.App.Printer
             foreach (string strLine in GetOrderGoodsLines(order))
                 T_DrawText(EPRINT_ALIGN.LEFT, strLine, EPRINT_REGION.DELIVERY_ORDER_LIST, false);
             T_DrawLine(EDRAW_LINE_TYPE.DASH_0, false);
-            // what the courier still collects: nothing for a prepaid order, an order of 0 or one settled
-            // (PAYMENT = PAID + UNPAID, UNPAID being the credit left when a delivery is finished)
-            int iToCollect = order.PAYMENT_METHOD == "P" || order.AMOUNT == 0 || order.PAYMENT == order.PAID + order.UNPAID ? 0 : order.PAYMENT - order.PAID - order.UNPAID;
+            // what the courier still collects: nothing for a prepaid order or an order of 0, else what is
+            // neither paid nor left as credit (UNPAID, set when a delivery is finished)
+            int iToCollect = order.PAYMENT_METHOD == "P" || order.AMOUNT == 0 ? 0 : order.PAYMENT - order.PAID - order.UNPAID;
             T_DrawText(EPRINT_ALIGN.LEFT, GetLine_LeftRight("받을 금액", iToCollect.ToString("#,##0") + "원"), EPRINT_REGION.DELIVERY_ORDER_INFO, false);
             T_DrawText(EPRINT_ALIGN.LEFT, GetLine_LeftRight("합계 금액", order.PAYMENT.ToString("#,##0") + "원"), EPRINT_REGION.DELIVERY_ORDER_INFO, false);
 
