@@ -289,7 +289,7 @@ namespace JalreLin
             for (int i = 0; i < newLines.Count - 1; i++)
             {
                 gPath.AddLine(newLines[i].P1, newLines[i].P2);
-                gPath.AddCurve(new[] { newLines[i].P2, supPoint(newLines[i].P2, points[i + 1], newLines[i + 1].P1), newLines[i + 1].P1 });
+                gPath.AddCurve(new[] { newLines[i].P2, supPoint(newLines[i].P2, newLines[i + 1].P1, points[i + 1]), newLines[i + 1].P1 });
             }
 
             return gPath;
