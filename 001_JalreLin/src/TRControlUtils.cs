@@ -217,6 +217,18 @@ namespace JalreLin
         [System.Runtime.InteropServices.DllImport("user32.dll")]
         private static extern bool AnimateWindow(IntPtr hWnd, int time, AnimateWindowFlags flags);
 
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
+        private void applyRoundRegion()
+        {
+            IntPtr hRgn = Win32.CreateRoundRectRgn(0, 0, this.Width, this.Height, m_nRound, m_nRound);
+            Region oldRegion = this.Region;
+            this.Region = System.Drawing.Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
+            if (oldRegion != null) oldRegion.Dispose();
+        }
+
         [Flags()]
         private enum AnimateWindowFlags
         {
@@ -305,9 +317,12 @@ namespace JalreLin
             if (m_DropShadow != null)
             {
                 m_DropShadow.RefreshShadow(true);
+            }
+            if (m_DropShadow != null || m_nRound > 0)
+            {
                 // The region must be rebuilt because the previous one still has the old size.
                 // Without this, the form would be clipped or left unrounded.
-                this.Region = System.Drawing.Region.FromHrgn(Win32.CreateRoundRectRgn(0, 0, this.Width, this.Height, m_nRound, m_nRound));
+                applyRoundRegion();
             }
         }
         protected override void OnResizeEnd(System.EventArgs e)
@@ -316,7 +331,7 @@ namespace JalreLin
             if (m_DropShadow != null)
             {
                 m_DropShadow.RefreshShadow(true);
-                this.Region = System.Drawing.Region.FromHrgn(Win32.CreateRoundRectRgn(0, 0, this.Width, this.Height, m_nRound, m_nRound));
+                applyRoundRegion();
             }
 
         }
