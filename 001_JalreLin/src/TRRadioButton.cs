@@ -50,7 +50,12 @@ namespace JalreLin
             {
                 // Drawn over the base painting, filling the text area with BackColor so the
                 // default grey text is covered.
-                TextRenderer.DrawText(pevent.Graphics, this.Text, this.Font, TextRectangle, this.DisableColor, this.BackColor);
+                Rectangle textRect = TextRectangle;
+                using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                {
+                    pevent.Graphics.FillRectangle(backBrush, textRect);
+                }
+                TextRenderer.DrawText(pevent.Graphics, this.Text, this.Font, textRect, this.DisableColor, this.BackColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
             }
         }
     }
