@@ -57,12 +57,11 @@ namespace JalreLin
             if (m.Msg == TCM_ADJUSTRECT)
             {
                 RECT lpRect = (RECT)(m.GetLParam(typeof(RECT)));
-                // Left and Top are set from the control's position within its parent and its
-                // margins, not from the incoming rectangle. Right and Bottom grow by 4 pixels,
-                // which shrinks the border around the pages.
-                lpRect.Left = this.Left - this.Margin.Left - 1;
+                // Left and Top are moved from the incoming rectangle by the control's margins.
+                // Right and Bottom grow by 4 pixels, which shrinks the border around the pages.
+                lpRect.Left = lpRect.Left - this.Margin.Left - 1;
                 lpRect.Right += 4;
-                lpRect.Top = this.Top - this.Margin.Top + 1;
+                lpRect.Top = lpRect.Top - this.Margin.Top + 1;
                 lpRect.Bottom += 4;
                 // Writes the changed rectangle back into the caller's memory before the default
                 // handling runs.
