@@ -160,6 +160,7 @@ namespace QUADARIO.ValdeVel.Core.Common
             catch (Exception ex)
             {
                 errMsg = ex.Message;
+                if (this.sndEventHandler != null) this.sndEventHandler(errMsg);
             }
         }
 
