@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Sockets;
 using QUADARIO.ValdeVel.Core.Common.Model;
@@ -57,7 +58,12 @@ namespace QUADARIO.ValdeVel.Core.Common
 
         public Data Receive()
         {
-            this.socket.Receive(this.byteData, 0, this.byteData.Length, SocketFlags.None);
+            int received = this.socket.Receive(this.byteData, 0, this.byteData.Length, SocketFlags.None);
+            if (0 == received)
+            {
+                return null;
+            }
+            Array.Clear(this.byteData, received, this.byteData.Length - received);
             Data msgReceived = new Data(this.byteData);
 
             if (null != msgReceived)
