@@ -297,7 +297,7 @@ namespace MELTETIX.Library.UIControls.control
         }
         Color _disableBorderColor = Color.Transparent;
 
-        [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+        [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Visible)]
         [Category("Round")]
         [Description("Round radius")]
         [Browsable(true)]
