@@ -264,15 +264,18 @@ namespace MELTETIX.Library.UIControls.control
             else
             {
                 nScale = Math.Max(nScaleH, nScaleW);
-                destY = Math.Abs((Height - sourceHeight * nScale) / 2);
-                destX = Math.Abs((Width - sourceWidth * nScale) / 2);
             }
 
             // The scale is capped at 1 so images are never enlarged. In fill mode the offsets
-            // above were computed from the scale before this cap.
+            // below are computed from the capped size and are never positive; a negative one crops.
             if (nScale > 1) nScale = 1;
             int destWidth = (int)Math.Round(sourceWidth * nScale);
             int destHeight = (int)Math.Round(sourceHeight * nScale);
+            if (needToFill)
+            {
+                destY = Math.Min(0, (Height - destHeight) / 2.0);
+                destX = Math.Min(0, (Width - destWidth) / 2.0);
+            }
             Bitmap bmPhoto = null;
             try
             {
