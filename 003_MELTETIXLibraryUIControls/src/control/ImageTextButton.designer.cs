@@ -342,6 +342,11 @@ namespace MELTETIX.Library.UIControls.control
                             }
                             calcTop += sizeH;
                         }
+                        else
+                        {
+                            pevent.Graphics.DrawImage(view, (this.Width - view.Width) / 2, ImagePadding, view.Width, view.Height);
+                            calcTop += ImagePadding + view.Height;
+                        }
                     }
                 }
                 else if (this.DesignMode)
