@@ -117,6 +117,7 @@ namespace MELTETIX.Library.UIControls.control
             if (_placeholderContainer != null)
             {
                 Controls.Remove(_placeholderContainer);
+                _placeholderContainer.Dispose();
                 _placeholderContainer = null;
             }
         }
