@@ -486,7 +486,7 @@ namespace QUADARIO.MyCall.App.CoupangEats
                                                                 }
 
                                                                 match = Regex.Match(orderLine, mParttenLine2);
-                                                                if (match != null && match.Success) {
+                                                                if (match != null && match.Success && Regex.IsMatch(orderLine, mParttenMenuSectionLine) == false) {
                                                                     // 라인 무시
                                                                     menu = null;
                                                                     subMenu = null;
@@ -586,8 +586,11 @@ namespace QUADARIO.MyCall.App.CoupangEats
                                                                 match = Regex.Match(orderLine, mParttenMenuSub);
                                                                 if (match != null && match.Success) {
                                                                     // Assumes a menu line has already been read. An
-                                                                    // option line with no menu before it throws, and the
-                                                                    // whole parse then returns null.
+                                                                    // option line with no menu before it is skipped.
+                                                                    if (menu == null) {
+                                                                        continue;
+                                                                    }
+
                                                                     if (menu.subMenu == null) {
                                                                         menu.subMenu = new List<DeliveryAppSubMenu>();
                                                                     }
