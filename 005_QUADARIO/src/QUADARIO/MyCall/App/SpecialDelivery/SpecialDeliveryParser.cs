@@ -190,8 +190,8 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                             }
                         }
 
-                        // Line endings are normalised to '\n' before splitting so that CRLF and
-                        // lone CR pages give the same line array.
+                        // Line endings are normalised to '\n' before splitting; a lone CR is
+                        // dropped, as the printer feeds no line for it.
                         string receivedText = text.Replace("\r\n", "\n").Replace("\r", string.Empty).Trim();
                         if (!string.IsNullOrEmpty(receivedText))
                         {
@@ -441,7 +441,7 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                                                             for (int j = menuPrefix + 1; j < menuSuffix; j++)
                                                             {
                                                                 string curMenuLine = orderLines.ElementAt(j);
-                                                                if (!string.IsNullOrEmpty(curMenuLine))
+                                                                if (!string.IsNullOrWhiteSpace(curMenuLine))
                                                                 {
                                                                     Match matchDeliveryAppMenu = Regex.Match(curMenuLine, mParttenMenu);
                                                                     if (matchDeliveryAppMenu != null && matchDeliveryAppMenu.Success == true)
@@ -467,7 +467,8 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                                                                             subMenu += (" " + curMenuLine);
                                                                             matchDeliveryAppMenu = Regex.Match(subMenu, mParttenMenu);
                                                                         } while (matchDeliveryAppMenu == null || matchDeliveryAppMenu.Success == false);
-                                                                        menuLines.Add(subMenu);
+                                                                        if (j < menuSuffix)
+                                                                            menuLines.Add(subMenu);
                                                                     }
                                                                     else
                                                                     {
