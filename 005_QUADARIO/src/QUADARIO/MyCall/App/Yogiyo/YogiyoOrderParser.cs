@@ -209,15 +209,15 @@ namespace QUADARIO.MyCall.App.Yogiyo
         }
 
         /// <summary>
-        /// Starts searching at index + 1, so the line at index itself is skipped. Gives -1 when no
-        /// separator follows, and -99 when index + 1 is out of range or the array is null.
+        /// Starts searching at index, so the line at index itself is checked. Gives -1 when no
+        /// separator follows, and -99 when index is out of range or the array is null.
         /// </summary>
         private static int findNextLineSeprator(string[] orderLines, int index)
         {
             try
             {
                 Regex rgx = new Regex(mParttenLine);
-                return Array.FindIndex(orderLines, index + 1, (t) => { return rgx.Match(t).Success; });
+                return Array.FindIndex(orderLines, index, (t) => { return rgx.Match(t).Success; });
             }
             catch(Exception)
             {
@@ -402,9 +402,9 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                         menuName = menuText.Trim();
 
                                                                         // Lines up to the next empty line are taken as a
-                                                                        // wrapped item name. With no empty line left,
-                                                                        // FindIndex gives -1 and no wrap is taken.
-                                                                        int findIndex4 = Array.FindIndex(orderLines, i + 1, o => { return string.IsNullOrEmpty(o); });
+                                                                        // wrapped item name. With no empty line before the
+                                                                        // separator, FindIndex gives -1 and no wrap is taken.
+                                                                        int findIndex4 = Array.FindIndex(orderLines, i + 1, findIndex3 - (i + 1), o => { return string.IsNullOrEmpty(o); });
                                                                         if (findIndex4 > (i + 1))
                                                                         {
                                                                             ++i;
@@ -483,7 +483,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                                 }
                                                                                 menuName = menuText.Trim();
 
-                                                                                int findIndex4 = Array.FindIndex(orderLines, i + 1, o => { return string.IsNullOrEmpty(o); });
+                                                                                int findIndex4 = Array.FindIndex(orderLines, i + 1, findIndex3 - (i + 1), o => { return string.IsNullOrEmpty(o); });
                                                                                 if (findIndex4 > (i + 1))
                                                                                 {
                                                                                     ++i;
@@ -541,7 +541,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                             }
                                                             else if (amount > 0)
                                                             {
-                                                                payment = YogiyoOrderParser.parsePayment(text);
+                                                                payment = YogiyoOrderParser.parsePayment(text.Trim());
                                                             }
                                                             else
                                                             {
