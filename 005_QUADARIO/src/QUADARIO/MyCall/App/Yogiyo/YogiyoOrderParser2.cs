@@ -526,8 +526,9 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                     {
                                         orderDateTime = Regex.Replace(orderLine, mPatternOrderDate, string.Empty).Trim();
                                         // The date runs until the order-number label. In the older
-                                        // layout this label always follows the date.
-                                        parseText(orderLines, mPatternOrderNumber, ref orderIndex, ref orderDateTime);
+                                        // layout this label always follows the date; without it the
+                                        // date is the single line.
+                                        if (Array.FindIndex(orderLines, orderIndex + 1, o => Regex.IsMatch(o, mPatternOrderNumber)) > 0) { parseText(orderLines, mPatternOrderNumber, ref orderIndex, ref orderDateTime); }
                                         orderDateTime = orderDateTime.Trim();
                                         continue;
                                     }
@@ -540,6 +541,10 @@ namespace QUADARIO.MyCall.App.Yogiyo
 
                                         //하단 2줄 표기
                                         int orderNext = findNextLineSeprate(orderLines, orderIndex);
+                                        // A phone or address label before the separator ends the
+                                        // block there, so the main loop reads that label.
+                                        int labelNext = Array.FindIndex(orderLines, orderIndex + 1, o => Regex.IsMatch(o, mPatternPhone) || Regex.IsMatch(o, mPatternDeliveryAddress));
+                                        if (labelNext > 0 && labelNext < orderNext) { orderNext = labelNext; }
                                         // A missing separator leaves only the first line of the
                                         // order number. The trailing lines are then handled by the
                                         // main loop.
@@ -570,20 +575,23 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                         //테이크 아웃
                                                         Match takeoutMatch = Regex.Match(sline, mPatternTakeout);
                                                         // A take-out line takes in every line after it up to
-                                                        // the separator, joined with spaces. The inner
-                                                        // loop's index then already sits at orderNext when
-                                                        // the outer loop checks it.
+                                                        // orderNext, joined with spaces. The index is left on
+                                                        // the line before orderNext, so the main loop reads
+                                                        // that line.
                                                         if (takeoutMatch != null && takeoutMatch.Success && orderNext > 0)
                                                         {
                                                             takeoutInfo = sline.Trim();
                                                             orderIndex++;
                                                             for (; orderIndex < orderNext; orderIndex++) { takeoutInfo = takeoutInfo + " " + orderLines.ElementAt(orderIndex); }
+                                                            orderIndex--;
                                                             takeoutInfo = takeoutInfo.Trim();
                                                         }
 
                                                         //요기요 익스프레스
                                                         Match yogiyoExpressMatch = Regex.Match(sline, mPatternYogiyoExpress);
                                                         if (yogiyoExpressMatch != null && yogiyoExpressMatch.Success) { yogiyoExpress = sline.Trim(); }
+
+                                                        if (string.IsNullOrEmpty(orderNumber) && takeoutMatch.Success == false && yogiyoExpressMatch.Success == false) { orderNumber = sline.Trim(); }
                                                     }
                                                 }
                                             }
@@ -600,9 +608,9 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                     if (match != null && match.Success)
                                     {
                                         landLotBasedAddress = Regex.Replace(orderLine, mPatternDeliveryAddress, string.Empty).Trim();
-                                        // The address runs until the phone label. In the older
+                                        // The address runs until the phone label or a separator. In the older
                                         // layout it is stored as the lot-based address only.
-                                        parseText(orderLines, mPatternPhone, ref orderIndex, ref landLotBasedAddress);
+                                        parseText(orderLines, $"{mPatternPhone}|{mPatternLine}", ref orderIndex, ref landLotBasedAddress);
                                         landLotBasedAddress = landLotBasedAddress.Trim();
                                         continue;
                                     }
@@ -612,7 +620,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                     if (match != null && match.Success)
                                     {
                                         phone = Regex.Replace(orderLine, mPatternPhone, string.Empty).Trim();
-                                        parseText(orderLines, mPatternLine, ref orderIndex, ref phone);
+                                        parseText(orderLines, $"{mPatternLine}|{mPatternDeliveryAddress}", ref orderIndex, ref phone);
                                         // Dashes are removed, so "010-1234-5678" is stored as
                                         // "01012345678".
                                         phone = phone.Replace("-", string.Empty).Trim();
@@ -758,7 +766,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                     //결제 방법
                                     if (payment == DeliveryAppOrderPaper.Payment.Unknown)
                                     {
-                                        payment = parsePayment(orderLine);
+                                        payment = parsePayment(orderLine.Trim());
                                         if (payment != DeliveryAppOrderPaper.Payment.Unknown) { continue; }
                                     }
 
@@ -781,7 +789,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                     }
 
                                     //요청 사항
-                                    if (string.IsNullOrEmpty(phone) == false || string.IsNullOrEmpty(landLotBasedAddress) == false)
+                                    if ((listMenu.Count == 0 || (originMatch != null && originMatch.Success)) && (string.IsNullOrEmpty(phone) == false || string.IsNullOrEmpty(landLotBasedAddress) == false))
                                     {
                                         if (string.IsNullOrEmpty(request))
                                         {
