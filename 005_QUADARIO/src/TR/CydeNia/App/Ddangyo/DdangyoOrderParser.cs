@@ -791,6 +791,10 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                                                 else if (subMenu != null)
                                                                                 {
                                                                                     /// 일단 서브메뉴에서는 남은 문자열을 전체 줄바꿈 없이 모두 이어붙이는 방식으로 추가
+                                                                                    subMenu.name += tmp;
+                                                                                }
+                                                                                else
+                                                                                {
                                                                                     menu.name += tmp;
                                                                                 }
                                                                             }
