@@ -173,7 +173,7 @@ namespace TR.CydeNia.App.Printer
                         }
                         else if (datas[index + 2] == 0x42 && datas.Length > index + 3)
                         {
-                            return 0;
+                            return 4;
                         }
                     }
                 }
