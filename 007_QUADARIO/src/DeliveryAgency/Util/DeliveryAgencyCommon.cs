@@ -542,6 +542,9 @@ namespace DeliveryAgency.Util
                     COOKING_TIME = right.COOKING_TIME ?? left.COOKING_TIME,
                     MEMO = right.MEMO ?? left.MEMO,
                     STATUS = right.STATUS ?? left.STATUS,
+                    AVAILABLE_COOKING_TIMES = right.AVAILABLE_COOKING_TIMES ?? left.AVAILABLE_COOKING_TIMES,
+                    DELIVERY_RIDER_STATUS = right.DELIVERY_RIDER_STATUS ?? left.DELIVERY_RIDER_STATUS,
+                    DELIVERY_NOTICE = right.DELIVERY_NOTICE ?? left.DELIVERY_NOTICE,
                     DELIVERY_MAN_ID = right.DELIVERY_MAN_ID ?? left.DELIVERY_MAN_ID,
                     DELIVERY_MAN_NAME = right.DELIVERY_MAN_NAME ?? left.DELIVERY_MAN_NAME,
                     DELIVERY_MAN_PHONE = right.DELIVERY_MAN_PHONE ?? left.DELIVERY_MAN_PHONE,
@@ -551,8 +554,6 @@ namespace DeliveryAgency.Util
                     COMPLETE_TIME = right.COMPLETE_TIME ?? left.COMPLETE_TIME,
                     payments = right.payments ?? left.payments
                 };
-                // AVAILABLE_COOKING_TIMES, DELIVERY_RIDER_STATUS and DELIVERY_NOTICE are not set
-                // here, so values in either input are dropped from the merged result.
                 return merged;
             }
             catch (System.Exception e)
