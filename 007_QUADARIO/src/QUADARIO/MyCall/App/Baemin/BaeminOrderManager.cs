@@ -515,9 +515,8 @@ namespace QUADARIO.MyCall.App.Baemin {
                         V2Goods goods = findMyBellV2Goods(menu.name, menu.price, SHOP_ID);
                         if (goods == null) {
                             string GOODS_ID;
-                            // New goods are registered with an empty shop id even when the lookup
-                            // used SHOP_ID.
-                            goods = (addMyBellV2Goods(menu.name, menu.price, out GOODS_ID, "") < 0)
+                            // New goods are registered under the same shop id the lookup used.
+                            goods = (addMyBellV2Goods(menu.name, menu.price, out GOODS_ID, SHOP_ID) < 0)
                                         ? null : getMyBellV2Goods(GOODS_ID);
                         }
                         if (goods == null) {
