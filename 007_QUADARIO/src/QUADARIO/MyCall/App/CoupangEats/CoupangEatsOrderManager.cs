@@ -691,9 +691,9 @@ namespace QUADARIO.MyCall.App.CoupangEats
                         if (goods == null)
                         {
                             string goodsId;
-                            // addMyBellV2Goods is called without SHOP_ID, so a new goods is made
-                            // for the default shop even when the lookup above used a given shop.
-                            goods = (addMyBellV2Goods(deliveryAppMenu.name, deliveryAppMenu.price, out goodsId) < 0) ?
+                            // addMyBellV2Goods is called with SHOP_ID, so a new goods is made
+                            // for the same shop the lookup above used.
+                            goods = (addMyBellV2Goods(deliveryAppMenu.name, deliveryAppMenu.price, out goodsId, SHOP_ID) < 0) ?
                                        null : getMyBellV2Goods(goodsId);
                         }
 
