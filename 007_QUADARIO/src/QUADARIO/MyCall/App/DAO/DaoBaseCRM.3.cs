@@ -715,15 +715,15 @@ namespace QUADARIO.MyCall.App.DAO
                     switch (sOrderFrom.ToUpper())
                     {
                         case "BAEMIN":
-                            htItem.Add("ORDER_TYPE", "D");
+                            htItem["ORDER_TYPE"] = "D";
                             htItem.Add("BAEMIN", Baemin.BaeminOrderManager.NAME);
                             break;
                         case "YOGIYO":
-                            htItem.Add("ORDER_TYPE", "D");
+                            htItem["ORDER_TYPE"] = "D";
                             htItem.Add("YOGIYO", Yogiyo.YogiyoOrderManager.NAME);
                             break;
                         case "TEL":
-                            htItem.Add("ORDER_TYPE", "D");
+                            htItem["ORDER_TYPE"] = "D";
                             htItem.Add("TEL", "");
                             break;
                     }
@@ -811,15 +811,15 @@ namespace QUADARIO.MyCall.App.DAO
                     switch (sOrderFrom.ToUpper())
                     {
                         case "BAEMIN":
-                            htItem.Add("ORDER_TYPE", "D");
+                            htItem["ORDER_TYPE"] = "D";
                             htItem.Add("BAEMIN", Baemin.BaeminOrderManager.NAME);
                             break;
                         case "YOGIYO":
-                            htItem.Add("ORDER_TYPE", "D");
+                            htItem["ORDER_TYPE"] = "D";
                             htItem.Add("YOGIYO", Yogiyo.YogiyoOrderManager.NAME);
                             break;
                         case "TEL":
-                            htItem.Add("ORDER_TYPE", "D");
+                            htItem["ORDER_TYPE"] = "D";
                             htItem.Add("TEL", "");
                             break;
                     }
