@@ -595,15 +595,15 @@ namespace QUADARIO.MyCall.App.DAO
         {
           switch (sOrderFrom.ToUpper())
           {
-            case "BAEMIN": parameters.Add("ORDER_TYPE", "D"); parameters.Add("BAEMIN", Baemin.BaeminOrderManager.NAME); break;
-            case "YOGIYO": parameters.Add("ORDER_TYPE", "D"); parameters.Add("YOGIYO", Yogiyo.YogiyoOrderManager.NAME); break;
-            case "WMPO": parameters.Add("ORDER_TYPE", "D"); parameters.Add("WMPO", "위메프오"); break;
-            case "COUPANG": parameters.Add("ORDER_TYPE", "D"); parameters.Add("COUPANG", CoupangEats.CoupangEatsOrderManager.NAME); break;
-            case "SPECIALD": parameters.Add("ORDER_TYPE", "D"); parameters.Add("SPECIALD", SpecialDelivery.SpecialDeliveryOrderManager.NAME); break;
-            case "DDANGYO": parameters.Add("ORDER_TYPE", "D"); parameters.Add("DDANGYO", Ddangyo.DdangyoOrderManager.NAME); break;
-            case "TEL": parameters.Add("ORDER_TYPE", "D"); parameters.Add("TEL", ""); break;
-            case "DETC": parameters.Add("ORDER_TYPE", "D"); parameters.Add("DETC", ""); break;
-            case "SHOP": parameters.Add("ORDER_TYPE", "S"); parameters.Add("SHOP", ""); break;
+            case "BAEMIN": parameters["ORDER_TYPE"] = "D"; parameters.Add("BAEMIN", Baemin.BaeminOrderManager.NAME); break;
+            case "YOGIYO": parameters["ORDER_TYPE"] = "D"; parameters.Add("YOGIYO", Yogiyo.YogiyoOrderManager.NAME); break;
+            case "WMPO": parameters["ORDER_TYPE"] = "D"; parameters.Add("WMPO", "위메프오"); break;
+            case "COUPANG": parameters["ORDER_TYPE"] = "D"; parameters.Add("COUPANG", CoupangEats.CoupangEatsOrderManager.NAME); break;
+            case "SPECIALD": parameters["ORDER_TYPE"] = "D"; parameters.Add("SPECIALD", SpecialDelivery.SpecialDeliveryOrderManager.NAME); break;
+            case "DDANGYO": parameters["ORDER_TYPE"] = "D"; parameters.Add("DDANGYO", Ddangyo.DdangyoOrderManager.NAME); break;
+            case "TEL": parameters["ORDER_TYPE"] = "D"; parameters.Add("TEL", ""); break;
+            case "DETC": parameters["ORDER_TYPE"] = "D"; parameters.Add("DETC", ""); break;
+            case "SHOP": parameters["ORDER_TYPE"] = "S"; parameters.Add("SHOP", ""); break;
           }
         }
 
