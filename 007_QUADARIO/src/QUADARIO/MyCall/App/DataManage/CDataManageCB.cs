@@ -816,6 +816,10 @@ namespace QUADARIO.MyCall.App.DataManage
                 {
                     throw new CDMException("백업 시작 승인 요청 중 에러가 발생 했습니다.(-01)", true);
                 }
+                if (resObj == null)
+                {
+                    throw new CDMException("백업 시작 승인 요청 중 에러가 발생 했습니다.(-01)", true);
+                }
                 if (resObj != null)
                 {
                     ESERVER_RES eServerRes = (ESERVER_RES)(Convert.ToInt32(resObj.resCode));
@@ -843,6 +847,7 @@ namespace QUADARIO.MyCall.App.DataManage
                             {
                                 throw new CDMException(resObj.msg, false);
                             }
+                            SetBackupEnd(false);
                             break;
 
                         case ESERVER_RES.CB_RES_COMMON_ERROR:
