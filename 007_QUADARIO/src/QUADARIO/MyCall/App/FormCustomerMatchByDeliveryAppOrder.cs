@@ -240,10 +240,10 @@ namespace QUADARIO.MyCall.App
             }
             catch (Exception ex)
             {
-
+                MsgBox.Error("고객 목록을 조회할 수 없습니다." + Environment.NewLine + ex.Message, false);
             }
             // This runs after the try block, so the wait cursor is also cleared when the DAO
-            // throws and the exception is swallowed.
+            // throws and the exception is caught.
             Cursor.Current = Cursors.Default;
         }
 
