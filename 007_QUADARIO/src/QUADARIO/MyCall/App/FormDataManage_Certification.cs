@@ -74,7 +74,7 @@ namespace QUADARIO.MyCall.App
 
                         // 복원 용량을 체크 한다.
                         // MyBell 현 Drive 용량보다 복원 용량이 크면 안된다. 
-                        m_DataMgrCR.m_CloudRestoreInfo.m_lgOriginFileSize = Convert.ToInt32(resRestoreStart.data["origin_file_size"].ToString());
+                        m_DataMgrCR.m_CloudRestoreInfo.m_lgOriginFileSize = Convert.ToInt64(resRestoreStart.data["origin_file_size"].ToString());
                         // A non-empty string from the space check is the error message to show. An
                         // empty string means both the backed-up size and the original size fit on
                         // the drive.
@@ -195,13 +195,11 @@ namespace QUADARIO.MyCall.App
                 }
 
                 DataManage.CDMResponse resReMobCerNum = new  DataManage.CDMResponse();
-                if (!m_DataMgrCR.RequestCheckCertificationNumber(ref resReMobCerNum, this.m_ctrlCerNo.Text))
+                if (!m_DataMgrCR.RequestCheckCertificationNumber(ref resReMobCerNum, this.m_ctrlCerNo.Text) || resReMobCerNum == null)
                 {
                     throw new DataManage.CDMException("인증 번호 확인 요청에 실패 했습니다.(1)\n인터넷 연결을 확인 해 주세요.", true);
                 }
 
-                // A null response with a true return falls through without a message and leaves
-                // the check button disabled.
                 if (resReMobCerNum != null)
                 {
                     DataManage.ESERVER_RES res_code = (DataManage.ESERVER_RES)Convert.ToInt32(resReMobCerNum.resCode);
