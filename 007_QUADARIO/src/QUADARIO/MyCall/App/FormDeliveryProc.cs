@@ -607,8 +607,8 @@ namespace QUADARIO.MyCall.App
 			hashtable.Add("ORDER_DATE1", dateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 			hashtable.Add("DELIVERY_MAN", this.sDeliveryManID);
 			list = this.mDao.getOrderSalesCloseList(hashtable);
-			// The DAO result is read without a null check, unlike in GetDeliveryOrderList.
-			this.nSalesClosePage = list.Count;
+			// A null DAO result counts as no items, as in FillOrderList.
+			this.nSalesClosePage = ((list != null) ? list.Count : 0);
 			int num = 0;
 			int num2 = 0;
 			// A current page of 0 is treated like no page info, so a new one is built.
