@@ -691,6 +691,7 @@ namespace QUADARIO.MyCall.App
                 // shown; only the progress bar is reset.
                 if (System.IO.File.Exists(mybell3File))
                 {
+                    bool renamed = false;
                     try
                     {
                         pbDataRestore.Value = 20;
@@ -698,6 +699,7 @@ namespace QUADARIO.MyCall.App
                         // copy can take the name myBell.sqlite, and the old file stays on disk as
                         // the way back until the copy is checked.
                         System.IO.File.Move(mybell3File, mybellR3File);
+                        renamed = true;
                         
                         // Copy runs only once the rename has left the old file under its new name;
                         // otherwise the method falls through with nothing changed and no restart.
@@ -714,6 +716,7 @@ namespace QUADARIO.MyCall.App
                             // 원본파일 이동전의 상태로 원위치
                             if (sFileSize != tFileSize) 
                             {
+                                System.IO.File.Delete(mybell3File);
                                 System.IO.File.Move(mybellR3File, mybell3File);
                                 ToastsManager.toastsError("복원에 실패하였습니다!\n 다시 시도해 주세요.", 10000);
                             }
@@ -758,6 +761,11 @@ namespace QUADARIO.MyCall.App
                    }
                     catch (Exception ex)
                     { 
+                        if (renamed && System.IO.File.Exists(mybellR3File))
+                        {
+                            if (System.IO.File.Exists(mybell3File)) System.IO.File.Delete(mybell3File);
+                            System.IO.File.Move(mybellR3File, mybell3File);
+                        }
                         ToastsManager.toastsError("복원에 실패하였습니다!\n" + ex.Message, 10000);
                     }
                 }
