@@ -95,11 +95,10 @@ namespace QUADARIO.MyCall.App {
 				labelCIDConnectInfo.Text = string.Format("CID 장치({0})가 {1}에 연결 되었습니다.", CIDManager.getDeviceDisplayName(strCidModel), strCidPort);
 			}
 
-			// This line and the OpenAPI checks below call mMainFrm directly. The null check on
-			// mMainFrm a few lines above only picks the label text and does not guard these calls.
-			bool isConnectedKTCallManager = mMainFrm.isConnectedKTCallManager();
+			// This line and the OpenAPI checks below treat a missing mMainFrm as not connected.
+			bool isConnectedKTCallManager = mMainFrm != null && mMainFrm.isConnectedKTCallManager();
 			string decOpenApiId = string.Empty;
-			if (!string.IsNullOrEmpty(Properties.Settings.Default.CID_KT_CALL_MANAGER)) {
+			if (Program.gMyInfo != null && !string.IsNullOrEmpty(Properties.Settings.Default.CID_KT_CALL_MANAGER)) {
 				// The stored OpenAPI id is decrypted with the user's UID. It is only attempted
 				// when a stored value exists. If nothing is stored, decOpenApiId stays empty and
 				// the "select a connection" prompt is shown.
@@ -114,11 +113,11 @@ namespace QUADARIO.MyCall.App {
 			buttonKTCallManagerFindPasswd.Enabled = CommonUtil.isPaidVersion();
 			labelKTCallManagerConnectState.Text = string.IsNullOrEmpty(decOpenApiId) ? "KT OPEN API 연결을 선택 하십시오." : string.Format("최근 로그인 아이디 : {0}", decOpenApiId);
 
-			bool isConnectedLGUOpenApi = mMainFrm.isConnectedLGUOpenApi();
+			bool isConnectedLGUOpenApi = mMainFrm != null && mMainFrm.isConnectedLGUOpenApi();
 
 			string decLGUOpenApiId = null;
 
-			if (!string.IsNullOrEmpty(Properties.Settings.Default.CID_LGU_OPENAPI))
+			if (Program.gMyInfo != null && !string.IsNullOrEmpty(Properties.Settings.Default.CID_LGU_OPENAPI))
 			{
 				decLGUOpenApiId = LgUManager.decryptId(Program.gMyInfo.UID, Properties.Settings.Default.CID_LGU_OPENAPI);
 			}
