@@ -80,19 +80,11 @@ namespace QUADARIO.MyCall.App
 		private void FormManager_Load(object sender, EventArgs e)
 		{
 			this.InitUIControl();
-			// Tabs 0, 1 and 2 are loaded directly. Other indexes are only selected, which relies
-			// on the SelectedIndexChanged handler to load that tab's panel.
+			// Tab 0 is loaded directly. Other indexes are only selected, which relies on the
+			// SelectedIndexChanged handler to load that tab's panel.
 			if (this.mInitActiveTab < 1)
 			{
 				this.InitGoodsList();
-			}
-			else if (this.mInitActiveTab == 1)
-			{
-				this.InitDeliveryArea();
-			}
-			else if (this.mInitActiveTab == 2)
-			{
-				this.InitDeliveryBuilding();
 			}
 			else
 			{
