@@ -419,7 +419,7 @@ namespace QUADARIO.MyCall.App
 
             // The area is found by its shown title, so duplicate titles always resolve to the
             // first match; no match leaves the address unchanged.
-            DeliveryArea da = mLstDeliveryPlace.Find(T => T.DELIVERY_AREA_TITLE == button.Text);
+            DeliveryArea da = mLstDeliveryPlace.Find(T => T.DELIVERY_AREA_TITLE != null && T.DELIVERY_AREA_TITLE.TrimEnd() == button.Text);
             SetDeliveryAddress(da);
             tbAddress2.Focus();
         }
@@ -844,13 +844,14 @@ namespace QUADARIO.MyCall.App
 
             int nCount = 1;
             // A market-price dish with no set price asks for the price and count; cancelling adds
-            // nothing. The entered price is written back to the shared Goods object, so the prompt
-            // does not appear again for it.
+            // nothing. The entered price is written onto a copy, so the prompt appears again at the
+            // next selection.
             if (goods.MARKET_PRICE == "Y" && goods.GOODS_AMOUNT == 0)
             {
                 FormInputPrice fPopForm = new FormInputPrice(goods);
                 if (fPopForm.ShowDialog() == DialogResult.OK)
                 {
+                    goods = (Goods)goods.Clone();
                     goods.GOODS_AMOUNT = fPopForm.mPrice;
                     nCount = fPopForm.mAmount;
                 }
