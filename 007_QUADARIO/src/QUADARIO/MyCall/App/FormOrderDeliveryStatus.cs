@@ -690,7 +690,7 @@ namespace QUADARIO.MyCall.App
             if (mLstDeliveryMan == null || mLstDeliveryMan.Count < 1) return;
 
             // text property 통한 배달원 검색하는 부분.
-            DeliveryMan dlvry_man = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME == button.Text);
+            DeliveryMan dlvry_man = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME.TrimEnd() == button.Text);
 
             if (dlvry_man == null) return;
 
@@ -794,7 +794,7 @@ namespace QUADARIO.MyCall.App
 
             m_listOrder = lstOrder as List<Order>;
 
-            if (lstOrder != null || lstOrder.Count > 0)
+            if (lstOrder != null)
             {
                 if (!string.IsNullOrEmpty(sDeliveryManID))
                 {
@@ -1016,7 +1016,7 @@ namespace QUADARIO.MyCall.App
 
             // 배달원 이름 찾아서 보내줌
             DeliveryMan dAdMan = null;
-            if (!string.IsNullOrEmpty(OrderItem.DELIVERY_MAN))
+            if (!string.IsNullOrEmpty(OrderItem.DELIVERY_MAN) && mLstDeliveryMan != null)
             {
                 dAdMan = mLstDeliveryMan.Find(T => T.EMPLOYEE_NO == OrderItem.DELIVERY_MAN);
             }
@@ -1120,7 +1120,7 @@ namespace QUADARIO.MyCall.App
 
         private void SetOrderShopPI(IList<Order> lData)
         {
-            if (lData != null || lData.Count > 0 )
+            if (lData != null)
             {
                 if (mOrderShopPI == null)
                 {
@@ -1395,7 +1395,7 @@ namespace QUADARIO.MyCall.App
 
                 // 배달자 추가...
                 DeliveryMan dAdMan = null;
-                if (!string.IsNullOrEmpty(orderItem.DELIVERY_MAN))
+                if (!string.IsNullOrEmpty(orderItem.DELIVERY_MAN) && mLstDeliveryMan != null)
                 {
                     dAdMan = mLstDeliveryMan.Find(T => T.EMPLOYEE_NO == orderItem.DELIVERY_MAN);
                 }
