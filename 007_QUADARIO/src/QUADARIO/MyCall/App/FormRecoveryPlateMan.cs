@@ -348,10 +348,9 @@ namespace QUADARIO.MyCall.App
 
             // The click maps back to a worker by matching the button text against EMPLOYEE_NAME,
             // so two on-duty workers with the same name resolve to whichever comes first in the
-            // list. The comparison is against the untrimmed name while the button shows the
-            // TrimEnd() form, so a name stored with trailing spaces finds no match and the click
-            // does nothing.
-            DeliveryMan delMan = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME == imgBtn.Text);
+            // list. The comparison uses the TrimEnd() form of the name, matching what the button
+            // shows.
+            DeliveryMan delMan = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME.TrimEnd() == imgBtn.Text);
             if (delMan == null)
                 return;
 
