@@ -245,8 +245,9 @@ namespace QUADARIO.MyCall.App {
                 FormInputPrice fip = new FormInputPrice(goods, (OrderDetail)null);
                 if (fip.ShowDialog() == DialogResult.OK) {
 
-                    // The entered price is written onto the menu goods object itself, so that item
-                    // no longer has a zero price for later selections in this session.
+                    // The entered price is written onto a copy, so the menu goods object keeps its
+                    // zero price for later selections in this session.
+                    goods = (Goods)goods.Clone();
                     goods.GOODS_AMOUNT = fip.mPrice;
                     id = fip.mAmount;
 
