@@ -79,7 +79,7 @@ using TR.CydeNia.App.Printer;
                     // method stores an empty code.
                     string str5 = (string.Compare(pAYMENT_METHOD, "P", true) == 0) ? "PP002" : string.Empty;
                     // The phone is assumed non-null. A null phone throws here, and the outer catch
-                    // drops the order with no message.
+                    // reports the failure to the user.
                     string str6 = store.phone.Replace("-", string.Empty);
                     string str7 = (part == null) ? string.Empty : (part.main + " " + part.middle);
                     string str8 = (part == null) ? store.landLotBasedAddress : part.sub;
@@ -157,14 +157,12 @@ using TR.CydeNia.App.Printer;
                     };
                     if (QUADARIO.MyCall.App.Program.UseV2)
                     {
-                        // Missing goods only raise a toast. The order header is still saved, and
-                        // if the list is null the foreach below throws, which the outer catch
-                        // swallows, so the history, notice and sound are skipped.
+                        // Missing goods only raise a toast. The order header is still saved.
                         if ((order.OrderGoodsList == null) || (order.OrderGoodsList.Count < 1))
                         {
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("요기요 주문 상품을 확인 할 수 없습니다.", new object[0]), 0x2710);
                         }
-                        if (this.mDao.SaveOrderInfor(ref order, false))
+                        if (this.mDao.SaveOrderInfor(ref order, false) && (order.OrderGoodsList != null))
                         {
                             // Every goods row is stamped with the order number after the save,
                             // because SaveOrderInfor takes the order by ref. History rows are
@@ -245,8 +243,9 @@ using TR.CydeNia.App.Printer;
                     QUADARIO.MyCall.App.Sound.SoundManager.playSoundOrderFromYogiyo(Properties.Settings.Default.DELIVERY_APP_YOGIYO_NOTIFICATION_SOUND);
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n요기요 주문을 확인 하십시오.\r\n" + exception.Message, false);
             }
         }
 
@@ -645,7 +644,7 @@ using TR.CydeNia.App.Printer;
                         {
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("쿠팡이츠 주문 상품을 확인 할 수 없습니다.", new object[0]), 0x2710);
                         }
-                        if (this.mDao.SaveOrderInfor(ref order, false))
+                        if (this.mDao.SaveOrderInfor(ref order, false) && (order.OrderGoodsList != null))
                         {
                             foreach (QUADARIO.MyCall.App.V2.Model.V2OrderGoods goods in order.OrderGoodsList)
                             {
@@ -713,8 +712,9 @@ using TR.CydeNia.App.Printer;
                     QUADARIO.MyCall.App.Sound.SoundManager.playSoundOrderFromCoupangEats(Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_NOTIFICATION_SOUND);
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n쿠팡이츠 주문을 확인 하십시오.\r\n" + exception.Message, false);
             }
         }
 
