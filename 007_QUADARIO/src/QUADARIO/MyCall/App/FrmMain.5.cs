@@ -271,7 +271,7 @@ namespace QUADARIO.MyCall.App
 
                             if (this.mDao.SaveOrderInfor(ref order, false))
                             {
-                                foreach (QUADARIO.MyCall.App.V2.Model.V2OrderGoods orderGoodsItem in order.OrderGoodsList)
+                                foreach (QUADARIO.MyCall.App.V2.Model.V2OrderGoods orderGoodsItem in order.OrderGoodsList ?? Enumerable.Empty<QUADARIO.MyCall.App.V2.Model.V2OrderGoods>())
                                 {
                                     if (orderGoodsItem != null)
                                     {
@@ -288,7 +288,7 @@ namespace QUADARIO.MyCall.App
                                 }
                                 // The goods are all saved first, and only then is their history
                                 // written with 1.
-                                foreach (QUADARIO.MyCall.App.V2.Model.V2OrderGoods v2OrderGoodsItem in order.OrderGoodsList)
+                                foreach (QUADARIO.MyCall.App.V2.Model.V2OrderGoods v2OrderGoodsItem in order.OrderGoodsList ?? Enumerable.Empty<QUADARIO.MyCall.App.V2.Model.V2OrderGoods>())
                                 {
                                     if (order != null)
                                     {
