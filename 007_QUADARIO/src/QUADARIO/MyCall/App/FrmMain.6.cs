@@ -209,7 +209,7 @@ namespace QUADARIO.MyCall.App
                     // Goods and their history are saved only after the order header save succeeds.
                     // Each goods item gets the order number from the saved order, because
                     // SaveOrderInfor takes the order by ref.
-                    if (mDao.SaveOrderInfor(ref deliveryApporder, false) == true)
+                    if (mDao.SaveOrderInfor(ref deliveryApporder, false) == true && deliveryApporder.OrderGoodsList != null)
                     {
                         foreach (V2OrderGoods goods in deliveryApporder.OrderGoodsList)
                         {
