@@ -888,13 +888,13 @@ namespace QUADARIO.MyCall.App
                     if (Program.UseV2)
                     {
                         // An empty goods list only raises a toast. The order header is still
-                        // saved, and a null list would then throw in the foreach below.
+                        // saved.
                         if (newOrderInfo.OrderGoodsList == null || newOrderInfo.OrderGoodsList.Count < 1)
                         {
                             ToastsManager.toastsError(string.Format("{0} 주문 상품을 확인 할 수 없습니다.", appOrder.name), 10000);
                         }
 
-                        if (mDao.SaveOrderInfor(ref newOrderInfo, false))
+                        if (mDao.SaveOrderInfor(ref newOrderInfo, false) && newOrderInfo.OrderGoodsList != null)
                         {
                             // Goods get the order number read back from newOrderInfo after the
                             // save, since SaveOrderInfor takes the order by ref.
@@ -983,6 +983,7 @@ namespace QUADARIO.MyCall.App
             catch(Exception ex)
             {
                 
+                MsgBox.Error("앱주문을 정상적으로 처리 할 수 없습니다.\r\n" + appOrder?.name + "의 주문을 확인 하십시오.\r\n" + ex.Message, false);
             }
             finally
             {
