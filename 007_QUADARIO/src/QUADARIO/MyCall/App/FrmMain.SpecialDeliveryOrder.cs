@@ -155,7 +155,7 @@ namespace QUADARIO.MyCall.App
                     string PREPAIDCMPCODE = string.Compare(PAYMENT_METHOD, "P", true) == 0 ? "PP010" : string.Empty;
 
                     // Hyphens are removed, so 010-1234-5678 is stored as 01012345678.
-                    string CUSTOMER_TEL_NUM = dataremote.phone.Replace("-", string.Empty);
+                    string CUSTOMER_TEL_NUM = (dataremote.phone ?? string.Empty).Replace("-", string.Empty);
                     string CUSTOMER_ADDRESS_1 = addressPartLandLotBased == null ? string.Empty : addressPartLandLotBased.main + " " + addressPartLandLotBased.middle;
                     // When the address cannot be split, the whole raw address goes into the second
                     // line and the first line is left empty.
@@ -178,7 +178,7 @@ namespace QUADARIO.MyCall.App
                     if (customer == null)
                     {
                         customer = new Customer();
-                        customer.CUSTOMER_TEL_NUM = dataremote.phone.Replace("-", string.Empty).Trim();
+                        customer.CUSTOMER_TEL_NUM = (dataremote.phone ?? string.Empty).Replace("-", string.Empty).Trim();
                         customer.CUSTOMER_NAME = string.Empty;
                         customer.ZIPCODE = string.Empty;
                         customer.CUSTOMER_ADDRESS_1 = CUSTOMER_ADDRESS_1;
@@ -246,7 +246,7 @@ namespace QUADARIO.MyCall.App
                             , 10000);
                         }
 
-                        if (mDao.SaveOrderInfor(ref order, false))
+                        if (mDao.SaveOrderInfor(ref order, false) && order.OrderGoodsList != null)
                         {
                             // Each goods row takes the order number from the saved order, because
                             // the save is passed by ref and may replace the order.
@@ -335,8 +335,9 @@ namespace QUADARIO.MyCall.App
                     QUADARIO.MyCall.App.Sound.SoundManager.playSoundOrderFromSpecialDelivery(Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_NOTIFICATION_SOUND);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n배달특급 주문을 확인 하십시오.\r\n" + ex.Message, false);
             }
         }
 
