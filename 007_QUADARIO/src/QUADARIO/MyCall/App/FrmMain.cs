@@ -258,7 +258,15 @@ namespace QUADARIO.MyCall.App
 
             if (Program.gMyInfo != null)
             {
-                var ips = Dns.GetHostAddresses(Provision.ProvisionManager.Provision.socket);
+                IPAddress[] ips = new IPAddress[0];
+                try
+                {
+                    ips = Dns.GetHostAddresses(Provision.ProvisionManager.Provision.socket);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex);
+                }
                 IPAddress ip = ips.FirstOrDefault();
 
                 if (ip != null)
