@@ -52,9 +52,9 @@ namespace QUADARIO.MyCall.App.GUIControl
 				if( value != m_bSelect )
 				{
 					m_bSelect = value;
-					// On a change of selection the select image is shown when idle, otherwise the
-					// normal image, whether the new value is true or false.
-					Image = !this.hover && !this.down ? m_SelectImage : m_NormalImage;
+					// On a change of selection the select image is shown when selected and idle,
+					// otherwise the normal image.
+					Image = m_bSelect && !this.hover && !this.down ? m_SelectImage : m_NormalImage;
 
 					Refresh();
 				}
