@@ -383,7 +383,7 @@ namespace QUADARIO.MyCall.App.GUIControl
                                 // at the end. When the index falls outside mImages, the cell falls
                                 // through to a plain background and outline.
                                 case 0:
-                                    if (orderListViewItem.displayOrderFrom >= 0 && mImages.Count > orderListViewItem.displayOrderFrom)
+                                    if (orderListViewItem.displayOrderFrom >= 0 && mImages != null && mImages.Count > orderListViewItem.displayOrderFrom)
                                     {
                                         try
                                         {
@@ -848,7 +848,7 @@ namespace QUADARIO.MyCall.App.GUIControl
                                 // Same logo and status drawing as in the delivery layout,
                                 // including the early return that skips the shared outline.
                                 case 0:
-                                    if (orderListViewItem.displayOrderFrom >= 0 && mImages.Count > orderListViewItem.displayOrderFrom)
+                                    if (orderListViewItem.displayOrderFrom >= 0 && mImages != null && mImages.Count > orderListViewItem.displayOrderFrom)
                                     {
                                         try
                                         {
@@ -1159,7 +1159,7 @@ namespace QUADARIO.MyCall.App.GUIControl
                                 // Same logo and status drawing with an early return as in the
                                 // other layouts.
                                 case 0:
-                                    if (orderListViewItem.displayOrderFrom >= 0 && mImages.Count > orderListViewItem.displayOrderFrom)
+                                    if (orderListViewItem.displayOrderFrom >= 0 && mImages != null && mImages.Count > orderListViewItem.displayOrderFrom)
                                     {
                                         try
                                         {
