@@ -238,9 +238,10 @@ namespace QUADARIO.MyCall.App.GUIControl
 
                 if ((style & WS_HSCROLL) == WS_HSCROLL)
                 {
-                    // The second SetWindowLong below still uses the style read before this one.
-                    // When both bits are set, it writes WS_HSCROLL back in.
-                    ListViewWithoutScrollBar.SetWindowLong(base.Handle, GWL_STYLE, style & ~WS_HSCROLL);
+                    // The style is updated here so the second SetWindowLong below keeps
+                    // WS_HSCROLL cleared.
+                    style &= ~WS_HSCROLL;
+                    ListViewWithoutScrollBar.SetWindowLong(base.Handle, GWL_STYLE, style);
                 }
 
                 if ((style & WS_VSCROLL) == WS_VSCROLL)
