@@ -323,9 +323,11 @@ namespace QUADARIO.MyCall.App.Model
         /// </summary>
         ~Order()
         {
-            // The finalizer only clears and nulls the item lists. It releases no unmanaged
-            // resources.
-            Dispose();
+            // The finalizer only drops this instance's references to the item lists. It releases
+            // no unmanaged resources.
+            this.mLstOrderGoods = null;
+            this.mLstOrderDetail = null;
+            this.OrderGoodsList = null;
         }
 
         /// <summary>
@@ -700,9 +702,9 @@ namespace QUADARIO.MyCall.App.Model
                 {
                     foreach (var od in this.mLstOrderDetail)
                     {
-                        // In legacy mode AMOUNT adds the unit price (od.AMOUNT) while PAYMENT adds
-                        // the discounted line total. These differ when QTY is not 1.
-                        amount += od.AMOUNT;
+                        // In legacy mode AMOUNT adds the line total (unit price times QTY) while
+                        // PAYMENT adds the discounted line total.
+                        amount += (long)od.AMOUNT * od.QTY;
                         payment += od.DISCOUNTEDPRICE;
                     }
                 }
