@@ -86,11 +86,14 @@ namespace QUADARIO.MyCall.App.Model
 		}
 
 		/// <summary>
-		/// The finalizer only clears managed lists. The class does not implement IDisposable.
+		/// The finalizer only drops its references to the managed lists. The class does not implement IDisposable.
 		/// </summary>
 		~SCMOrder()
 		{
-			Dispose();
+			mLstOrderGoods  = null;
+			mLstOrderDetail = null;
+			mLstAgentMemo   = null;
+			mLstHeaderMemo  = null;
 		}
 
 		public void Dispose()
@@ -208,7 +211,7 @@ namespace QUADARIO.MyCall.App.Model
 		}
 
 		/// <summary>
-		/// AMOUNT becomes the sum of the unit amounts, not of the line totals, while PAYMENT
+		/// AMOUNT becomes the sum of the line totals (unit amount times QTY), while PAYMENT
 		/// becomes the sum of the discounted line totals. Both are 0 when there are no details.
 		/// </summary>
 		public void Recalc()
@@ -220,7 +223,7 @@ namespace QUADARIO.MyCall.App.Model
 			{
 				foreach( SCMOrderDetail detail in mLstOrderDetail )
 				{
-					allTotal += detail.AMOUNT;
+					allTotal += detail.AMOUNT * detail.QTY;
 					allFinal += detail.DISCOUNTEDPRICE;
 				}
 			}
