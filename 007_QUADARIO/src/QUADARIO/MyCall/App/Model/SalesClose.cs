@@ -47,8 +47,7 @@ namespace QUADARIO.MyCall.App.Model
         {
             SalesStatus newSalesStatus = new SalesStatus();
 
-            // The length is taken after trimming, but the untrimmed string is what gets parsed.
-            // Surrounding spaces then make the parse fail, which yields DateTime.MinValue.
+            // The length is taken after trimming, and the trimmed string is what gets parsed.
             switch (this.SALES_CLOSE_DATE.Trim().Length)
             {
                 case 4:
@@ -88,7 +87,7 @@ namespace QUADARIO.MyCall.App.Model
         DateTime getDateTime(string dateString, string dateFormat)
         {
             DateTime dt;
-            DateTime.TryParseExact(dateString, dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt);
+            DateTime.TryParseExact(dateString.Trim(), dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt);
 
             return dt;
         }
@@ -215,13 +214,12 @@ namespace QUADARIO.MyCall.App.Model
         {
             string strResult = strHeader;
 
-            if (DELIVERY_APP_INFO_LIST == null)
+            if (DELIVERY_APP_INFO_LIST == null || DELIVERY_APP_INFO_LIST.Count == 0)
             {
                 return strResult;
             }
 
-            // Max throws on an empty list, and a null APP_COMPANY throws too. Only a null list
-            // returns early.
+            // A null APP_COMPANY throws. A null or empty list returns early.
             int nMaxLen = DELIVERY_APP_INFO_LIST.Max(item => item.APP_COMPANY.Length * 2 - item.APP_COMPANY.Count(f => f == ' '));
             int nHeaderLen = strHeader.Length * 2 - strHeader.Count(f => f == ' ');
 
