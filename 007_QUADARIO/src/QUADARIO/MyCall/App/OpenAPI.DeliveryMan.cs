@@ -217,19 +217,19 @@ namespace QUADARIO.MyCall.App
                 string _api = mAPI + "setdeliveryorder";
                 string _param = this.BuildDefaultParam();
                 _param += string.Format("&orderno={0}", OrderItem.ORDER_NO);
-                // Addresses and the memo are free text sent unencoded, so an '&' in them splits
-                // the field and the rest of that value is lost.
-                _param += string.Format("&daddress1={0}", OrderItem.CUSTOMER_ADDRESS_1);
-                _param += string.Format("&daddress2={0}", OrderItem.CUSTOMER_ADDRESS_2);
-                _param += string.Format("&raddress1={0}", OrderItem.ROAD_NAME_ADDRESS_1);
-                _param += string.Format("&raddress2={0}", OrderItem.ROAD_NAME_ADDRESS_2);                               
+                // Addresses and the memo are free text, so they are escaped before being added
+                // to the field list.
+                _param += string.Format("&daddress1={0}", Uri.EscapeDataString(OrderItem.CUSTOMER_ADDRESS_1 ?? ""));
+                _param += string.Format("&daddress2={0}", Uri.EscapeDataString(OrderItem.CUSTOMER_ADDRESS_2 ?? ""));
+                _param += string.Format("&raddress1={0}", Uri.EscapeDataString(OrderItem.ROAD_NAME_ADDRESS_1 ?? ""));
+                _param += string.Format("&raddress2={0}", Uri.EscapeDataString(OrderItem.ROAD_NAME_ADDRESS_2 ?? ""));                               
                 _param += string.Format("&payment={0}", OrderItem.PAYMENT);
                 _param += string.Format("&paymethod={0}", OrderItem.PAYMENT_METHOD);
                 // Sent in a fixed 24-hour pattern so the service does not depend on the PC's
                 // culture settings; for example 2:05:09 PM is sent as 14:05:09.
                 _param += string.Format("&orderdt={0}", OrderItem.ORDER_DATE.ToString("yyyy-MM-dd HH:mm:ss"));
                 _param += string.Format("&intime={0}", sInTime);
-                _param += string.Format("&note={0}", OrderItem.ORDER_MEMO);
+                _param += string.Format("&note={0}", Uri.EscapeDataString(OrderItem.ORDER_MEMO ?? ""));
                 _param += string.Format("&delivpay={0}", sDeliPay);
                 _param += string.Format("&consignee={0}", OrderItem.CUSTOMER_TEL_NUM);
                 _param += string.Format("&type={0}", sODType);
