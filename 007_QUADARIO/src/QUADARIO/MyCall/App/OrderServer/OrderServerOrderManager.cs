@@ -209,10 +209,9 @@ namespace QUADARIO.MyCall.App.OrderServer
                 if (orderSheet == null) { return null; }
 
                 OrderTypeSub orderTypeSub = getOrderTypeSub(orderSheet);
-                // Phone is filled only for takeout orders with no customer phone, and then holds
-                // the order's source name. Any order with a real customer_phone leaves phone
-                // empty, so findMybellCustomer never uses the phone search for it.
-                string phone = (string.IsNullOrEmpty(orderSheet.customer_phone) && (orderTypeSub == OrderTypeSub.TAKEOUT)) ? orderSheet.name : string.Empty;
+                // Takeout orders with no customer phone hold the order's source name as phone;
+                // every other order gets the customer phone, or an empty phone when none is given.
+                string phone = (string.IsNullOrEmpty(orderSheet.customer_phone) && (orderTypeSub == OrderTypeSub.TAKEOUT)) ? orderSheet.name : (orderSheet.customer_phone ?? string.Empty);
 
                 string orderNumberSub = getOrderNumberSub(orderSheet);
 
@@ -808,9 +807,9 @@ namespace QUADARIO.MyCall.App.OrderServer
                     if (appMenu == null) { continue; }
 
                     V2Goods v2Goods = findMyBellV2Goods(appMenu.name, appMenu.price, CATEGORY_ID, SHOP_ID);
-                    // The add call passes no SHOP_ID, so a new goods row uses the default empty
-                    // shop even when the search used SHOP_ID.
-                    if (v2Goods == null) { string GOODS_ID; v2Goods = (addMyBellV2Goods(appMenu.name, appMenu.price, CATEGORY_ID, out GOODS_ID) < 0) ? null : getMyBellV2Goods(GOODS_ID); }
+                    // The add call passes the same SHOP_ID as the search, so a new goods row is
+                    // stored under that shop.
+                    if (v2Goods == null) { string GOODS_ID; v2Goods = (addMyBellV2Goods(appMenu.name, appMenu.price, CATEGORY_ID, out GOODS_ID, SHOP_ID) < 0) ? null : getMyBellV2Goods(GOODS_ID); }
 
                     if (v2Goods == null) { return null; }
 
