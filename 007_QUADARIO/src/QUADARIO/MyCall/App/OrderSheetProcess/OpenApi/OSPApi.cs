@@ -134,12 +134,12 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess.OpenApi
             var fileContents = getMultipartFormData("order_sheet_file", string.Format("order_sheet_{0}.data", DateTime.Now.ToString("yyyyMMddHHmmss"))
                                          , rawData, null, boundaryName);
 
-            // The text fields travel in the query string, not as form parts, and are not
+            // The text fields travel in the query string, not as form parts, and their values are
             // URL-encoded. Null values become empty strings through Convert.ToString.
             string _request_parameter1 = string.Empty;
             foreach (var item in parameters)
             {
-                _request_parameter1 += string.Format("{0}{1}={2}", string.IsNullOrEmpty(_request_parameter1) ? "?" : "&", item.Key, Convert.ToString(item.Value));
+                _request_parameter1 += string.Format("{0}{1}={2}", string.IsNullOrEmpty(_request_parameter1) ? "?" : "&", item.Key, WebUtility.UrlEncode(Convert.ToString(item.Value)));
             }
 
             // All requests time out after 60, in the unit that callApiPostMultipart uses.
