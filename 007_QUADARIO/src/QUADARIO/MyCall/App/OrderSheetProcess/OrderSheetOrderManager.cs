@@ -209,9 +209,9 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
             {
                 OrderTypeSub orderTypeSub = getOrderTypeSub(orderSheet);
                 // The phone field holds the service name only for a pickup order with no customer
-                // phone; every other order gets an empty phone here, whatever customer_phone
-                // holds.
-                string phone = (string.IsNullOrEmpty(orderSheet.customer_phone) && (orderTypeSub == OrderTypeSub.TOGO)) ? orderSheet.name : string.Empty;
+                // phone; every other order gets the customer phone, or an empty phone when none is
+                // given.
+                string phone = (string.IsNullOrEmpty(orderSheet.customer_phone) && (orderTypeSub == OrderTypeSub.TOGO)) ? orderSheet.name : (orderSheet.customer_phone ?? string.Empty);
                 string orderNumberSub = getOrderNumberSub(orderSheet);
                 return new DeliveryAppOrderPaper()
                 {
@@ -850,9 +850,8 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
                         if ((v2Goods == null))
                         {
                             string GENERATED_GOODS_ID;
-                            // New goods are always added with an empty SHOP_ID, that is under the
-                            // head-office list, even when the search above used a shop id.
-                            v2Goods = ((addMyBellV2Goods(menu.name, menu.price, out GENERATED_GOODS_ID, SHOP_ID: "") < 0) ? null : getMyBellV2Goods(GENERATED_GOODS_ID));
+                            // New goods are added under the same SHOP_ID as the search above.
+                            v2Goods = ((addMyBellV2Goods(menu.name, menu.price, out GENERATED_GOODS_ID, SHOP_ID) < 0) ? null : getMyBellV2Goods(GENERATED_GOODS_ID));
                         }
                         if (v2Goods == null) return null;
 
