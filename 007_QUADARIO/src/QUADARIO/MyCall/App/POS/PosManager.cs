@@ -553,18 +553,18 @@ namespace QUADARIO.MyCall.App.POS
                 string url = ProvisionManager.Provision.MYCALL_API_URL + "DoEditMyInfoPos";
 
                 string resultClosing = string.Empty;
-                string postData = string.Format("COMP_NAME={0}", myinfo.COMP_NAME);
-                postData += string.Format("&EMAIL={0}", myinfo.E_MAIL);
+                string postData = string.Format("COMP_NAME={0}", System.Web.HttpUtility.UrlEncode(myinfo.COMP_NAME));
+                postData += string.Format("&EMAIL={0}", System.Web.HttpUtility.UrlEncode(myinfo.E_MAIL));
                 postData += string.Format("&ID={0}", myinfo.UID);
                 postData += string.Format("&ZIPCODE={0}", StringUtil.RemoveDash(myinfo.ZIP_CODE));
-                postData += string.Format("&ADDRESS1={0}", myinfo.ADDRESS1);
-                postData += string.Format("&ADDRESS2={0}", myinfo.ADDRESS2);
+                postData += string.Format("&ADDRESS1={0}", System.Web.HttpUtility.UrlEncode(myinfo.ADDRESS1));
+                postData += string.Format("&ADDRESS2={0}", System.Web.HttpUtility.UrlEncode(myinfo.ADDRESS2));
                 postData += string.Format("&ADDRESS_GUBUN={0}", myinfo.ADDRESS_GUBUN);
                 postData += string.Format("&PHONE1={0}", myinfo.PHONE1);
                 postData += string.Format("&PHONE2={0}", myinfo.PHONE2);
                 postData += string.Format("&COMP_REG_NUM={0}", myinfo.COMP_REG_NUM);
-                postData += string.Format("&CATEGORY={0}", myinfo.CATEGORY);
-                postData += string.Format("&REPRESENTATIVE={0}", myinfo.REPRESENTATIVE);
+                postData += string.Format("&CATEGORY={0}", System.Web.HttpUtility.UrlEncode(myinfo.CATEGORY));
+                postData += string.Format("&REPRESENTATIVE={0}", System.Web.HttpUtility.UrlEncode(myinfo.REPRESENTATIVE));
                 postData += string.Format("&MAC={0}", CommonUtil.GetMACAddress());
                 postData += string.Format("&VERSION={0}", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
 
@@ -576,8 +576,7 @@ namespace QUADARIO.MyCall.App.POS
                 resultClosing = CommonUtil.SendData_POST(url, postData, "form", "");
 
                 // Returns 0 when Stat is "OK", -10 for any other response, and -20 for an empty
-                // one. The field values are put into the form body as they are, without URL
-                // encoding.
+                // one. The free-text field values are URL-encoded in the form body.
                 if (!string.IsNullOrEmpty(resultClosing))
                 {
                     if (string.Compare(StringUtil.GetXmlNodeValue(resultClosing, "/envelop/return/Stat"), "OK", true) == 0)
