@@ -72,7 +72,7 @@ namespace QUADARIO.MyCall.App.Payment
                 if (byFindVal == (byte)0)
                     return;
             }
-            else if (strItemName == null || iOffset <= 0)
+            else if (strItemName == null || iOffset <= 0 || m_ubyResultString.Length - m_iPos < iOffset)
                 return;
 
             // A fixed-length field longer than the scratch buffer is rejected before a title is
@@ -96,9 +96,9 @@ namespace QUADARIO.MyCall.App.Payment
                 // '\0'.
                 Array.Clear(m_ubyBuffer, 0 , m_ubyBuffer.Length);
 
-                // For separator-based types the passed iOffset is ignored; the whole unread
-                // remainder is copied and later shortened to the separator position.
-                iOffset = m_ubyResultString.Length - m_iPos;
+                // For separator-based types the passed iOffset is ignored; the unread remainder,
+                // up to the buffer size, is copied and later shortened to the separator position.
+                iOffset = Math.Min(m_ubyResultString.Length - m_iPos, m_ubyBuffer.Length);
 
                 if (iOffset < 0)
                 {
