@@ -51,10 +51,11 @@ namespace QUADARIO.MyCall.App.Payment
             strOutMsg = "";
             try
             {
-                // This swaps the sized buffer for the encoded request, so the DLL sees exactly the
-                // built message. For ASCII-only fields the byte count equals the character count
-                // that the fixed widths assume.
-                input_msg = System.Text.Encoding.UTF8.GetBytes(strbReq.ToString());
+                // This copies the encoded request into the zeroed sized buffer, so the DLL sees the
+                // built message followed by a zero byte. For ASCII-only fields the byte count equals
+                // the character count that the fixed widths assume.
+                byte[] reqBytes = System.Text.Encoding.UTF8.GetBytes(strbReq.ToString());
+                Array.Copy(reqBytes, input_msg, Math.Min(reqBytes.Length, input_msg.Length - 1));
                 /**********************************************
                 * POS 응용 ==> DA_PcPos       
                 * 입력 전문을 결제 단말기를 통해 보냄   
