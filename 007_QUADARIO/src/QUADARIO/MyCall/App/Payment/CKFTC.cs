@@ -27,7 +27,7 @@ namespace QUADARIO.MyCall.App.Payment
         public static AxNortaTra.AxVALVITRA_AsyncforPOS m_ocxKFTC = null;
         public static CKFTC_RES m_ResData = null;
         /// <summary>
-        /// Set by Request_ProcessInfo before it polls and cleared by either event handler. It is
+        /// Set by ResetResData before a request is sent and cleared by either event handler. It is
         /// the only signal that the terminal has answered.
         /// </summary>
         public static bool m_bWaitEvent = false;
@@ -101,6 +101,10 @@ namespace QUADARIO.MyCall.App.Payment
                 m_ResData = null;
                 m_ResData = new CKFTC_RES();
             }
+
+            // Set before the request is sent, so an answer that arrives before Request_ProcessInfo
+            // waits has already cleared it.
+            m_bWaitEvent = true;
         }
 
         /// <summary>
@@ -241,6 +245,8 @@ namespace QUADARIO.MyCall.App.Payment
 
             if (m_ocxKFTC.CheckComState("06") != "SUCCESS")
             {
+                m_ocxKFTC.CloseComPort();
+                m_ResData.m_Parent.Enabled = true;
                 return false;
             }
 
@@ -296,7 +302,6 @@ namespace QUADARIO.MyCall.App.Payment
             // Blocks the calling thread until a callback clears the flag, checking every 500 ms.
             // It gives up after 70000 ms (60000 timeout plus 10000 grace). On timeout the result
             // keeps whatever response code it had, possibly null, which maps to UNKNOWN_ERROR.
-            m_bWaitEvent = true;
             System.DateTime start = System.DateTime.Now;
 
             while (m_bWaitEvent == true)
