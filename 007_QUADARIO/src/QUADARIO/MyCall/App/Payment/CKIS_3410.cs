@@ -531,7 +531,7 @@ namespace QUADARIO.MyCall.App.Payment
             }
 
             // Reached only when the exchange returned 0 but the reply held fewer than 30 FS bytes.
-            return ECOMMON_PAYMENT_RETURN.SUCCESS;
+            return ECOMMON_PAYMENT_RETURN.TERMINAL_READ_ERROR;
         }
 
         /// <summary>
