@@ -233,13 +233,13 @@ namespace QUADARIO.MyCall.App.Payment
             // it and can race with that reader.
             m_bWaitEvent = false;
 
-            // This is the connection-test path. It reports using the return value stored by
-            // CheckDeviceStatus, not the event's reply code. It re-enables the parent form
+            // This is the connection-test path. It reports using this event's return value and
+            // agent code (the reader check has no reply code). It re-enables the parent form
             // disabled there and releases the module. Release returns early when m_bDoNotRelease
             // is set.
             if (m_ResData.m_bCheckStatus)
             {
-                if (m_ResData.m_KIS_Approval_Unit_ReturnVal == 0)
+                if (m_ResData.m_outRtn == 0 && strAgentCode == "0000")
                 {
                     MsgBox.Inform("단말기 연결 테스트 성공", false);
                 }
@@ -367,7 +367,12 @@ namespace QUADARIO.MyCall.App.Payment
             m_ResData.m_Parent.Enabled = false;
             SetPosAgentDefaultData("RI", false);
             m_ResData.m_KIS_Approval_Unit_ReturnVal = m_ocxPosAgent.KIS_Approval_Unit();
-            if(m_ResData.m_KIS_Approval_Unit_ReturnVal != 0) return false;
+            if(m_ResData.m_KIS_Approval_Unit_ReturnVal != 0)
+            {
+                m_ResData.m_Parent.Enabled = true;
+                Release();
+                return false;
+            }
             return true;
         }
 
@@ -396,15 +401,15 @@ namespace QUADARIO.MyCall.App.Payment
         public static ECOMMON_PAYMENT_RETURN Request_ProcessInfo(ref string strOutMsg)
         {
             //IC승인 함수에서는 카드번호 요청하는 부분까지만 동작되므로, 카드번호 요청 후 승인 요청을 따로해 준다.
+            m_bWaitEvent = true;
             if(m_ocxPosAgent.KIS_ICApproval() != 0)
             {
+                m_bWaitEvent = false;
                 return ECOMMON_PAYMENT_RETURN.KIS_POS_AGENT_PRE_REJECT_APPROVAL;
             }
 
-            // Must be set after KIS_ICApproval returns 0 and before the loop. If the end event ran
-            // synchronously inside that call and cleared the flag, setting it here would make the
-            // loop wait for the full timeout.
-            m_bWaitEvent = true;
+            // The flag is set before KIS_ICApproval, so an end event raised synchronously inside
+            // that call has already cleared it and the loop does not wait for the full timeout.
             System.DateTime nowTime = System.DateTime.Now;
 
             // Busy-waits on the calling thread until CallBack_OnApprovalEnd clears m_bWaitEvent,
