@@ -199,9 +199,10 @@ namespace QUADARIO.MyCall.App.Payment
                     Marshal.Copy(m.LParam, ResData, 0, iLength);
 
                     // A 6-byte reply whose second byte is 0xb1 is the answer to the port check.
-                    // m_bWaitEvent is still cleared at the end of this branch.
+                    // It returns before m_bWaitEvent is cleared, so the wait goes on for the real reply.
                     if (m.WParam.ToInt32() == 0x0006 && ResData[1] == 0xb1) // 060A 포트오픈(체크)
                     {
+                        return;
                         // 아무 처리도 하지 않는다                                
                     }
                     else if (m.WParam.ToInt32() == 0x0008) // 응답 데이터가 없는 경우
