@@ -63,7 +63,7 @@ namespace QUADARIO.MyCall.App.Payment
 
         /// <summary>
         /// Amounts start as "0", not "", so the body builders can format an untouched object.
-        /// CARD_BIN and MST_YN are not part of this reset list.
+        /// MST_YN is not part of this reset list.
         /// </summary>
         public ClassDllData()
         {
@@ -149,6 +149,7 @@ namespace QUADARIO.MyCall.App.Payment
             MP_GBN = "";
             POINT_CASH_GBN = "";
             OTC_NO = "";
+            CARD_BIN = "";
             MS_DATA = "";
             CASH_GBN = "";
             CANCEL_CD = "";
