@@ -35,7 +35,7 @@ namespace QUADARIO.MyCall.App.Printer
 			
 			if (ODHList == null)
 			{
-				if (lstCSGoods != null && mNewOrder.OrderGoodsList != null)
+				if (mNewOrder.OrderGoodsList != null)
 				{
                     foreach (V2OrderGoods mDetail in mNewOrder.OrderGoodsList)
                     {
