@@ -556,9 +556,9 @@ namespace QUADARIO.MyCall.App.Utils
                 byte[] keyvalbyte = Encoding_EUCKR.GetBytes(text);
                 if (keyvalbyte.Length > byteLength)
                 {
-                    byte lastByte = keyvalbyte[byteLength - 1];
-                    byte secondLastByte = keyvalbyte[byteLength - 2];
-                    return Encoding.Default.GetString(keyvalbyte, 0, byteLength - ((lastByte > 0x7f && secondLastByte <= 0x7f) ? 1 : 0));
+                    int pos = 0;
+                    while (pos < byteLength) pos += keyvalbyte[pos] > 0x7f ? 2 : 1;
+                    return Encoding.Default.GetString(keyvalbyte, 0, byteLength - (pos > byteLength ? 1 : 0));
                 }
                 return text;
             }
