@@ -526,7 +526,10 @@ namespace QUADARIO.MyCall.App.V2.Forms
             mCategoryPI = new PageInfo(Program.gV2OrderDisplayMenus == null ? 0 : Program.gV2OrderDisplayMenus.Count, GetCatItemCntPerPage());
 
             //카테고리 메뉴 바인딩
-            this.FillCategoryMenu(Program.gV2OrderDisplayMenus.OrderDisplayCategoryList);
+            if (Program.gV2OrderDisplayMenus != null)
+            {
+                this.FillCategoryMenu(Program.gV2OrderDisplayMenus.OrderDisplayCategoryList);
+            }
 
             //카테고리 레이아웃
             this.LayoutMenu();
