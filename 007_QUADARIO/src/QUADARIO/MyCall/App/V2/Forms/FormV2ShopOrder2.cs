@@ -696,14 +696,17 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
             if (this.mDao.SaveOrderInfor(ref mNewOrder, this.mModifyMode))
             {
+                bool saveFailed = false;
+
                 // In modify mode the existing detail rows are reset before all goods are written
-                // again. A failed reset is reported but the save continues.
+                // again. A failed reset is reported and the save stops there.
                 if (this.mModifyMode)
                 {
                     // 기존 주문 상세 테이블 값을 모두 없데이트 해준다.
                     if (this.mDao.V2ResetOrderDetailByOrderNo(mNewOrder.ORDER_NO) < 0)
                     {
                         ToastsManager.toastsError("기존 주문 정보를 제거 할 수 없습니다.");
+                        return false;
                     }
                 }
 
@@ -726,14 +729,20 @@ namespace QUADARIO.MyCall.App.V2.Forms
                             }
                         }
 
-                        // Each item that fails to save is reported on its own. The method still
-                        // returns true.
+                        // Each item that fails to save is reported on its own. The method then
+                        // returns false before any history is written.
                         int resultCnt = this.mDao.V2SaveOrderGoods(item);
                         if (resultCnt < 0)
                         {
                             ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", item.DISPLAY_ORDER, item.NAME, resultCnt));
+                            saveFailed = true;
                         }
                     }
+                }
+                if (saveFailed)
+                {
+                    this.mModifyMode = true;
+                    return false;
                 }
 
                 // With no earlier goods, each item is written to history with sort number 1.
@@ -853,6 +862,11 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
         private void buttonRemoveAllOrderGoods_Click(object sender, EventArgs e)
         {
+            if (this.CheckPaymentSplit(true))
+            {
+                return;
+            }
+
             if (this.mNewOrder != null && this.mNewOrder.OrderGoodsList != null)
             {
                 // The discount is reset together with the goods, so an empty order carries no
