@@ -280,7 +280,7 @@ namespace MELTETIX.Library.UIControls.common
             {
                 path.AddLine(shortenedLines[i].P1, shortenedLines[i].P2);
                 path.AddCurve(new[]
-                    {shortenedLines[i].P2, supPoint(shortenedLines[i].P2, points[i + 1], shortenedLines[i + 1].P1), shortenedLines[i + 1].P1});
+                    {shortenedLines[i].P2, supPoint(shortenedLines[i].P2, shortenedLines[i + 1].P1, points[i + 1]), shortenedLines[i + 1].P1});
             }
 
             return path;
