@@ -128,5 +128,29 @@ namespace QUADARIO.Tests.Admin
                 ProvisionManager.provisioning(provision);   // back to the defaults
             }
         }
+
+        /// <summary>An automatic 클라우드 백업 that gets no answer from the server ends, so that a later one can start.</summary>
+        [Fact]
+        public void AnAutoBackupWithoutAnAnswerLeavesTheNextOneFree()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-backup-" + Guid.NewGuid().ToString("N")));
+            string provision = Path.Combine(Path.GetTempPath(), "provision-" + Guid.NewGuid().ToString("N") + ".json");
+            string silent = "http://127.0.0.1:" + OrderApps.OrderSocketClientTests.FreePort() + "/";   // nobody listens
+            try
+            {
+                File.WriteAllText(provision, "{ \"acct\": \"" + silent + "\", \"download\": \"" + silent + "\", \"backup\": \"" + silent + "\" }");
+                ProvisionManager.provisioning(provision);
+                Program.gMyInfo = new MyInfo { UID = "shop01", HasPaid = "Y" };
+                CDataManageCB backup = new CDataManageCB(new DaoBaseCRM());
+                backup.StartBackup(true);
+                Assert.False(backup.IsUploading());
+            }
+            finally
+            {
+                Program.gMyInfo = null;
+                File.Delete(provision);
+                ProvisionManager.provisioning(provision);   // back to the defaults
+            }
+        }
     }
 }
