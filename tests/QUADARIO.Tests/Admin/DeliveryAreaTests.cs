@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
@@ -66,6 +67,28 @@ namespace QUADARIO.Tests.Admin
                 ListView list = Field<ListView>(buildings, "listViewBuilding");
                 Assert.Equal(1, list.Items.Count);
                 Assert.Equal(new[] { "건물", "Tower A", "TA", "12-3" }, Row(list, 0));
+            }
+        }
+
+        [Fact]
+        public void SettingsOpenedAtTheAreaTabShowThatTabWithItsEditor()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-areatab-" + Guid.NewGuid().ToString("N")));
+            var programFolder = new QUADARIO.Tests.Start.ProgramFolder();   // the window's images
+            try
+            {
+                using (FormManager mgr = new FormManager())
+                {
+                    mgr.SetActiveTabIdx(1);
+                    mgr.Show();
+                    TabControl tabs = Field<TabControl>(mgr, "tabPageMgr");
+                    Assert.Same(Field<TabPage>(mgr, "tabPageMgrDeliveryArea"), tabs.SelectedTab);
+                    Assert.IsType<FormManagerArea>(Assert.Single(tabs.SelectedTab.Controls.Cast<Control>()));
+                }
+            }
+            finally
+            {
+                programFolder.Dispose();
             }
         }
     }
