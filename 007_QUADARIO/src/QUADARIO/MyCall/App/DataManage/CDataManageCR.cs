@@ -511,7 +511,16 @@ namespace QUADARIO.MyCall.App.DataManage
                 // The current database is moved aside first so it can be restored if migration
                 // fails. Both moves require that their target paths do not already exist.
                 System.IO.File.Move(strOriginDBPath, strOriginDBRenamePath);
-                System.IO.File.Move(strDecompPath, strOriginDBPath);
+                try
+                {
+                    System.IO.File.Move(strDecompPath, strOriginDBPath);
+                }
+                catch (Exception)
+                {
+                    System.IO.File.Delete(strOriginDBPath);
+                    System.IO.File.Move(strOriginDBRenamePath, strOriginDBPath);
+                    throw;
+                }
 
                 DBMigration dbMigration = new DBMigration();
                 // A negative result means the migration failed: the restored file is deleted, the
