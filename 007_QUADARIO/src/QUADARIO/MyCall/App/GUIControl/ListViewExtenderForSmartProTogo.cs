@@ -346,7 +346,7 @@ namespace QUADARIO.MyCall.App.GUIControl
                                         // index into mImages. Otherwise the case falls through to
                                         // the outline drawing at the end.
                                         if ((orderListViewItem.displayOrderFrom >= 0) &&
-                                            (orderListViewItem.displayOrderFrom < mImages.Count))
+                                            (mImages != null) && (orderListViewItem.displayOrderFrom < mImages.Count))
                                         {
                                             try
                                             {
