@@ -267,7 +267,7 @@ namespace QUADARIO.MyCall.App.GUIControl
                                 // A logo is drawn only when displayOrderFrom is a valid index into
                                 // mImages. Otherwise the cell falls through to the shared outline
                                 // below.
-                                if (orderListViewItem.displayOrderFrom >= 0 && mImages.Count > orderListViewItem.displayOrderFrom)
+                                if (orderListViewItem.displayOrderFrom >= 0 && mImages != null && mImages.Count > orderListViewItem.displayOrderFrom)
                                 {
                                     try
                                     {
