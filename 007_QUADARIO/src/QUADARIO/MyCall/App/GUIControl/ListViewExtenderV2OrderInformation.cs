@@ -198,10 +198,9 @@ namespace QUADARIO.MyCall.App.GUIControl
                             switch (e.ColumnIndex)
                             {
                                 case 0: //order_from
-                                    // A missing or out-of-range source index falls through to
-                                    // break and draws no logo. mImages being null also throws
-                                    // here, and that is caught by the outer catch.
-                                    if (item.displayOrderFrom >= 0 && this.mImages.Count > item.displayOrderFrom)
+                                    // A missing or out-of-range source index, or no images,
+                                    // falls through to break and draws no logo.
+                                    if (item.displayOrderFrom >= 0 && this.mImages != null && this.mImages.Count > item.displayOrderFrom)
                                     {
                                         try
                                         {
