@@ -94,7 +94,11 @@ namespace QUADARIO.MyCall.App.GUIControl
 
         public void clearOrderItem()
         {
+            Control[] removed = new Control[panelBody.Controls.Count];
+            panelBody.Controls.CopyTo(removed, 0);
             panelBody.Controls.Clear();
+            foreach (Control c in removed)
+                c.Dispose();
             updateOrderItemCardArrange();
             updateVerticalScrollBarSize();
             Invalidate(true);
