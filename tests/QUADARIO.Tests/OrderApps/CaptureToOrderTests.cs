@@ -108,5 +108,16 @@ namespace QUADARIO.Tests.OrderApps
             Assert.Equal("주문앱", Assert.Single(dao.SelectCustomerByCustomerTelNum("주문앱")).CUSTOMER_TEL_NUM);
             Assert.Equal(order.ORDER_NO, manager.findDeliveryAppHistoryByOrderPaper(paper).ORDER_NO_MYBELL);
         }
+        [Fact]
+        public void DeliveryOrderSheetKeepsTheCustomerPhone()
+        {
+            var company = new OrderCompany { order_co_id = "CO-1", order_co_name = "주문처" };
+            var sheet = new OrderSheet { name = "주문앱", order_type = 1, order_type_detail = 2, order_id = "OS-0003", customer_phone = "010-1234-5678",
+                address_jibun = "서울특별시 중구 태평로1가 31", order_amount = 17000 };
+            Assert.Equal("010-1234-5678", OrderSheetOrderManager.convertToDeliveryAppOrderPaper(company, sheet, null).phone);
+            // the same sheet from the order server
+            var placed = new QUADARIO.MyCall.App.Model.orderServer.RequestPlaceOrder { from = "주문처", order = sheet };
+            Assert.Equal("010-1234-5678", QUADARIO.MyCall.App.OrderServer.OrderServerOrderManager.convertToDeliveryAppOrderPaper(placed).phone);
+        }
     }
 }
