@@ -133,5 +133,37 @@ namespace QUADARIO.Tests.OrderApps
             Assert.Equal("POS", Assert.Single(dao.GetGoodsGroupList("001", "000")).GOODS_NAME);
             Assert.Equal("001001001", Assert.Single(dao.GetGoodsGroupList("001", "001")).GOODS_CODE);
         }
+
+        [Fact]
+        public void ShopInfoFromThePosReachesTheAccountWhole()
+        {
+            string provision = Path.Combine(_folder, "provision.json");
+            File.WriteAllText(provision, "{\"acct\": \"" + _server.Http.BaseUrl + "\", \"download\": \"" + _server.Http.BaseUrl + "\"}");
+            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CommonUtil.GetContentsPath(), "astems")).FullName, "interworking.json"),
+                "{\"pos\": {\"company\": \"astems\", \"token\": \"t\"}, \"shop\": {\"id\": \"MS01\", \"businessRegistrationNumber\": \"1234567890\"}}");
+            Program.gPosInterworking = "astems";
+            _server.Command("set shop01 POS_SHOP_ID MS01");
+            _server.Command("set shop01 COMP_NAME 닭&오리 치킨");
+            MyInfo savedInfo = Program.gMyInfo;
+            Program.gMyInfo = new MyInfo { UID = "shop01" };
+            Program.gMySetting = Program.gMySetting ?? new MySetting();
+            try
+            {
+                using (Form form = new Form())
+                {
+                    PosManager pos = new PosManager(form);
+                    Assert.Equal(0, pos.initialize());
+                    Program.gPosManager = pos;
+                    Assert.Equal(0, pos.invalidateMyInfo(null, false));
+                }
+            }
+            finally
+            {
+                Program.gMyInfo = savedInfo;
+                Program.gPosManager = null;
+            }
+            Assert.Equal("닭&오리 치킨", _server.Store.Find("shop01").Info["COMP_NAME"]);
+        }
     }
 }
