@@ -1127,7 +1127,7 @@ namespace QUADARIO.MyCall.App
 
             // The collector is matched by the name shown on the button. If two employees share a
             // name, the first one in the list is taken.
-            DeliveryMan dm = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME == button.Text);
+            DeliveryMan dm = mLstDeliveryMan.Find(T => T.EMPLOYEE_NAME.TrimEnd() == button.Text);
             if (dm == null) return;
 
             mSelectedDM = dm;
@@ -1283,7 +1283,7 @@ namespace QUADARIO.MyCall.App
             ImageButton button = sender as ImageButton;
             if (button == null || string.IsNullOrEmpty(button.Name) || mLstDeliveryPlace == null || mLstDeliveryPlace.Count < 1) return;
 
-            DeliveryArea da = mLstDeliveryPlace.Find(T => T.DELIVERY_AREA_TITLE == button.Text);
+            DeliveryArea da = mLstDeliveryPlace.Find(T => T.DELIVERY_AREA_TITLE != null && T.DELIVERY_AREA_TITLE.TrimEnd() == button.Text);
             SetDeliveryAddress(da);
             // An area click searches by the first address line only; the appended second part is
             // kept for the explicit search button.
