@@ -144,8 +144,7 @@ namespace QUADARIO.MyCall.App
         /// <summary>
         /// Registers one paired delivery-app order (Ddangyo, Baemin) as a customer and an order
         /// through the app's manager, then records it in the delivery-app history, prints it
-        /// (printOrderPaper) and notifies the user. Exceptions are swallowed, so a failure here
-        /// leaves no record and shows no message.
+        /// (printOrderPaper) and notifies the user. A failure here is reported to the user.
         /// </summary>
         private void receiveDeliveryAppOrder<TOrder>(TOrder appOrder, IDeliveryAppOrderManager<TOrder> manager, string appName,
             string prepaidCompanyCode, bool printOrderPaper, Action playSound) where TOrder : DeliveryAppOrder
@@ -280,7 +279,7 @@ namespace QUADARIO.MyCall.App
                     // An empty goods list only raises a toast. The order header is still saved.
                     if (mMybellOrder.OrderGoodsList == null || mMybellOrder.OrderGoodsList.Count < 1)
                         ToastsManager.toastsError(String.Format(appName + " 주문 상품을 확인 할 수 없습니다." ), 10000);
-                    if (mDao.SaveOrderInfor(ref mMybellOrder, false))
+                    if (mDao.SaveOrderInfor(ref mMybellOrder, false) && mMybellOrder.OrderGoodsList != null)
                     {
                         // Goods are saved only after the order header is saved, and each item is
                         // given the header's ORDER_NO. A failed item is reported and the loop goes
@@ -344,7 +343,10 @@ namespace QUADARIO.MyCall.App
                 playSound();
             }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n" + appName + " 주문을 확인 하십시오.\r\n" + ex.Message, false);
+            }
         }
 
 		/// <summary>
