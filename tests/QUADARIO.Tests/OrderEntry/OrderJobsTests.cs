@@ -91,6 +91,41 @@ namespace QUADARIO.Tests.OrderEntry
             }
         }
 
+        [Fact]
+        public void OpenPriceGoodsAskTheirPriceAtEachPick()
+        {
+            NewDao();
+            // each 시가 pad answered with the next price and [확인]
+            Queue<string> prices = new Queue<string>(new[] { "12000", "15000" });
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (FormInputPrice f in Application.OpenForms.OfType<FormInputPrice>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                {
+                    f.Controls.Find("m_tbAmount", true)[0].Text = prices.Dequeue();
+                    typeof(FormV2InputPrice).GetMethod("imgBtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                }
+            };
+            try
+            {
+                using (FormShopOrder form = new FormShopOrder(null))
+                {
+                    form.Table = new ShopTable { TABLE_NUMBER = PackageOrderDefine.TABLE_VIRTUAL_START_ID + 1, TABLE_NAME = "포장1" };
+                    Goods fish = new Goods { GOODS_CODE = "001001001", GOODS_NAME = "광어", GOODS_AMOUNT = 0, MARKET_PRICE = "Y" };
+                    SetField(form, "mLstMenuGoods", new List<Goods> { fish });
+                    var button = new QUADARIO.MyCall.App.GUIControl.Line2TextImgButton { Name = "imgBtnMenu11", Text1 = "광어", mTag = fish };
+                    timer.Start();
+                    Call(form, "imgBtnMenu_Click", button, EventArgs.Empty);
+                    Call(form, "imgBtnMenu_Click", button, EventArgs.Empty);
+                    Assert.Equal(new long[] { 12000, 15000 }, Field<Order>(form, "mNewOrder").mLstOrderGoods.Select(g => g.GOODS_AMOUNT));
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
         /// <summary>A PrinterListener writing to file as printer slot 0, printing the shop's 주문서.</summary>
         static PrinterListener.PrinterListener OrderSheetPrinter(string file)
         {
