@@ -565,5 +565,37 @@ namespace QUADARIO.Tests.OrderEntry
                 form.Close();
             }
         }
+
+        [Fact]
+        public void DeliveryViewOpensTheDetailOfAnOrderWhoseCourierIsOffDuty()
+        {
+            DaoBaseCRM dao = NewDao();
+            dao.mSqlMapper.Insert("Manager.AddGoodsItem2", new Goods { GOODS_CODE = "001001001", GOODS_NAME = "짜장면", GOODS_AMOUNT = 15000, GOODS_GUBUN_CODE_L = "001", GOODS_GUBUN_CODE_M = "001", GOODS_GUBUN_CODE_S = "001" });
+            Order order = SavedDeliveryOrder(dao, "20261213-D0001", 15000, "S");
+            Assert.True(dao.InsertDeliveryMan(new DeliveryMan { EMPLOYEE_NO = "1", EMPLOYEE_NAME = "Kim", EMPLOYEE_WORK = "N" }));
+            Assert.True(dao.UpdateData("Delivery.Start", new System.Collections.Hashtable { { "ORDER_NO", order.ORDER_NO }, { "DELIVERY_MAN", "1" }, { "ORDER_STATUS", "D" } }));
+            // the detail window the order opens: counted and closed
+            int details = 0;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) => { foreach (FormOrderDeliveryDetail f in Application.OpenForms.OfType<FormOrderDeliveryDetail>().Where(f => f.Modal).ToList()) { details++; f.DialogResult = DialogResult.Cancel; } };
+            try
+            {
+                using (FormOrderDeliveryStatus form = new FormOrderDeliveryStatus())
+                {
+                    form.Show();
+                    Call(form, "updateOrderType", FormOrderDeliveryStatus.ORDER_TYPE.DELIVERY);
+                    ListView list = Field<ListView>(form, "listViewOrderDelivery");
+                    ((ListViewItem)Assert.Single(list.Items)).Selected = true;
+                    timer.Start();
+                    Call(form, "ViewDetail");
+                    Assert.Equal(1, details);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
     }
 }
