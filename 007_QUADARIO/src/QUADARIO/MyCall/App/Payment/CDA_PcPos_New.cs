@@ -34,10 +34,10 @@ namespace QUADARIO.MyCall.App.Payment
             {
                 string strReq = strbReq.ToString();
                 Encoding e = Encoding.UTF8;
-                // GetBytes returns a new array sized exactly to the request, so the 2049-byte
-                // stRequest allocated above is replaced here and the native call sees only the
-                // encoded message with no trailing zero byte.
-                stRequest = e.GetBytes(strReq);
+                // The encoded request is copied into the zeroed 2049-byte stRequest allocated
+                // above, so the native call sees the message followed by a zero byte.
+                byte[] reqBytes = e.GetBytes(strReq);
+                Array.Copy(reqBytes, stRequest, Math.Min(reqBytes.Length, stRequest.Length - 1));
 
                 // The native return value is cast straight to ECOMMON_PAYMENT_RETURN, so negative
                 // error codes from the library must match that enum's values. ConnectionTest
