@@ -111,7 +111,7 @@ namespace QUADARIO.MyCall.App.Payment
             RMgr.Add(CPaymentStatic.APPROVAL_NO, m_sResDaemonData[21]);
 
             // 승인금액
-            dTemp = Convert.ToInt32(m_sResDaemonData[15]);
+            dTemp = QUADARIO.MyCall.App.Utils.StringUtil.StringToIntWithoutExcept(m_sResDaemonData[15]);
             // The round trip through a number drops leading zeros, e.g. "0001000" becomes "1000".
             RMgr.Add(CPaymentStatic.AMOUNT, dTemp.ToString());
 
@@ -142,7 +142,7 @@ namespace QUADARIO.MyCall.App.Payment
             RMgr.Add(CPaymentStatic.PRINT_CARD_NO, m_sResDaemonData[6]);
 
             // 부가 가치세
-            dTemp = Convert.ToInt32(m_sResDaemonData[19]);
+            dTemp = QUADARIO.MyCall.App.Utils.StringUtil.StringToIntWithoutExcept(m_sResDaemonData[19]);
             RMgr.Add(CPaymentStatic.TAX, dTemp.ToString());
 
             // 참고사항
