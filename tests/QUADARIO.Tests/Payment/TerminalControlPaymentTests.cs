@@ -27,7 +27,8 @@ namespace QUADARIO.Tests.Payment
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    m_Boxes.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    // a message box's text is not a control under Mono
+                    m_Boxes.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f));
                     f.Close();
                 }
             };
@@ -83,6 +84,32 @@ namespace QUADARIO.Tests.Payment
 
             ApproveAndCancel(0, "20261213-D0002");
             Assert.Null(CKIS_Pos_Agent.m_ocxPosAgent);
+        }
+
+        [Fact]
+        public void KisPosAgentConnectionTestReportsWhetherTheAgentAnswers()
+        {
+            Form parent = new Form();
+            Func<string> test = () =>
+            {
+                m_Boxes.Clear();
+                Assert.True(CKIS_Pos_Agent.ConnectionTest(0, parent));
+                // the result box, then the module's release
+                for (int i = 0; i < 100 && (m_Boxes.Count == 0 || CKIS_Pos_Agent.m_ocxPosAgent != null); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                return string.Join("|", m_Boxes);
+            };
+
+            Assert.Contains("단말기 연결 테스트 성공", test());
+            TorleLix.DravezaPosAgentClass.AgentPort = 1516;     // the agent listens elsewhere
+            try
+            {
+                Assert.Contains("[단말기 연결 테스트 실패]", test());
+            }
+            finally
+            {
+                TorleLix.DravezaPosAgentClass.AgentPort = 1515;
+            }
+            Assert.True(parent.Enabled);
         }
     }
 }
