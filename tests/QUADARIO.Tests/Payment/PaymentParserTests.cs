@@ -49,5 +49,24 @@ namespace QUADARIO.Tests.Payment
             // a reply is parsed once
             Assert.Equal(ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR, CKCP_Deamon.ParseResultData(PAYMENT_TYPE.APPROVAL_CREDIT_CARD, "", new CApprovalResultMgr(), ref explain, null));
         }
+
+        [Fact]
+        public void KcpC3100ApprovalWithoutTaxParses()
+        {
+            CKCP_C3100.ResetResultData();
+            CKCP_C3100.m_ResData["app_no"] = "12345678";
+            CKCP_C3100.m_ResData["tot_amt"] = "000000045000";
+            CKCP_C3100.m_ResData["tax_amt"] = "";
+            CApprovalResultMgr rmgr = new CApprovalResultMgr();
+            string explain = "";
+
+            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, CKCP_C3100.ParseResultData(PAYMENT_TYPE.APPROVAL_CREDIT_CARD, "", rmgr, ref explain, null));
+
+            string amount = "", tax = "";
+            rmgr.FindResult(CPaymentStatic.AMOUNT, ref amount);
+            rmgr.FindResult(CPaymentStatic.TAX, ref tax);
+            Assert.Equal("45000", amount);
+            Assert.Equal("0", tax);
+        }
     }
 }
