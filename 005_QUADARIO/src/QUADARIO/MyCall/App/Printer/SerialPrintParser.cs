@@ -142,7 +142,7 @@ namespace QUADARIO.MyCall.App.Printer
 
         /// <summary>
         /// Returns how many bytes the cut command at index takes (2 for ESC 0x69/0x6d, 3 for GS V
-        /// 0x01/0x31), 0 for GS V 0x42, -1 when there is no cut or too few bytes to tell, and -99
+        /// 0x01/0x31, 4 for GS V 0x42), -1 when there is no cut or too few bytes to tell, and -99
         /// on exception.
         /// </summary>
         public static int pageCut(byte[] datas, int index)
@@ -178,11 +178,11 @@ namespace QUADARIO.MyCall.App.Printer
                                 }
                                 else if (datas[index + 2] == 0x42)
                                 {
-                                    // GS V 0x42 carries one more byte; 0 is returned only when
+                                    // GS V 0x42 carries one more byte; 4 is returned only when
                                     // that byte is already in the buffer, and -1 otherwise.
                                     if (datas.Length > index + 3)
                                     {
-                                        return 0;
+                                        return 4;
                                     }
                                 }
                             }
@@ -416,8 +416,7 @@ namespace QUADARIO.MyCall.App.Printer
                                 if (i + 1 < nCnt && !(data == GS && bChar[i + 1] == GS_V && i + 2 == nCnt))
                                 {
                                     mReceivedPage.Add(data);
-                                    // Only a result above 0 counts as a cut; the 0 from GS V 0x42
-                                    // does not end the page here.
+                                    // Only a result above 0 counts as a cut.
                                     int iDeleteCount = pageCut(bChar, i);
                                     if (iDeleteCount > 0)
                                     {
