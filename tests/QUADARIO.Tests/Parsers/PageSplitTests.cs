@@ -33,6 +33,14 @@ namespace QUADARIO.Tests.Parsers
         }
 
         [Fact]
+        public void PartialCutWithFeedEndsThePage()
+        {
+            byte[] job = PrintJob.Slip("coupang eats 샘플 [고객용]\n" + DeliveryAppParserTests.CoupangEatsBody, new byte[] { 0x1D, 0x56, 0x42, 0x00 });
+
+            Assert.Equal(job, Assert.Single(PrintJob.Feed(78, 1, job)));
+        }
+
+        [Fact]
         public void TestPrintsAreRecognised()
         {
             bool testPrint, isOrderSheet; string error;
