@@ -156,6 +156,36 @@ namespace QUADARIO.Tests.Parsers
         }
 
         [Fact]
+        public void YogiyoOlderLayoutReadsPaymentAndTotalAfterMenu()
+        {
+            byte[] job = PrintJob.Slip(
+                "요기요 결제 완료   \n" +
+                "--------------------------------\n" +
+                "주문 매장 : 테스트가게\n" +
+                "주문 일시 : 2024-04-02 20:30:33\n" +
+                "주문 번호 : 172000-006100-1250\n" +
+                "--------------------------------\n" +
+                "배달주소 : 역삼동 123-4\n" +
+                "연락처 : 050-1234-5678\n" +
+                "--------------------------------\n" +
+                "메뉴명            수량        가격\n" +
+                "--------------------------------\n" +
+                "후라이드 치킨           1        20,000\n" +
+                "--------------------------------\n" +
+                "배달료 :    2,000\n" +
+                "합계 :   22,000\n" +
+                "--------------------------------\n", PrintJob.CutGS_V1);
+
+            bool testPrint;
+            var paper = YogiyoOrderParser.parser(job, out testPrint);
+            Assert.Equal(DeliveryAppOrderPaper.Payment.AdvancePayment, paper.payment);
+            Assert.Equal("05012345678", paper.phone);
+            Assert.Equal("후라이드 치킨", Assert.Single(paper.listMenu).name);
+            Assert.Equal("", paper.request);
+            Assert.Equal(22000, paper.amount);
+        }
+
+        [Fact]
         public void DdangyoJobGivesCustomerCopy()
         {
             byte[] job = PrintJob.Slip(DdangyoJob, PrintJob.CutGS_V1);
