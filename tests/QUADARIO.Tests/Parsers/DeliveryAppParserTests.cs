@@ -254,6 +254,26 @@ namespace QUADARIO.Tests.Parsers
         }
 
         [Fact]
+        public void SpecialDeliveryMenuWithLineOfSpacesParses()
+        {
+            byte[] receipt = PrintJob.Slip(
+                "영수증 [배달특급] 배달\n" +
+                "주문시간: 2024-04-02 20:30:33\n" +
+                "주문NO: SD12345\n" +
+                "메뉴명 수량 금액\n" +
+                "--------------------------------\n" +
+                "후라이드 치킨 1 20,000\n" +
+                "   \n" +
+                "--------------------------------\n" +
+                "총결제금액 20,000\n", PrintJob.CutGS_V1);
+
+            bool testPrint, isOrderSheet; string error;
+            var paper = SpecialDeliveryParser.parser(receipt, out testPrint, out isOrderSheet, out error);
+            Assert.Equal("후라이드 치킨", Assert.Single(paper.listMenu).name);
+            Assert.Equal(20000, paper.amount);
+        }
+
+        [Fact]
         public void BaeminJobGivesOrderAndStoreCopies()
         {
             byte[] order = PrintJob.Slip("[배달의민족] 배달 [고객용]\n" + BaeminBody, PrintJob.CutGS_V1);
