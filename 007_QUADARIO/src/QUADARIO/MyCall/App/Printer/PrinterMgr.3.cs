@@ -23,12 +23,11 @@ namespace QUADARIO.MyCall.App.Printer
                 return;
             }
 
-            // Each total adds cash, card, prepaid ("기타") and unpaid only. Fintech amounts are
-            // printed on their own line but never added here. For example, 10,000 + 5,000 + 0 +
-            // 2,000 gives 17,000 on the "결제 합계" line.
-            int Count_Payment = salesCloseEx.PAYMENT_CASH + salesCloseEx.PAYMENT_CARD + salesCloseEx.PAYMENT_PRE + salesCloseEx.PAYMENT_UNPAID;
-            int Count_Shop = salesCloseEx.SHOP_CASH + salesCloseEx.SHOP_CARD + salesCloseEx.SHOP_PRE + salesCloseEx.SHOP_UNPAID;
-            int Count_Delivery = salesCloseEx.DELIVERY_CASH + salesCloseEx.DELIVERY_CARD + salesCloseEx.DELIVERY_PRE + salesCloseEx.DELIVERY_UNPAID;
+            // Each total adds cash, card, fintech, prepaid ("기타") and unpaid. For example,
+            // 10,000 + 5,000 + 2,000 + 0 + 0 gives 17,000 on the "결제 합계" line.
+            int Count_Payment = salesCloseEx.PAYMENT_CASH + salesCloseEx.PAYMENT_CARD + salesCloseEx.PAYMENT_FINTECH + salesCloseEx.PAYMENT_PRE + salesCloseEx.PAYMENT_UNPAID;
+            int Count_Shop = salesCloseEx.SHOP_CASH + salesCloseEx.SHOP_CARD + salesCloseEx.SHOP_FINTECH + salesCloseEx.SHOP_PRE + salesCloseEx.SHOP_UNPAID;
+            int Count_Delivery = salesCloseEx.DELIVERY_CASH + salesCloseEx.DELIVERY_CARD + salesCloseEx.DELIVERY_FINTECH + salesCloseEx.DELIVERY_PRE + salesCloseEx.DELIVERY_UNPAID;
 
             int Count_Payment_discount = Count_Payment;
             // Overall sales are taken as given from TOTAL_SALES, not rebuilt from the shop and
@@ -163,7 +162,7 @@ namespace QUADARIO.MyCall.App.Printer
             }
 
             int Count_Payment = salesCloseEx.PAYMENT_CASH + salesCloseEx.PAYMENT_CARD + salesCloseEx.PAYMENT_PRE + salesCloseEx.PAYMENT_UNPAID;
-            int Count_Shop = salesCloseEx.SHOP_CASH + salesCloseEx.SHOP_CARD + salesCloseEx.SHOP_PRE + salesCloseEx.SHOP_UNPAID;
+            int Count_Shop = salesCloseEx.SHOP_CASH + salesCloseEx.SHOP_CARD + salesCloseEx.SHOP_FINTECH + salesCloseEx.SHOP_PRE + salesCloseEx.SHOP_UNPAID;
           
             int Count_TotalSales = salesCloseEx.TOTAL_SALES;
 
@@ -183,8 +182,7 @@ namespace QUADARIO.MyCall.App.Printer
             if (salesCloseEx.DISCOUNT > 0 || salesCloseEx.USED_POINT > 0)
             {
                 this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 주문액 : {0,15}원", salesCloseEx.AMOUNT_SHOP.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
-                // Shop sales print as the sum of the four shop payment types, without
-                // SHOP_FINTECH.
+                // Shop sales print as the sum of the shop payment types, with SHOP_FINTECH.
                 this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 매출액 : {0,15}원", Count_Shop.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
                 this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 할인액 : {0,15}원", salesCloseEx.DISCOUNT_SHOP.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
                 this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 사용포인트 : {0,11}점", salesCloseEx.USED_POINT_SHOP.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
@@ -224,7 +222,7 @@ namespace QUADARIO.MyCall.App.Printer
             }
 
             int Count_Payment = salesCloseEx.PAYMENT_CASH + salesCloseEx.PAYMENT_CARD + salesCloseEx.PAYMENT_PRE + salesCloseEx.PAYMENT_UNPAID;
-            int Count_Delivery = salesCloseEx.DELIVERY_CASH + salesCloseEx.DELIVERY_CARD + salesCloseEx.DELIVERY_PRE + salesCloseEx.DELIVERY_UNPAID;
+            int Count_Delivery = salesCloseEx.DELIVERY_CASH + salesCloseEx.DELIVERY_CARD + salesCloseEx.DELIVERY_FINTECH + salesCloseEx.DELIVERY_PRE + salesCloseEx.DELIVERY_UNPAID;
 
             int Count_TotalSales = salesCloseEx.TOTAL_SALES;
 
