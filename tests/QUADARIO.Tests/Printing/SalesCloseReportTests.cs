@@ -63,6 +63,36 @@ namespace QUADARIO.Tests.Printing
         }
 
         [Fact]
+        public void ThePaymentTotalsOfTheReportCountTheFintechSales()
+        {
+            var mgr = new PrinterMgr(EPRINTER_NO.NO_0);
+            try
+            {
+                Assert.True(mgr.ConnectSerialNetworkPrinter("127.0.0.1", m_Listener.Port));
+                var total = new SalesCloseEx
+                {
+                    LAST_SALES_CLOSE_DATE = "20261213",
+                    PREV_CREATE_DATE = "2026-12-12 23:00:00",
+                    LAST_CREATE_DATE = "2026-12-13 23:00:00",
+                    TOTAL_COUNT = 3, TOTAL_SALES = 17000, AMOUNT = 17000,
+                    DELIVERY_COUNT = 2, DELIVERY_CASH = 10000, DELIVERY_FINTECH = 2000,
+                    SHOP_COUNT = 1, SHOP_CARD = 5000,
+                    PAYMENT_CASH = 10000, PAYMENT_CARD = 5000, PAYMENT_FINTECH = 2000,
+                };
+
+                Assert.True(mgr.PrintSalesClose(total, null));
+
+                byte[] bytes = Received(b => Count(b, EucKr.GetBytes("미 수  금")) >= 3);
+                Assert.Equal(1, Count(bytes, EucKr.GetBytes("결제 합계 : 17,000원")));
+                Assert.Equal(1, Count(bytes, EucKr.GetBytes("총 매출액 : 12,000원")));
+            }
+            finally
+            {
+                mgr.DeInitPrinter();
+            }
+        }
+
+        [Fact]
         public void TheAutomaticCloseAtTheOpenTimePrintsTheReportOfTheOrders_AndItsReportWindowPrintsItAgain()
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "quadario-close-" + Guid.NewGuid().ToString("N")));
