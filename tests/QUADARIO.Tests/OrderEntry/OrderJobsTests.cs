@@ -373,6 +373,34 @@ namespace QUADARIO.Tests.OrderEntry
         }
 
         [Fact]
+        public void V2DeliveryOrderFormOpensBeforeTheMenusAreLoaded()
+        {
+            NewDao();
+            CommonResources.initialize();
+            V2OrderDisplayMenus saved = Program.gV2OrderDisplayMenus;
+            Program.gV2OrderDisplayMenus = null;
+            try
+            {
+                using (FormV2Order2 form = new FormV2Order2(null))
+                {
+                    form.SetCID("01012345678");
+                    bool shown = false;
+                    Timer timer = new Timer { Interval = 300 };
+                    timer.Tick += (o, e) => { timer.Stop(); shown = form.Visible; form.Close(); };
+                    timer.Start();
+                    form.ShowDialog();
+                    timer.Dispose();
+
+                    Assert.True(shown);
+                }
+            }
+            finally
+            {
+                Program.gV2OrderDisplayMenus = saved;
+            }
+        }
+
+        [Fact]
         public void V2EditedOrderKeepsItsOwnPaymentMethod()
         {
             DaoBaseCRM dao = NewDao();
