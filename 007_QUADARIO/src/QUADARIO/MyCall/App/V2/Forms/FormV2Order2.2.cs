@@ -682,7 +682,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
             // The area is looked up by the button's visible title, so two areas with the same
             // trimmed title resolve to the first match; an empty button finds nothing and
             // SetDeliveryAddress returns without change.
-            DeliveryArea _sel = mLstDeliveryPlace.Find(T => T.DELIVERY_AREA_TITLE == button.Text);
+            DeliveryArea _sel = mLstDeliveryPlace.Find(T => T.DELIVERY_AREA_TITLE != null && T.DELIVERY_AREA_TITLE.TrimEnd() == button.Text);
 
             //주소 비우고 세팅
             SetDeliveryAddress(_sel);
