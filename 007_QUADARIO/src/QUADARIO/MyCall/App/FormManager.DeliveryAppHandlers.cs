@@ -6,7 +6,7 @@ namespace QUADARIO.MyCall.App
 {
     /// <summary>
     /// Handlers of the delivery-app and delivery-agency options whose save helpers exist
-    /// (FormManager.7/.10): a box saves only when it differs from the stored value, as the
+    /// (FormManager.DeliveryAppSettings.cs, FormManager.CidConnect.cs): a box saves only when it differs from the stored value, as the
     /// Ddangyo ones do; the slip printer buttons as Ddangyo's.
     /// </summary>
     public partial class FormManager : Form, IMainFormChildFrm

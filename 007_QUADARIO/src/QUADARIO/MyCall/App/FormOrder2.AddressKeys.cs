@@ -14,7 +14,7 @@ namespace QUADARIO.MyCall.App
 {
     /// <summary>
     /// The legacy delivery form's address keys, discount, reserve time, recovery plate and
-    /// customer display: the handlers of its V2 twin (FormV2Order2.5.cs).
+    /// customer display: the handlers of its V2 twin (FormV2Order2.MenuAndOrderLines.cs).
     /// </summary>
     public partial class FormOrder2 : Form
     {
