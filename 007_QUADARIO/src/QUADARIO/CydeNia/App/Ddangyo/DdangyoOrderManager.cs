@@ -39,8 +39,8 @@ namespace QUADARIO.MyCall.App.Ddangyo {
     /// </summary>
     private bool isNormalPhone(string phone) {
       try {
-        string pn = phone.Replace("-", string.Empty).Trim();
-        if (pn.Length > 8 && pn.IndexOf("050") != 0)
+        string digits = phone.Replace("-", string.Empty).Trim();
+        if (digits.Length > 8 && digits.IndexOf("050") != 0)
           return true;
       } catch (Exception ex) {
       }
@@ -68,16 +68,13 @@ namespace QUADARIO.MyCall.App.Ddangyo {
           // group becomes 001, giving 800002001. A code with leading zeros loses nothing here,
           // because each group is zero-padded again.
           int next = Convert.ToInt32(last_code.Trim()) + 1;
-          int num3 = next % 1000;
-          int num2 = (next / 1000) % 1000;
-          int num1 = (next / 1000000) % 1000;
+          int codeS = next % 1000;
+          int codeM = (next / 1000) % 1000;
+          int codeL = (next / 1000000) % 1000;
           // A last group of 000 is never produced. When it would be, it becomes 001 and the middle
           // group keeps its rolled-over value.
-          if (num3 == 0) num3 = 1;
-          string str = num1.ToString("D3");
-          string str2 = num2.ToString("D3");
-          string str3 = num3.ToString("D3");
-          return str + str2 + str3;
+          if (codeS == 0) codeS = 1;
+          return codeL.ToString("D3") + codeM.ToString("D3") + codeS.ToString("D3");
         }
       } catch (Exception ex) {
       }
@@ -181,11 +178,11 @@ namespace QUADARIO.MyCall.App.Ddangyo {
         }
 
         string _GOODS_ID = ShortGuid.NewGuid().Value;
-        int ret2 = mDao.V2InsertGoods(_GOODS_ID, CATEGORY_ID, SHOP_ID, GOODS_NAME, GOODS_PRICE, false, "", "Y", "N", true, 0, null, "N");
+        int insertResult = mDao.V2InsertGoods(_GOODS_ID, CATEGORY_ID, SHOP_ID, GOODS_NAME, GOODS_PRICE, false, "", "Y", "N", true, 0, null, "N");
         // GOODS_ID is set only when the insert succeeds, so callers can rely on a null id meaning
         // there is nothing to read back.
-        GOODS_ID = ret2 < 0 ? null : _GOODS_ID;
-        return ret2;
+        GOODS_ID = insertResult < 0 ? null : _GOODS_ID;
+        return insertResult;
       } catch (Exception ex) {
       }
       return -99;
