@@ -59,19 +59,15 @@ namespace QUADARIO.MyCall.App.Baemin {
                 // yielding 300002001.
                 int number = Convert.ToInt32(goodsCode.Trim()) + 1;
 
-                int M1 = number % 1000;
-                int M2 = number / 1000 % 1000;
-                int M3 = number / 1000000 % 1000;
+                int codeS = number % 1000;
+                int codeM = number / 1000 % 1000;
+                int codeL = number / 1000000 % 1000;
 
                 // A small group of 000 is never issued, so a rollover restarts the small part at
                 // 001.
-                if (M1 == 0) M1 = 1;
+                if (codeS == 0) codeS = 1;
 
-                string nM3 = M3.ToString("D3");
-                string nM2 = M2.ToString("D3");
-                string nM1 = M1.ToString("D3");
-
-                return nM3 + nM2 + nM1;
+                return codeL.ToString("D3") + codeM.ToString("D3") + codeS.ToString("D3");
             } catch (Exception) { }
             return null;
         }
