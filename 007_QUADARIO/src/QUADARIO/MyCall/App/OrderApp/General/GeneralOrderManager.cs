@@ -131,22 +131,21 @@ namespace QUADARIO.MyCall.App.OrderApp.General
                 // caller then gives up with -1.
                 int next = Convert.ToInt32(lastCode.Trim()) + 1;
 
-                int L = (next % 1000);
+                int S = (next % 1000);
                 int M = (next / 1000) % 1000;
                 // The large group comes from the number itself, not from mGOODS_GUBUN_CODE_L, and
                 // wraps once it passes 999.
-                int S = (next / 1000000) % 1000;
-                if (L == 0)
+                int L = (next / 1000000) % 1000;
+                if (S == 0)
                 {
-                    L = 001;
+                    S = 001;
                 }
 
-                String large = S.ToString("D3");
+                String large = L.ToString("D3");
                 String middle = M.ToString("D3");
-                String small = L.ToString("D3");
+                String small = S.ToString("D3");
 
-                string result = large + middle + small;
-                return result;
+                return large + middle + small;
             }
             catch (Exception) { }
             return null;
