@@ -166,22 +166,18 @@ namespace QUADARIO.MyCall.App.POS
                 // 003, 000; the low group is then bumped to 001, so the result is "001003001". Any
                 // digits above nine are dropped by the modulo on the high group.
                 int curCode = Convert.ToInt32(lastCode.Trim()) + 1;
-                int CODE_1 = curCode % 1000;
-                int CODE_2 = (curCode / 1000) % 1000;
-                int CODE_3 = (curCode / 1000000) % 1000;
+                int CODE_S = curCode % 1000;
+                int CODE_M = (curCode / 1000) % 1000;
+                int CODE_L = (curCode / 1000000) % 1000;
 
                 // A low group of 000 is never produced. After a rollover the low group restarts at
                 // 001, so each middle group holds at most 999 codes.
-                if(CODE_1==0)
+                if(CODE_S==0)
                 {
-                    CODE_1 = 1;
+                    CODE_S = 1;
                 }
 
-                string STR_CODE_3 = CODE_3.ToString("D3");
-                string STR_CODE_2 = CODE_2.ToString("D3");
-                string STR_CODE_1 = CODE_1.ToString("D3");
-
-                return STR_CODE_3 + STR_CODE_2 + STR_CODE_1;
+                return CODE_L.ToString("D3") + CODE_M.ToString("D3") + CODE_S.ToString("D3");
             }
             catch(Exception)
             {
