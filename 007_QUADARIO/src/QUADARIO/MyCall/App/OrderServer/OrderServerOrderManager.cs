@@ -334,14 +334,11 @@ namespace QUADARIO.MyCall.App.OrderServer
                 // 920002001, so the next code after 920001999 is 920002001.
                 if (valRemainder2 == 0) { valRemainder2 = 1; }
 
-                // The names here are swapped against the groups they hold: Gubun_Code_S is the
-                // first three digits. addMyBellGoods slices the string back in its own order, so
-                // only the position in the string matters.
-                string Gubun_Code_S = valQuotient1.ToString("D3");
+                string Gubun_Code_L = valQuotient1.ToString("D3");
                 string Gubun_Code_M = valRemainder1.ToString("D3");
-                string Gubun_Code_L = valRemainder2.ToString("D3");
+                string Gubun_Code_S = valRemainder2.ToString("D3");
 
-                return Gubun_Code_S + Gubun_Code_M + Gubun_Code_L;
+                return Gubun_Code_L + Gubun_Code_M + Gubun_Code_S;
             }
             catch (Exception) { }
             return null;
