@@ -458,14 +458,14 @@ namespace QUADARIO.MyCall.App.OrderServer
                     if (success < 0) { return (-1000 + success); }
                 }
 
-                string intGoodsId = QUADARIO.MyCall.App.Utils.ShortGuid.NewGuid().Value;
+                string newGoodsId = QUADARIO.MyCall.App.Utils.ShortGuid.NewGuid().Value;
 
-                int result2 = _dao.V2InsertGoods(intGoodsId, CATEGORY_ID, SHOP_ID, GOODS_NAME, GOODS_PRICE, false, _DaoBase.CHAR_EMPTY, _DaoBase.CHAR_Y, _DaoBase.CHAR_N, true, 0, null, _DaoBase.CHAR_N);
+                int insertResult = _dao.V2InsertGoods(newGoodsId, CATEGORY_ID, SHOP_ID, GOODS_NAME, GOODS_PRICE, false, _DaoBase.CHAR_EMPTY, _DaoBase.CHAR_Y, _DaoBase.CHAR_N, true, 0, null, _DaoBase.CHAR_N);
 
                 // GOODS_ID is set only when the insert result is non-negative, so callers can test
                 // it for null.
-                GOODS_ID = (result2 < 0) ? null : intGoodsId;
-                return result2;                
+                GOODS_ID = (insertResult < 0) ? null : newGoodsId;
+                return insertResult;                
             }
             catch (Exception) { }
             return -99;
@@ -499,14 +499,14 @@ namespace QUADARIO.MyCall.App.OrderServer
             try
             {
                 int RELATION_CODE = 0;
-                string intGoodsOptionId = QUADARIO.MyCall.App.Utils.ShortGuid.NewGuid().Value;
+                string newGoodsOptionId = QUADARIO.MyCall.App.Utils.ShortGuid.NewGuid().Value;
 
-                int result4 = _dao.V2InsertGoodsOption(intGoodsOptionId, CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, _DaoBase.CHAR_Y, false, _DaoBase.CHAR_EMPTY, _DaoBase.CHAR_Y, _DaoBase.CHAR_N, RELATION_CODE, null, _DaoBase.CHAR_N);
+                int insertResult = _dao.V2InsertGoodsOption(newGoodsOptionId, CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, _DaoBase.CHAR_Y, false, _DaoBase.CHAR_EMPTY, _DaoBase.CHAR_Y, _DaoBase.CHAR_N, RELATION_CODE, null, _DaoBase.CHAR_N);
 
                 // As with goods, the new option id is handed back only on a non-negative insert
                 // result.
-                GOODS_OPTION_ID = (result4 < 0) ? null : intGoodsOptionId;
-                return result4;                
+                GOODS_OPTION_ID = (insertResult < 0) ? null : newGoodsOptionId;
+                return insertResult;                
             }
             catch (Exception) { }
             return -99;
