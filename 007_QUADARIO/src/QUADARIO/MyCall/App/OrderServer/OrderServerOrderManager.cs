@@ -756,7 +756,7 @@ namespace QUADARIO.MyCall.App.OrderServer
                                 ORDER_NO = ORDER_NO,
                                 GOODS_CODE = goods.GOODS_CODE,
                                 RELATION_CODE = goods.RELATION_CODE,
-                                MENU_ORDER = (int)idx,
+                                MENU_ORDER = idx,
                                 NAME = subMenu.name.Trim(),
                                 QUANTITY = (subMenu.quantity > 0) ? subMenu.quantity : 1,
                                 PRICE = (subMenu.price > 0) ? subMenu.price : 0,
@@ -768,7 +768,7 @@ namespace QUADARIO.MyCall.App.OrderServer
                     OrderDetail orderDetail = new OrderDetail()
                     {
                         ORDER_NO = ORDER_NO,
-                        NO = (int)idx,
+                        NO = idx,
                         GOODS_CODE = goods.GOODS_CODE,
                         RELATION_CODE = goods.RELATION_CODE,
                         QTY = appMenu.quantity,
@@ -841,7 +841,7 @@ namespace QUADARIO.MyCall.App.OrderServer
                                 GOODS_OPTION_ID = v2GoodsOption.GOODS_OPTION_ID,
                                 RELATION_CODE = v2GoodsOption.RELATION_CODE,
                                 DISPLAY_ORDER = idx,
-                                OPTION_DISPLAY_ORDER = (int)optIdx,
+                                OPTION_DISPLAY_ORDER = optIdx,
                                 NAME = NAME,
                                 QUANTITY = QUANTITY,
                                 PRICE = PRICE, // 단가
