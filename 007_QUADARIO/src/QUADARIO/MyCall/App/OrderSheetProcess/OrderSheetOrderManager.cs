@@ -287,8 +287,8 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
         {
             try
             {
-                string temp = phone.Replace("-", string.Empty).Trim();
-                if ((temp.Length > 8) && (temp.IndexOf("050") != 0))
+                string digits = phone.Replace("-", string.Empty).Trim();
+                if ((digits.Length > 8) && (digits.IndexOf("050") != 0))
                 {
                     return true;
                 }
