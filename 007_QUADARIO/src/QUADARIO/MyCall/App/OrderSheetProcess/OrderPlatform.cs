@@ -154,12 +154,12 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
                     // list.
                     if (ServiceOrderCompanies != null)
                     {
-                        string patorderIconh = PathUtils.getDownloadImagePath();
+                        string pathOrderIcon = PathUtils.getDownloadImagePath();
                         string pathSound = PathUtils.getDownloadSoundPath();
 
-                        if (!Directory.Exists(patorderIconh))
+                        if (!Directory.Exists(pathOrderIcon))
                         {
-                            Directory.CreateDirectory(patorderIconh);
+                            Directory.CreateDirectory(pathOrderIcon);
                         }
 
                         if (!Directory.Exists(pathSound))
