@@ -142,11 +142,11 @@ namespace QUADARIO.MyCall.App
 			{
 				if (string.Compare(StringUtil.GetXmlNodeValue(stRet, "/envelop/return/Stat"), "OK", true) == 0)
 				{
-					string tmp = StringUtil.GetXmlNodeValue(stRet, "/envelop/return/Values/cnt");
+					string cntText = StringUtil.GetXmlNodeValue(stRet, "/envelop/return/Values/cnt");
 
 					// A missing cnt node keeps the count at 0. Non-numeric text makes int.Parse
 					// throw instead.
-					if (!string.IsNullOrEmpty(tmp)) { nCnt = int.Parse(tmp); }
+					if (!string.IsNullOrEmpty(cntText)) { nCnt = int.Parse(cntText); }
 				}
 			}
 
@@ -272,9 +272,9 @@ namespace QUADARIO.MyCall.App
 			{
 				if (string.Compare(StringUtil.GetXmlNodeValue(stRet, "/envelop/return/Stat"), "OK", true) == 0)
 				{
-					string tmp = StringUtil.GetXmlNodeValue(stRet, "/envelop/return/Values/cnt");
+					string cntText = StringUtil.GetXmlNodeValue(stRet, "/envelop/return/Values/cnt");
 
-					if (!string.IsNullOrEmpty(tmp)) { nCnt = int.Parse(tmp); }
+					if (!string.IsNullOrEmpty(cntText)) { nCnt = int.Parse(cntText); }
 				}
 			}
 
@@ -642,9 +642,9 @@ namespace QUADARIO.MyCall.App
 			{
 				if (string.Compare(StringUtil.GetXmlNodeValue(stRet, "/envelop/return/Stat"), "OK", true) == 0)
 				{
-					string tmp = StringUtil.GetXmlNodeValue(stRet, "/envelop/return/Values/cnt");
+					string cntText = StringUtil.GetXmlNodeValue(stRet, "/envelop/return/Values/cnt");
 
-					if (!string.IsNullOrEmpty(tmp)) { result = int.Parse(tmp); }
+					if (!string.IsNullOrEmpty(cntText)) { result = int.Parse(cntText); }
 				}
 			}
 
