@@ -88,10 +88,10 @@ namespace QUADARIO.MyCall.App
             if (!Settings.Default.RD_USE_REWARD_SYSTEM) return false;
             if (pOrder == null || pOrder.MPAIDPOINT < 1) return false;
 
-            int R = SUM_RewardPoint(mDao, StringUtil.RemoveDash(pOrder.CUSTOMER_TEL_NUM));//고객전화번호
+            int nBalance = SUM_RewardPoint(mDao, StringUtil.RemoveDash(pOrder.CUSTOMER_TEL_NUM));//고객전화번호
             // Spending is refused when the stored balance is short, so balances are not driven
             // negative here.
-            if (R < pOrder.MPAIDPOINT) return false;
+            if (nBalance < pOrder.MPAIDPOINT) return false;
 
             RewardPoint rwdPoint = new RewardPoint();
             rwdPoint.ORDER_NO = pOrder.ORDER_NO;//주문번호
@@ -129,21 +129,21 @@ namespace QUADARIO.MyCall.App
 
             foreach (RewardPoint item in RdPntLst)
             {
-                int R = 0;
+                int nRemaining = 0;
                 // Example: spending 150 over rows of 100 and 80 leaves the first at 0 and the
                 // second at 30.
                 if (nPoint >= item.REMAINING)
                 {
                     nPoint = nPoint - item.REMAINING;
-                    R = 0;
+                    nRemaining = 0;
                 }
                 else
                 {
-                    R = item.REMAINING - nPoint;
+                    nRemaining = item.REMAINING - nPoint;
                     // In this branch nPoint turns negative, which ends the loop below.
                     nPoint = nPoint - item.REMAINING;
                 }
-                UpdateRewardPointRemainingValue(item, R);
+                UpdateRewardPointRemainingValue(item, nRemaining);
                 if (nPoint <= 0) break;
             }
             return true;
@@ -172,7 +172,7 @@ namespace QUADARIO.MyCall.App
 
             foreach (RewardPoint item in RdPntLst)
             {
-                int R = 0;
+                int nRemaining = 0;
 
                 // nDif is what was already spent from this earn row; refunds fill each row back up
                 // to CHARG.
@@ -182,14 +182,14 @@ namespace QUADARIO.MyCall.App
                     nRepareP = nRepareP - nDif;
                     // Example: refunding 50 to rows charged 40 and 100 with 10 and 100 left gives
                     // 40, then 20 remains for later rows.
-                    R = item.REMAINING + nDif;
+                    nRemaining = item.REMAINING + nDif;
                 }
                 else
                 {
-                    R = item.REMAINING + nRepareP;
+                    nRemaining = item.REMAINING + nRepareP;
                     nRepareP = 0;
                 }
-                UpdateRewardPointRemainingValue(item, R);
+                UpdateRewardPointRemainingValue(item, nRemaining);
                 if (nRepareP <= 0) break;
             }
             return true;
