@@ -25,9 +25,9 @@ namespace QUADARIO.MyCall.App
         /// </summary>
         public int Compare(object x, object y)
         {
-            ListViewItem.ListViewSubItem subItem1 = (ListViewItem.ListViewSubItem)((ListViewItem)x).SubItems[col];
+            ListViewItem.ListViewSubItem subItem1 = ((ListViewItem)x).SubItems[col];
 
-            ListViewItem.ListViewSubItem subItem2 = (ListViewItem.ListViewSubItem)((ListViewItem)y).SubItems[col];
+            ListViewItem.ListViewSubItem subItem2 = ((ListViewItem)y).SubItems[col];
 
             // Only the first item's Tag picks the comparison, so every sub item in a sortable
             // column must carry the same column type; the second item's Tag is never read.
