@@ -50,14 +50,14 @@ namespace QUADARIO.MyCall.App
                     case EListViewColumnDataType.TEXT:// 텍스트 정렬
                         break;
                     case EListViewColumnDataType.NUMBER:// 숫자정렬
-                        int temp1 = 0;
-                        int temp2 = 0;
+                        int number1 = 0;
+                        int number2 = 0;
                         try
                         {
                             // Separators are stripped before parsing, so "1,250" compares as 1250;
                             // a value outside the Int32 range throws and lands in the catch.
-                            temp1 = Int32.Parse(subItem1.Text.Replace(",", ""));
-                            temp2 = Int32.Parse(subItem2.Text.Replace(",", ""));
+                            number1 = Int32.Parse(subItem1.Text.Replace(",", ""));
+                            number2 = Int32.Parse(subItem2.Text.Replace(",", ""));
                         }
                         catch
                         {
@@ -68,11 +68,11 @@ namespace QUADARIO.MyCall.App
                         // Any sort value other than "asc" sorts descending.
                         if (sort == "asc")
                         {
-                            if (temp1 < temp2)
+                            if (number1 < number2)
                             {
                                 return -1;
                             }
-                            else if (temp1 > temp2)
+                            else if (number1 > number2)
                             {
                                 return 1;
                             }
@@ -85,11 +85,11 @@ namespace QUADARIO.MyCall.App
                         {
                             // Descending returns the opposite sign rather than swapping operands,
                             // so equal numbers still give 0.
-                            if (temp1 < temp2)
+                            if (number1 < number2)
                             {
                                 return 1;
                             }
-                            else if (temp1 > temp2)
+                            else if (number1 > number2)
                             {
                                 return -1;
                             }
