@@ -269,10 +269,10 @@ namespace StandInServer
 
         private static string ShopAddress(Account a)
         {
-            string a1, a2;
-            a.Info.TryGetValue("ADDRESS1", out a1);
-            a.Info.TryGetValue("ADDRESS2", out a2);
-            return ((a1 ?? "") + " " + (a2 ?? "")).Trim();
+            string address1, address2;
+            a.Info.TryGetValue("ADDRESS1", out address1);
+            a.Info.TryGetValue("ADDRESS2", out address2);
+            return ((address1 ?? "") + " " + (address2 ?? "")).Trim();
         }
 
         public Note AddNote(string targetUid, string title, string text, string writer, int priority)
