@@ -47,10 +47,10 @@ namespace AxLGUBASEOPENAPILib
             }
             Logout();
             string server = ConfigurationManager.AppSettings["LGU_OPENAPI_SERVER"] ?? DEFAULT_SERVER;
-            string[] hp = server.Split(':');
+            string[] hostPort = server.Split(':');
             try
             {
-                _client = new TcpClient(hp[0], int.Parse(hp[1]));
+                _client = new TcpClient(hostPort[0], int.Parse(hostPort[1]));
                 byte[] login = Encoding.UTF8.GetBytes("LOGIN " + id + "\n");
                 _client.GetStream().Write(login, 0, login.Length);
             }
