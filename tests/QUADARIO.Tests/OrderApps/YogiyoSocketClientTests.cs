@@ -35,11 +35,11 @@ namespace QUADARIO.Tests.OrderApps
             _client.Connect("127.0.0.1", _push.Port, "uid-0001");
             Assert.True(logined.WaitOne(5000), "login");
 
-            string json1 = "{\"type\":\"deliveryAssign\",\"data\":{\"orderNo\":\"20240105001\",\"status\":\"true\"}}";
-            Assert.Equal(1, _push.Push("uid-0001", Command.REQ_DELIVERY_AGENCY_NOTIFICATION_V2, json1));
+            string pushed = "{\"type\":\"deliveryAssign\",\"data\":{\"orderNo\":\"20240105001\",\"status\":\"true\"}}";
+            Assert.Equal(1, _push.Push("uid-0001", Command.REQ_DELIVERY_AGENCY_NOTIFICATION_V2, pushed));
 
             Assert.True(noticed.WaitOne(5000), "notice");
-            Assert.Equal(json1, notice);
+            Assert.Equal(pushed, notice);
             Assert.Null(order);
             Assert.NotNull(_push.WaitFor("uid-0001", Command.RES_DELIVERY_AGENCY_NOTIFICATION_V2, 5000));
         }
