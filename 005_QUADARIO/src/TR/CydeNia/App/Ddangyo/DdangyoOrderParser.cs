@@ -362,16 +362,16 @@ namespace QUADARIO.MyCall.App.Ddangyo
             try
             {
                 /// bytes 문자열에서 출력 문자열만 추출
-                List<string> lines = SerialPrintParser.getText(SerialPrintParser.convertUTF8toAnsi(receivedPage, false));
-                if (lines != null)
+                List<string> pages = SerialPrintParser.getText(SerialPrintParser.convertUTF8toAnsi(receivedPage, false));
+                if (pages != null)
                 {
-                    foreach (string one in lines)
+                    foreach (string page in pages)
                     {
                         /// 테스트 전표 확인
-                        Match busy_matchTest = Regex.Match(one, mPatternPaperTypeTest);
+                        Match testMatch = Regex.Match(page, mPatternPaperTypeTest);
                         // A test slip ends parsing at once with null, even when later pages hold
                         // an order.
-                        if (busy_matchTest != null && busy_matchTest.Success)
+                        if (testMatch != null && testMatch.Success)
                         {
                             testPrint = true;
                             // The null return is told apart from a failure only through testPrint.
@@ -382,12 +382,12 @@ namespace QUADARIO.MyCall.App.Ddangyo
 
                         // CRLF and lone CR are both normalised to LF before splitting. Trim drops
                         // leading blank lines, so the slip type is usually on line 0.
-                        string tmpLines = one.Replace("\r\n", "\n").Replace("\r", string.Empty).Trim();
-                        if (!string.IsNullOrEmpty(tmpLines))
+                        string pageText = page.Replace("\r\n", "\n").Replace("\r", string.Empty).Trim();
+                        if (!string.IsNullOrEmpty(pageText))
                         {
                             // The result of Split is never null, so the null check below only
                             // guards an empty array.
-                            string[] orderLines = tmpLines.Split('\n');
+                            string[] orderLines = pageText.Split('\n');
 
                             OrderPaper.OrderPaperType orderPaperType = OrderPaper.OrderPaperType.Unknown;
 
@@ -416,34 +416,34 @@ namespace QUADARIO.MyCall.App.Ddangyo
                             {
                                 for (int i = 0; i < orderLines.Length; i++)
                                 {
-                                    string one_ = orderLines.ElementAt(i);
-                                    if (!string.IsNullOrEmpty(one_))
+                                    string orderLine = orderLines.ElementAt(i);
+                                    if (!string.IsNullOrEmpty(orderLine))
                                     {
                                         /// 제일 처음 줄에서 
                                         /// 고객용/매장용 식별
                                         if(orderPaperType == OrderPaper.OrderPaperType.Unknown)
                                         {
                                             /// 전표 구분 - 매장용
-                                            Match match = Regex.Match(one_, mPatternPaperTypeStore);
+                                            Match match = Regex.Match(orderLine, mPatternPaperTypeStore);
                                             if (match != null && match.Success)
                                             {
                                                 orderPaperType = OrderPaper.OrderPaperType.Store;
                                                 // "포장" at index 0 cannot match this check, but the
                                                 // header begins with "[땡겨요]", so the keyword is
                                                 // never at 0 here.
-                                                if (one_.IndexOf(mPatternTogoText) > 0)
+                                                if (orderLine.IndexOf(mPatternTogoText) > 0)
                                                 {
                                                     orderTypeSub = DeliveryAppOrderPaper.OrderTypeSub.ToGo;
                                                 }
                                             }
                                             /// 전표 구분 - 고객용
-                                            Match match1 = Regex.Match(one_, mPatternPaperTypeCustomer);
+                                            Match customerMatch = Regex.Match(orderLine, mPatternPaperTypeCustomer);
                                             // Both header tests run, and a line that matched both
                                             // would end as Customer because this test runs second.
-                                            if (match1 != null && match1.Success)
+                                            if (customerMatch != null && customerMatch.Success)
                                             {
                                                 orderPaperType = OrderPaper.OrderPaperType.Customer;
-                                                if (one_.IndexOf(mPatternTogoText) > 0)
+                                                if (orderLine.IndexOf(mPatternTogoText) > 0)
                                                 {
                                                     orderTypeSub = DeliveryAppOrderPaper.OrderTypeSub.ToGo;
                                                 }
@@ -462,29 +462,29 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                     i = i + 1;
                                                     for (; i < nextSeprator; i++)
                                                     {
-                                                        one_ = orderLines.ElementAt(i);
+                                                        orderLine = orderLines.ElementAt(i);
 
                                                         /// 가게명
-                                                        Match matchStore = Regex.Match(one_, mPatternOrderStoreTitle);
+                                                        Match matchStore = Regex.Match(orderLine, mPatternOrderStoreTitle);
                                                         if (matchStore != null && matchStore.Success)
                                                         {
-                                                            orderStore = Regex.Replace(one_, mPatternOrderStoreTitle, string.Empty).Trim();
+                                                            orderStore = Regex.Replace(orderLine, mPatternOrderStoreTitle, string.Empty).Trim();
                                                             continue;
                                                         }
 
                                                         /// 주문번호
-                                                        Match matchNumber = Regex.Match(one_, mPatternOrderNumberTitle);
+                                                        Match matchNumber = Regex.Match(orderLine, mPatternOrderNumberTitle);
                                                         if (matchNumber != null && matchNumber.Success)
                                                         {
-                                                            orderNumber = Regex.Replace(one_, mPatternOrderNumberTitle, string.Empty).Trim();
+                                                            orderNumber = Regex.Replace(orderLine, mPatternOrderNumberTitle, string.Empty).Trim();
                                                             continue;
                                                         }
 
                                                         /// 주문 일자
-                                                        Match matchDateTime = Regex.Match(one_, mPatternOrderDateTimeTitle);
+                                                        Match matchDateTime = Regex.Match(orderLine, mPatternOrderDateTimeTitle);
                                                         if (matchDateTime != null && matchDateTime.Success)
                                                         {
-                                                            string dt = Regex.Replace(one_, mPatternOrderDateTimeTitle, string.Empty).Trim();
+                                                            string dt = Regex.Replace(orderLine, mPatternOrderDateTimeTitle, string.Empty).Trim();
                                                             DateTime orderDt = DateTime.MinValue;
                                                             // A date such as "2024.03.05 18:42" becomes
                                                             // "2024-03-05 18:42:00". Any other form is kept as
@@ -501,7 +501,7 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                         else
                                         {
                                             /// 매장용 대기번호 식별
-                                            Match match = Regex.Match(one_, mPatternWaitingNumberTitle);
+                                            Match match = Regex.Match(orderLine, mPatternWaitingNumberTitle);
                                             if (match != null && match.Success)
                                             {
                                                 // The waiting number is taken only when a separator
@@ -509,14 +509,14 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                 int nextSeprator = findNextLineSeprator(orderLines, i + 1);
                                                 if(nextSeprator >= 0)
                                                 {
-                                                    orderNumberSub = Regex.Replace(one_, mPatternWaitingNumberTitle, string.Empty).Trim();
+                                                    orderNumberSub = Regex.Replace(orderLine, mPatternWaitingNumberTitle, string.Empty).Trim();
                                                 }
                                                 continue;
                                             }
 
                                             /// 배달 주소
-                                            Match match3 = Regex.Match(one_, mPartternDeliveryAddressTitle);
-                                            if (match3 != null && match3.Success)
+                                            Match addressMatch = Regex.Match(orderLine, mPartternDeliveryAddressTitle);
+                                            if (addressMatch != null && addressMatch.Success)
                                             {
                                                 // Address lines are gathered up to the next
                                                 // separator. Without one, the rest of the slip is
@@ -531,30 +531,30 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                     bool isRoad = false;
                                                     for (; i < nextSeprator; i++)
                                                     {
-                                                        one_ = orderLines.ElementAt(i);
-                                                        if (!string.IsNullOrEmpty(one_))
+                                                        orderLine = orderLines.ElementAt(i);
+                                                        if (!string.IsNullOrEmpty(orderLine))
                                                         {
                                                             /// 배달 주소 - 도로명
-                                                            Match matchRoad = Regex.Match(one_, mRoadNameAddress);
+                                                            Match matchRoad = Regex.Match(orderLine, mRoadNameAddress);
                                                             if (matchRoad != null && matchRoad.Success)
                                                             {
                                                                 isRoad = true;
                                                                 // A second (도로명) line replaces the earlier road
                                                                 // address instead of adding to it.
-                                                                roadNameAddress = Regex.Replace(one_, mRoadNameAddress, string.Empty).Trim();
+                                                                roadNameAddress = Regex.Replace(orderLine, mRoadNameAddress, string.Empty).Trim();
                                                                 continue;
                                                             }
 
                                                             /// 배달 주소 - 지번
-                                                            Match matchLandLot = Regex.Match(one_, mLandLotBasedAddress);
+                                                            Match matchLandLot = Regex.Match(orderLine, mLandLotBasedAddress);
                                                             if (matchLandLot != null && matchLandLot.Success)
                                                             {
                                                                 isRoad = false;
-                                                                landLotBasedAddress = Regex.Replace(one_, mLandLotBasedAddress, string.Empty).Trim();
+                                                                landLotBasedAddress = Regex.Replace(orderLine, mLandLotBasedAddress, string.Empty).Trim();
                                                                 continue;
                                                             }
 
-                                                            var inputLine = one_.Trim();
+                                                            var inputLine = orderLine.Trim();
                                                             if (isRoad)
                                                             {
                                                                 bool isNoSpace = isAddressNoSpace(roadNameAddress, inputLine, true);
@@ -576,8 +576,8 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                             }
 
                                             /// 전화번호
-                                            Match match4 = Regex.Match(one_, mPatternPhoneTitle);
-                                            if (match4 != null && match4.Success)
+                                            Match phoneMatch = Regex.Match(orderLine, mPatternPhoneTitle);
+                                            if (phoneMatch != null && phoneMatch.Success)
                                             {
                                                 // The phone number is on the line after the title.
                                                 // If the title is the last line, ElementAt throws,
@@ -589,8 +589,8 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                             }
 
                                             /// 고객 요청사항
-                                            Match match5 = Regex.Match(one_, mPartternRequestTitle);
-                                            if (match5 != null && match5.Success)
+                                            Match requestMatch = Regex.Match(orderLine, mPartternRequestTitle);
+                                            if (requestMatch != null && requestMatch.Success)
                                             {
                                                 // Request lines are gathered up to the next
                                                 // separator and joined with CRLF. Blank lines add
@@ -611,13 +611,13 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                             }
 
                                             /// 메뉴명
-                                            Match match2 = Regex.Match(one_, mPatternLine);
+                                            Match separatorMatch = Regex.Match(orderLine, mPatternLine);
                                             // Separator lines are skipped here, so the menu header
                                             // and total tests only run on ordinary lines.
-                                            if (match2 == null || !match2.Success)
+                                            if (separatorMatch == null || !separatorMatch.Success)
                                             {
-                                                Match match6 = Regex.Match(one_, mPatternMenuHeader);
-                                                if (match6 != null && match6.Success)
+                                                Match menuHeaderMatch = Regex.Match(orderLine, mPatternMenuHeader);
+                                                if (menuHeaderMatch != null && menuHeaderMatch.Success)
                                                 {
                                                     // Only the first menu block is parsed. A second
                                                     // header is skipped, but only when the first block
@@ -635,25 +635,25 @@ namespace QUADARIO.MyCall.App.Ddangyo
 
                                                             DeliveryAppMenu menu = null;
                                                             DeliveryAppSubMenu subMenu = null;
-                                                            string menuExtra1 = string.Empty;
+                                                            string pendingMenuName = string.Empty;
 
                                                             // After this loop, i sits on the closing separator,
                                                             // which the outer i++ then passes.
                                                             for (; i < nextSeparator_payment; i++)
                                                             {
                                                                 string menuLine = orderLines.ElementAt(i);
-                                                                string tmp = menuLine.Trim();
-                                                                if (!string.IsNullOrEmpty(tmp))
+                                                                string trimmedLine = menuLine.Trim();
+                                                                if (!string.IsNullOrEmpty(trimmedLine))
                                                                 {
                                                                     /// 메뉴명 스캐닝 break point
-                                                                    Match pattern2_1 = Regex.Match(menuLine, mPatternLine);
-                                                                    if (pattern2_1 == null || !pattern2_1.Success)
+                                                                    Match menuSeparatorMatch = Regex.Match(menuLine, mPatternLine);
+                                                                    if (menuSeparatorMatch == null || !menuSeparatorMatch.Success)
                                                                     {
                                                                         /// 메뉴명
-                                                                        Match pattern3_1 = Regex.Match(menuLine, mPatternMenu);
+                                                                        Match menuMatch = Regex.Match(menuLine, mPatternMenu);
                                                                         // A menu line is a name, a quantity and an amount at
                                                                         // the end of the line, and must not start with "+ ".
-                                                                        if (pattern3_1 != null && pattern3_1.Success)
+                                                                        if (menuMatch != null && menuMatch.Success)
                                                                         {
                                                                             string name = string.Empty;
                                                                             int quantity = -1;
@@ -661,23 +661,23 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                                             int price = -1;
                                                                             
                                                                             /// 메뉴 끝에 붙은 전체 가격 먼저 수집
-                                                                            Match pattern3_2 = Regex.Match(menuLine, mPatternMoney);
-                                                                            if (pattern3_2 != null && pattern3_2.Success)
+                                                                            Match moneyMatch = Regex.Match(menuLine, mPatternMoney);
+                                                                            if (moneyMatch != null && moneyMatch.Success)
                                                                             {
                                                                                 // The amount keeps its sign and drops the ￦ and
                                                                                 // commas, so "￦12,000" becomes 12000.
-                                                                                amount = parseNumber(pattern3_2.Value.Trim(), 0);
+                                                                                amount = parseNumber(moneyMatch.Value.Trim(), 0);
 
                                                                                 /// 가격 수집 끝난 문자열은 날림
                                                                                 menuLine = Regex.Replace(menuLine, mPatternMoney, string.Empty);
                                                                             }
 
-                                                                            Match pattern3_3 = Regex.Match(menuLine, mPatternMenuCount);
-                                                                            if (pattern3_3 != null && pattern3_3.Success)
+                                                                            Match countMatch = Regex.Match(menuLine, mPatternMenuCount);
+                                                                            if (countMatch != null && countMatch.Success)
                                                                             {
                                                                                 // The count is the number left at the end of the
                                                                                 // line once the amount is removed.
-                                                                                quantity = parseNumber(pattern3_3.Value.Trim(), 0);
+                                                                                quantity = parseNumber(countMatch.Value.Trim(), 0);
 
                                                                                 /// 남아있는 수량 문자열은 날림
                                                                                 menuLine = Regex.Replace(menuLine, mPatternMenuCount, string.Empty);
@@ -695,7 +695,7 @@ namespace QUADARIO.MyCall.App.Ddangyo
 
                                                                             menu = new QUADARIO.MyCall.App.Model.DeliveryAppMenu
                                                                             {
-                                                                                name = string.IsNullOrEmpty(menuExtra1) ? name.Trim() : menuExtra1 + name.Trim(),
+                                                                                name = string.IsNullOrEmpty(pendingMenuName) ? name.Trim() : pendingMenuName + name.Trim(),
                                                                                 quantity = quantity,
                                                                                 amount = amount,
                                                                                 price = price,
@@ -705,14 +705,14 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                                             /// 서브메뉴를 찾은 후에 수정하기 위한 reference
                                                                             subMenu = null;
 
-                                                                            menuExtra1 = string.Empty;
+                                                                            pendingMenuName = string.Empty;
                                                                         }
                                                                         else
                                                                         {
                                                                             // The delivery fee line becomes a menu item with
                                                                             // quantity 1 and a price equal to its amount.
-                                                                            Match pattern3_4_0 = Regex.Match(menuLine, mParttenMenuDeliveryCharge);
-                                                                            if (pattern3_4_0 != null && pattern3_4_0.Success)
+                                                                            Match deliveryChargeMatch = Regex.Match(menuLine, mParttenMenuDeliveryCharge);
+                                                                            if (deliveryChargeMatch != null && deliveryChargeMatch.Success)
                                                                             {
                                                                                 /// 배달비 줄을 메뉴로 추가
 
@@ -721,10 +721,10 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                                                 int amount = 0;
                                                                                 int price = 0;
 
-                                                                                Match pattern3_4_1 = Regex.Match(menuLine, mPatternMoney);
-                                                                                if (pattern3_4_1 != null && pattern3_4_1.Success)
+                                                                                Match moneyMatch = Regex.Match(menuLine, mPatternMoney);
+                                                                                if (moneyMatch != null && moneyMatch.Success)
                                                                                 {
-                                                                                    amount = parseNumber(pattern3_4_1.Value.Trim(), 0);
+                                                                                    amount = parseNumber(moneyMatch.Value.Trim(), 0);
                                                                                     price = amount / quantity;
                                                                                     menuLine = Regex.Replace(menuLine, mPatternMoney, string.Empty);
                                                                                 }
@@ -748,11 +748,11 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                                             else
                                                                             {
                                                                                 /// 서브메뉴명
-                                                                                Match pattern3_4 = Regex.Match(menuLine, mPatternMenuSub);
+                                                                                Match subMenuMatch = Regex.Match(menuLine, mPatternMenuSub);
                                                                                 // Option lines that begin with "└" are attached to
                                                                                 // the latest menu and always get quantity 1 and
                                                                                 // price 0.
-                                                                                if (pattern3_4 != null && pattern3_4.Success && menu != null)
+                                                                                if (subMenuMatch != null && subMenuMatch.Success && menu != null)
                                                                                 {
                                                                                     if (menu.subMenu == null)
                                                                                     {
@@ -771,7 +771,7 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                                                     /// 서브메뉴명 저장.
                                                                                     DeliveryAppSubMenu subitem = new QUADARIO.MyCall.App.Model.DeliveryAppSubMenu
                                                                                     {
-                                                                                        name = string.IsNullOrEmpty(menuExtra1) ? name.Trim() : menuExtra1 + name.Trim(),
+                                                                                        name = string.IsNullOrEmpty(pendingMenuName) ? name.Trim() : pendingMenuName + name.Trim(),
                                                                                         quantity = quantity,
                                                                                         price = price
                                                                                     };
@@ -779,23 +779,23 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                                                     /// 이어지는 줄 처리를 위해 reference 계속 유지.
                                                                                     subMenu = subitem;
 
-                                                                                    menuExtra1 = string.Empty;
+                                                                                    pendingMenuName = string.Empty;
                                                                                 }
                                                                                 else if (menu == null)
                                                                                 {
                                                                                     // Lines that come before any menu are held and
                                                                                     // joined without spaces to the first name that
                                                                                     // follows.
-                                                                                    menuExtra1 += tmp;
+                                                                                    pendingMenuName += trimmedLine;
                                                                                 }
                                                                                 else if (subMenu != null)
                                                                                 {
                                                                                     /// 일단 서브메뉴에서는 남은 문자열을 전체 줄바꿈 없이 모두 이어붙이는 방식으로 추가
-                                                                                    subMenu.name += tmp;
+                                                                                    subMenu.name += trimmedLine;
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    menu.name += tmp;
+                                                                                    menu.name += trimmedLine;
                                                                                 }
                                                                             }
                                                                         }
@@ -809,13 +809,13 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                 }
 
                                                 /// 결제금액
-                                                Match match7 = Regex.Match(one_, mPatternAmountFilter);
-                                                if (match7 != null && match7.Success)
+                                                Match amountMatch = Regex.Match(orderLine, mPatternAmountFilter);
+                                                if (amountMatch != null && amountMatch.Success)
                                                 {
                                                     // The total is the number that follows "합계(...)".
                                                     // The payment type is read from the same line.
-                                                    payment = parseNumber(filterPriceString(Regex.Replace(one_, mPatternAmountFilter, string.Empty)), -1);
-                                                    paymentType = parsePayment(one_.Trim());
+                                                    payment = parseNumber(filterPriceString(Regex.Replace(orderLine, mPatternAmountFilter, string.Empty)), -1);
+                                                    paymentType = parsePayment(orderLine.Trim());
                                                     continue;
                                                 }
                                             }
