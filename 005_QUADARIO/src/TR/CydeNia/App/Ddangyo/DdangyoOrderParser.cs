@@ -410,7 +410,7 @@ namespace QUADARIO.MyCall.App.Ddangyo
                             var listMenu = new List<QUADARIO.MyCall.App.Model.DeliveryAppMenu>();
                             // -1 marks the total as not found, which the fallback filters below
                             // test for. A failed parse also leaves it at -1.
-                            int payment = -1;
+                            int orderAmount = -1;
 
                             if (orderLines != null && orderLines.Length > 0)
                             {
@@ -814,7 +814,7 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                 {
                                                     // The total is the number that follows "합계(...)".
                                                     // The payment type is read from the same line.
-                                                    payment = parseNumber(filterPriceString(Regex.Replace(orderLine, mPatternAmountFilter, string.Empty)), -1);
+                                                    orderAmount = parseNumber(filterPriceString(Regex.Replace(orderLine, mPatternAmountFilter, string.Empty)), -1);
                                                     paymentType = parsePayment(orderLine.Trim());
                                                     continue;
                                                 }
@@ -824,14 +824,14 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                 }
 
                                 //결제금액 추가필터
-                                if (payment < 0 || paymentType == DeliveryAppOrderPaper.Payment.Unknown)
+                                if (orderAmount < 0 || paymentType == DeliveryAppOrderPaper.Payment.Unknown)
                                 {
                                     for (int pidx = 0; pidx < orderLines.Length; pidx++)
                                     {
                                         string paymentLine = orderLines.ElementAt(pidx);
                                         if (!string.IsNullOrEmpty(paymentLine))
                                         {
-                                            if (payment < 0)
+                                            if (orderAmount < 0)
                                             {
                                                 Match amountMatch2 = Regex.Match(paymentLine, mPatternAmountFilter2);
                                                 if (amountMatch2 != null && amountMatch2.Success && amountMatch2.Groups.Count > 1)
@@ -839,16 +839,16 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                                     // The amount in group 1 must be in grouped
                                                     // thousands, such as "12,000" or "950", or the line
                                                     // does not match.
-                                                    payment = parseNumber(filterPriceString(amountMatch2.Groups[1].Value), -1);
+                                                    orderAmount = parseNumber(filterPriceString(amountMatch2.Groups[1].Value), -1);
                                                 }
                                             }
 
-                                            if (payment < 0)
+                                            if (orderAmount < 0)
                                             {
                                                 Match amountMatch3 = Regex.Match(paymentLine, mPatternAmountFilter3);
                                                 if (amountMatch3 != null && amountMatch3.Success && amountMatch3.Groups.Count > 1)
                                                 {
-                                                    payment = parseNumber(filterPriceString(amountMatch3.Groups[1].Value), -1);
+                                                    orderAmount = parseNumber(filterPriceString(amountMatch3.Groups[1].Value), -1);
                                                 }
                                             }
 
@@ -866,7 +866,7 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                 }
 
                                 //선결제 필터
-                                if (paymentType == DeliveryAppOrderPaper.Payment.Unknown && payment > 0 && orderPaperType != OrderPaper.OrderPaperType.Unknown)
+                                if (paymentType == DeliveryAppOrderPaper.Payment.Unknown && orderAmount > 0 && orderPaperType != OrderPaper.OrderPaperType.Unknown)
                                 {
                                     paymentType = DeliveryAppOrderPaper.Payment.AdvancePayment;
                                 }
@@ -908,7 +908,7 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                 listMenu = listMenu,
 
                                 /// 주문금액
-                                amount = payment
+                                amount = orderAmount
                             };
                             return paper;
                         }
