@@ -952,22 +952,21 @@ namespace QUADARIO.MyCall.App.Ddangyo
         {
             try
             {
-                string lines = text;
                 // A paid-in-advance mark takes priority over card or cash on the same line.
-                Match pattern_1 = Regex.Match(lines, mPatternPaymentTypePrepaid);
-                if (pattern_1 != null && pattern_1.Success)
+                Match prepaidMatch = Regex.Match(text, mPatternPaymentTypePrepaid);
+                if (prepaidMatch != null && prepaidMatch.Success)
                 {
                     return DeliveryAppOrderPaper.Payment.AdvancePayment;
                 }
 
-                Match pattern_2 = Regex.Match(lines, mPatternPaymentTypeCard);
-                if (pattern_2 != null && pattern_2.Success)
+                Match cardMatch = Regex.Match(text, mPatternPaymentTypeCard);
+                if (cardMatch != null && cardMatch.Success)
                 {
                     return DeliveryAppOrderPaper.Payment.CreditCard;
                 }
 
-                Match pattern_3 = Regex.Match(lines, mPatternPaymentTypeCash);
-                if (pattern_3 != null && pattern_3.Success)
+                Match cashMatch = Regex.Match(text, mPatternPaymentTypeCash);
+                if (cashMatch != null && cashMatch.Success)
                 {
                     return DeliveryAppOrderPaper.Payment.Cash;
                 }
