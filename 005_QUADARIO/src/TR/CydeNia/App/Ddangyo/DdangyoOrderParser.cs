@@ -378,8 +378,6 @@ namespace QUADARIO.MyCall.App.Ddangyo
                             return null;
                         }
 
-                        OrderPaper paper = null;
-
                         // CRLF and lone CR are both normalised to LF before splitting. Trim drops
                         // leading blank lines, so the slip type is usually on line 0.
                         string pageText = page.Replace("\r\n", "\n").Replace("\r", string.Empty).Trim();
@@ -872,7 +870,7 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                 }
                             }
 
-                            paper = new OrderPaper
+                            return new OrderPaper
                             {
                                 rawData = receivedPage,
 
@@ -910,7 +908,6 @@ namespace QUADARIO.MyCall.App.Ddangyo
                                 /// 주문금액
                                 amount = orderAmount
                             };
-                            return paper;
                         }
                     }
                 }
