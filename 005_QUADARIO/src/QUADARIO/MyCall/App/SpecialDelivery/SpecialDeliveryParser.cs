@@ -500,41 +500,41 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                                                             }
                                                             foreach (string curMenuLine in menuLines)
                                                             {
-                                                                string subMenu = curMenuLine;
-                                                                if (subMenu.Trim()[0] != '-')
+                                                                string menuLine = curMenuLine;
+                                                                if (menuLine.Trim()[0] != '-')
                                                                 {
                                                                     string name = string.Empty;
                                                                     int quantity = -1;
-                                                                    int amount2 = -1;
+                                                                    int menuAmount = -1;
                                                                     int price = -1;
 
-                                                                    // Despite the variable names, the trailing money is
+                                                                    // The trailing money is
                                                                     // matched first and removed, and then the count is
                                                                     // read from the new end of the line. For example,
                                                                     // "Burger 2 12,000" gives amount 12000, quantity 2
                                                                     // and price 6000.
-                                                                    Match matchMenuCount = Regex.Match(subMenu, mParttenMoney);
-                                                                    if (matchMenuCount != null && matchMenuCount.Success == true)
-                                                                    {
-                                                                        amount2 = parseNumber(matchMenuCount.Value.Trim(), 0);
-                                                                        subMenu = Regex.Replace(subMenu, mParttenMoney, string.Empty);
-                                                                    }
-
-                                                                    Match matchMenuMoney = Regex.Match(subMenu, mParttenMenuCount);
+                                                                    Match matchMenuMoney = Regex.Match(menuLine, mParttenMoney);
                                                                     if (matchMenuMoney != null && matchMenuMoney.Success == true)
                                                                     {
-                                                                        quantity = parseNumber(matchMenuMoney.Value.Trim(), 0);
-                                                                        subMenu = Regex.Replace(subMenu, mParttenMenuCount, string.Empty);
+                                                                        menuAmount = parseNumber(matchMenuMoney.Value.Trim(), 0);
+                                                                        menuLine = Regex.Replace(menuLine, mParttenMoney, string.Empty);
                                                                     }
 
-                                                                    name = subMenu.Trim();
+                                                                    Match matchMenuCount = Regex.Match(menuLine, mParttenMenuCount);
+                                                                    if (matchMenuCount != null && matchMenuCount.Success == true)
+                                                                    {
+                                                                        quantity = parseNumber(matchMenuCount.Value.Trim(), 0);
+                                                                        menuLine = Regex.Replace(menuLine, mParttenMenuCount, string.Empty);
+                                                                    }
+
+                                                                    name = menuLine.Trim();
 
                                                                     DeliveryAppMenu menu = new DeliveryAppMenu()
                                                                     {
                                                                         name = name.Trim(),
                                                                         quantity = quantity,
-                                                                        amount = amount2,
-                                                                        price = amount2 / quantity,
+                                                                        amount = menuAmount,
+                                                                        price = menuAmount / quantity,
                                                                         subMenu = null,
                                                                     };
 
@@ -550,28 +550,28 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                                                                         deliveryAppMenu.subMenu = new List<DeliveryAppSubMenu>();
                                                                     string name = string.Empty;
                                                                     int quantity = -1;
-                                                                    int amount2 = -1;
+                                                                    int menuAmount = -1;
                                                                     int price = -1;
 
-                                                                    Match matchMenuCount = Regex.Match(subMenu, mParttenMoney);
-                                                                    if (matchMenuCount != null && matchMenuCount.Success == true)
-                                                                    {
-                                                                        amount2 = parseNumber(matchMenuCount.Value.Trim(), 0);
-                                                                        subMenu = Regex.Replace(subMenu, mParttenMoney, string.Empty);
-                                                                    }
-                                                                    Match matchMenuMoney = Regex.Match(subMenu, mParttenMenuCount);
+                                                                    Match matchMenuMoney = Regex.Match(menuLine, mParttenMoney);
                                                                     if (matchMenuMoney != null && matchMenuMoney.Success == true)
                                                                     {
-                                                                        quantity = parseNumber(matchMenuMoney.Value.Trim(), 0);
-                                                                        subMenu = Regex.Replace(subMenu, mParttenMenuCount, string.Empty);
+                                                                        menuAmount = parseNumber(matchMenuMoney.Value.Trim(), 0);
+                                                                        menuLine = Regex.Replace(menuLine, mParttenMoney, string.Empty);
+                                                                    }
+                                                                    Match matchMenuCount = Regex.Match(menuLine, mParttenMenuCount);
+                                                                    if (matchMenuCount != null && matchMenuCount.Success == true)
+                                                                    {
+                                                                        quantity = parseNumber(matchMenuCount.Value.Trim(), 0);
+                                                                        menuLine = Regex.Replace(menuLine, mParttenMenuCount, string.Empty);
                                                                     }
 
-                                                                    price = amount2 / quantity;
-                                                                    int removeIndex = subMenu.IndexOf('-');
+                                                                    price = menuAmount / quantity;
+                                                                    int removeIndex = menuLine.IndexOf('-');
                                                                     if (removeIndex < 0)
-                                                                        name = subMenu.Trim();
+                                                                        name = menuLine.Trim();
                                                                     else
-                                                                        name = subMenu.Remove(removeIndex, 1).Trim();
+                                                                        name = menuLine.Remove(removeIndex, 1).Trim();
 
 
                                                                     DeliveryAppSubMenu menu = new DeliveryAppSubMenu()
@@ -597,13 +597,13 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                                                                     string name = Regex.Replace(curMenuLine,
                                                                         mParttenMoney, string.Empty).Trim();
                                                                     int price = 0;
-                                                                    Match matchMenuCount = Regex.Match(curMenuLine, mParttenMoney);
-                                                                    if (matchMenuCount != null && matchMenuCount.Success == true)
+                                                                    Match matchMenuMoney = Regex.Match(curMenuLine, mParttenMoney);
+                                                                    if (matchMenuMoney != null && matchMenuMoney.Success == true)
                                                                     {
-                                                                        price = parseNumber(matchMenuCount.Value.Trim(), 0);
+                                                                        price = parseNumber(matchMenuMoney.Value.Trim(), 0);
                                                                     }
                                                                     int quantity = 1;
-                                                                    int amount2 = price;
+                                                                    int menuAmount = price;
                                                                     Regex.Replace(curMenuLine,
                                                                         mParttenDeliveryAmountEtc, string.Empty).Trim();
 
@@ -611,7 +611,7 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                                                                     {
                                                                         name = name,
                                                                         quantity = quantity,
-                                                                        amount = amount2,
+                                                                        amount = menuAmount,
                                                                         price = price,
                                                                         subMenu = null,
                                                                     };
