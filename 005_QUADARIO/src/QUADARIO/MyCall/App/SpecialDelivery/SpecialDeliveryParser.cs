@@ -211,7 +211,7 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                             string landLotBasedAddress = string.Empty;
                             string roadNameAddress = string.Empty;
                             string phone = string.Empty;
-                            string realAmountString = string.Empty;
+                            string orderNumberSub = string.Empty;
                             List<DeliveryAppMenu> listMenu = new List<DeliveryAppMenu>();
                             int amount = -1;
                             bool isTogo = false;
@@ -391,15 +391,15 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                                                 }
                                             }
                                         }
-                                        if (realAmountString == string.Empty)
+                                        if (orderNumberSub == string.Empty)
                                         {
-                                            // This is the order-number line, not an amount. For
+                                            // This is the order-number line. For
                                             // pickup orders its value later becomes the address
                                             // and the to-go number.
                                             Match match = Regex.Match(curLine, mParttenSpecialDeliveryOrderNumber);
                                             if (match != null && match.Success == true)
                                             {
-                                                realAmountString = Regex.Replace(curLine, mParttenSpecialDeliveryOrderNumber, string.Empty).Trim();
+                                                orderNumberSub = Regex.Replace(curLine, mParttenSpecialDeliveryOrderNumber, string.Empty).Trim();
                                             }
                                         }
 
@@ -637,7 +637,7 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                                 {
                                     orderTypeSub = DeliveryAppOrderPaper.OrderTypeSub.ToGo;
 
-                                    landLotBasedAddress = realAmountString;
+                                    landLotBasedAddress = orderNumberSub;
                                     // Pickup orders have no delivery address; the order number is
                                     // shown in its place.
                                     landLotBasedAddress.Trim();
@@ -651,8 +651,8 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
                                     orderPaperType = orderPaperType,
                                     payment = payment,
                                     request = (request == string.Empty ? "" : request) + (request2 == string.Empty ? "" : "\r\n\r\n" + request2),
-                                    orderNumber = orderNumber + "-" + "주문번호:" + realAmountString,
-                                    orderTogoNumber = isTogo ? realAmountString : "",
+                                    orderNumber = orderNumber + "-" + "주문번호:" + orderNumberSub,
+                                    orderTogoNumber = isTogo ? orderNumberSub : "",
                                     orderDateTime = orderDateTime,
                                     orderStore = orderStore,
                                     orderStoreId = orderStoreId,
