@@ -51,8 +51,7 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
             try
             {
                 int number = 0;
-                string timeString = filterPriceString(text);
-                if (int.TryParse(timeString, out number))
+                if (int.TryParse(filterPriceString(text), out number))
                     return number;
             }catch(Exception e) { }
             return defaultValue;
@@ -63,8 +62,7 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
             try
             {
                 int price = 0;
-                string priceString = filterPriceString(text);
-                if (int.TryParse(priceString, out price))
+                if (int.TryParse(filterPriceString(text), out price))
                     return price;
             }
             catch (Exception ex)
@@ -82,8 +80,7 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
             bool res = false;
             try
             {
-                string s = phone.Replace("-", string.Empty).Replace(" ", string.Empty).Trim();
-                res = s.IndexOf("050") == 0 ? true : false;
+                res = phone.Replace("-", string.Empty).Replace(" ", string.Empty).Trim().IndexOf("050") == 0 ? true : false;
             }
             catch (Exception e)
             {
@@ -145,13 +142,11 @@ namespace QUADARIO.MyCall.App.SpecialDelivery
         {
             try
             {
-                int nextIndex = -1;
-                nextIndex = Array.FindIndex(orderLines, index + 1, (t) =>
+                return Array.FindIndex(orderLines, index + 1, (t) =>
                 {
                     var match = new Regex(mParttenLine0).Match(t);
                     return match.Success;
                 });
-                return nextIndex;
             }catch(Exception e)
             {
                 return -99;
