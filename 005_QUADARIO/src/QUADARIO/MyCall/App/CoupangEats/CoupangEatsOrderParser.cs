@@ -333,11 +333,11 @@ namespace QUADARIO.MyCall.App.CoupangEats
 
                             #region Init variables 초기화
 
-                            var orderType = OrderPaperType.Unknown;
+                            var orderPaperType = OrderPaperType.Unknown;
                             // The slip never shows delivery or to-go here, so the order type
-                            // always stays Delivery. A to-go number only sets orderDetail.
-                            var orderDelOrTog = OrderType.Delivery;
-                            OrderTypeSub? orderDetail = null;
+                            // always stays Delivery. A to-go number only sets orderTypeSub.
+                            var orderType = OrderType.Delivery;
+                            OrderTypeSub? orderTypeSub = null;
                             // Starts as prepaid. A "결제방식" line replaces this with whatever
                             // parsePayment returns.
                             var payment = Payment.AdvancePayment;
@@ -364,22 +364,22 @@ namespace QUADARIO.MyCall.App.CoupangEats
                                         // Until a [매장용] or [고객용] header is found, every line is
                                         // tested only as a header. Lines before the header are
                                         // ignored.
-                                        if (orderType == OrderPaperType.Unknown) {
+                                        if (orderPaperType == OrderPaperType.Unknown) {
                                             #region Order Type [매장용/고객용]
 
                                             match = Regex.Match(orderLine, mParttenPaperTypeStore);
                                             if (match != null && match.Success) {
                                                 // 매장용
-                                                orderType = OrderPaperType.Store;
+                                                orderPaperType = OrderPaperType.Store;
                                             }
 
                                             match = Regex.Match(orderLine, mParttenPaperTypeCustomer);
                                             if (match != null && match.Success) {
                                                 // 고객용
-                                                orderType = OrderPaperType.Customer;
+                                                orderPaperType = OrderPaperType.Customer;
                                             }
 
-                                            if (orderType != OrderPaperType.Unknown) {
+                                            if (orderPaperType != OrderPaperType.Unknown) {
                                                 #region In Order Header [매장용/고객용] 안으로..
 
                                                 // The dash search starts two lines below the header,
@@ -421,7 +421,7 @@ namespace QUADARIO.MyCall.App.CoupangEats
                                                                 orderNumber = orderLine.Trim();
                                                             }
 
-                                                            orderDetail = OrderTypeSub.ToGo;
+                                                            orderTypeSub = OrderTypeSub.ToGo;
                                                             orderIndex++;
                                                             break;
                                                         }
@@ -741,14 +741,14 @@ namespace QUADARIO.MyCall.App.CoupangEats
                                 // 파싱된 주문서 항목을 결과에 리턴한다.
                                 var resultItem = new Model.OrderPaper() {
                                     rawData = receivedPage,
-                                    orderType = orderDelOrTog,
-                                    orderTypeSub = orderDetail,
-                                    orderPaperType = orderType,
+                                    orderType = orderType,
+                                    orderTypeSub = orderTypeSub,
+                                    orderPaperType = orderPaperType,
                                     payment = payment,
                                     request = requestText,
                                     orderNumber = orderNumber,
                                     orderNumberSub= orderNumberSub,
-                                    orderTogoNumber = orderDetail == OrderTypeSub.ToGo ? orderNumberSub : string.Empty,
+                                    orderTogoNumber = orderTypeSub == OrderTypeSub.ToGo ? orderNumberSub : string.Empty,
                                     orderDateTime = orderDateTime,
                                     orderStore = orderStore,
                                     landLotBasedAddress = landLotBasedAddress,
