@@ -739,7 +739,7 @@ namespace QUADARIO.MyCall.App.CoupangEats
                                 }
 
                                 // 파싱된 주문서 항목을 결과에 리턴한다.
-                                var resultItem = new Model.OrderPaper() {
+                                return new Model.OrderPaper() {
                                     rawData = receivedPage,
                                     orderType = orderType,
                                     orderTypeSub = orderTypeSub,
@@ -757,8 +757,6 @@ namespace QUADARIO.MyCall.App.CoupangEats
                                     listMenu = menulist,
                                     amount = amount,
                                 };
-
-                                return resultItem;
                             }
                         }
                     }
