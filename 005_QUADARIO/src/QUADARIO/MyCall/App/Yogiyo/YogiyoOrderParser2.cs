@@ -655,43 +655,43 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                             // last column.
                                             orderLine = orderLineOrigin.TrimEnd();
 
-                                            string orederLine2 = orderLine;
+                                            string menuLine = orderLine;
                                             int OrderLineByteCount = mEncodingEucKr.GetBytes(orderLine).Length;
 
 
-                                            Match match2 = Regex.Match(orederLine2, mPatternLine);
+                                            Match match2 = Regex.Match(menuLine, mPatternLine);
                                             if (match2 != null && match2.Success) { break; }
 
                                             //메인글
-                                            Match mainMenuMatch = Regex.Match(orederLine2, mPatternMainMenu);
-                                            Match menuCountMatch = Regex.Match(orederLine2, mPatternNumber);
+                                            Match mainMenuMatch = Regex.Match(menuLine, mPatternMainMenu);
+                                            Match lastNumberMatch = Regex.Match(menuLine, mPatternNumber);
                                             // A line counts as a main item only when it is wider
                                             // than the name column and ends in a number. Narrower
                                             // lines fall through and become options or name
                                             // continuations.
-                                            if (OrderLineByteCount > mMenuNameColumnMax && mainMenuMatch != null && mainMenuMatch.Success && menuCountMatch != null && menuCountMatch.Success)
+                                            if (OrderLineByteCount > mMenuNameColumnMax && mainMenuMatch != null && mainMenuMatch.Success && lastNumberMatch != null && lastNumberMatch.Success)
                                             {
                                                 // The rightmost number is the line amount. For
                                                 // example, in "불닭떡세트          1         8,000", the
                                                 // amount is 8000.
-                                                string countText = filterPriceString(menuCountMatch.Value);
+                                                string amountText = filterPriceString(lastNumberMatch.Value);
                                                 int outValue;
                                                 string menuName = string.Empty; int menuCount = -1; int menuAmount = -1; int menuPrice = -1;
-                                                if (int.TryParse(countText, out outValue))
+                                                if (int.TryParse(amountText, out outValue))
                                                 {
                                                     menuAmount = outValue;
-                                                    orederLine2 = orederLine2.Substring(0, menuCountMatch.Index).Trim();
-                                                    Match menuCountMatch2 = Regex.Match(orederLine2, mPatternNumber);
+                                                    menuLine = menuLine.Substring(0, lastNumberMatch.Index).Trim();
+                                                    Match menuCountMatch = Regex.Match(menuLine, mPatternNumber);
                                                     // The next number to the left is the quantity. If
                                                     // there is none, the quantity is 1 and the rest of
                                                     // the line is the name.
-                                                    if (int.TryParse(filterPriceString(menuCountMatch2.Value), out outValue))
+                                                    if (int.TryParse(filterPriceString(menuCountMatch.Value), out outValue))
                                                     {
-                                                        menuCount = outValue; menuName = orederLine2.Substring(0, menuCountMatch2.Index).Trim();
+                                                        menuCount = outValue; menuName = menuLine.Substring(0, menuCountMatch.Index).Trim();
                                                     }
                                                     else
                                                     {
-                                                        menuCount = 1; menuName = orederLine2.Trim();
+                                                        menuCount = 1; menuName = menuLine.Trim();
                                                     }
 
                                                     // The unit price is derived from the line amount.
@@ -995,29 +995,29 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                         // address "A로 1" and the lot address "B동 2". Text with
                                         // neither marker at its start is stored whole as the road
                                         // address.
-                                        int indexCn1 = address.IndexOf(mRoadNameAddress);
-                                        int indexCn2 = address.IndexOf(mLandLotBasedAddress);
-                                        if (indexCn1 == 0)
+                                        int roadNameIndex = address.IndexOf(mRoadNameAddress);
+                                        int landLotIndex = address.IndexOf(mLandLotBasedAddress);
+                                        if (roadNameIndex == 0)
                                         {
                                             // This requires the lot-based marker after the
                                             // road-name marker. If it is missing (-1) or comes
                                             // right at the start, the whole text, markers
                                             // included, becomes the road address.
-                                            if (indexCn2 > mRoadNameAddress.Length)
+                                            if (landLotIndex > mRoadNameAddress.Length)
                                             {
-                                                roadNameAddress = address.Substring(mRoadNameAddress.Length, indexCn2 - mRoadNameAddress.Length).Trim();
-                                                landLotBasedAddress = address.Substring(indexCn2 + mLandLotBasedAddress.Length).Trim();
+                                                roadNameAddress = address.Substring(mRoadNameAddress.Length, landLotIndex - mRoadNameAddress.Length).Trim();
+                                                landLotBasedAddress = address.Substring(landLotIndex + mLandLotBasedAddress.Length).Trim();
                                             }
                                             else { roadNameAddress = address; }
                                         }
-                                        else if (indexCn2 == 0)
+                                        else if (landLotIndex == 0)
                                         {
                                             // This is the mirror case, with the lot-based address
                                             // first and the road-name address after it.
-                                            if (indexCn1 > mLandLotBasedAddress.Length)
+                                            if (roadNameIndex > mLandLotBasedAddress.Length)
                                             {
-                                                landLotBasedAddress = address.Substring(mLandLotBasedAddress.Length, indexCn1 - mLandLotBasedAddress.Length).Trim();
-                                                roadNameAddress = address.Substring(indexCn1 + mRoadNameAddress.Length).Trim();
+                                                landLotBasedAddress = address.Substring(mLandLotBasedAddress.Length, roadNameIndex - mLandLotBasedAddress.Length).Trim();
+                                                roadNameAddress = address.Substring(roadNameIndex + mRoadNameAddress.Length).Trim();
                                             }
                                             else { landLotBasedAddress = address; }
                                         }
@@ -1073,42 +1073,42 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                             string orderLineOrigin = orderLines[orderIndex];
                                             orderLine = orderLineOrigin.TrimEnd();
 
-                                            string orederLine2 = orderLine;
+                                            string menuLine = orderLine;
                                             // The byte width is taken from the trimmed line, so
                                             // padding after the last column does not affect the
                                             // column tests.
                                             int OrderLineByteCount = mEncodingEucKr.GetBytes(orderLine).Length;
 
 
-                                            Match match2 = Regex.Match(orederLine2, mPatternLine);
-                                            Match match3 = Regex.Match(orederLine2, mPatternLine2);
+                                            Match match2 = Regex.Match(menuLine, mPatternLine);
+                                            Match match3 = Regex.Match(menuLine, mPatternLine2);
                                             if (match2 != null && match2.Success || (match3 != null && match3.Success)) { break; }
 
                                             //메인글
                                             Match subMenuMatch1 = Regex.Match(orderLine, mPatternSubMenu1);
-                                            Match mainMenuMatch = Regex.Match(orederLine2, mPatternMainMenu);
-                                            Match menuCountMatch = Regex.Match(orederLine2, mPatternNumber);
+                                            Match mainMenuMatch = Regex.Match(menuLine, mPatternMainMenu);
+                                            Match lastNumberMatch = Regex.Match(menuLine, mPatternNumber);
                                             // A "- " option line is never taken as a main item
                                             // here, even when it is wide and ends in numbers.
                                             if (subMenuMatch1 == null || subMenuMatch1.Success != true)
                                             {
-                                                if (OrderLineByteCount > mMenuNameColumnMax && mainMenuMatch != null && mainMenuMatch.Success && menuCountMatch != null && menuCountMatch.Success)
+                                                if (OrderLineByteCount > mMenuNameColumnMax && mainMenuMatch != null && mainMenuMatch.Success && lastNumberMatch != null && lastNumberMatch.Success)
                                                 {
-                                                    string countText = filterPriceString(menuCountMatch.Value);
+                                                    string amountText = filterPriceString(lastNumberMatch.Value);
                                                     int outValue;
                                                     string menuName = string.Empty; int menuCount = -1; int menuAmount = -1; int menuPrice = -1;
-                                                    if (int.TryParse(countText, out outValue))
+                                                    if (int.TryParse(amountText, out outValue))
                                                     {
                                                         menuAmount = outValue;
-                                                        orederLine2 = orederLine2.Substring(0, menuCountMatch.Index).Trim();
-                                                        Match menuCountMatch2 = Regex.Match(orederLine2, mPatternNumber);
-                                                        if (int.TryParse(filterPriceString(menuCountMatch2.Value), out outValue))
+                                                        menuLine = menuLine.Substring(0, lastNumberMatch.Index).Trim();
+                                                        Match menuCountMatch = Regex.Match(menuLine, mPatternNumber);
+                                                        if (int.TryParse(filterPriceString(menuCountMatch.Value), out outValue))
                                                         {
-                                                            menuCount = outValue; menuName = orederLine2.Substring(0, menuCountMatch2.Index).Trim();
+                                                            menuCount = outValue; menuName = menuLine.Substring(0, menuCountMatch.Index).Trim();
                                                         }
                                                         else
                                                         {
-                                                            menuCount = 1; menuName = orederLine2.Trim();
+                                                            menuCount = 1; menuName = menuLine.Trim();
                                                         }
 
                                                         menuPrice = menuAmount / menuCount;
@@ -1137,11 +1137,11 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                 // the unit price is 1000 / 1 = 1000.
                                                 if (OrderLineByteCount > mMenuNameColumnMax && subMenuMatch3 != null && subMenuMatch3.Success)
                                                 {
-                                                    Match subMenuMatch4 = Regex.Match(orderLine2, mPatternNumber); int outValue;
-                                                    if (subMenuMatch4 != null && subMenuMatch4.Success)
+                                                    Match subMenuAmountMatch = Regex.Match(orderLine2, mPatternNumber); int outValue;
+                                                    if (subMenuAmountMatch != null && subMenuAmountMatch.Success)
                                                     {
-                                                        if (int.TryParse(filterPriceString(subMenuMatch4.Value), out outValue)) { subMenuAmount = outValue; }
-                                                        orderLine2 = orderLine2.Substring(0, subMenuMatch4.Index).Trim();
+                                                        if (int.TryParse(filterPriceString(subMenuAmountMatch.Value), out outValue)) { subMenuAmount = outValue; }
+                                                        orderLine2 = orderLine2.Substring(0, subMenuAmountMatch.Index).Trim();
                                                     }
 
                                                     Match subMenuCountMatch = Regex.Match(orderLine2, mPatternNumber);
@@ -1174,16 +1174,16 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                 // An unmarked line exactly 31 bytes wide that ends
                                                 // in a number is a main item with only a quantity.
                                                 // Its amount and price are both 0.
-                                                if (OrderLineByteCount == mMenuNameColumnMax && mainMenuMatch != null && mainMenuMatch.Success && menuCountMatch != null && menuCountMatch.Success)
+                                                if (OrderLineByteCount == mMenuNameColumnMax && mainMenuMatch != null && mainMenuMatch.Success && lastNumberMatch != null && lastNumberMatch.Success)
                                                 {
-                                                    string countText = filterPriceString(menuCountMatch.Value);
+                                                    string countText = filterPriceString(lastNumberMatch.Value);
                                                     int outValue;
                                                     string menuName = string.Empty; int menuCount = -1; int menuAmount = 0; int menuPrice = 0;
                                                     if (int.TryParse(countText, out outValue))
                                                     {
                                                         menuCount = outValue;
-                                                        orederLine2 = orederLine2.Substring(0, menuCountMatch.Index).Trim();
-                                                        menuName = orederLine2.Trim();
+                                                        menuLine = menuLine.Substring(0, lastNumberMatch.Index).Trim();
+                                                        menuName = menuLine.Trim();
 
                                                         menuPrice = menuAmount / menuCount;
                                                         DeliveryAppMenu deliveryAppMenu = new DeliveryAppMenu() { name = menuName, quantity = menuCount, amount = menuAmount, price = menuPrice, subMenu = null };
