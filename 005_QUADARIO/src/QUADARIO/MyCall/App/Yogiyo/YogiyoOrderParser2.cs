@@ -434,9 +434,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
             //
             try
             {
-                byte[] text1 = SerialPrintParser.convertUTF8toAnsi(receivedPage, false);
-
-                List<string> texts = SerialPrintParser.getText(text1);
+                List<string> texts = SerialPrintParser.getText(SerialPrintParser.convertUTF8toAnsi(receivedPage, false));
                 if (texts != null)
                 {
                     foreach (string text in texts)
@@ -855,9 +853,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
 
             try
             {
-                byte[] text1 = SerialPrintParser.convertUTF8toAnsi(receivedPage, false);
-
-                List<string> texts = SerialPrintParser.getText(text1);
+                List<string> texts = SerialPrintParser.getText(SerialPrintParser.convertUTF8toAnsi(receivedPage, false));
                 if (texts != null)
                 {
                     foreach (string text in texts)
