@@ -311,13 +311,12 @@ namespace QUADARIO.MyCall.App.Yogiyo
         {
             try
             {
-                string receipt = text;
                 Match match;
-                match = Regex.Match(receipt, mPatternPaymentTypePrepaid);   //요기요 결제 완료
+                match = Regex.Match(text, mPatternPaymentTypePrepaid);   //요기요 결제 완료
                 if (match != null && match.Success) { return DeliveryAppOrderPaper.Payment.AdvancePayment; }
-                match = Regex.Match(receipt, mPatternPaymentTypeCard);      // 현장(신용카드) 결제 / 현장 신용카드 결제 / 현장 카드 결제
+                match = Regex.Match(text, mPatternPaymentTypeCard);      // 현장(신용카드) 결제 / 현장 신용카드 결제 / 현장 카드 결제
                 if (match != null && match.Success) { return DeliveryAppOrderPaper.Payment.CreditCard; }
-                match = Regex.Match(receipt, mPatternPaymentTypeCash);      // 현장(현금) 결제 / 현장 현금 결제
+                match = Regex.Match(text, mPatternPaymentTypeCash);      // 현장(현금) 결제 / 현장 현금 결제
                 if (match != null && match.Success) { return DeliveryAppOrderPaper.Payment.Cash; }
             }
             catch (Exception ex) { }
