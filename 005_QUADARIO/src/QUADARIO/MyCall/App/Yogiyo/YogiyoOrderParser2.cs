@@ -445,10 +445,10 @@ namespace QUADARIO.MyCall.App.Yogiyo
 
                         // Line endings are normalised to "\n" before splitting, so CRLF and lone
                         // CR input both give clean lines without a trailing "\r".
-                        string line = text.Replace("\r\n", "\n").Replace("\r", string.Empty).Trim();
-                        if (string.IsNullOrEmpty(line) == false)
+                        string pageText = text.Replace("\r\n", "\n").Replace("\r", string.Empty).Trim();
+                        if (string.IsNullOrEmpty(pageText) == false)
                         {
-                            string[] orderLines = line.Split('\n');
+                            string[] orderLines = pageText.Split('\n');
 
                             DeliveryAppOrderPaper.OrderPaperType orderPaperType = DeliveryAppOrderPaper.OrderPaperType.Unknown;
                             DeliveryAppOrderPaper.OrderType orderType = DeliveryAppOrderPaper.OrderType.Delivery;
@@ -859,10 +859,10 @@ namespace QUADARIO.MyCall.App.Yogiyo
                     {
                         if (text.IndexOf("Test print") == 0 && text.Length < 20) { testPrint = true; return null; }
 
-                        string line = text.Replace("\r\n", "\n").Replace("\r", string.Empty).Trim();
-                        if (string.IsNullOrEmpty(line) == false)
+                        string pageText = text.Replace("\r\n", "\n").Replace("\r", string.Empty).Trim();
+                        if (string.IsNullOrEmpty(pageText) == false)
                         {
-                            string[] orderLines = line.Split('\n');
+                            string[] orderLines = pageText.Split('\n');
 
                             DeliveryAppOrderPaper.OrderPaperType orderPaperType = DeliveryAppOrderPaper.OrderPaperType.Unknown;
                             DeliveryAppOrderPaper.OrderType orderType = DeliveryAppOrderPaper.OrderType.Delivery;
