@@ -316,20 +316,20 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                         // An explicit "전화:" or "연락처:" line inside the block
                                                         // takes priority over the first phone line. Index 0
                                                         // cannot hold it, so > 0 is enough.
-                                                        int findIndex2 = Array.FindIndex(orderLines, i + 1, (o) => { 
+                                                        int phone2Index = Array.FindIndex(orderLines, i + 1, (o) => { 
                                                             Regex rgx = new Regex(mParttenPhone2);
                                                             return rgx.Match(o).Success; 
                                                         });
-                                                        if (findIndex2 > 0)
+                                                        if (phone2Index > 0)
                                                         {
-                                                            phone2 = Regex.Replace(orderLines.ElementAt(findIndex2).Trim(), mParttenPhone2Filter, string.Empty);
+                                                            phone2 = Regex.Replace(orderLines.ElementAt(phone2Index).Trim(), mParttenPhone2Filter, string.Empty);
                                                         }
 
                                                         ++i;
                                                         // Address lines are collected up to the phone2 line,
                                                         // or up to the separator when there is none. They
                                                         // are concatenated with no spaces.
-                                                        while (i < (findIndex2 > 0 ? findIndex2 : nextLineSeprataotr))
+                                                        while (i < (phone2Index > 0 ? phone2Index : nextLineSeprataotr))
                                                         {
                                                             string text2 = orderLines.ElementAt(i);
                                                             if (!string.IsNullOrEmpty(text2) && text2.IndexOf("000000,") != 0)
@@ -361,14 +361,14 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                         Match matchMenu = Regex.Match(text, mParttenMenu);
                                                         if (matchMenu != null && matchMenu.Success)
                                                         {
-                                                            int findIndex3 = findNextLineSeprator(orderLines, i + 1);
-                                                            if (findIndex3 >= 0)
+                                                            int menuEndIndex = findNextLineSeprator(orderLines, i + 1);
+                                                            if (menuEndIndex >= 0)
                                                             {
                                                                 DeliveryAppMenu lastMenu = null;
                                                                 // Every line up to the next separator belongs to the
                                                                 // menu block. Each line becomes an item, the
                                                                 // delivery fee, or an option of the last item.
-                                                                for (; i < findIndex3; ++i)
+                                                                for (; i < menuEndIndex; ++i)
                                                                 {
                                                                     string menuText = orderLines.ElementAt(i);
                                                                     Match matchMenu2 = Regex.Match(menuText, mParttenMenu);
@@ -376,7 +376,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                     {
                                                                         string menuName = string.Empty;
                                                                         int quantity = -1;
-                                                                        int amount1 = -1;
+                                                                        int menuAmount = -1;
                                                                         int price = -1;
 
                                                                         Match matchQuantity = Regex.Match(menuText, mParttenMenuCount);
@@ -389,7 +389,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                         Match matchMoney = Regex.Match(menuText, mParttenMoney);
                                                                         if (matchMoney != null && matchMoney.Success)
                                                                         {
-                                                                            amount1 = YogiyoOrderParser.parseNumber(matchMoney.Value.Trim(), 0);
+                                                                            menuAmount = YogiyoOrderParser.parseNumber(matchMoney.Value.Trim(), 0);
                                                                             menuText = Regex.Replace(menuText, mParttenMoney, string.Empty);
                                                                         }
 
@@ -397,18 +397,18 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                         // quantity, as in 2 items for 18,000 giving 9,000. A
                                                                         // line with no leading count keeps quantity -1,
                                                                         // giving a negative price.
-                                                                        price = amount1 / quantity;
+                                                                        price = menuAmount / quantity;
 
                                                                         menuName = menuText.Trim();
 
                                                                         // Lines up to the next empty line are taken as a
                                                                         // wrapped item name. With no empty line before the
                                                                         // separator, FindIndex gives -1 and no wrap is taken.
-                                                                        int findIndex4 = Array.FindIndex(orderLines, i + 1, findIndex3 - (i + 1), o => { return string.IsNullOrEmpty(o); });
-                                                                        if (findIndex4 > (i + 1))
+                                                                        int wrapEndIndex = Array.FindIndex(orderLines, i + 1, menuEndIndex - (i + 1), o => { return string.IsNullOrEmpty(o); });
+                                                                        if (wrapEndIndex > (i + 1))
                                                                         {
                                                                             ++i;
-                                                                            for (; i < findIndex4; ++i)
+                                                                            for (; i < wrapEndIndex; ++i)
                                                                             {
                                                                                 string subMenu = orderLines.ElementAt(i);
                                                                                 // Strips the 3-space continuation indent and a
@@ -423,7 +423,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                         {
                                                                             name = menuName.Trim(),
                                                                             quantity = quantity,
-                                                                            amount = amount1,
+                                                                            amount = menuAmount,
                                                                             price = price,
                                                                             subMenu = null
                                                                         };
@@ -440,13 +440,13 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                         {
                                                                             string menuName = string.Empty;
                                                                             int quantity = 1;
-                                                                            int amount1 = 0;
+                                                                            int menuAmount = 0;
                                                                             int price = 0;
                                                                             Match matchMoney = Regex.Match(menuText, mParttenMoney);
                                                                             if (matchMoney != null && matchMoney.Success)
                                                                             {
-                                                                                amount1 = YogiyoOrderParser.parseNumber(matchMoney.Value.Trim(), 0);
-                                                                                price = amount1 / quantity;
+                                                                                menuAmount = YogiyoOrderParser.parseNumber(matchMoney.Value.Trim(), 0);
+                                                                                price = menuAmount / quantity;
                                                                                 menuText = Regex.Replace(menuText, mParttenMoney, string.Empty);
                                                                             }
                                                                             menuName = Regex.Replace(menuText.Trim(), mParttenMenuDeliveryChargeMenuNameFilter, string.Empty);
@@ -454,7 +454,7 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                             {
                                                                                 name = menuName,
                                                                                 quantity = quantity,
-                                                                                amount = amount1,
+                                                                                amount = menuAmount,
                                                                                 price = price,
                                                                                 subMenu = null
                                                                             };
@@ -483,11 +483,11 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                                 }
                                                                                 menuName = menuText.Trim();
 
-                                                                                int findIndex4 = Array.FindIndex(orderLines, i + 1, findIndex3 - (i + 1), o => { return string.IsNullOrEmpty(o); });
-                                                                                if (findIndex4 > (i + 1))
+                                                                                int wrapEndIndex = Array.FindIndex(orderLines, i + 1, menuEndIndex - (i + 1), o => { return string.IsNullOrEmpty(o); });
+                                                                                if (wrapEndIndex > (i + 1))
                                                                                 {
                                                                                     ++i;
-                                                                                    for (; i < findIndex4; ++i)
+                                                                                    for (; i < wrapEndIndex; ++i)
                                                                                     {
                                                                                         string subMenu = orderLines.ElementAt(i);
                                                                                         subMenu = Regex.Replace(subMenu, mParttenMenuSubContinue, string.Empty);
@@ -495,13 +495,13 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                                     }
                                                                                 }
 
-                                                                                DeliveryAppSubMenu subMenu1 = new DeliveryAppSubMenu
+                                                                                DeliveryAppSubMenu deliveryAppSubMenu = new DeliveryAppSubMenu
                                                                                 {
                                                                                     name = menuName.Trim(),
                                                                                     quantity = quantity,
                                                                                     price = price
                                                                                 };
-                                                                                lastMenu.subMenu.Add(subMenu1);
+                                                                                lastMenu.subMenu.Add(deliveryAppSubMenu);
                                                                             }
                                                                         }
                                                                     }
@@ -548,10 +548,10 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                                                 // A section of any other kind is taken as the
                                                                 // customer request, joined without separators up to
                                                                 // the next separator.
-                                                                int findIndex5 = findNextLineSeprator(orderLines, i + 1);
-                                                                if (findIndex5 > 0)
+                                                                int requestEndIndex = findNextLineSeprator(orderLines, i + 1);
+                                                                if (requestEndIndex > 0)
                                                                 {
-                                                                    for (; i < findIndex5; ++i)
+                                                                    for (; i < requestEndIndex; ++i)
                                                                     {
                                                                         request += orderLines.ElementAt(i);
                                                                     }
@@ -574,8 +574,8 @@ namespace QUADARIO.MyCall.App.Yogiyo
                                         {
                                             // Outside separator handling, the order number is the
                                             // line that follows the "주문 번호" caption.
-                                            Match matchLine2 = Regex.Match(text, mParttenOrderNumber);
-                                            if (matchLine2 != null && matchLine2.Success)
+                                            Match matchOrderNumber = Regex.Match(text, mParttenOrderNumber);
+                                            if (matchOrderNumber != null && matchOrderNumber.Success)
                                             {
                                                 string text2 = orderLines.ElementAtOrDefault(i + 1);
                                                 if (text2 != null)
