@@ -150,20 +150,19 @@ namespace QUADARIO.MyCall.App.Yogiyo
         {
             try
             {
-                string parsingText = text;
-                Match matchPrepaid = Regex.Match(parsingText, mParttenPaymentTypePrepaid);
+                Match matchPrepaid = Regex.Match(text, mParttenPaymentTypePrepaid);
                 if (matchPrepaid != null && matchPrepaid.Success)
                 {
                     return DeliveryAppOrderPaper.Payment.AdvancePayment;
                 }
 
-                Match matchCard = Regex.Match(parsingText, mParttenPaymentTypeCard);
+                Match matchCard = Regex.Match(text, mParttenPaymentTypeCard);
                 if (matchCard != null && matchCard.Success)
                 {
                     return DeliveryAppOrderPaper.Payment.CreditCard;
                 }
 
-                Match matchCach = Regex.Match(parsingText, mParttenPaymentTypeCash);
+                Match matchCach = Regex.Match(text, mParttenPaymentTypeCash);
                 if (matchCach != null && matchCach.Success)
                 {
                     return DeliveryAppOrderPaper.Payment.Cash;
