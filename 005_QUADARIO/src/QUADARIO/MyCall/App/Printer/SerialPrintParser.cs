@@ -209,9 +209,9 @@ namespace QUADARIO.MyCall.App.Printer
             try
             {
                 List<string> result = new List<string>();
-                byte[] b = new byte[datas.Length];
+                byte[] textBytes = new byte[datas.Length];
                 string str = string.Empty;
-                int bIndex = 0;
+                int textLength = 0;
                 for (int i = 0; i < datas.Length; i++)
                 {
                     byte data = datas[i];
@@ -224,11 +224,11 @@ namespace QUADARIO.MyCall.App.Printer
                             {
                                 if (data2 == 0x69 || data2 == 0x6d)
                                 {
-                                    // Setting b to null makes the next text byte start a fresh
+                                    // Setting textBytes to null makes the next text byte start a fresh
                                     // buffer; a second cut with no text between gives an empty piece.
-                                    str = b == null ? string.Empty : Encoding.Default.GetString(b, 0, bIndex).Trim();
+                                    str = textBytes == null ? string.Empty : Encoding.Default.GetString(textBytes, 0, textLength).Trim();
                                     result.Add(str);
-                                    b = null;
+                                    textBytes = null;
                                 }
                                 // Together with the loop's i++, this skips the two-byte command;
                                 // the larger steps below skip their argument bytes the same way.
@@ -288,9 +288,9 @@ namespace QUADARIO.MyCall.App.Printer
                                 {
                                     i += 3;
                                 }
-                                str = b == null ? string.Empty : Encoding.Default.GetString(b, 0, bIndex).Trim();
+                                str = textBytes == null ? string.Empty : Encoding.Default.GetString(textBytes, 0, textLength).Trim();
                                 result.Add(str);
-                                b = null;
+                                textBytes = null;
                             }
                             else if (mGSByte1.Any(c => c == data2))
                             {
@@ -348,21 +348,21 @@ namespace QUADARIO.MyCall.App.Printer
                     else
                     {
                         // A new buffer as long as the whole input always fits the remaining text,
-                        // so bIndex can never overflow.
-                        if (b == null)
+                        // so textLength can never overflow.
+                        if (textBytes == null)
                         {
-                            b = new byte[datas.Length];
-                            bIndex = 0;
+                            textBytes = new byte[datas.Length];
+                            textLength = 0;
                         }
-                        b[bIndex++] = data;
+                        textBytes[textLength++] = data;
                     }
                 }
 
                 // Trailing text after the last cut is added without Trim, unlike the pieces added
                 // at cuts.
-                if (b != null)
+                if (textBytes != null)
                 {
-                    str = Encoding.Default.GetString(b, 0, bIndex);
+                    str = Encoding.Default.GetString(textBytes, 0, textLength);
                     result.Add(str);
                 }
                 return result;
