@@ -417,12 +417,12 @@ namespace QUADARIO.MyCall.App.Printer
                                 {
                                     mReceivedPage.Add(data);
                                     // Only a result above 0 counts as a cut.
-                                    int iDeleteCount = pageCut(bChar, i);
-                                    if (iDeleteCount > 0)
+                                    int cutLength = pageCut(bChar, i);
+                                    if (cutLength > 0)
                                     {
                                         // j starts at 1 because the lead byte was added above; ++i
                                         // moves the scan past the copied bytes.
-                                        for (int j = 1; j < iDeleteCount; j++)
+                                        for (int j = 1; j < cutLength; j++)
                                         {
                                             mReceivedPage.Add(bChar[++i]);
                                         }

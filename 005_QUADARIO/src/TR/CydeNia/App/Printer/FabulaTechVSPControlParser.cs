@@ -280,14 +280,14 @@ namespace TR.CydeNia.App.Printer
                                     // pageCut returns how many bytes the cut sequence has,
                                     // counting the prefix. Zero or a negative value means no split
                                     // here.
-                                    int cutIndex = pageCut(receivedDatas, i);
-                                    if (cutIndex > 0)
+                                    int cutLength = pageCut(receivedDatas, i);
+                                    if (cutLength > 0)
                                     {
                                         // The rest of the sequence is copied and i moves past it,
                                         // so the closing command stays at the end of the page it
                                         // ends. For example, a return of 3 adds two more bytes and
                                         // moves i by 2.
-                                        for (int cuttedIndex = 1; cuttedIndex < cutIndex; ++cuttedIndex)
+                                        for (int cuttedIndex = 1; cuttedIndex < cutLength; ++cuttedIndex)
                                         {
                                             mReceivedPage.Add(receivedDatas[++i]);
                                         }

@@ -213,10 +213,10 @@ namespace TR.CydeNia.App.Printer
                                     // A positive result is the length of the cut sequence,
                                     // counting the prefix. That many bytes are added to the page
                                     // before it is closed.
-                                    int cutIndex = pageCut(receivedDatas, i);
-                                    if (cutIndex > 0)
+                                    int cutLength = pageCut(receivedDatas, i);
+                                    if (cutLength > 0)
                                     {
-                                        for (int cuttedIndex = 1; cuttedIndex < cutIndex; ++cuttedIndex)
+                                        for (int cuttedIndex = 1; cuttedIndex < cutLength; ++cuttedIndex)
                                         {
                                             // This advances i past the copied bytes, so the outer
                                             // loop does not scan them again as data.
