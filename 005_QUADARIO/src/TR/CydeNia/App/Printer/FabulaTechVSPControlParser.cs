@@ -294,8 +294,7 @@ namespace TR.CydeNia.App.Printer
 
                                         // A copy is passed to listeners. The list is then
                                         // replaced, not cleared, so the next page starts empty.
-                                        byte[] tmpPage = mReceivedPage.ToArray();
-                                        callReceivedPage(tmpPage);
+                                        callReceivedPage(mReceivedPage.ToArray());
 
                                         mReceivedPage = new List<byte>();
                                     }

@@ -225,8 +225,7 @@ namespace TR.CydeNia.App.Printer
 
                                         // Listeners get their own array. Replacing the list keeps
                                         // a listener that keeps the array from seeing later bytes.
-                                        byte[] tmpPage = mReceivedPage.ToArray();
-                                        callReceivedPage(tmpPage);
+                                        callReceivedPage(mReceivedPage.ToArray());
 
                                         mReceivedPage = new List<byte>();
                                     }
