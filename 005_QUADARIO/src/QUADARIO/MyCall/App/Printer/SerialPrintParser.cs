@@ -611,8 +611,8 @@ namespace QUADARIO.MyCall.App.Printer
                                 byte xH = datas[i + 5];
                                 byte yL = datas[i + 6];
                                 byte yH = datas[i + 7];
-                                int x = (xL + (xH * 0x100)) * (yL + (yH * 0x100));
-                                int len = 7 + x;
+                                int imageSize = (xL + (xH * 0x100)) * (yL + (yH * 0x100));
+                                int len = 7 + imageSize;
                                 // len counts header and payload after the lead byte, so len + 1
                                 // bytes are copied; e.g. a 512-byte payload copies 520.
                                 Array.Copy(datas, i, b, cIndex, len + 1);
