@@ -39,81 +39,81 @@ namespace QUADARIO.MyCall.App.Printer
             {
                 this.m_Dao = new DaoBaseCRM();
                 this.m_SC = new SalesCloseEx();
-                SalesCloseEx ex = new SalesCloseEx();
+                SalesCloseEx closeData = new SalesCloseEx();
                 Hashtable parameters = new Hashtable();
-                string str = "";
-                string str2 = "";
+                string monthPattern = "";
+                string nextMonthPattern = "";
                 bool checkCount = false;
                 // strMonth must hold at least six characters as yyyyMM, or Substring/int.Parse
                 // throw and Create returns false.
                 if (strMonth != "")
                 {
-                    string str3 = strMonth.Substring(0, 4);
-                    string str4 = strMonth.Substring(4, 2);
-                    int num = int.Parse(str4) + 1;
-                    string str5 = str3;
-                    // December rolls into January of the next year, e.g. "201612" gives str
-                    // "201612%" and str2 "201701%".
-                    if (num > 12)
+                    string year = strMonth.Substring(0, 4);
+                    string month = strMonth.Substring(4, 2);
+                    int nextMonth = int.Parse(month) + 1;
+                    string nextMonthYear = year;
+                    // December rolls into January of the next year, e.g. "201612" gives monthPattern
+                    // "201612%" and nextMonthPattern "201701%".
+                    if (nextMonth > 12)
                     {
-                        num = 1;
-                        str5 = (int.Parse(str3) + 1).ToString();
+                        nextMonth = 1;
+                        nextMonthYear = (int.Parse(year) + 1).ToString();
                     }
-                    str = string.Format("{0}{1}%", str3, str4);
+                    monthPattern = string.Format("{0}{1}%", year, month);
                     // {1:0#} pads the month to two digits so the LIKE pattern matches, e.g. 3
                     // becomes "03".
-                    str2 = string.Format("{0}{1:0#}%", str5, num);
-                    Hashtable hashtable2 = new Hashtable();
-                    hashtable2.Add("MONTH", str2);
+                    nextMonthPattern = string.Format("{0}{1:0#}%", nextMonthYear, nextMonth);
+                    Hashtable monthParams = new Hashtable();
+                    monthParams.Add("MONTH", nextMonthPattern);
                     // Asks whether closings exist in the following month; the result picks which
                     // last-create-date query is used below.
-                    ex = this.m_Dao.Select_CloseEx("SalesClose.CheckMonthData", hashtable2);
-                    if (ex == null)
+                    closeData = this.m_Dao.Select_CloseEx("SalesClose.CheckMonthData", monthParams);
+                    if (closeData == null)
                     {
                         return false;
                     }
-                    checkCount = ex.CHECK_COUNT;
+                    checkCount = closeData.CHECK_COUNT;
                 }
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_TotalSalesCloseCount", null);
-                if (ex == null)
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_TotalSalesCloseCount", null);
+                if (closeData == null)
                 {
                     return false;
                 }
-                int tOTAL_SALES_CLOSE_COUNT = ex.TOTAL_SALES_CLOSE_COUNT;
+                int totalSalesCloseCount = closeData.TOTAL_SALES_CLOSE_COUNT;
                 // Either date missing makes both come from the database, ignoring the one that was
                 // given.
                 if ((strSalesCloseDate == "") || (strCreateDate == ""))
                 {
                     if (strMonth != "")
                     {
-                        Hashtable hashtable3 = new Hashtable();
+                        Hashtable monthParams = new Hashtable();
                         if (checkCount)
                         {
-                            hashtable3.Add("MONTH", str2);
-                            ex = this.m_Dao.Select_CloseEx("SalesClose.Select_LAST_CREATE_DATE_MONTH_PLUSE", hashtable3);
+                            monthParams.Add("MONTH", nextMonthPattern);
+                            closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_LAST_CREATE_DATE_MONTH_PLUSE", monthParams);
                         }
                         else
                         {
-                            hashtable3.Add("MONTH", str);
-                            ex = this.m_Dao.Select_CloseEx("SalesClose.Select_LAST_CREATE_DATE_MONTH", hashtable3);
+                            monthParams.Add("MONTH", monthPattern);
+                            closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_LAST_CREATE_DATE_MONTH", monthParams);
                         }
-                        if (ex == null)
+                        if (closeData == null)
                         {
                             return false;
                         }
-                        // Clearing here has no effect on ex, which already holds the result.
-                        hashtable3.Clear();
+                        // Clearing here has no effect on closeData, which already holds the result.
+                        monthParams.Clear();
                     }
                     else
                     {
-                        ex = this.m_Dao.Select_CloseEx("SalesClose.Select_LAST_CREATE_DATE", null);
-                        if (ex == null)
+                        closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_LAST_CREATE_DATE", null);
+                        if (closeData == null)
                         {
                             return false;
                         }
                     }
-                    this.m_SC.LAST_CREATE_DATE = ex.LAST_CREATE_DATE;
-                    this.m_SC.LAST_SALES_CLOSE_DATE = ex.LAST_SALES_CLOSE_DATE;
+                    this.m_SC.LAST_CREATE_DATE = closeData.LAST_CREATE_DATE;
+                    this.m_SC.LAST_SALES_CLOSE_DATE = closeData.LAST_SALES_CLOSE_DATE;
                 }
                 else
                 {
@@ -122,179 +122,179 @@ namespace QUADARIO.MyCall.App.Printer
                 }
                 parameters.Add("LAST_CREATE_DATE", this.m_SC.LAST_CREATE_DATE);
                 // With at most one closing there is no earlier one, so the range starts at a fixed
-                // early date. This writes into whichever object ex last held, and those values
+                // early date. This writes into whichever object closeData last held, and those values
                 // become PREV_* below.
-                if (tOTAL_SALES_CLOSE_COUNT <= 1)
+                if (totalSalesCloseCount <= 1)
                 {
-                    ex.PREV_CREATE_DATE = "2015-01-01 00:00:00";
-                    ex.PREV_SALES_CLOSE_DATE = "2015-01-01";
+                    closeData.PREV_CREATE_DATE = "2015-01-01 00:00:00";
+                    closeData.PREV_SALES_CLOSE_DATE = "2015-01-01";
                 }
                 else if (strMonth != "")
                 {
-                    Hashtable hashtable4 = new Hashtable();
-                    hashtable4.Add("MONTH", str);
-                    ex = this.m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_MONTH", hashtable4);
-                    if (ex == null)
+                    Hashtable monthParams = new Hashtable();
+                    monthParams.Add("MONTH", monthPattern);
+                    closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_MONTH", monthParams);
+                    if (closeData == null)
                     {
                         return false;
                     }
-                    hashtable4.Clear();
+                    monthParams.Clear();
                     // The previous closing is taken to be the row whose ROW_ID is one below the
                     // first closing of the month.
-                    hashtable4.Add("ROW_ID", ex.ROW_ID - 1);
-                    ex = this.m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_CHECK_MONTH", hashtable4);
-                    if (ex == null)
+                    monthParams.Add("ROW_ID", closeData.ROW_ID - 1);
+                    closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_CHECK_MONTH", monthParams);
+                    if (closeData == null)
                     {
                         return false;
                     }
-                    hashtable4.Clear();
+                    monthParams.Clear();
                 }
                 else
                 {
-                    ex = this.m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE", parameters);
-                    if (ex == null)
+                    closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE", parameters);
+                    if (closeData == null)
                     {
                         return false;
                     }
                 }
-                this.m_SC.PREV_CREATE_DATE = ex.PREV_CREATE_DATE;
-                this.m_SC.PREV_SALES_CLOSE_DATE = ex.PREV_SALES_CLOSE_DATE;
+                this.m_SC.PREV_CREATE_DATE = closeData.PREV_CREATE_DATE;
+                this.m_SC.PREV_SALES_CLOSE_DATE = closeData.PREV_SALES_CLOSE_DATE;
                 // Every total below is filtered by the same PREV_CREATE_DATE to LAST_CREATE_DATE
                 // pair, so both keys must be set before these queries.
                 parameters.Add("PREV_CREATE_DATE", this.m_SC.PREV_CREATE_DATE);
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_TOTAL_SALES", parameters);
-                if (ex == null)
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_TOTAL_SALES", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.TOTAL_COUNT = ex.TOTAL_COUNT;
-                this.m_SC.TOTAL_SALES = ex.TOTAL_SALES;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_CASH", parameters);
-                if (ex == null)
+                this.m_SC.TOTAL_COUNT = closeData.TOTAL_COUNT;
+                this.m_SC.TOTAL_SALES = closeData.TOTAL_SALES;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_CASH", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.PAYMENT_CASH_COUNT = ex.PAYMENT_CASH_COUNT;
-                this.m_SC.PAYMENT_CASH = ex.PAYMENT_CASH;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_CARD", parameters);
-                if (ex == null)
+                this.m_SC.PAYMENT_CASH_COUNT = closeData.PAYMENT_CASH_COUNT;
+                this.m_SC.PAYMENT_CASH = closeData.PAYMENT_CASH;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_CARD", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.PAYMENT_CARD_COUNT = ex.PAYMENT_CARD_COUNT;
-                this.m_SC.PAYMENT_CARD = ex.PAYMENT_CARD;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_FINTECH", parameters);
-                if (ex == null)
+                this.m_SC.PAYMENT_CARD_COUNT = closeData.PAYMENT_CARD_COUNT;
+                this.m_SC.PAYMENT_CARD = closeData.PAYMENT_CARD;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_FINTECH", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.PAYMENT_FINTECH_COUNT = ex.PAYMENT_FINTECH_COUNT;
-                this.m_SC.PAYMENT_FINTECH = ex.PAYMENT_FINTECH;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_PRE", parameters);
-                if (ex == null)
+                this.m_SC.PAYMENT_FINTECH_COUNT = closeData.PAYMENT_FINTECH_COUNT;
+                this.m_SC.PAYMENT_FINTECH = closeData.PAYMENT_FINTECH;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_PRE", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.PAYMENT_PRE_COUNT = ex.PAYMENT_PRE_COUNT;
-                this.m_SC.PAYMENT_PRE = ex.PAYMENT_PRE;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_UNPAID", parameters);
-                if (ex == null)
+                this.m_SC.PAYMENT_PRE_COUNT = closeData.PAYMENT_PRE_COUNT;
+                this.m_SC.PAYMENT_PRE = closeData.PAYMENT_PRE;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_PAYMENT_UNPAID", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.PAYMENT_UNPAID_COUNT = ex.PAYMENT_UNPAID_COUNT;
-                this.m_SC.PAYMENT_UNPAID = ex.PAYMENT_UNPAID;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_COUNT", parameters);
-                if (ex == null)
+                this.m_SC.PAYMENT_UNPAID_COUNT = closeData.PAYMENT_UNPAID_COUNT;
+                this.m_SC.PAYMENT_UNPAID = closeData.PAYMENT_UNPAID;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_COUNT", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.DELIVERY_COUNT = ex.DELIVERY_COUNT;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_CASH", parameters);
-                if (ex == null)
+                this.m_SC.DELIVERY_COUNT = closeData.DELIVERY_COUNT;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_CASH", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.DELIVERY_CASH = ex.DELIVERY_CASH;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_CARD", parameters);
-                if (ex == null)
+                this.m_SC.DELIVERY_CASH = closeData.DELIVERY_CASH;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_CARD", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.DELIVERY_CARD = ex.DELIVERY_CARD;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_FINTECH", parameters);
-                if (ex == null)
+                this.m_SC.DELIVERY_CARD = closeData.DELIVERY_CARD;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_FINTECH", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.DELIVERY_FINTECH = ex.DELIVERY_FINTECH;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_PRE", parameters);
-                if (ex == null)
+                this.m_SC.DELIVERY_FINTECH = closeData.DELIVERY_FINTECH;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_PRE", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.DELIVERY_PRE = ex.DELIVERY_PRE;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_UNPAID", parameters);
-                if (ex == null)
+                this.m_SC.DELIVERY_PRE = closeData.DELIVERY_PRE;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_DELIVERY_UNPAID", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.DELIVERY_UNPAID = ex.DELIVERY_UNPAID;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_COUNT", parameters);
-                if (ex == null)
+                this.m_SC.DELIVERY_UNPAID = closeData.DELIVERY_UNPAID;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_COUNT", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.SHOP_COUNT = ex.SHOP_COUNT;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_CASH", parameters);
-                if (ex == null)
+                this.m_SC.SHOP_COUNT = closeData.SHOP_COUNT;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_CASH", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.SHOP_CASH = ex.SHOP_CASH;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_CARD", parameters);
-                if (ex == null)
+                this.m_SC.SHOP_CASH = closeData.SHOP_CASH;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_CARD", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.SHOP_CARD = ex.SHOP_CARD;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_FINTECH", parameters);
-                if (ex == null)
+                this.m_SC.SHOP_CARD = closeData.SHOP_CARD;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_FINTECH", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.SHOP_FINTECH = ex.SHOP_FINTECH;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_PRE", parameters);
-                if (ex == null)
+                this.m_SC.SHOP_FINTECH = closeData.SHOP_FINTECH;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_PRE", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.SHOP_PRE = ex.SHOP_PRE;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_UNPAID", parameters);
-                if (ex == null)
+                this.m_SC.SHOP_PRE = closeData.SHOP_PRE;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_SHOP_UNPAID", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.SHOP_UNPAID = ex.SHOP_UNPAID;
+                this.m_SC.SHOP_UNPAID = closeData.SHOP_UNPAID;
                 // The amount query differs by Program.UseV2; the remaining queries are shared.
-                ex = this.m_Dao.Select_CloseEx(Program.UseV2 ? "V2Goods.Select_AMOUNT_INFO" : "SalesClose.Select_AMOUNT_INFO", parameters);
-                if (ex == null)
+                closeData = this.m_Dao.Select_CloseEx(Program.UseV2 ? "V2Goods.Select_AMOUNT_INFO" : "SalesClose.Select_AMOUNT_INFO", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.AMOUNT = ex.AMOUNT;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_DISCOUNT_INFO", parameters);
-                if (ex == null)
+                this.m_SC.AMOUNT = closeData.AMOUNT;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_DISCOUNT_INFO", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.DISCOUNT = ex.DISCOUNT;
-                ex = this.m_Dao.Select_CloseEx("SalesClose.Select_POINTPAID", parameters);
-                if (ex == null)
+                this.m_SC.DISCOUNT = closeData.DISCOUNT;
+                closeData = this.m_Dao.Select_CloseEx("SalesClose.Select_POINTPAID", parameters);
+                if (closeData == null)
                 {
                     return false;
                 }
-                this.m_SC.USED_POINT = ex.USED_POINT;
+                this.m_SC.USED_POINT = closeData.USED_POINT;
                 List<SalesCloseDeliveryAppInfo> list = this.m_Dao.SelectSalesCloseDeliveryAppInfo(parameters);
                 if (list == null)
                 {
@@ -305,13 +305,13 @@ namespace QUADARIO.MyCall.App.Printer
                 if (list.Count > 0)
                 {
                     this.m_SC.DELIVERY_APP_INFO_LIST = new List<SalesCloseDeliveryAppInfo>();
-                    foreach (SalesCloseDeliveryAppInfo info2 in list)
+                    foreach (SalesCloseDeliveryAppInfo info in list)
                     {
                         // Copies only company, order count and amount into fresh objects.
                         SalesCloseDeliveryAppInfo item = new SalesCloseDeliveryAppInfo();
-                        item.APP_COMPANY = info2.APP_COMPANY;
-                        item.APP_ORDER_COUNT = info2.APP_ORDER_COUNT;
-                        item.APP_AMOUNT = info2.APP_AMOUNT;
+                        item.APP_COMPANY = info.APP_COMPANY;
+                        item.APP_ORDER_COUNT = info.APP_ORDER_COUNT;
+                        item.APP_AMOUNT = info.APP_AMOUNT;
                         this.m_SC.DELIVERY_APP_INFO_LIST.Add(item);
                     }
                 }
