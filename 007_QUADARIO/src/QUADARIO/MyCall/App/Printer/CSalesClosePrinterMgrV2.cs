@@ -137,19 +137,19 @@ namespace QUADARIO.MyCall.App.Printer
                 {
                     if (strMonth != "")
                     {
-                        Hashtable ht1 = new Hashtable();
+                        Hashtable ht = new Hashtable();
 
-                        ht1.Add("MONTH", inTxtPreMonth);
-                        imSc = m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_MONTH", ht1);
+                        ht.Add("MONTH", inTxtPreMonth);
+                        imSc = m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_MONTH", ht);
                         if (imSc == null) return false;
-                        ht1.Clear();
+                        ht.Clear();
 
                         // ROW_ID above 1 means an earlier close row exists, and the row before it
                         // gives the range start.
                         if (imSc.ROW_ID > 1)
                         {
-                            ht1.Add("ROW_ID", imSc.ROW_ID - 1);
-                            imSc = m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_CHECK_MONTH", ht1);
+                            ht.Add("ROW_ID", imSc.ROW_ID - 1);
+                            imSc = m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_CHECK_MONTH", ht);
 
                             if (imSc == null) return false;
                         }
@@ -158,8 +158,8 @@ namespace QUADARIO.MyCall.App.Printer
                             // The first row has no predecessor, so its own date minus one day is
                             // used as the start: "2018-01-05 13:20:00" becomes "2018-01-04
                             // 00:00:00" and "2018-01-04".
-                            ht1.Add("ROW_ID", imSc.ROW_ID);
-                            imSc = m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_CHECK_MONTH", ht1);
+                            ht.Add("ROW_ID", imSc.ROW_ID);
+                            imSc = m_Dao.Select_CloseEx("SalesClose.Select_PREV_CREATE_DATE_CHECK_MONTH", ht);
                             if (imSc == null) return false;
 
                             DateTime tData;
@@ -177,7 +177,7 @@ namespace QUADARIO.MyCall.App.Printer
                             }
                         }
                         
-                        ht1.Clear();
+                        ht.Clear();
                     }
                     else
                     {
@@ -305,17 +305,17 @@ namespace QUADARIO.MyCall.App.Printer
                 {
                     // Cloned so that ORDER_TYPE ("S" shop, "D" delivery) stays out of the shared
                     // conditions used by later queries.
-                    Hashtable _conditions = (Hashtable)conditions.Clone();
-                    _conditions.Add("ORDER_TYPE", "S");
-                    SalesCloseEx sc2 = m_Dao.Select_CloseEx("V2Goods.Select_AMOUNT_INFO_OrderType", _conditions);
-                    if (sc2 == null) return false;
-                    m_SC.AMOUNT_SHOP = sc2.AMOUNT;
+                    Hashtable orderTypeConditions = (Hashtable)conditions.Clone();
+                    orderTypeConditions.Add("ORDER_TYPE", "S");
+                    SalesCloseEx shopAmount = m_Dao.Select_CloseEx("V2Goods.Select_AMOUNT_INFO_OrderType", orderTypeConditions);
+                    if (shopAmount == null) return false;
+                    m_SC.AMOUNT_SHOP = shopAmount.AMOUNT;
 
-                    _conditions = (Hashtable)conditions.Clone();
-                    _conditions.Add("ORDER_TYPE", "D");
-                    SalesCloseEx sc3 = m_Dao.Select_CloseEx("V2Goods.Select_AMOUNT_INFO_OrderType", _conditions);
-                    if (sc3 == null) return false;
-                    m_SC.AMOUNT_DELIVERY = sc3.AMOUNT;
+                    orderTypeConditions = (Hashtable)conditions.Clone();
+                    orderTypeConditions.Add("ORDER_TYPE", "D");
+                    SalesCloseEx deliveryAmount = m_Dao.Select_CloseEx("V2Goods.Select_AMOUNT_INFO_OrderType", orderTypeConditions);
+                    if (deliveryAmount == null) return false;
+                    m_SC.AMOUNT_DELIVERY = deliveryAmount.AMOUNT;
                 }
 
                 ////////////////////////////////////////////////////////////
@@ -324,17 +324,17 @@ namespace QUADARIO.MyCall.App.Printer
                 if (imSc == null) return false;
                 m_SC.DISCOUNT = imSc.DISCOUNT;
 
-                Hashtable _conditions1 = (Hashtable)conditions.Clone();
-                _conditions1.Add("ORDER_TYPE", "S");
-                SalesCloseEx sc4 = m_Dao.Select_CloseEx("SalesClose.Select_DISCOUNT_INFO_OrderType", _conditions1);
-                if (sc4 == null) return false;
-                m_SC.DISCOUNT_SHOP = sc4.DISCOUNT;
+                Hashtable shopDiscountConditions = (Hashtable)conditions.Clone();
+                shopDiscountConditions.Add("ORDER_TYPE", "S");
+                SalesCloseEx shopDiscount = m_Dao.Select_CloseEx("SalesClose.Select_DISCOUNT_INFO_OrderType", shopDiscountConditions);
+                if (shopDiscount == null) return false;
+                m_SC.DISCOUNT_SHOP = shopDiscount.DISCOUNT;
 
-                Hashtable _conditions2 = (Hashtable)conditions.Clone();
-                _conditions2.Add("ORDER_TYPE", "D");
-                SalesCloseEx sc5 = m_Dao.Select_CloseEx("SalesClose.Select_DISCOUNT_INFO_OrderType", _conditions2);
-                if (sc5 == null) return false;
-                m_SC.DISCOUNT_DELIVERY = sc5.DISCOUNT;
+                Hashtable deliveryDiscountConditions = (Hashtable)conditions.Clone();
+                deliveryDiscountConditions.Add("ORDER_TYPE", "D");
+                SalesCloseEx deliveryDiscount = m_Dao.Select_CloseEx("SalesClose.Select_DISCOUNT_INFO_OrderType", deliveryDiscountConditions);
+                if (deliveryDiscount == null) return false;
+                m_SC.DISCOUNT_DELIVERY = deliveryDiscount.DISCOUNT;
 
                 ////////////////////////////////////////////////////////////
                 // 5.Select Point (적립금)
@@ -342,17 +342,17 @@ namespace QUADARIO.MyCall.App.Printer
                 if (imSc == null) return false;
                 m_SC.USED_POINT = imSc.USED_POINT;
 
-                Hashtable _conditions3 = (Hashtable)conditions.Clone();
-                _conditions3.Add("ORDER_TYPE", "S");
-                SalesCloseEx sc6 = m_Dao.Select_CloseEx("SalesClose.Select_POINTPAID_OrderType", _conditions3);
-                if (sc6 == null) return false;
-                m_SC.USED_POINT_SHOP = sc6.USED_POINT;
+                Hashtable shopPointConditions = (Hashtable)conditions.Clone();
+                shopPointConditions.Add("ORDER_TYPE", "S");
+                SalesCloseEx shopPoint = m_Dao.Select_CloseEx("SalesClose.Select_POINTPAID_OrderType", shopPointConditions);
+                if (shopPoint == null) return false;
+                m_SC.USED_POINT_SHOP = shopPoint.USED_POINT;
 
-                Hashtable _conditions4 = (Hashtable)conditions.Clone();
-                _conditions4.Add("ORDER_TYPE", "D");
-                SalesCloseEx sc7 = m_Dao.Select_CloseEx("SalesClose.Select_POINTPAID_OrderType", _conditions4);
-                if (sc7 == null) return false;
-                m_SC.USED_POINT_DELIVERY = sc7.USED_POINT;
+                Hashtable deliveryPointConditions = (Hashtable)conditions.Clone();
+                deliveryPointConditions.Add("ORDER_TYPE", "D");
+                SalesCloseEx deliveryPoint = m_Dao.Select_CloseEx("SalesClose.Select_POINTPAID_OrderType", deliveryPointConditions);
+                if (deliveryPoint == null) return false;
+                m_SC.USED_POINT_DELIVERY = deliveryPoint.USED_POINT;
 
                 ////////////////////////////////////////////////////////////
                 // 6.Select Delivery APP (배달 APP 매출)
@@ -375,11 +375,11 @@ namespace QUADARIO.MyCall.App.Printer
                 {
                     foreach (var item in list)
                     {
-                        var d1 = new SalesCloseDeliveryAppInfo();
-                        d1.APP_COMPANY = item.APP_COMPANY;
-                        d1.APP_ORDER_COUNT = item.APP_ORDER_COUNT;
-                        d1.APP_AMOUNT = item.APP_AMOUNT;
-                        m_SC.DELIVERY_APP_INFO_LIST.Add(d1);
+                        var appInfo = new SalesCloseDeliveryAppInfo();
+                        appInfo.APP_COMPANY = item.APP_COMPANY;
+                        appInfo.APP_ORDER_COUNT = item.APP_ORDER_COUNT;
+                        appInfo.APP_AMOUNT = item.APP_AMOUNT;
+                        m_SC.DELIVERY_APP_INFO_LIST.Add(appInfo);
                     }
                 }
 
