@@ -118,7 +118,7 @@ namespace QUADARIO.MyCall.App.Printer
         {
 			// PRINT_ALL_BOLD is read once here and passed to every BIXOLON alignment control call
 			// below.
-			bool flag = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ALL_BOLD, (int)this.m_ePrinterNo).GetBoolVal();
+			bool bAllBold = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ALL_BOLD, (int)this.m_ePrinterNo).GetBoolVal();
             switch (this.mConnectedPrinter)
             {
 				case PRINTER_TYPE.BIXOLON:
@@ -130,15 +130,15 @@ namespace QUADARIO.MyCall.App.Printer
 						switch (eA)
 						{
 						case EPRINT_ALIGN.LEFT:
-							this.m_PrintData.iTextHeight = BXLAPI.PrintDeviceFont(this.m_PrintData.iCurX, this.m_PrintData.iCurY, "FontControl", 0, "w", flag);
+							this.m_PrintData.iTextHeight = BXLAPI.PrintDeviceFont(this.m_PrintData.iCurX, this.m_PrintData.iCurY, "FontControl", 0, "w", bAllBold);
 							this.m_PrintData.iCurY += this.m_PrintData.iTextHeight;
 							break;
 						case EPRINT_ALIGN.CENTER:
-							this.m_PrintData.iTextHeight = BXLAPI.PrintDeviceFont(this.m_PrintData.iCurX, this.m_PrintData.iCurY, "FontControl", 0, "x", flag);
+							this.m_PrintData.iTextHeight = BXLAPI.PrintDeviceFont(this.m_PrintData.iCurX, this.m_PrintData.iCurY, "FontControl", 0, "x", bAllBold);
 							this.m_PrintData.iCurY += this.m_PrintData.iTextHeight;
 							break;
 						case EPRINT_ALIGN.RIGHT:
-							this.m_PrintData.iTextHeight = BXLAPI.PrintDeviceFont(this.m_PrintData.iCurX, this.m_PrintData.iCurY, "FontControl", 0, "y", flag);
+							this.m_PrintData.iTextHeight = BXLAPI.PrintDeviceFont(this.m_PrintData.iCurX, this.m_PrintData.iCurY, "FontControl", 0, "y", bAllBold);
 							this.m_PrintData.iCurY += this.m_PrintData.iTextHeight;
 							break;
 						}
@@ -148,8 +148,8 @@ namespace QUADARIO.MyCall.App.Printer
 					// the extra advance.
 					if (StringUtil.GetTextLength(strText) > 42)
 					{
-						EPRINT_REGION_FONT_SIZE fontSize_ByRegion = this.GetFontSize_ByRegion(eR);
-						this.PrintMultiLine_BIXOLON(strText, ref this.m_PrintData.iTextHeight, ref this.m_PrintData.iCurY, false, PRINT_FONT.FONT_Z01, fontSize_ByRegion);
+						EPRINT_REGION_FONT_SIZE fontSize = this.GetFontSize_ByRegion(eR);
+						this.PrintMultiLine_BIXOLON(strText, ref this.m_PrintData.iTextHeight, ref this.m_PrintData.iCurY, false, PRINT_FONT.FONT_Z01, fontSize);
 						this.m_PrintData.iCurY += this.m_PrintData.iTextHeight;
 					}
 					else
@@ -202,20 +202,20 @@ namespace QUADARIO.MyCall.App.Printer
 						{
 							for (byte b = 0; b < byLine - 1; b += 1)
 							{
-								byte[] buffer = new byte[]
+								byte[] paddedFeed = new byte[]
 								{
 									10,
 									13,
 									32
 								};
-								this.mSerialPrinter.WriteByteArray(buffer);
+								this.mSerialPrinter.WriteByteArray(paddedFeed);
 							}
-							byte[] buffer2 = new byte[]
+							byte[] lastFeed = new byte[]
 							{
 								10,
 								13
 							};
-							this.mSerialPrinter.WriteByteArray(buffer2);
+							this.mSerialPrinter.WriteByteArray(lastFeed);
 							return;
 						}
 					}
@@ -227,13 +227,13 @@ namespace QUADARIO.MyCall.App.Printer
                     break;
 				case PRINTER_TYPE.DEFAULT:
 				{
-					string text = "";
+					string lineFeeds = "";
 					// A count of 0 sends an empty string to PrintText.
 					for (int i = 0; i < (int)byLine; i++)
 					{
-						text += "\r\n";
+						lineFeeds += "\r\n";
 					}
-					LKPrint.PrintText(text, 0, 0, 0);
+					LKPrint.PrintText(lineFeeds, 0, 0, 0);
 					return;
 				}
             }
@@ -252,7 +252,7 @@ namespace QUADARIO.MyCall.App.Printer
             {
                 // Set once a combined "주소" line has been printed, so the road-name block does not
                 // print a second combined line.
-                bool flag = false;
+                bool bUnionAddressPrinted = false;
                 T_DrawText(EPRINT_ALIGN.LEFT, string.Format("배달코스 : {0}", order.DISPLAY_ADDR), EPRINT_REGION.DELIVERY_CUSTOMER_INFO, false);
 
                 if (!string.IsNullOrEmpty(order.CUSTOMER_ADDRESS_2))
@@ -264,14 +264,14 @@ namespace QUADARIO.MyCall.App.Printer
                     {
                         if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ADDRESS_UNION_TYPE, (int)this.m_ePrinterNo).GetBoolVal())
                         {
-                            string str = AddressUtils.makeFullAddress(order.LAND_LOT_BASED_ADDRESS);
-                            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("주소 : {0}", str), EPRINT_REGION.DELIVERY_CUSTOMER_INFO, false);
-                            flag = true;
+                            string lotAddress = AddressUtils.makeFullAddress(order.LAND_LOT_BASED_ADDRESS);
+                            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("주소 : {0}", lotAddress), EPRINT_REGION.DELIVERY_CUSTOMER_INFO, false);
+                            bUnionAddressPrinted = true;
                         }
                         else if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ALL_FULL_ADDRESS, (int)this.m_ePrinterNo).GetBoolVal())
                         {
-                            string str = AddressUtils.makeFullAddress(order.LAND_LOT_BASED_ADDRESS);
-                            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("주소(지  번) : {0}", str), EPRINT_REGION.DELIVERY_CUSTOMER_INFO, false);
+                            string lotAddress = AddressUtils.makeFullAddress(order.LAND_LOT_BASED_ADDRESS);
+                            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("주소(지  번) : {0}", lotAddress), EPRINT_REGION.DELIVERY_CUSTOMER_INFO, false);
                         }
                         else
                         {
@@ -284,7 +284,7 @@ namespace QUADARIO.MyCall.App.Printer
                     else if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ADDRESS_UNION_TYPE, (int)this.m_ePrinterNo).GetBoolVal())
                     {
                         T_DrawText(EPRINT_ALIGN.LEFT, string.Format("주소 : {0}", order.GetFullAddressTextByType("D", false)), EPRINT_REGION.DELIVERY_CUSTOMER_INFO, false);
-                        flag = true;
+                        bUnionAddressPrinted = true;
                     }
                     else if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ALL_FULL_ADDRESS, (int)this.m_ePrinterNo).GetBoolVal())
                     {
@@ -301,10 +301,10 @@ namespace QUADARIO.MyCall.App.Printer
                 {
                     if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ADDRESS_UNION_TYPE, (int)this.m_ePrinterNo).GetBoolVal())
                     {
-                        if (!flag)
+                        if (!bUnionAddressPrinted)
                         {
                             T_DrawText(EPRINT_ALIGN.LEFT, string.Format("주소 : {0}", order.GetFullAddressTextByType("R", false)), EPRINT_REGION.DELIVERY_CUSTOMER_INFO, false);
-                            flag = true;
+                            bUnionAddressPrinted = true;
                         }
                     }
                     else
@@ -328,22 +328,22 @@ namespace QUADARIO.MyCall.App.Printer
         /// </summary>
         private void PrintDeliverInfo_Memo(Order mNewOrder)
         {
-            bool flag = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_MEMO_IN_DELIVERY, (int)this.m_ePrinterNo).GetBoolVal();
-            if (flag && !string.IsNullOrEmpty(mNewOrder.ORDER_MEMO))
+            bool bPrintMemo = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_MEMO_IN_DELIVERY, (int)this.m_ePrinterNo).GetBoolVal();
+            if (bPrintMemo && !string.IsNullOrEmpty(mNewOrder.ORDER_MEMO))
             {
-                int intVal = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.MEMO_PRINT_POSITION, (int)this.m_ePrinterNo).GetIntVal();
-                if (intVal == 1)
+                int memoPosition = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.MEMO_PRINT_POSITION, (int)this.m_ePrinterNo).GetIntVal();
+                if (memoPosition == 1)
                 {
                     this.T_DrawLine(EDRAW_LINE_TYPE.DASH_1, false);
                 }
-                bool boolVal = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ADDRESS_UNION_TYPE, (int)this.m_ePrinterNo).GetBoolVal();
-                if (boolVal)
+                bool bUnionType = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ADDRESS_UNION_TYPE, (int)this.m_ePrinterNo).GetBoolVal();
+                if (bUnionType)
                 {
-                    string text = "메모 : ";
+                    string memoLine = "메모 : ";
                     // The combined layout puts the whole memo on one centered line, so newlines
                     // become spaces. Only "\n" is replaced, so any "\r" stays in the text.
-                    text += mNewOrder.ORDER_MEMO.Replace("\n", " ");
-                    this.T_DrawText(EPRINT_ALIGN.CENTER, text, EPRINT_REGION.DELIVERY_MEMO, false);
+                    memoLine += mNewOrder.ORDER_MEMO.Replace("\n", " ");
+                    this.T_DrawText(EPRINT_ALIGN.CENTER, memoLine, EPRINT_REGION.DELIVERY_MEMO, false);
                 }
                 else
                 {
@@ -361,8 +361,8 @@ namespace QUADARIO.MyCall.App.Printer
                 }
 
                 // The position is read again after the memo has been printed.
-                intVal = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.MEMO_PRINT_POSITION, (int)this.m_ePrinterNo).GetIntVal();
-                if (intVal == 0)
+                memoPosition = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.MEMO_PRINT_POSITION, (int)this.m_ePrinterNo).GetIntVal();
+                if (memoPosition == 0)
                 {
                     this.T_DrawLine(EDRAW_LINE_TYPE.DASH_0, false);
                 }
