@@ -396,9 +396,9 @@ namespace QUADARIO.MyCall.App.Payment
 					for (int i=0; i < RMgr.m_Result.m_strTitleList.Count; i++)
 					{
 						if (RMgr.m_Result.m_strTitleList[i] == CPaymentStatic.RETURN_CODE)
-							strReturnMessage = (String)RMgr.m_Result.m_strExplainList[i];
+							strReturnMessage = RMgr.m_Result.m_strExplainList[i];
 						else if (RMgr.m_Result.m_strTitleList[i] == CPaymentStatic.RETURN_MESSAGE)
-							strRefExplain = (String)RMgr.m_Result.m_strExplainList[i];
+							strRefExplain = RMgr.m_Result.m_strExplainList[i];
 					}
 					break;
 				}
@@ -407,9 +407,9 @@ namespace QUADARIO.MyCall.App.Payment
 					for (int i=0; i < RMgr.m_Result.m_strTitleList.Count; i++)
 					{
 						if (RMgr.m_Result.m_strTitleList[i] == CPaymentStatic.RETURN_CODE)
-							strReturnMessage = (String)RMgr.m_Result.m_strExplainList[i];
+							strReturnMessage = RMgr.m_Result.m_strExplainList[i];
 						else if (RMgr.m_Result.m_strTitleList[i] == CPaymentStatic.RETURN_MESSAGE)
-							strRefExplain = (String)RMgr.m_Result.m_strExplainList[i];
+							strRefExplain = RMgr.m_Result.m_strExplainList[i];
 					}
 					break;
 				}
@@ -418,9 +418,9 @@ namespace QUADARIO.MyCall.App.Payment
 					for (int i=0; i < RMgr.m_Result.m_strTitleList.Count; i++)
 					{
 						if (RMgr.m_Result.m_strTitleList[i] == CPaymentStatic.RETURN_CODE)
-							strReturnMessage = (String)RMgr.m_Result.m_strExplainList[i];
+							strReturnMessage = RMgr.m_Result.m_strExplainList[i];
 						else if (RMgr.m_Result.m_strTitleList[i] == CPaymentStatic.RETURN_MESSAGE)
-							strRefExplain = (String)RMgr.m_Result.m_strExplainList[i];
+							strRefExplain = RMgr.m_Result.m_strExplainList[i];
 					}
 					break;
 				}

@@ -229,7 +229,7 @@ namespace QUADARIO.MyCall.App.Printer
 				{
 					string lineFeeds = "";
 					// A count of 0 sends an empty string to PrintText.
-					for (int i = 0; i < (int)byLine; i++)
+					for (int i = 0; i < byLine; i++)
 					{
 						lineFeeds += "\r\n";
 					}
