@@ -260,7 +260,7 @@ namespace QUADARIO.MyCall.App.Printer
                     // The lot-based branch uses LAND_LOT_BASED_ADDRESS only for order source 101
                     // with ADDRESS_GUBUN "R". All other orders use GetFullAddressTextByType or
                     // CUSTOMER_ADDRESS_2.
-                    if (orderFrom == 101 && string.Compare(order.ADDRESS_GUBUN, "R", false) == 0)
+                    if (orderFrom == OrderFrom.DELIVERY_APP_BAEMIN && string.Compare(order.ADDRESS_GUBUN, "R", false) == 0)
                     {
                         if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINT_ADDRESS_UNION_TYPE, (int)this.m_ePrinterNo).GetBoolVal())
                         {

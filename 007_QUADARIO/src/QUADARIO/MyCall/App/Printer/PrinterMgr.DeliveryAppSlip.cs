@@ -123,7 +123,7 @@ namespace QUADARIO.MyCall.App.Printer
                     // For orders whose source code maps to 101 and whose ADDRESS_GUBUN is "R", the
                     // text is built from LAND_LOT_BASED_ADDRESS instead of the order's own
                     // lot-based address fields.
-                    if ((newOrderFrom == 101) && String.Compare(newOrder.ADDRESS_GUBUN, "R") == 0)
+                    if ((newOrderFrom == OrderFrom.DELIVERY_APP_BAEMIN) && String.Compare(newOrder.ADDRESS_GUBUN, "R") == 0)
                     {
                         String fullLandLotBasedAddress = QUADARIO.MyCall.App.Utils.AddressUtils.makeFullAddress(newOrder.LAND_LOT_BASED_ADDRESS);
                         T_DrawText(EPRINT_ALIGN.LEFT, string.Format("배달주소 :{0}", GetDeliveryAppAddress(fullLandLotBasedAddress)), eTypingRegion, true);
@@ -143,7 +143,7 @@ namespace QUADARIO.MyCall.App.Printer
                 }
                 else if (!string.IsNullOrEmpty(newOrder.CUSTOMER_ADDRESS_2))
                 {
-                    if ((newOrderFrom == 101) && String.Compare(newOrder.ADDRESS_GUBUN, "R") == 0)
+                    if ((newOrderFrom == OrderFrom.DELIVERY_APP_BAEMIN) && String.Compare(newOrder.ADDRESS_GUBUN, "R") == 0)
                     {
                         String fullLandLotBasedAddress = QUADARIO.MyCall.App.Utils.AddressUtils.makeFullAddress(newOrder.LAND_LOT_BASED_ADDRESS);
                         T_DrawText(EPRINT_ALIGN.LEFT, string.Format("(도로명) {0}", GetDeliveryAppAddress(fullLandLotBasedAddress)), eTypingRegion, true);
@@ -503,7 +503,7 @@ namespace QUADARIO.MyCall.App.Printer
                     // discounted price on the row. Source 101 rows show the item price alone. In
                     // both cases each option is still listed with its own amount below.
                     int iOptionSumValue = 0;
-                    if (newOrderFrom != 101)
+                    if (newOrderFrom != OrderFrom.DELIVERY_APP_BAEMIN)
                     {
                         if (orderDetail.ORDER_DETAIL_SUB != null && orderDetail.ORDER_DETAIL_SUB.Count > 0)
                         {
