@@ -231,44 +231,44 @@ namespace QUADARIO.MyCall.App.Printer
                         // On the shop copy the shop request is enlarged (bold double height) and
                         // the delivery request is only bold. The customer copy below reverses
                         // this.
-                        EPRINT_REGION areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT;
+                        EPRINT_REGION eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT;
                         if (ORDER_MEMO_split.Length > 1)
                         {
                             switch (ePrintDeliveryAppOpt)
                             {
                                 case ePRINT_DELIVERY_APP_OPT.SIMPLE:
-                                    areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.DEFAULT:
-                                    areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.BIG:
-                                    areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
                                     break;
                                 default:
                                     break;
                             }
-                            T_DrawText(EPRINT_ALIGN.LEFT, "가게 요청사항:", areaTp2, true);
-                            T_DrawText(EPRINT_ALIGN.LEFT, ORDER_MEMO_split[0], areaTp2, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, "가게 요청사항:", eMemoRegion, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, ORDER_MEMO_split[0], eMemoRegion, true);
 
 
 
                             switch (ePrintDeliveryAppOpt)
                             {
                                 case ePRINT_DELIVERY_APP_OPT.SIMPLE:
-                                    areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.DEFAULT:
-                                    areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.BIG:
-                                    areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD;
                                     break;
                                 default:
                                     break;
                             }
-                            T_DrawText(EPRINT_ALIGN.LEFT, "배달 요청사항:", areaTp2, true);
-                            T_DrawText(EPRINT_ALIGN.LEFT, ORDER_MEMO_split[1], areaTp2, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, "배달 요청사항:", eMemoRegion, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, ORDER_MEMO_split[1], eMemoRegion, true);
 
                         }
                         else
@@ -276,19 +276,19 @@ namespace QUADARIO.MyCall.App.Printer
                             switch (ePrintDeliveryAppOpt)
                             {
                                 case ePRINT_DELIVERY_APP_OPT.SIMPLE:
-                                    areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.DEFAULT:
-                                    areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.BIG:
-                                    areaTp2 = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
                                     break;
                                 default:
                                     break;
                             }
-                            T_DrawText(EPRINT_ALIGN.LEFT, "배달 요청사항:", areaTp2, true);
-                            T_DrawText(EPRINT_ALIGN.LEFT, newOrder.ORDER_MEMO, areaTp2, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, "배달 요청사항:", eMemoRegion, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, newOrder.ORDER_MEMO, eMemoRegion, true);
                         }
                     }
                     else
@@ -296,63 +296,63 @@ namespace QUADARIO.MyCall.App.Printer
                         // On the customer copy the shop request is only bold and the delivery
                         // request is bold double height. When there is no marker, both copies
                         // print the whole memo bold double height unless the option is SIMPLE.
-                        EPRINT_REGION oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT;
+                        EPRINT_REGION eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT;
                         if (ORDER_MEMO_split.Length > 1)
                         {
                             switch (ePrintDeliveryAppOpt)
                             {
                                 case ePRINT_DELIVERY_APP_OPT.SIMPLE:
-                                    oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.DEFAULT:
-                                    oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.BIG:
-                                    oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD;
                                     break;
                                 default:
                                     break;
                             }
-                            T_DrawText(EPRINT_ALIGN.LEFT, "가게 요청사항:", oEPRINT_REGION, true);
-                            T_DrawText(EPRINT_ALIGN.LEFT, ORDER_MEMO_split[0], oEPRINT_REGION, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, "가게 요청사항:", eMemoRegion, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, ORDER_MEMO_split[0], eMemoRegion, true);
 
 
 
                             switch (ePrintDeliveryAppOpt)
                             {
                                 case ePRINT_DELIVERY_APP_OPT.SIMPLE:
-                                    oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.DEFAULT:
-                                    oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.BIG:
-                                    oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
                                     break;
                                 default:
                                     break;
                             }
-                            T_DrawText(EPRINT_ALIGN.LEFT, "배달 요청사항:", oEPRINT_REGION, true);
-                            T_DrawText(EPRINT_ALIGN.LEFT, ORDER_MEMO_split[1], oEPRINT_REGION, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, "배달 요청사항:", eMemoRegion, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, ORDER_MEMO_split[1], eMemoRegion, true);
                         }
                         else
                         {
                             switch (ePrintDeliveryAppOpt)
                             {
                                 case ePRINT_DELIVERY_APP_OPT.SIMPLE:
-                                    oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.DEFAULT:
-                                    oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
                                     break;
                                 case ePRINT_DELIVERY_APP_OPT.BIG:
-                                    oEPRINT_REGION = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
+                                    eMemoRegion = EPRINT_REGION.ETC_DEFAULT_TEXT_BOLD_AND_DOUBLE_HEIGHT;
                                     break;
                                 default:
                                     break;
                             }
-                            T_DrawText(EPRINT_ALIGN.LEFT, "배달 요청사항:", oEPRINT_REGION, true);
-                            T_DrawText(EPRINT_ALIGN.LEFT, newOrder.ORDER_MEMO, oEPRINT_REGION, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, "배달 요청사항:", eMemoRegion, true);
+                            T_DrawText(EPRINT_ALIGN.LEFT, newOrder.ORDER_MEMO, eMemoRegion, true);
 
                         }
                     }

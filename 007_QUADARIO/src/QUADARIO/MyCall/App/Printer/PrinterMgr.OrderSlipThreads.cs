@@ -27,13 +27,13 @@ namespace QUADARIO.MyCall.App.Printer
                 DaoBaseCRM db;
                 
                 {
-                    var flag = false;
+                    var bAnyPrinter = false;
                     for (var index = 0; index < 6; ++index)
                     {
                         if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, index).GetStringVal() != CPrinterStatic.PRINTER_NONE)
-                            flag = true;
+                            bAnyPrinter = true;
                     }
-                    if (!flag)
+                    if (!bAnyPrinter)
                     {
                         return;
                     }
@@ -43,7 +43,7 @@ namespace QUADARIO.MyCall.App.Printer
                 {
                     // Set when any printer would print an order sheet, so the cancel question is
                     // asked once for all printers instead of per thread.
-                    bool flag = false;
+                    bool bAnyOrderSheet = false;
                     for (var index = 0; index < 6; ++index)
                     {
                         if (bDelivery)
@@ -51,7 +51,7 @@ namespace QUADARIO.MyCall.App.Printer
                             EPRINTER_OUT_NOTE epOutNote = (EPRINTER_OUT_NOTE)CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_OUT_NOTE, index).GetIntVal();
                             if (epOutNote == EPRINTER_OUT_NOTE.ORDER_INFO || epOutNote == EPRINTER_OUT_NOTE.DELIVERY_ORDER_INFO || epOutNote == EPRINTER_OUT_NOTE.RECEIPT_DELIVERY_ORDER_INFO)
                             {
-                                flag = true;
+                                bAnyOrderSheet = true;
                                 break;
                             }
                             continue;
@@ -62,17 +62,17 @@ namespace QUADARIO.MyCall.App.Printer
                             {
                                 continue;
                             }
-                            flag = true;
+                            bAnyOrderSheet = true;
                             break;
                         }
                         EPRINT_SHOP_TYPE epPrintShopType = (EPRINT_SHOP_TYPE)CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.SHOP_PRINT_TYPE, index).GetIntVal();
                         if (epPrintShopType == EPRINT_SHOP_TYPE.ORDER_INFO || epPrintShopType == EPRINT_SHOP_TYPE.ORDER_INFO_AND_CALC_PAPER)
                         {
-                            flag = true;
+                            bAnyOrderSheet = true;
                             break;
                         }
                     }
-                    if (flag)
+                    if (bAnyOrderSheet)
                     {
                         // Setting 2 asks the user, 0 always prints and any other value never
                         // prints the order sheet on a cancel.
