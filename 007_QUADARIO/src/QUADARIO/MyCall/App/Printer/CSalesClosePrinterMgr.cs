@@ -337,7 +337,7 @@ namespace QUADARIO.MyCall.App.Printer
             {
                 try
                 {
-                    for (int i = 0; i < 6; i++)
+                    for (int i = 0; i < (int)EPRINTER_NO.MAX_COUNT; i++)
                     {
                         // Slots whose name is PRINTER_NONE are skipped without any message.
                         if (CPrinterPropertyMgr.IsValidPrinterNo(i) && !(CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal() == CPrinterStatic.PRINTER_NONE))

@@ -408,7 +408,7 @@ namespace QUADARIO.MyCall.App.Printer
                 try
                 {
                     // 1.2.2 인쇄 하기
-                    for (int i = 0; i < 6; i++)
+                    for (int i = 0; i < (int)EPRINTER_NO.MAX_COUNT; i++)
                     {
                         if ((CPrinterPropertyMgr.IsValidPrinterNo(i)) && (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal() != CPrinterStatic.PRINTER_NONE))
                         {
@@ -461,7 +461,7 @@ namespace QUADARIO.MyCall.App.Printer
                 try
                 {
                     // 1.2.2 인쇄 하기
-                    for (int i = 0; i < 6; i++)
+                    for (int i = 0; i < (int)EPRINTER_NO.MAX_COUNT; i++)
                     {
                         if ((CPrinterPropertyMgr.IsValidPrinterNo(i)) && (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal() != CPrinterStatic.PRINTER_NONE))
                         {
@@ -510,7 +510,7 @@ namespace QUADARIO.MyCall.App.Printer
                 try
                 {
                     // 1.2.2 인쇄 하기
-                    for (int i = 0; i < 6; i++)
+                    for (int i = 0; i < (int)EPRINTER_NO.MAX_COUNT; i++)
                     {
                         if ((CPrinterPropertyMgr.IsValidPrinterNo(i)) && (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal() != CPrinterStatic.PRINTER_NONE))
                         {

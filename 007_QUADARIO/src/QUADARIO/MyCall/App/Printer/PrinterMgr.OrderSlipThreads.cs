@@ -28,7 +28,7 @@ namespace QUADARIO.MyCall.App.Printer
                 
                 {
                     var bAnyPrinter = false;
-                    for (var index = 0; index < 6; ++index)
+                    for (var index = 0; index < (int)EPRINTER_NO.MAX_COUNT; ++index)
                     {
                         if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, index).GetStringVal() != CPrinterStatic.PRINTER_NONE)
                             bAnyPrinter = true;
@@ -44,7 +44,7 @@ namespace QUADARIO.MyCall.App.Printer
                     // Set when any printer would print an order sheet, so the cancel question is
                     // asked once for all printers instead of per thread.
                     bool bAnyOrderSheet = false;
-                    for (var index = 0; index < 6; ++index)
+                    for (var index = 0; index < (int)EPRINTER_NO.MAX_COUNT; ++index)
                     {
                         if (bDelivery)
                         {
@@ -114,7 +114,7 @@ namespace QUADARIO.MyCall.App.Printer
                 SaveLog_Printer(log, pOrderData.ORDER_NO);
 
                 {
-                    for (var index = 0; index < 6; ++index)
+                    for (var index = 0; index < (int)EPRINTER_NO.MAX_COUNT; ++index)
                     {
                         if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, index).GetStringVal() != CPrinterStatic.PRINTER_NONE)
                         {
