@@ -87,7 +87,7 @@ namespace QUADARIO.MyCall.App.Payment
             else
                 m_Result.m_strTitleList.Add(strItemName);
 
-            string str = "";
+            string strField = "";
 
             if (eType == EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR || eType == EPARSE_RESULT_TYPE.VARIABLE_SIZE)
             {
@@ -107,8 +107,8 @@ namespace QUADARIO.MyCall.App.Payment
                 else
                 {
                     Array.Copy(m_ubyResultString, m_iPos, m_ubyBuffer, 0, iOffset);
-                    str = System.Text.Encoding.Default.GetString(m_ubyBuffer);
-                    str = str.Trim('\0');
+                    strField = System.Text.Encoding.Default.GetString(m_ubyBuffer);
+                    strField = strField.Trim('\0');
                 }
                 
             }
@@ -118,8 +118,8 @@ namespace QUADARIO.MyCall.App.Payment
 
                 Array.Copy(m_ubyResultString, m_iPos, m_ubyBuffer, 0, iOffset);
 
-                str = System.Text.Encoding.Default.GetString(m_ubyBuffer);
-                str = str.Trim('\0');
+                strField = System.Text.Encoding.Default.GetString(m_ubyBuffer);
+                strField = strField.Trim('\0');
             }
 
             string strFinal = "";
@@ -128,35 +128,35 @@ namespace QUADARIO.MyCall.App.Payment
             {
                 case EPARSE_RESULT_TYPE.DEFAULT:
                     {
-                        m_Result.m_strExplainList.Add(str);
+                        m_Result.m_strExplainList.Add(strField);
                     }
                     break;
                 case EPARSE_RESULT_TYPE.REMOVE_FRONT_ZERO_STRING:
                     {
-                        int iRet = 0;
+                        int iNumber = 0;
 
                         // Falls back to the raw text when it does not parse as an integer;
                         // otherwise "000123" becomes "123".
-                        if (!CPaymentMgr.ParseText2Int(str, ref iRet))
+                        if (!CPaymentMgr.ParseText2Int(strField, ref iNumber))
                         {
-                            m_Result.m_strExplainList.Add(str);
+                            m_Result.m_strExplainList.Add(strField);
                         }
                         else
                         {
-                            strFinal = iRet.ToString();
+                            strFinal = iNumber.ToString();
                             m_Result.m_strExplainList.Add(strFinal);
                         }
                     }
                     break;
                 case EPARSE_RESULT_TYPE.REMOVE_BOTH_SPACE:
                     {
-                        strFinal = str.Trim(' ');
+                        strFinal = strField.Trim(' ');
                         m_Result.m_strExplainList.Add(strFinal);
                     }
                     break;
                 case EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR:
                     {
-                        int iTmpOffset = 0;
+                        int iFieldLength = 0;
 
                         // Counts bytes up to the first CNice.m_FS; if none is found the whole
                         // remainder becomes the field. Example: remainder "AB" + FS + "C" gives
@@ -168,14 +168,14 @@ namespace QUADARIO.MyCall.App.Payment
                                 break;
                             }
 
-                            iTmpOffset ++;
+                            iFieldLength ++;
                         }
 
-                        if (iTmpOffset > 0)
+                        if (iFieldLength > 0)
                         {
-                            strFinal = System.Text.Encoding.Default.GetString(m_ubyBuffer, 0, iTmpOffset);
+                            strFinal = System.Text.Encoding.Default.GetString(m_ubyBuffer, 0, iFieldLength);
                             m_Result.m_strExplainList.Add(strFinal);
-                            iOffset = iTmpOffset;
+                            iOffset = iFieldLength;
                         }
                         else
                         {
@@ -189,7 +189,7 @@ namespace QUADARIO.MyCall.App.Payment
 
                 case EPARSE_RESULT_TYPE.VARIABLE_SIZE:
                     {
-                        int iTmpOffset2 = 0;
+                        int iFieldLength = 0;
 
                         for (int i = 0; i < iOffset; i++)
                         {
@@ -198,14 +198,14 @@ namespace QUADARIO.MyCall.App.Payment
                                 break;
                             }
 
-                            iTmpOffset2++;
+                            iFieldLength++;
                         }
 
-                        if (iTmpOffset2 > 0)
+                        if (iFieldLength > 0)
                         {
-                            strFinal = System.Text.Encoding.Default.GetString(m_ubyBuffer, 0, iTmpOffset2);
+                            strFinal = System.Text.Encoding.Default.GetString(m_ubyBuffer, 0, iFieldLength);
                             m_Result.m_strExplainList.Add(strFinal);
-                            iOffset = iTmpOffset2;
+                            iOffset = iFieldLength;
                         }
                         else
                         {

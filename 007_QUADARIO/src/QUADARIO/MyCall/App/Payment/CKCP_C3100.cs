@@ -350,14 +350,14 @@ namespace QUADARIO.MyCall.App.Payment
             RMgr.Add(CPaymentStatic.APPROVAL_NO, GetReultData("app_no")); // 승인번호
             // An empty or non-numeric tot_amt is recorded as 0 instead of throwing.
             // Round-tripping through int drops leading zeros: "0001000" becomes "1000".
-            int intTemp = QUADARIO.MyCall.App.Utils.StringUtil.StringToIntWithoutExcept(GetReultData("tot_amt"));
-            RMgr.Add(CPaymentStatic.AMOUNT, intTemp.ToString()); // 거래금액
+            int iAmount = QUADARIO.MyCall.App.Utils.StringUtil.StringToIntWithoutExcept(GetReultData("tot_amt"));
+            RMgr.Add(CPaymentStatic.AMOUNT, iAmount.ToString()); // 거래금액
             RMgr.Add(CPaymentStatic.COMPANY_NAME, GetReultData("cc_name")); // 카드사명
             RMgr.Add(CPaymentStatic.MONTH, GetReultData("ins_mon")); // 할부기간
             RMgr.Add(CPaymentStatic.PRINT_CARD_NO, GetReultData("ms_data"));  // 카드번호
             // The same conversion rules apply to tax_amt.
-            int intTemp1 = QUADARIO.MyCall.App.Utils.StringUtil.StringToIntWithoutExcept(GetReultData("tax_amt"));
-            RMgr.Add(CPaymentStatic.TAX, intTemp1.ToString()); // 세액
+            int iTax = QUADARIO.MyCall.App.Utils.StringUtil.StringToIntWithoutExcept(GetReultData("tax_amt"));
+            RMgr.Add(CPaymentStatic.TAX, iTax.ToString()); // 세액
 
             strRefExplain = String.Format("{0}\r\n{1}\r\n{2}\r\n{3}", GetReultData("resmsg1"), GetReultData("resmsg2"), GetReultData("resmsg3"), GetReultData("resmsg4")); // 추가 정보
 

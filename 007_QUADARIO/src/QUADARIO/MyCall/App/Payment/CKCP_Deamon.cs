@@ -90,19 +90,19 @@ namespace QUADARIO.MyCall.App.Payment
                 String sDealDate = "20" + m_sResDaemonData[12];
                 if (!String.IsNullOrEmpty(sDealDate))
                 {
-                    String sTemp2 = "";
+                    String sFormattedDate = "";
                     try
                     {
                         DateTime date = DateTime.ParseExact(sDealDate, "yyyyMMddHHmmss", null);
-                        sTemp2 = date.ToString("yyyyMMddHHmmss");
+                        sFormattedDate = date.ToString("yyyyMMddHHmmss");
                     }
                     catch
                     {
                         // An unparsable date falls back to the local clock instead of failing the
                         // parse.
-                        sTemp2 = DateTime.Now.ToString("yyyyMMddHHmmss");
+                        sFormattedDate = DateTime.Now.ToString("yyyyMMddHHmmss");
                     }
-                    RMgr.Add(CPaymentStatic.DEAL_DATE, sTemp2);
+                    RMgr.Add(CPaymentStatic.DEAL_DATE, sFormattedDate);
                 }
             }
 

@@ -367,13 +367,13 @@ namespace QUADARIO.MyCall.App.Payment
             // The frame is copied into a zero-filled 4096-byte buffer, and the whole buffer length
             // is passed to the terminal. The request plus its check byte must fit in 4096 bytes,
             // or ConstrainedCopy throws.
-            byte[] szSendData2 = new byte[4096];
+            byte[] szSendFrame = new byte[4096];
             byte[] szReceiveData = new byte[4096];
 
             // Encoding.Default is the system ANSI code page, so the byte count and field widths
             // follow that code page, not UTF-16.
             szSendData = Encoding.Default.GetBytes(strbReq.ToString());
-            Array.ConstrainedCopy(szSendData, 0, szSendData2, 0, szSendData.Length);
+            Array.ConstrainedCopy(szSendData, 0, szSendFrame, 0, szSendData.Length);
 
             byte bCalBCC = 0;
             int iPoint = 0;
@@ -381,21 +381,21 @@ namespace QUADARIO.MyCall.App.Payment
             // to and including ETX, sets bit 0x20, and writes the result into the byte right after
             // ETX. The loop starts at 1 so STX is left out. Example: for bytes 'A','0',ETX after
             // STX, 0x41^0x30^0x03 = 0x72, and 0x72|0x20 = 0x72.
-            for (iPoint = 1; szSendData2[iPoint] != ETX && iPoint < szSendData2.Length; iPoint++)
+            for (iPoint = 1; szSendFrame[iPoint] != ETX && iPoint < szSendFrame.Length; iPoint++)
             {
-                bCalBCC ^= szSendData2[iPoint];
+                bCalBCC ^= szSendFrame[iPoint];
             }
 
             // When the loop stops, iPoint is on ETX. ETX is folded in here and the index then
             // moves past it, so the check byte lands directly after ETX. If this line is moved,
             // the check byte overwrites ETX.
-            bCalBCC ^= szSendData2[iPoint++];
+            bCalBCC ^= szSendFrame[iPoint++];
             // Setting bit 0x20 keeps the check byte from equalling a control code such as STX, ETX
             // or FS, which would break the terminal's framing.
             bCalBCC |= 0x20;
-            szSendData2[iPoint] = bCalBCC;
+            szSendFrame[iPoint] = bCalBCC;
 
-            iStatus = CAT_Approval2(iComPort, 115200, szSendData2, szSendData2.Length, szReceiveData);
+            iStatus = CAT_Approval2(iComPort, 115200, szSendFrame, szSendFrame.Length, szReceiveData);
             if (iStatus == 0)
             {
 
@@ -428,18 +428,18 @@ namespace QUADARIO.MyCall.App.Payment
                         // The display message is the text between the next two FS bytes after the
                         // response code. It stays empty when either FS is missing or when the gap
                         // between them holds fewer than two bytes.
-                        int FSLength = Array.IndexOf(szReceiveData, (byte)28, j + 1);
-                        if (FSLength > 0)
+                        int iFirstFS = Array.IndexOf(szReceiveData, (byte)28, j + 1);
+                        if (iFirstFS > 0)
                         {
-                            int FSLength2 = Array.IndexOf(szReceiveData, (byte)28, FSLength + 1);
-                            if (FSLength2 > 0)
+                            int iSecondFS = Array.IndexOf(szReceiveData, (byte)28, iFirstFS + 1);
+                            if (iSecondFS > 0)
                             {
-                                if ((FSLength + 1) < FSLength2 && (FSLength + 1) < (FSLength2 - 1))
+                                if ((iFirstFS + 1) < iSecondFS && (iFirstFS + 1) < (iSecondFS - 1))
                                 {
-                                    // The length FSLength2 - FSLength + 1 runs two bytes past the
+                                    // The length iSecondFS - iFirstFS + 1 runs two bytes past the
                                     // second FS, so the message can include that FS and one more
                                     // byte.
-                                    strKisCatResp = Encoding.Default.GetString(szReceiveData, FSLength + 1, FSLength2 - FSLength + 1);
+                                    strKisCatResp = Encoding.Default.GetString(szReceiveData, iFirstFS + 1, iSecondFS - iFirstFS + 1);
                                 }
                             }
                         }

@@ -343,13 +343,13 @@ namespace QUADARIO.MyCall.App.Payment
                 !RMgr.FindResult(CPaymentStatic.TAX, ref strTax))
                 return ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
 
-            int iN1 = 0, iN2 = 0;
-            if (!CPaymentMgr.ParseText2Int(strAmount, ref iN1) ||
-                !CPaymentMgr.ParseText2Int(strTax, ref iN2))
+            int iAmount = 0, iTax = 0;
+            if (!CPaymentMgr.ParseText2Int(strAmount, ref iAmount) ||
+                !CPaymentMgr.ParseText2Int(strTax, ref iTax))
                 return ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
 
-            iN1 += iN2;
-            RMgr.SetResult(CPaymentStatic.AMOUNT, iN1.ToString());
+            iAmount += iTax;
+            RMgr.SetResult(CPaymentStatic.AMOUNT, iAmount.ToString());
 
             return iRet;
         }

@@ -138,12 +138,12 @@ namespace QUADARIO.MyCall.App.Payment
                 // The reply date is a two-digit year. For example, "120120" is stored as
                 // "20120120". The "20" prefix assumes years from 2000 to 2099. If the date field
                 // cannot be found, parsing stops with PARSE_DATA_ERROR.
-                string ref1 = "";
-                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref ref1))
+                string strDealDate = "";
+                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref strDealDate))
                 {
                     // The stored DEAL_DATE must be 8 digits. The cancel builders read PD.DEAL_DATE
                     // through Substring(0,4), (4,2), (6,2) and (2,6).
-                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + ref1);
+                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + strDealDate);
                 }
                 else
                 {
@@ -196,10 +196,10 @@ namespace QUADARIO.MyCall.App.Payment
                 RMgr.ParseResult(CPaymentStatic.RETURN_MESSAGE2, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
                 RMgr.PluseOffset(1);
                 RMgr.ParseResult(CPaymentStatic.DEAL_DATE, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
-                string ref1 = "";
-                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref ref1))
+                string strDealDate = "";
+                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref strDealDate))
                 {
-                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + ref1);
+                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + strDealDate);
                 }
                 else
                 {
@@ -251,10 +251,10 @@ namespace QUADARIO.MyCall.App.Payment
                 RMgr.ParseResult(CPaymentStatic.RETURN_MESSAGE2, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
                 RMgr.PluseOffset(1);
                 RMgr.ParseResult(CPaymentStatic.DEAL_DATE, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
-                string ref1 = "";
-                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref ref1))
+                string strDealDate = "";
+                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref strDealDate))
                 {
-                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + ref1);
+                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + strDealDate);
                 }
                 else
                 {
@@ -296,10 +296,10 @@ namespace QUADARIO.MyCall.App.Payment
                 RMgr.ParseResult(CPaymentStatic.RETURN_MESSAGE2, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
                 RMgr.PluseOffset(1);
                 RMgr.ParseResult(CPaymentStatic.DEAL_DATE, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
-                string ref1 = "";
-                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref ref1))
+                string strDealDate = "";
+                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref strDealDate))
                 {
-                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + ref1);
+                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + strDealDate);
                 }
                 else
                 {
@@ -343,10 +343,10 @@ namespace QUADARIO.MyCall.App.Payment
                 RMgr.ParseResult(CPaymentStatic.RETURN_MESSAGE2, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
                 RMgr.PluseOffset(1);
                 RMgr.ParseResult(CPaymentStatic.DEAL_DATE, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
-                string ref1 = "";
-                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref ref1))
+                string strDealDate = "";
+                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref strDealDate))
                 {
-                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + ref1);
+                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + strDealDate);
                 }
                 else
                 {
@@ -425,10 +425,10 @@ namespace QUADARIO.MyCall.App.Payment
                 RMgr.ParseResult(CPaymentStatic.RETURN_MESSAGE2, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
                 RMgr.PluseOffset(1);
                 RMgr.ParseResult(CPaymentStatic.DEAL_DATE, 0, EPARSE_RESULT_TYPE.NICE_CHECK_FILE_SPERATOR);
-                string ref1 = "";
-                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref ref1))
+                string strDealDate = "";
+                if (RMgr.FindResult(CPaymentStatic.DEAL_DATE, ref strDealDate))
                 {
-                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + ref1);
+                    RMgr.SetResult(CPaymentStatic.DEAL_DATE, "20" + strDealDate);
                 }
                 else
                 {
