@@ -428,10 +428,10 @@ namespace QUADARIO.MyCall.App.Payment
                         // The display message is the text between the next two FS bytes after the
                         // response code. It stays empty when either FS is missing or when the gap
                         // between them holds fewer than two bytes.
-                        int iFirstFS = Array.IndexOf(szReceiveData, (byte)28, j + 1);
+                        int iFirstFS = Array.IndexOf(szReceiveData, (byte)FS, j + 1);
                         if (iFirstFS > 0)
                         {
-                            int iSecondFS = Array.IndexOf(szReceiveData, (byte)28, iFirstFS + 1);
+                            int iSecondFS = Array.IndexOf(szReceiveData, (byte)FS, iFirstFS + 1);
                             if (iSecondFS > 0)
                             {
                                 if ((iFirstFS + 1) < iSecondFS && (iFirstFS + 1) < (iSecondFS - 1))
