@@ -314,7 +314,7 @@ namespace QUADARIO.MyCall.App.Printer
             if (SCE == null)
                 return;
 
-            int temp;
+            int iAmount;
             
             // 회사명
             T_DrawText(EPRINT_ALIGN.CENTER, "[ 정산 보고서 ]", EPRINT_REGION.ETC_DOUBLE_HEIGHT);
@@ -352,8 +352,8 @@ namespace QUADARIO.MyCall.App.Printer
                     EPRINT_REGION.ETC_DOUBLE_HEIGHT);
 
                 // 총 할인
-                temp = SCE.DISCOUNT;
-                T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 할인액 : {0}원", temp.ToString("###,0")), 
+                iAmount = SCE.DISCOUNT;
+                T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 할인액 : {0}원", iAmount.ToString("###,0")), 
                     EPRINT_REGION.ETC_DOUBLE_HEIGHT);
 
                 // 총 사용 포인트
@@ -371,11 +371,11 @@ namespace QUADARIO.MyCall.App.Printer
             T_DrawText(EPRINT_ALIGN.CENTER, "--------------- 결제  내역 ---------------", EPRINT_REGION.ETC_DOUBLE_HEIGHT);
             
             // 결제 합계
-            temp = SCE.PAYMENT_CASH + SCE.PAYMENT_CARD + SCE.PAYMENT_FINTECH + SCE.PAYMENT_PRE + SCE.PAYMENT_UNPAID;
+            iAmount = SCE.PAYMENT_CASH + SCE.PAYMENT_CARD + SCE.PAYMENT_FINTECH + SCE.PAYMENT_PRE + SCE.PAYMENT_UNPAID;
             // The payment total adds cash, card, fintech, prepaid and unpaid, so it matches the
             // sum of the lines printed below it. For example, cash 10,000, card 5,000 and
             // fintech 2,000 print a total of 17,000.
-            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("결제 합계 : {0}원", temp.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
+            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("결제 합계 : {0}원", iAmount.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
 
             // 현금 매출
             T_DrawText(EPRINT_ALIGN.LEFT, string.Format("현     금 : {0}원", SCE.PAYMENT_CASH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
@@ -399,10 +399,10 @@ namespace QUADARIO.MyCall.App.Printer
             T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 배달수 : {0}건", SCE.DELIVERY_COUNT), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
 
             // 결제 합계
-            temp = SCE.DELIVERY_CASH + SCE.DELIVERY_CARD + SCE.DELIVERY_FINTECH + SCE.DELIVERY_PRE + SCE.DELIVERY_UNPAID;
+            iAmount = SCE.DELIVERY_CASH + SCE.DELIVERY_CARD + SCE.DELIVERY_FINTECH + SCE.DELIVERY_PRE + SCE.DELIVERY_UNPAID;
             // Like the store payment total, this sum includes DELIVERY_FINTECH, which is printed
             // below when it is non-zero.
-            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 매출액 : {0}원", temp.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
+            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 매출액 : {0}원", iAmount.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
 
             // 현금 매출
             T_DrawText(EPRINT_ALIGN.LEFT, string.Format("현     금 : {0}원", SCE.DELIVERY_CASH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
@@ -426,10 +426,10 @@ namespace QUADARIO.MyCall.App.Printer
             T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 주문수 : {0}건", SCE.SHOP_COUNT), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
 
             // 결제 합계
-            temp = SCE.SHOP_CASH + SCE.SHOP_CARD + SCE.SHOP_FINTECH + SCE.SHOP_PRE + SCE.SHOP_UNPAID;
+            iAmount = SCE.SHOP_CASH + SCE.SHOP_CARD + SCE.SHOP_FINTECH + SCE.SHOP_PRE + SCE.SHOP_UNPAID;
             // This sum also includes SHOP_FINTECH, which is printed separately when it is
             // non-zero.
-            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 매출액 : {0}원", temp.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
+            T_DrawText(EPRINT_ALIGN.LEFT, string.Format("총 매출액 : {0}원", iAmount.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);
 
             // 현금 매출
             T_DrawText(EPRINT_ALIGN.LEFT, string.Format("현     금 : {0}원", SCE.SHOP_CASH.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT);

@@ -129,9 +129,9 @@ namespace QUADARIO.MyCall.App.Printer
             {
                 this.T_DrawText(EPRINT_ALIGN.CENTER, "------------- 배달 상세 매출 -------------", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
 
-                foreach (SalesCloseDeliveryAppInfo x in salesCloseEx.DELIVERY_APP_INFO_LIST)
+                foreach (SalesCloseDeliveryAppInfo appInfo in salesCloseEx.DELIVERY_APP_INFO_LIST)
                 {
-                    string s = salesCloseEx.getHeaderString_CloseDeliveryAppInfo(x.APP_COMPANY);
+                    string header = salesCloseEx.getHeaderString_CloseDeliveryAppInfo(appInfo.APP_COMPANY);
                     // This builds a format string whose amount column is 24 minus the header's
                     // byte length in the system default code page. Under a double-byte Korean code
                     // page each Hangul character is two bytes and takes two printer columns, so
@@ -139,8 +139,8 @@ namespace QUADARIO.MyCall.App.Printer
                     // is 6 bytes and gives a width of 18. A header longer than 24 bytes gives a
                     // negative width, which left-aligns the amount instead. The doubled braces
                     // survive the first Format as literal placeholders.
-                    string f = string.Format("{{0}} : {{1, {0}}}원, {{2,8}}건", 24 - SerialPrinterBase.TEXT_ENCODING.GetBytes(s).Length);
-                    this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format(f, salesCloseEx.getHeaderString_CloseDeliveryAppInfo(x.APP_COMPANY), x.APP_AMOUNT.ToString("###,0"), x.APP_ORDER_COUNT.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+                    string rowFormat = string.Format("{{0}} : {{1, {0}}}원, {{2,8}}건", 24 - SerialPrinterBase.TEXT_ENCODING.GetBytes(header).Length);
+                    this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format(rowFormat, salesCloseEx.getHeaderString_CloseDeliveryAppInfo(appInfo.APP_COMPANY), appInfo.APP_AMOUNT.ToString("###,0"), appInfo.APP_ORDER_COUNT.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
                 }
 
                 this.T_DrawText(EPRINT_ALIGN.CENTER, "-----------------------------------------", EPRINT_REGION.ETC_DEFAULT_TEXT, false);
@@ -273,14 +273,14 @@ namespace QUADARIO.MyCall.App.Printer
             {
                 this.T_DrawText(EPRINT_ALIGN.CENTER, "------------- 배달 상세 매출 -------------", EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
 
-                foreach (SalesCloseDeliveryAppInfo x in salesCloseEx.DELIVERY_APP_INFO_LIST)
+                foreach (SalesCloseDeliveryAppInfo appInfo in salesCloseEx.DELIVERY_APP_INFO_LIST)
                 {
-                    string s = salesCloseEx.getHeaderString_CloseDeliveryAppInfo(x.APP_COMPANY);
+                    string header = salesCloseEx.getHeaderString_CloseDeliveryAppInfo(appInfo.APP_COMPANY);
                     // Same byte-length padding as the whole-store report: the amount column is 24
                     // minus the header's byte length. A header of 4 double-byte characters is 8
                     // bytes, giving a width of 16.
-                    string f = string.Format("{{0}} : {{1, {0}}}원, {{2,8}}건", 24 - SerialPrinterBase.TEXT_ENCODING.GetBytes(s).Length);
-                    this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format(f, salesCloseEx.getHeaderString_CloseDeliveryAppInfo(x.APP_COMPANY), x.APP_AMOUNT.ToString("###,0"), x.APP_ORDER_COUNT.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
+                    string rowFormat = string.Format("{{0}} : {{1, {0}}}원, {{2,8}}건", 24 - SerialPrinterBase.TEXT_ENCODING.GetBytes(header).Length);
+                    this.T_DrawText(EPRINT_ALIGN.LEFT, string.Format(rowFormat, salesCloseEx.getHeaderString_CloseDeliveryAppInfo(appInfo.APP_COMPANY), appInfo.APP_AMOUNT.ToString("###,0"), appInfo.APP_ORDER_COUNT.ToString("###,0")), EPRINT_REGION.ETC_DOUBLE_HEIGHT, false);
                 }
 
                 this.T_DrawText(EPRINT_ALIGN.CENTER, "-----------------------------------------", EPRINT_REGION.ETC_DEFAULT_TEXT, false);

@@ -430,18 +430,18 @@ namespace QUADARIO.MyCall.App.Printer
                     int intTelReverse = Int32.Parse(NewOrder.CUSTOMER_TEL_NUM);
 
                     // 매장을 얻어옴
-                    ShopTable sof = FormManager_ShopTableSmart.getShopTable(dao, intTelReverse);
+                    ShopTable shopTable = FormManager_ShopTableSmart.getShopTable(dao, intTelReverse);
 
                     // 값 확인
-                    if (string.IsNullOrEmpty(sof.FLOOR_NAME))
+                    if (string.IsNullOrEmpty(shopTable.FLOOR_NAME))
                     {
                         //FLOOR_NUMBER의 값이 0이 아닐 경우에만 전환
-                        if (sof.FLOOR_NUMBER != 0)
-                            strRetVal = sof.FLOOR_NUMBER + "층";
+                        if (shopTable.FLOOR_NUMBER != 0)
+                            strRetVal = shopTable.FLOOR_NUMBER + "층";
                     }
                     else
                     {
-                        strRetVal = sof.FLOOR_NAME;
+                        strRetVal = shopTable.FLOOR_NAME;
                     }
 
 
