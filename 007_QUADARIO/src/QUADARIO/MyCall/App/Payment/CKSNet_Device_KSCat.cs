@@ -22,7 +22,7 @@ namespace QUADARIO.MyCall.App.Payment
             ECOMMON_PAYMENT_RETURN lvRet = ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
             try
             {
-                string strPresent = System.Convert.ToChar(2).ToString();
+                string strSTX = System.Convert.ToChar(2).ToString();
                 byte[] responseTelegram = new byte[m_iReceiveBufferSize];
                 System.Array.Clear(responseTelegram, 0, responseTelegram.Length);
                 strOutMsg = "";
@@ -32,7 +32,7 @@ namespace QUADARIO.MyCall.App.Payment
                 // characters, not encoded bytes, so it only matches the byte count while the body
                 // is single-byte text.
                 string strRequest = string.Format("{0:0000}", strbReq.ToString().Length) + strbReq.ToString();
-                strRequest = strPresent + strRequest;
+                strRequest = strSTX + strRequest;
                 int iRetSize = KSCATApproval(responseTelegram, m_KSCatIP, m_iKSPort, strRequest, strRequest.Length, 0);
 
                 System.Text.Encoding kr = System.Text.Encoding.GetEncoding("ks_c_5601-1987");
@@ -79,10 +79,10 @@ namespace QUADARIO.MyCall.App.Payment
 
             // Offset 5 skips STX (1) and the four-digit length (4). These two characters are the
             // reply's transaction code, and Substring throws if rep is shorter than 7 characters.
-            string strTem = rep.Substring(5, 2);
+            string strTransCode = rep.Substring(5, 2);
             ECOMMON_PAYMENT_RETURN eParse = ECOMMON_PAYMENT_RETURN.UNKNOWN_ERROR;
 
-            switch (strTem)
+            switch (strTransCode)
             {
                 // Approval and cancel replies are accepted in either letter case.
                 case "A1":
@@ -225,7 +225,7 @@ namespace QUADARIO.MyCall.App.Payment
             System.Text.StringBuilder strbReq			= new System.Text.StringBuilder();
 
             // The body ends with character 0x03, even though the field comment says FS.
-            string strPresent = System.Convert.ToChar(0x03).ToString();
+            string strETX = System.Convert.ToChar(0x03).ToString();
 
             ////거래코드
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "a1", 2);
@@ -252,7 +252,7 @@ namespace QUADARIO.MyCall.App.Payment
             //예비
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "", 11);	
             //FS
-            strbReq = CPaymentMgr.insertLeftJustify(strbReq, strPresent, 1);	
+            strbReq = CPaymentMgr.insertLeftJustify(strbReq, strETX, 1);	
 
             // strInMsg receives the body without the STX and length prefix; Request_ProcessInfo
             // adds those.
@@ -273,7 +273,7 @@ namespace QUADARIO.MyCall.App.Payment
         {		
             System.Text.StringBuilder strbReq			= new System.Text.StringBuilder();
 
-            string strPresent = System.Convert.ToChar(0x03).ToString();
+            string strETX = System.Convert.ToChar(0x03).ToString();
 
             //거래코드
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "b1", 2);
@@ -314,7 +314,7 @@ namespace QUADARIO.MyCall.App.Payment
             //예비
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "", 11);	
             //FS
-            strbReq = CPaymentMgr.insertLeftJustify(strbReq, strPresent, 1);	
+            strbReq = CPaymentMgr.insertLeftJustify(strbReq, strETX, 1);	
 
             return Request_ProcessInfo(iComPort, strbReq, ref strOutMsg);
         }
@@ -336,7 +336,7 @@ namespace QUADARIO.MyCall.App.Payment
         {
             System.Text.StringBuilder strbReq			= new System.Text.StringBuilder();
 
-            string strPresent = System.Convert.ToChar(0x03).ToString();
+            string strETX = System.Convert.ToChar(0x03).ToString();
 
             ////거래코드
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "c1", 2);
@@ -380,7 +380,7 @@ namespace QUADARIO.MyCall.App.Payment
             //예비
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "", 11);	
             //FS
-            strbReq = CPaymentMgr.insertLeftJustify(strbReq, strPresent, 1);	
+            strbReq = CPaymentMgr.insertLeftJustify(strbReq, strETX, 1);	
 
             strInMsg = strbReq.ToString();
             return Request_ProcessInfo(iComPort, strbReq, ref strOutMsg);
@@ -400,7 +400,7 @@ namespace QUADARIO.MyCall.App.Payment
         {	
             System.Text.StringBuilder strbReq			= new System.Text.StringBuilder();
 
-            string strPresent = System.Convert.ToChar(0x03).ToString();
+            string strETX = System.Convert.ToChar(0x03).ToString();
 
             ////거래코드
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "d1", 2);
@@ -451,7 +451,7 @@ namespace QUADARIO.MyCall.App.Payment
             //예비
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "", 11);	
             //FS
-            strbReq = CPaymentMgr.insertLeftJustify(strbReq, strPresent, 1);	
+            strbReq = CPaymentMgr.insertLeftJustify(strbReq, strETX, 1);	
 
             return Request_ProcessInfo(iComPort, strbReq, ref strOutMsg);
         }
@@ -496,12 +496,12 @@ namespace QUADARIO.MyCall.App.Payment
             try
             {
                 System.Text.StringBuilder strbReq = new System.Text.StringBuilder();
-                string strPresent = System.Convert.ToChar(0x02).ToString();
+                string strSTX = System.Convert.ToChar(0x02).ToString();
                 string strLast = System.Convert.ToChar(0x03).ToString();
                 string strCR = System.Convert.ToChar(0x0d).ToString();
 
                 ////STX와 전문길이
-                strbReq = CPaymentMgr.insertLeftJustify(strbReq, strPresent, 1);
+                strbReq = CPaymentMgr.insertLeftJustify(strbReq, strSTX, 1);
                 // The length is hard-coded. It must equal the body below: 2 + 73 + 1 = 76.
                 strbReq = CPaymentMgr.insertLeftZero(strbReq, "76", 4);
 
