@@ -456,10 +456,9 @@ namespace QUADARIO.MyCall.App.Payment
             // instead of being sent.
             DateTime dt = new System.DateTime(iyear, imonth, iday);
 
-            string d = dt.ToString("yyyyMMdd");
             // The 8-digit date is left-justified in a 12-place field, so 4 padding places follow
             // it.
-            strb = CPaymentMgr.insertLeftJustify(strb, d, 12);
+            strb = CPaymentMgr.insertLeftJustify(strb, dt.ToString("yyyyMMdd"), 12);
 
             // The cancel reason is encoded as DEAL → "1", ERROR → "2", ETC → "3". Any other enum
             // value aborts the cancel.

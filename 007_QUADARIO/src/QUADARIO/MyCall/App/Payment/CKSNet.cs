@@ -883,8 +883,7 @@ namespace QUADARIO.MyCall.App.Payment
                 
                 // Converts to the 6-character date the request expects. For example, "20240315"
                 // becomes "240315".
-                string sTemp = Date.ToString("yyMMdd");
-                CPaymentMgr.insertLeftJustify(sbWriteData, sTemp, 6);
+                CPaymentMgr.insertLeftJustify(sbWriteData, Date.ToString("yyMMdd"), 6);
                 CPaymentMgr.insertLeftJustify(sbWriteData, PD.APPROVAL_NO, 12);
                 CPaymentMgr.insertLeftZero(sbWriteData, "0", 4);
 
@@ -1049,8 +1048,7 @@ namespace QUADARIO.MyCall.App.Payment
                 int iDay = int.Parse(PD.DEAL_DATE.Substring(6, 2));
                 DateTime Date = new DateTime(iYear, iMonth, iDay);
 
-                string sTemp = Date.ToString("yyMMdd");
-                CPaymentMgr.insertLeftJustify(sbWriteData, sTemp, 6);
+                CPaymentMgr.insertLeftJustify(sbWriteData, Date.ToString("yyMMdd"), 6);
                 CPaymentMgr.insertLeftJustify(sbWriteData, PD.APPROVAL_NO, 12);
                 CPaymentMgr.insertLeftZero(sbWriteData, "0", 4);
 

@@ -461,8 +461,7 @@ namespace QUADARIO.MyCall.App.Payment
             // DEAL_DATE is stored as yyyyMMddHHmmss; characters 2..7 give the YYMMDD the terminal
             // expects, e.g. "20240315093000" gives "240315". A date shorter than 8 characters
             // throws.
-            string tempDate = PD.DEAL_DATE.Substring(2, 6);
-            strbReq = CPaymentMgr.insertLeftJustify(strbReq, tempDate, 6);                  //원거래승인일자
+            strbReq = CPaymentMgr.insertLeftJustify(strbReq, PD.DEAL_DATE.Substring(2, 6), 6);                  //원거래승인일자
 
 
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "", 163);                              //FILLER
@@ -640,8 +639,7 @@ namespace QUADARIO.MyCall.App.Payment
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "", 2);                                //조회포인트Flag
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "", 16);                               //카드번호
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, PD.APPROVAL_NO, 12);            //원거래승인번호
-            string tempDate = PD.DEAL_DATE.Substring(2, 6);
-            strbReq = CPaymentMgr.insertLeftJustify(strbReq, tempDate, 6);                  //원거래승인일자
+            strbReq = CPaymentMgr.insertLeftJustify(strbReq, PD.DEAL_DATE.Substring(2, 6), 6);                  //원거래승인일자
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "", 163);                              //FILLER
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, "X", 1);                               //Ending Flag
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, ETX, 1);                               //ETX : 0x03
