@@ -428,10 +428,10 @@ static class Program
                 return false;
             }
 
-            Version newu1 = new Version( aUpdateInfo[1] );
-            Version minu1 = new Version(Assembly.GetExecutingAssembly().GetName().Version.ToString());
+            Version newVersion = new Version( aUpdateInfo[1] );
+            Version currentVersion = new Version(Assembly.GetExecutingAssembly().GetName().Version.ToString());
 
-            if ( newu1 > minu1 )
+            if ( newVersion > currentVersion )
             {
                 if ( MsgBox.AskYesNo("새로운 버전의 프로그램이 있습니다.\n업데이트 수행하시겠습니까?", false, false)
                 == DialogResult.Yes )
@@ -800,11 +800,11 @@ static class Program
             }
             remoteFileName = Path.GetFileName(remoteFileName);
 
-            Version rVer = new Version(localVersion);
-            Version lVer = new Version(remoteFileVersionWithDot);
+            Version localVer = new Version(localVersion);
+            Version remoteVer = new Version(remoteFileVersionWithDot);
 
             // 2. 버전이 다르거나, DLL 파일이 없다면 다운로드.
-            if (rVer.CompareTo(lVer) >= 0) {
+            if (localVer.CompareTo(remoteVer) >= 0) {
                 return;
             }
 
