@@ -227,7 +227,7 @@ static class Program
                 //특별히 넓히고 싶은 건 아니므로 여백 변경 공지를 보내는 대신 기존값 4가 아니면 10으로 갱신해줌.
                 if (Settings.Default.CUT_PAPER_ADD_MARGINE_MIGRATION_FLAG == false)
                 {
-                    for (Int32 i = 0; i < 6; ++i)
+                    for (Int32 i = 0; i < (Int32)EPRINTER_NO.MAX_COUNT; ++i)
                     {
                         Int32
                             val = CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.CUT_PAPER_ADD_MARGINE, i).GetIntVal();
@@ -544,7 +544,7 @@ static class Program
         try {
             //프린터 버퍼가 쌓이는 문제로 Print함수 타게 함 
             //프린터1번 부터 6번=>IndexOf로 순서대로 접속한다.
-            for (int i = 0; i < 6; i++) {
+            for (int i = 0; i < (int)EPRINTER_NO.MAX_COUNT; i++) {
                 if (CPrinterPropertyMgr.IsValidPrinterNo(i) == false) continue;
                 if (CPrinterPropertyMgr.GetPropertyValue(EPRINTER_PROPERTY.PRINTER_NAME, i).GetStringVal() == CPrinterStatic.PRINTER_NONE) continue;
 
