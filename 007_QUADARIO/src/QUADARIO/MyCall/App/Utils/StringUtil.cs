@@ -454,7 +454,7 @@ namespace QUADARIO.MyCall.App.Utils
         {
             try
             {
-                return toPhoneNumFormat(Model.OrderFrom.getFrom(order.ORDER_FROM) == 101 && !string.IsNullOrEmpty(order.ORDER_TEL_NUM) ? order.ORDER_TEL_NUM : order.CUSTOMER_TEL_NUM);
+                return toPhoneNumFormat(Model.OrderFrom.getFrom(order.ORDER_FROM) == Model.OrderFrom.DELIVERY_APP_BAEMIN && !string.IsNullOrEmpty(order.ORDER_TEL_NUM) ? order.ORDER_TEL_NUM : order.CUSTOMER_TEL_NUM);
             }
             catch (Exception)
             {
