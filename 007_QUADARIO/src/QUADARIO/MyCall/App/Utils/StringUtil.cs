@@ -245,7 +245,7 @@ namespace QUADARIO.MyCall.App.Utils
             return sRet;
         }
 
-        public static string GetXmlNodeValue(string sXML, string p)
+        public static string GetXmlNodeValue(string sXML, string xpath)
         {
             string sRet = string.Empty;
 
@@ -253,7 +253,7 @@ namespace QUADARIO.MyCall.App.Utils
             xmldoc.XmlResolver = null;
             xmldoc.LoadXml(sXML);
             // Returns a node list of the matching elements
-            XmlNodeList nodeLst = xmldoc.SelectNodes(p);
+            XmlNodeList nodeLst = xmldoc.SelectNodes(xpath);
             if (nodeLst != null && nodeLst[0] != null)
             {
                 sRet = nodeLst[0].InnerText;
@@ -262,10 +262,10 @@ namespace QUADARIO.MyCall.App.Utils
             return sRet;
         }
 
-        public static bool IsNumber(string ss)
+        public static bool IsNumber(string text)
         {
             int i;
-            return Int32.TryParse(ss, out i);
+            return Int32.TryParse(text, out i);
         }
 
         public static int StringToIntWithoutExcept(string strNo)
@@ -402,17 +402,17 @@ namespace QUADARIO.MyCall.App.Utils
             aes.Key = Encoding.UTF8.GetBytes(key);
             aes.IV = new byte[16];
             var encrypt = aes.CreateEncryptor(aes.Key, aes.IV);
-            byte[] xBuff = null;
+            byte[] outputBytes = null;
             using (var ms = new MemoryStream())
             {
                 using (var cs = new CryptoStream(ms, encrypt, CryptoStreamMode.Write))
                 {
-                    byte[] xXml = Encoding.UTF8.GetBytes(Input);
-                    cs.Write(xXml, 0, xXml.Length);
+                    byte[] inputBytes = Encoding.UTF8.GetBytes(Input);
+                    cs.Write(inputBytes, 0, inputBytes.Length);
                 }
-                xBuff = ms.ToArray();
+                outputBytes = ms.ToArray();
             }
-            String Output = Convert.ToBase64String(xBuff);
+            String Output = Convert.ToBase64String(outputBytes);
             return Output;
         }
 
@@ -426,18 +426,18 @@ namespace QUADARIO.MyCall.App.Utils
             aes.Key = System.Text.Encoding.UTF8.GetBytes(key);
             aes.IV = new byte[16];
             var decrypt = aes.CreateDecryptor();
-            byte[] xBuff = null;
+            byte[] outputBytes = null;
             using (var ms = new MemoryStream())
             {
                 using (var cs = new CryptoStream(ms, decrypt, CryptoStreamMode.Write))
                 {
-                    byte[] xXml = Convert.FromBase64String(Input);
-                    cs.Write(xXml, 0, xXml.Length);
+                    byte[] inputBytes = Convert.FromBase64String(Input);
+                    cs.Write(inputBytes, 0, inputBytes.Length);
                 }
 
-                xBuff = ms.ToArray();
+                outputBytes = ms.ToArray();
             }
-            String Output = Encoding.UTF8.GetString(xBuff);
+            String Output = Encoding.UTF8.GetString(outputBytes);
             return Output;
         }
 
@@ -496,18 +496,18 @@ namespace QUADARIO.MyCall.App.Utils
                         int line = 0;
                         for (int i = 0; i < order.OrderGoodsList.Count; i++)
                         {
-                            var _x = order.OrderGoodsList.ElementAt(i);
-                            if (_x == null) continue;
+                            var goods = order.OrderGoodsList.ElementAt(i);
+                            if (goods == null) continue;
 
                             if (maxLine > 0)
                             {
-                                desc += (line >= (maxLine - 1) && order.OrderGoodsList.Count > maxLine) ? (separator + "외 " + (order.OrderGoodsList.Count - (maxLine - 1)).ToString("#,##0") + "건") : (string.IsNullOrEmpty(desc) ? string.Empty : separator) + _x.NAME + " x " + _x.QUANTITY.ToString("#,##0");
+                                desc += (line >= (maxLine - 1) && order.OrderGoodsList.Count > maxLine) ? (separator + "외 " + (order.OrderGoodsList.Count - (maxLine - 1)).ToString("#,##0") + "건") : (string.IsNullOrEmpty(desc) ? string.Empty : separator) + goods.NAME + " x " + goods.QUANTITY.ToString("#,##0");
 
                                 if (++line > (maxLine - 1)) break;
                             }
                             else
                             {
-                                desc += (string.IsNullOrEmpty(desc) ? string.Empty : separator) + _x.NAME + " x " + _x.QUANTITY.ToString("#,##0");
+                                desc += (string.IsNullOrEmpty(desc) ? string.Empty : separator) + goods.NAME + " x " + goods.QUANTITY.ToString("#,##0");
                             }
                         }
                     }
@@ -519,19 +519,19 @@ namespace QUADARIO.MyCall.App.Utils
                         int line = 0;
                         for (int i = 0; i < order.mLstOrderDetail.Count; i++)
                         {
-                            var _x = order.mLstOrderDetail.ElementAt(i);
+                            var detail = order.mLstOrderDetail.ElementAt(i);
 
-                            if (_x == null) continue;
+                            if (detail == null) continue;
 
                             if (maxLine > 0)
                             {
-                                desc += (line >= (maxLine - 1) && order.mLstOrderDetail.Count > maxLine) ? (separator + "외 " + (order.mLstOrderDetail.Count - (maxLine - 1)).ToString("#,##0") + "건") : (string.IsNullOrEmpty(desc) ? string.Empty : separator) + _x.GOODS_NAME + " x " + _x.QTY.ToString("#,##0");
+                                desc += (line >= (maxLine - 1) && order.mLstOrderDetail.Count > maxLine) ? (separator + "외 " + (order.mLstOrderDetail.Count - (maxLine - 1)).ToString("#,##0") + "건") : (string.IsNullOrEmpty(desc) ? string.Empty : separator) + detail.GOODS_NAME + " x " + detail.QTY.ToString("#,##0");
 
                                 if (++line > (maxLine - 1)) break;
                             }
                             else
                             {
-                                desc += (string.IsNullOrEmpty(desc) ? string.Empty : separator) + _x.GOODS_NAME + " x " + _x.QTY.ToString("#,##0");
+                                desc += (string.IsNullOrEmpty(desc) ? string.Empty : separator) + detail.GOODS_NAME + " x " + detail.QTY.ToString("#,##0");
                             }
                         }
                     }
@@ -553,12 +553,12 @@ namespace QUADARIO.MyCall.App.Utils
         {
             try
             {
-                byte[] keyvalbyte = Encoding_EUCKR.GetBytes(text);
-                if (keyvalbyte.Length > byteLength)
+                byte[] textBytes = Encoding_EUCKR.GetBytes(text);
+                if (textBytes.Length > byteLength)
                 {
                     int pos = 0;
-                    while (pos < byteLength) pos += keyvalbyte[pos] > 0x7f ? 2 : 1;
-                    return Encoding.Default.GetString(keyvalbyte, 0, byteLength - (pos > byteLength ? 1 : 0));
+                    while (pos < byteLength) pos += textBytes[pos] > 0x7f ? 2 : 1;
+                    return Encoding.Default.GetString(textBytes, 0, byteLength - (pos > byteLength ? 1 : 0));
                 }
                 return text;
             }
