@@ -412,8 +412,7 @@ namespace QUADARIO.MyCall.App.Utils
                 }
                 outputBytes = ms.ToArray();
             }
-            String Output = Convert.ToBase64String(outputBytes);
-            return Output;
+            return Convert.ToBase64String(outputBytes);
         }
 
         public static string AES_decrypt(String Input, string key)
@@ -437,8 +436,7 @@ namespace QUADARIO.MyCall.App.Utils
 
                 outputBytes = ms.ToArray();
             }
-            String Output = Encoding.UTF8.GetString(outputBytes);
-            return Output;
+            return Encoding.UTF8.GetString(outputBytes);
         }
 
         public static readonly Encoding Encoding_EUCKR = Encoding.GetEncoding("euc-kr");
