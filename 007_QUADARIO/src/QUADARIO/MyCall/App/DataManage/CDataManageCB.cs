@@ -140,7 +140,7 @@ namespace QUADARIO.MyCall.App.DataManage
                 double dTotalMinutesFromLastBackup = (DateTime.Now - dtLastBackupTime).TotalMinutes;
                 // 1440 minutes is 24 hours since the last successful backup recorded by the
                 // server.
-                if (dTotalMinutesFromLastBackup < 1440)
+                if (dTotalMinutesFromLastBackup < DataManageConst.CLOUD_BACKUP_MIN_TIME)
                 {
                     //마지막 백업 시간 부터 하루가 지나지 않았다.(TotalMinutes = 1440)
                     return;
@@ -177,7 +177,7 @@ namespace QUADARIO.MyCall.App.DataManage
                 {
                     // 4320 minutes is 3 days without a backup. After that, the reminder toast is
                     // considered.
-                    if (dTotalMinutesFromLastBackup >= 4320)
+                    if (dTotalMinutesFromLastBackup >= DataManageConst.CLOUD_BACKUP_TOAST_TIME)
                     {
                         //지금까지 3일 이상 백업 않했으면 알림
                         string strTimeValue = FrmMain.GetAppDBSetting(this.m_refDao, "LOCAL_DB_TOAST_TIME_NOTIFY_CLOUD_BACKUP");
@@ -366,7 +366,7 @@ namespace QUADARIO.MyCall.App.DataManage
         public bool IsCloudBackupCheckConditionTime()
         {
             // A check is allowed only once more than 5 minutes have passed since m_lastCheckTime.
-            DateTime dtAddMinute = this.m_lastCheckTime.AddMinutes(5);
+            DateTime dtAddMinute = this.m_lastCheckTime.AddMinutes(DataManageConst.CLOUD_BACKUP_CHECK_INTERVAL);
             if (DateTime.Now > dtAddMinute)
             {
                 return true;
