@@ -591,7 +591,7 @@ namespace QUADARIO.MyCall.App.DataManage
                     CCompressInfo info = (CCompressInfo)e.UserState;
                     if (info.frmCB != null)
                     {
-                        info.frmCB.Compress_Progressbar(e.ProgressPercentage, (CCompressInfo)e.UserState);
+                        info.frmCB.Compress_Progressbar(e.ProgressPercentage, info);
                     }
                 }
             }

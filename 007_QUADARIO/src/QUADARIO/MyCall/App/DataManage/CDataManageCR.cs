@@ -459,7 +459,7 @@ namespace QUADARIO.MyCall.App.DataManage
                     CDeCompressInfo cpInfo = (CDeCompressInfo)e.UserState;
                     if (cpInfo.frmCR != null)
                     {
-                        cpInfo.frmCR.DeCompress_Progressbar(e.ProgressPercentage, (CDeCompressInfo)e.UserState);
+                        cpInfo.frmCR.DeCompress_Progressbar(e.ProgressPercentage, cpInfo);
                     }
                 }
             }
