@@ -400,12 +400,12 @@ namespace QUADARIO.MyCall.App.DataManage
                 // early.
                 SetBackupStart();
 
-                CReqStartCloudBackup cScheduleInfo = new CReqStartCloudBackup();
-                cScheduleInfo.userID                = Program.gMyInfo.UID;
-                cScheduleInfo.isAuto                = isAuto.ToString().ToLower();
-                cScheduleInfo.clientVersion        = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                CReqStartCloudBackup reqObj = new CReqStartCloudBackup();
+                reqObj.userID                = Program.gMyInfo.UID;
+                reqObj.isAuto                = isAuto.ToString().ToLower();
+                reqObj.clientVersion        = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
-                string strSendJson           = JsonUtils.getJsonString<CReqStartCloudBackup>(cScheduleInfo);
+                string strSendJson           = JsonUtils.getJsonString<CReqStartCloudBackup>(reqObj);
                 string strServerRes          = CommonUtil.SendData_POST(CDataManageCommonStatic.GetCloudBackupAPIURL() + "v01_ReqCBStart",
                                                                      strSendJson, "json", "");
 
@@ -432,14 +432,14 @@ namespace QUADARIO.MyCall.App.DataManage
         {
             try
             {
-                CReqCancelCloudBackup cScheduleInfo = new CReqCancelCloudBackup();
-                cScheduleInfo.userID                = Program.gMyInfo.UID;
-                cScheduleInfo.isAuto                = isAuto.ToString().ToLower();
-                cScheduleInfo.clientVersion        = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-                cScheduleInfo.ticketKey            = ticketKey;
-                cScheduleInfo.cancelCause           = cancelCause;
+                CReqCancelCloudBackup reqObj = new CReqCancelCloudBackup();
+                reqObj.userID                = Program.gMyInfo.UID;
+                reqObj.isAuto                = isAuto.ToString().ToLower();
+                reqObj.clientVersion        = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                reqObj.ticketKey            = ticketKey;
+                reqObj.cancelCause           = cancelCause;
 
-                string strSendJson           = JsonUtils.getJsonString<CReqCancelCloudBackup>(cScheduleInfo);
+                string strSendJson           = JsonUtils.getJsonString<CReqCancelCloudBackup>(reqObj);
                 string strServerRes         = CommonUtil.SendData_POST(CDataManageCommonStatic.GetCloudBackupAPIURL() + "v01_ReqCBCancel",
                                                                     strSendJson, "json", "");
 

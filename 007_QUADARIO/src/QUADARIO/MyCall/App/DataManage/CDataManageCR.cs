@@ -586,11 +586,11 @@ namespace QUADARIO.MyCall.App.DataManage
                         System.IO.File.Delete(strDownloadPath);
                     }
 
-                    using (System.IO.BinaryWriter downloadedImg = new System.IO.BinaryWriter(System.IO.File.Open(strDownloadPath, System.IO.FileMode.Create)))
+                    using (System.IO.BinaryWriter downloadWriter = new System.IO.BinaryWriter(System.IO.File.Open(strDownloadPath, System.IO.FileMode.Create)))
                     {
                         // The header bytes are stripped before writing, so the temp file holds
                         // only the gzip stream.
-                        downloadedImg.Write(byData, DataManageConst.MYBELL_CB_DOWNLOAD_FILE_HEADER.Length, byData.Length - DataManageConst.MYBELL_CB_DOWNLOAD_FILE_HEADER.Length);
+                        downloadWriter.Write(byData, DataManageConst.MYBELL_CB_DOWNLOAD_FILE_HEADER.Length, byData.Length - DataManageConst.MYBELL_CB_DOWNLOAD_FILE_HEADER.Length);
                     }
 
                     m_BWorker = new CBackgroundWorkerEx();
