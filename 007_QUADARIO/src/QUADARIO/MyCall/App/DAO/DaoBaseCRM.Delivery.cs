@@ -201,8 +201,7 @@ namespace QUADARIO.MyCall.App.DAO
                 ht.Add("STATUS", strSTATUS);
                 ht.Add("ORDER_COLUMN", strColumn);
                 ht.Add("SORT_METHOD", bAsc ? "ASC" : "DESC");
-                IList<DeliveryMan> deliveryman_list1 = mSqlMapper.QueryForList<DeliveryMan>("Manager.SelectDeliveryManOrderBy", ht);
-                return deliveryman_list1;
+                return mSqlMapper.QueryForList<DeliveryMan>("Manager.SelectDeliveryManOrderBy", ht);
             }
             catch (Exception e)
             {

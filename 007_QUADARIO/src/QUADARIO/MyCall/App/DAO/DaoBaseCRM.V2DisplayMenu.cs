@@ -73,7 +73,7 @@ namespace QUADARIO.MyCall.App.DAO
                 if (GOODS_OPTION_ID != null)    hashtable.Add("GOODS_OPTION_ID", GOODS_OPTION_ID);
 
                 // 2. SqlMap으로 Query를 실행하고 결과를 받아옴
-                IList<V2GoodsOption> list = (IList<V2GoodsOption>)mSqlMapper.QueryForList<V2GoodsOption>("V2Goods.SelectGoodsOption", hashtable);
+                IList<V2GoodsOption> list = mSqlMapper.QueryForList<V2GoodsOption>("V2Goods.SelectGoodsOption", hashtable);
                 // No match and a null list both give null, the same as the exception path. A
                 // caller cannot tell "not found" from "failed" by the return value alone.
                 if (list == null || list.Count < 1)

@@ -74,7 +74,7 @@ namespace QUADARIO.MyCall.App.DAO
             {
                 // The keys in ht must match the parameter names used by the mapped statement. The
                 // Hashtable is passed through unchanged.
-                deliveryAreas = (IList<Zipcode>)mSqlMapper.QueryForList<Zipcode>("DeliveryArea.SelectLotNoZipCode", ht);
+                deliveryAreas = mSqlMapper.QueryForList<Zipcode>("DeliveryArea.SelectLotNoZipCode", ht);
             }
             catch (Exception ex)
             {
@@ -95,7 +95,7 @@ namespace QUADARIO.MyCall.App.DAO
             {
                 // This query uses the same ht convention as the lot-number lookup, but under the
                 // EupMyeonDong statement.
-                deliveryAreas = (IList<Zipcode>)mSqlMapper.QueryForList<Zipcode>("DeliveryArea.SelectZipCode_EupMyeonDong", ht);
+                deliveryAreas = mSqlMapper.QueryForList<Zipcode>("DeliveryArea.SelectZipCode_EupMyeonDong", ht);
             }
             catch (Exception ex)
             {
@@ -114,7 +114,7 @@ namespace QUADARIO.MyCall.App.DAO
             IList<Zipcode> deliveryAreas = null;
             try
             {
-                deliveryAreas = (IList<Zipcode>)mSqlMapper.QueryForList<Zipcode>("DeliveryArea.SelectSigugunZipCode", ht);
+                deliveryAreas = mSqlMapper.QueryForList<Zipcode>("DeliveryArea.SelectSigugunZipCode", ht);
             }
             catch (Exception ex)
             {
@@ -136,7 +136,7 @@ namespace QUADARIO.MyCall.App.DAO
             IList<Zipcode> deliveryAreas = null;
             try
             {
-                deliveryAreas = (IList<Zipcode>)mSqlMapper.QueryForList<Zipcode>("DeliveryArea.SelectPostalZipCode", ht);
+                deliveryAreas = mSqlMapper.QueryForList<Zipcode>("DeliveryArea.SelectPostalZipCode", ht);
             }
             catch (Exception ex)
             {
@@ -160,7 +160,7 @@ namespace QUADARIO.MyCall.App.DAO
             {
                 // The ZipCode statements here are a separate group from the DeliveryArea
                 // statements above, though the two groups have similarly named queries.
-                addressList = (IList<Zipcode>)mSqlMapper.QueryForList<Zipcode>("ZipCode.SelectLotNoZipCode", ht);
+                addressList = mSqlMapper.QueryForList<Zipcode>("ZipCode.SelectLotNoZipCode", ht);
             }
             catch (Exception ex)
             {
@@ -180,7 +180,7 @@ namespace QUADARIO.MyCall.App.DAO
 
             try
             {
-                addressList = (IList<Zipcode>)mSqlMapper.QueryForList<Zipcode>("ZipCode.SelectPostalZipCode", ht);
+                addressList = mSqlMapper.QueryForList<Zipcode>("ZipCode.SelectPostalZipCode", ht);
             }
             catch (Exception ex)
             {
@@ -202,7 +202,7 @@ namespace QUADARIO.MyCall.App.DAO
             {
                 // Callers can treat an empty list and a null result as different cases, since only
                 // null signals an error.
-                addressList = (IList<Zipcode>)mSqlMapper.QueryForList<Zipcode>("ZipCode.SelectAptByEupMyeonDong", ht);
+                addressList = mSqlMapper.QueryForList<Zipcode>("ZipCode.SelectAptByEupMyeonDong", ht);
             }
             catch (Exception ex)
             {
@@ -224,7 +224,7 @@ namespace QUADARIO.MyCall.App.DAO
             {
                 // Because the result is a list, several matching buildings can come back for one
                 // set of keys.
-                addressList = (IList<Zipcode>)mSqlMapper.QueryForList<Zipcode>("ZipCode.SelectBlgByEupMyeonDong", ht);
+                addressList = mSqlMapper.QueryForList<Zipcode>("ZipCode.SelectBlgByEupMyeonDong", ht);
             }
             catch (Exception ex)
             {

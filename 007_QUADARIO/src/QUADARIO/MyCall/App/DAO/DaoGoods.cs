@@ -49,8 +49,7 @@ namespace QUADARIO.MyCall.App.DAO
             {
                 // The empty Hashtable passes no conditions to the mapped statement.
                 Hashtable ht = new Hashtable();
-                IList<V2GoodsCategory> mcList = (IList<V2GoodsCategory>)mSqlMapper.QueryForList<V2GoodsCategory>("V2GoodsImport.SelectGoodsCategory", ht);
-                return mcList;
+                return mSqlMapper.QueryForList<V2GoodsCategory>("V2GoodsImport.SelectGoodsCategory", ht);
             }
             catch (Exception ex)
             {
@@ -67,8 +66,7 @@ namespace QUADARIO.MyCall.App.DAO
             try
             {
                 Hashtable ht = new Hashtable();
-                IList<V2Goods> tmList = (IList<V2Goods>)mSqlMapper.QueryForList<V2Goods>("V2GoodsImport.SelectGoods", ht);
-                return tmList;
+                return mSqlMapper.QueryForList<V2Goods>("V2GoodsImport.SelectGoods", ht);
             }
             catch (Exception ex)
             {
@@ -83,8 +81,7 @@ namespace QUADARIO.MyCall.App.DAO
             try
             {
                 Hashtable ht = new Hashtable();
-                IList<V2GoodsOption> voList = (IList<V2GoodsOption>)mSqlMapper.QueryForList<V2GoodsOption>("V2GoodsImport.SelectGoodsOption", ht);
-                return voList;
+                return mSqlMapper.QueryForList<V2GoodsOption>("V2GoodsImport.SelectGoodsOption", ht);
             }
             catch (Exception ex)
             {
@@ -99,8 +96,7 @@ namespace QUADARIO.MyCall.App.DAO
             try
             {
                 Hashtable ht = new Hashtable();
-                IList<V2DisplayMenuCategoryExtend> list = (IList<V2DisplayMenuCategoryExtend>)mSqlMapper.QueryForList<V2DisplayMenuCategoryExtend>("V2GoodsImport.SelectDisplayMenuCategory", ht);
-                return list;
+                return mSqlMapper.QueryForList<V2DisplayMenuCategoryExtend>("V2GoodsImport.SelectDisplayMenuCategory", ht);
             }
             catch (Exception ex)
             {
@@ -115,8 +111,7 @@ namespace QUADARIO.MyCall.App.DAO
             try
             {
                 Hashtable ht = new Hashtable();
-                IList<V2DisplayMenuGoodsExtend> list = (IList<V2DisplayMenuGoodsExtend>)mSqlMapper.QueryForList<V2DisplayMenuGoodsExtend>("V2GoodsImport.SelectDisplayMenuGoods", ht);
-                return list;
+                return mSqlMapper.QueryForList<V2DisplayMenuGoodsExtend>("V2GoodsImport.SelectDisplayMenuGoods", ht);
             }
             catch (Exception ex)
             {
