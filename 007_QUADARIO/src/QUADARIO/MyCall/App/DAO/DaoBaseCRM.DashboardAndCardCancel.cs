@@ -34,17 +34,17 @@ namespace QUADARIO.MyCall.App.DAO
 
                 // The InProcess figures are built from this S-or-D list, and the Completed figures
                 // from the F list below.
-                IList<DashboardOrderItemData> dtCompleted = dt.Where (o => string.Compare (o.ORDER_STATUS, "S") == 0|| string.Compare (o.ORDER_STATUS, "D") == 0).ToList ();
-                IList<DashboardOrderItemData> dtCanceled = dt.Where (o => string.Compare (o.ORDER_STATUS, "F") == 0).ToList ();
+                IList<DashboardOrderItemData> dtInProcess = dt.Where (o => string.Compare (o.ORDER_STATUS, "S") == 0|| string.Compare (o.ORDER_STATUS, "D") == 0).ToList ();
+                IList<DashboardOrderItemData> dtCompleted = dt.Where (o => string.Compare (o.ORDER_STATUS, "F") == 0).ToList ();
 
                 // Orders whose ORDER_TYPE_SUB is "T" go to Togo whatever their ORDER_TYPE. For
                 // example, sub "T" with type "D" counts under Togo, not Delivery.
                 IList<DashboardOrderItemData> dtDeliveryAll = dtAll.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") != 0).ToList ();
-                IList<DashboardOrderItemData> dtDeliveryProcess = dtCompleted.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") != 0).ToList ();
-                IList<DashboardOrderItemData> dtDeliveryCompleted = dtCanceled.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") != 0).ToList ();
+                IList<DashboardOrderItemData> dtDeliveryProcess = dtInProcess.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") != 0).ToList ();
+                IList<DashboardOrderItemData> dtDeliveryCompleted = dtCompleted.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") != 0).ToList ();
                 IList<DashboardOrderItemData> dtTogoAll = dtAll.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") == 0).ToList ();
-                IList<DashboardOrderItemData> dtTogoProcess = dtCompleted.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") == 0).ToList ();
-				IList<DashboardOrderItemData> dtTogoCompleted = dtCanceled.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") == 0).ToList ();
+                IList<DashboardOrderItemData> dtTogoProcess = dtInProcess.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") == 0).ToList ();
+				IList<DashboardOrderItemData> dtTogoCompleted = dtCompleted.Where (o => string.Compare (o.ORDER_TYPE_SUB, "T") == 0).ToList ();
 
 				// The filter calls above already enumerate dt, so they run before this check is
 				// reached.
@@ -58,8 +58,8 @@ namespace QUADARIO.MyCall.App.DAO
                         All = new DashboardOrderCountData ()
                         {
                             All = dtAll.Count (),
-							InProcess = dtCompleted.Count (),
-                            Completed = dtCanceled.Count ()
+							InProcess = dtInProcess.Count (),
+                            Completed = dtCompleted.Count ()
                         },
                         Delivery = new DashboardOrderCountData ()
                         {
