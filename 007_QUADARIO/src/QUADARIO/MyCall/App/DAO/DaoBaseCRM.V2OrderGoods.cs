@@ -69,18 +69,18 @@ namespace QUADARIO.MyCall.App.DAO
                             // Goods are only gathered when the display category has a matching
                             // goods category. Without one, the list stays null and the category is
                             // shown with no goods.
-                            var v2DisplayMenuGoodss2 = v2GoodsCategory == null || v2DisplayMenuGoodss == null ? null :
+                            var v2CategoryDisplayMenuGoodss = v2GoodsCategory == null || v2DisplayMenuGoodss == null ? null :
                                  v2DisplayMenuGoodss.Where(
                                      (item) => (item.CATEGORY_DISPLAY_ORDER == v2DisplayMenuCategory.DISPLAY_ORDER)).ToList();
                             // A value of -1 makes the goods loop run zero times, which also keeps
-                            // the null v2DisplayMenuGoodss2 from being enumerated below.
-                            int goodsMax = v2DisplayMenuGoodss2 == null || v2DisplayMenuGoodss2.Count < 1 ?
-                                            -1 : v2DisplayMenuGoodss2.Last().DISPLAY_ORDER;
+                            // the null v2CategoryDisplayMenuGoodss from being enumerated below.
+                            int goodsMax = v2CategoryDisplayMenuGoodss == null || v2CategoryDisplayMenuGoodss.Count < 1 ?
+                                            -1 : v2CategoryDisplayMenuGoodss.Last().DISPLAY_ORDER;
                             for (int orderGoods = 0; orderGoods <= goodsMax; orderGoods++)
                             {
-                                var v2DisplayMenuGoodss3 = v2DisplayMenuGoodss2.Where(
+                                var v2DisplayMenuGoods = v2CategoryDisplayMenuGoodss.Where(
                                         (item) => (item.DISPLAY_ORDER == orderGoods)).FirstOrDefault();
-                                if (v2DisplayMenuGoodss3 == null)
+                                if (v2DisplayMenuGoods == null)
                                 {
                                     V2OrderDisplayGoods v2OrderDisplayGoods = new V2OrderDisplayGoods(orderGoods);
                                     v2OrderGoodss.Add(v2OrderDisplayGoods);
@@ -90,16 +90,16 @@ namespace QUADARIO.MyCall.App.DAO
                                     // A display entry whose GOODS_ID matches no active goods still
                                     // takes its slot, with null goods and null options.
                                     var v2Goods = v2Goodss == null ? null : v2Goodss.Where(
-                                        (item) => (item.GOODS_ID == v2DisplayMenuGoodss3.GOODS_ID)).FirstOrDefault();
+                                        (item) => (item.GOODS_ID == v2DisplayMenuGoods.GOODS_ID)).FirstOrDefault();
                                     // Options are matched to the goods by GOODS_ID only, from the
                                     // option list loaded once above, so there is no query per
                                     // cell.
-                                    var v2GoodsOption2s = v2Goods == null || v2GoodsOptions == null ? null :
+                                    var v2GoodsOptionsOfGoods = v2Goods == null || v2GoodsOptions == null ? null :
                                         v2GoodsOptions.Where(
                                             (item) => (item.GOODS_ID == v2Goods.GOODS_ID)).ToList();
 
                                     V2OrderDisplayGoods v2OrderDisplayGoods = new V2OrderDisplayGoods(
-                                        orderGoods, v2Goods, v2GoodsOption2s);
+                                        orderGoods, v2Goods, v2GoodsOptionsOfGoods);
                                     v2OrderGoodss.Add(v2OrderDisplayGoods);
                                 }
                             }
