@@ -25,16 +25,16 @@ namespace QUADARIO.MyCall.App.DAO
                 // many rows a single statement receives.
                 int unitCount = 70;
                 int totalCount = v2GoodsCategory.Count;
-                int res2 = 0;
-                List<List<V2GoodsCategory>> idsList = split<V2GoodsCategory>(v2GoodsCategory, unitCount);
-                foreach (List<V2GoodsCategory> ids in idsList)
+                int sentCount = 0;
+                List<List<V2GoodsCategory>> batches = split<V2GoodsCategory>(v2GoodsCategory, unitCount);
+                foreach (List<V2GoodsCategory> batch in batches)
                 {
-                    mSqlMapper.Insert("V2Goods.AddGoodsCategoryItemBulk", ids);
+                    mSqlMapper.Insert("V2Goods.AddGoodsCategoryItemBulk", batch);
                     // The result adds up batch sizes as they were sent, not a row count reported
                     // by the database.
-                    res2 += ids.Count;
+                    sentCount += batch.Count;
                 }
-                return res2;
+                return sentCount;
             }
             catch (Exception ex)
             {
@@ -300,15 +300,15 @@ namespace QUADARIO.MyCall.App.DAO
             {
                 int unitCount = 70;
                 int totalCount = v2GoodsList.Count;
-                int res2 = 0;
-                List<List<V2Goods>> idsList = split<V2Goods>(v2GoodsList, unitCount);
-                foreach (List<V2Goods> ids in idsList)
+                int sentCount = 0;
+                List<List<V2Goods>> batches = split<V2Goods>(v2GoodsList, unitCount);
+                foreach (List<V2Goods> batch in batches)
                 {
-                    mSqlMapper.Insert("V2Goods.AddGoodsItemBulk", ids);
-                    res2 += ids.Count;
+                    mSqlMapper.Insert("V2Goods.AddGoodsItemBulk", batch);
+                    sentCount += batch.Count;
                 }
 
-                return res2;
+                return sentCount;
             }
             catch (Exception ex)
             {
@@ -632,14 +632,14 @@ namespace QUADARIO.MyCall.App.DAO
             {
                 int unitCount = 70;
                 int totalCount = v2GoodsOptionList.Count;
-                int res2 = 0;
-                List<List<V2GoodsOption>> idsList = split<V2GoodsOption>(v2GoodsOptionList, unitCount);
-                foreach (List<V2GoodsOption> ids in idsList)
+                int sentCount = 0;
+                List<List<V2GoodsOption>> batches = split<V2GoodsOption>(v2GoodsOptionList, unitCount);
+                foreach (List<V2GoodsOption> batch in batches)
                 {
-                    mSqlMapper.Insert("V2Goods.AddGoodsOptionItemBulk", ids);
-                    res2 += ids.Count;
+                    mSqlMapper.Insert("V2Goods.AddGoodsOptionItemBulk", batch);
+                    sentCount += batch.Count;
                 }
-                return res2;
+                return sentCount;
             }
             catch (Exception ex)
             {
