@@ -704,7 +704,7 @@ namespace QUADARIO.MyCall.App.Model
                     {
                         // In legacy mode AMOUNT adds the line total (unit price times QTY) while
                         // PAYMENT adds the discounted line total.
-                        amount += (long)od.AMOUNT * od.QTY;
+                        amount += od.AMOUNT * od.QTY;
                         payment += od.DISCOUNTEDPRICE;
                     }
                 }
