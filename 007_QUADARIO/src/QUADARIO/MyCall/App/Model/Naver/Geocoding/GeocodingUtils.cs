@@ -219,13 +219,13 @@ namespace QUADARIO.MyCall.App.Model.Naver.Geocoding
                 // spaces are removed to give "123-4", which matches landLot, so "2층" is returned.
                 if (!string.IsNullOrEmpty(landLot))
                 {
-                    string subParttern2 = (string.IsNullOrEmpty(siGuGun) ? string.Empty : " " + siGuGun) +
+                    string dongPattern = (string.IsNullOrEmpty(siGuGun) ? string.Empty : " " + siGuGun) +
                     (string.IsNullOrEmpty(dongMyun) ? string.Empty : " " + dongMyun) +
                     (string.IsNullOrEmpty(ri) ? string.Empty : " " + ri);
-                    int subIndex2 = address.IndexOf(subParttern2);
-                    if (subIndex2 > 0)
+                    int dongIndex = address.IndexOf(dongPattern);
+                    if (dongIndex > 0)
                     {
-                        string subAddress = address.Substring(subIndex2 + subParttern2.Length).Trim();
+                        string subAddress = address.Substring(dongIndex + dongPattern.Length).Trim();
                         Match landLotMatch = Regex.Match(subAddress, LAND_ROT_PARTTERN);
                         if (landLotMatch != null && landLotMatch.Success)
                         {
@@ -247,21 +247,21 @@ namespace QUADARIO.MyCall.App.Model.Naver.Geocoding
                 {
                     // Used when lot matching failed or there was no lot number. Example: " 강남구
                     // 테헤란로 152" followed by "5층" gives "5층".
-                    string subParttern3 = (string.IsNullOrEmpty(siGuGun) ? string.Empty : " " + siGuGun) +
+                    string roadPattern = (string.IsNullOrEmpty(siGuGun) ? string.Empty : " " + siGuGun) +
                         " " + roadName +
                         (string.IsNullOrEmpty(buildingNumber) ? string.Empty : " " + buildingNumber);
-                    int subIndex3 = address.IndexOf(subParttern3);
-                    if (subIndex3 > 0)
+                    int roadIndex = address.IndexOf(roadPattern);
+                    if (roadIndex > 0)
                     {
-                        return address.Substring(subIndex3 + subParttern3.Length).Trim();
+                        return address.Substring(roadIndex + roadPattern.Length).Trim();
                     }
 
                     // siGuGun and buildingNumber go into the regex as written, around
                     // ROAD_NAME_PARTTERN, with flexible spacing.
-                    string subParttern4 = (string.IsNullOrEmpty(siGuGun) ? string.Empty : @"\s{1,}" + siGuGun) +
+                    string roadRegexPattern = (string.IsNullOrEmpty(siGuGun) ? string.Empty : @"\s{1,}" + siGuGun) +
                     ROAD_NAME_PARTTERN +
                     (string.IsNullOrEmpty(buildingNumber) ? string.Empty : @"\s{1,}" + buildingNumber) + @"\s{0,}";
-                    Match roadMatch = Regex.Match(address, subParttern4);
+                    Match roadMatch = Regex.Match(address, roadRegexPattern);
                     if (roadMatch != null && roadMatch.Success)
                     {
                         return address.Substring(roadMatch.Index + roadMatch.Value.Length).Trim();
