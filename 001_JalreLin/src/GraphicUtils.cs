@@ -31,9 +31,9 @@ namespace JalreLin
         private static Line shortenLine(Line line, int byPixels)
         {
             float length = (float)Math.Sqrt(Math.Pow(line.P1.X - line.P2.X, 2) + Math.Pow(line.P1.Y - line.P2.Y, 2));
-            float newLength = (length - byPixels) / length;
-            Point halfPoint = pointBetween(line.P1, line.P2, newLength);
-            return new Line(pointBetween(line.P1, line.P2, 1f - newLength), halfPoint);
+            float proportion = (length - byPixels) / length;
+            Point newP2 = pointBetween(line.P1, line.P2, proportion);
+            return new Line(pointBetween(line.P1, line.P2, 1f - proportion), newP2);
         }
 
         /// <summary>
