@@ -298,25 +298,25 @@ namespace MELTETIX.Library.UIControls.common
             
             // With flip false the apex is at top-centre and the base along the bottom. With flip
             // true the base runs along the top and the apex is at bottom-centre.
-            Point tip = flip
+            Point p1 = flip
                 ? new Point(bounds.X, bounds.Y)
                 : new Point(bounds.X + bounds.Width / 2, bounds.Y);
-            Point topRight = flip
+            Point p2 = flip
                 ? new Point(bounds.X + bounds.Width, bounds.Y)
                 : new Point(bounds.X, bounds.Y + bounds.Height);
-            Point bottomRight = flip
+            Point p3 = flip
                 ? new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height)
                 : new Point(bounds.X + bounds.Width, bounds.Y + bounds.Height);
 
             // Five points give four sides, and the curve loop then rounds all three corners,
-            // ending at the repeated tip.
+            // ending at the repeated p1.
             return createRoundedTriangle(new[]
             {
-                tip,
-                topRight,
-                bottomRight,
-                tip,
-                topRight
+                p1,
+                p2,
+                p3,
+                p1,
+                p2
             }, radius);
         }
 
