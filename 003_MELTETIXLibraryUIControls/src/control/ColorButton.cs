@@ -411,14 +411,14 @@ namespace MELTETIX.Library.UIControls.control
             
             pevent.Graphics.TextRenderingHint = TextRenderingHint.SystemDefault;
             
-            using (SolidBrush color = new SolidBrush(_color))
+            using (SolidBrush brush = new SolidBrush(_color))
             {
                 int halfBorder = _borderWidth / 2;
                 // When All is 1 the corners stay square: the whole client area is filled and the
                 // border is inset by halfBorder.
                 if (RoundRadius.All == 1)
                 {
-                    pevent.Graphics.FillRectangle(color, 0, 0, Width, Height);
+                    pevent.Graphics.FillRectangle(brush, 0, 0, Width, Height);
                     if (_borderWidth > 0)
                     {
                         pevent.Graphics.DrawRectangle(new Pen(_borderColor, halfBorder), halfBorder, halfBorder, Width - _borderWidth - halfBorder, Height - _borderWidth - halfBorder);
@@ -429,14 +429,14 @@ namespace MELTETIX.Library.UIControls.control
                     // Each radius is kept only while twice the radius plus the border is less than
                     // Height. Otherwise it becomes (Height - border - 1) / 2. Example: Height 40,
                     // border 1 and radius 25 give 51 >= 40, so 19 is used. Width is never checked.
-                    int cornor1 = RoundRadius.TopLeft * 2 + _borderWidth < Height ? RoundRadius.TopLeft : (Height - _borderWidth - 1) / 2;
-                    int cornor2 = RoundRadius.TopRight * 2 + _borderWidth < Height ? RoundRadius.TopRight : (Height - _borderWidth - 1) / 2;
-                    int cornor3 = RoundRadius.BottomLeft * 2 + _borderWidth < Height ? RoundRadius.BottomLeft : (Height - _borderWidth - 1) / 2;
-                    int cornor4 = RoundRadius.BottomRight * 2 + _borderWidth < Height ? RoundRadius.BottomRight : (Height - _borderWidth - 1) / 2;
+                    int topLeft = RoundRadius.TopLeft * 2 + _borderWidth < Height ? RoundRadius.TopLeft : (Height - _borderWidth - 1) / 2;
+                    int topRight = RoundRadius.TopRight * 2 + _borderWidth < Height ? RoundRadius.TopRight : (Height - _borderWidth - 1) / 2;
+                    int bottomLeft = RoundRadius.BottomLeft * 2 + _borderWidth < Height ? RoundRadius.BottomLeft : (Height - _borderWidth - 1) / 2;
+                    int bottomRight = RoundRadius.BottomRight * 2 + _borderWidth < Height ? RoundRadius.BottomRight : (Height - _borderWidth - 1) / 2;
                     // The corners are passed as top-left, top-right, bottom-right, bottom-left.
-                    using (GraphicsPath BorderPath = common.GraphicUtils.getRoundedRectangle(new Rectangle(halfBorder, halfBorder, Width - _borderWidth - halfBorder, Height - _borderWidth - halfBorder), cornor1, cornor2, cornor4, cornor3))
+                    using (GraphicsPath BorderPath = common.GraphicUtils.getRoundedRectangle(new Rectangle(halfBorder, halfBorder, Width - _borderWidth - halfBorder, Height - _borderWidth - halfBorder), topLeft, topRight, bottomRight, bottomLeft))
                     {
-                        pevent.Graphics.FillPath(color, BorderPath);
+                        pevent.Graphics.FillPath(brush, BorderPath);
                         if (_borderWidth > 0)
                         {
                             pevent.Graphics.DrawPath(new Pen(_borderColor, _borderWidth), BorderPath);
