@@ -145,25 +145,25 @@ namespace MELTETIX.Library.UIControls.control
         {
             try
             {
-                var SoftColor = this.Enabled ? OnColor : DisableOnColor == Color.Empty ? OnColor : DisableOnColor;
-                var BolderColor = this.Enabled ? OffColor : DisableOffColor == Color.Empty ? OffColor : DisableOffColor;
+                var onColor = this.Enabled ? OnColor : DisableOnColor == Color.Empty ? OnColor : DisableOnColor;
+                var offColor = this.Enabled ? OffColor : DisableOffColor == Color.Empty ? OffColor : DisableOffColor;
 
-                var fv = -1f;
+                var gapPixel = -1f;
 
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                g.FillRectangle(new SolidBrush(SoftColor), this.Height / 2 + fv, 0, this.Width - this.Height - fv, this.Height + fv);
-                g.FillPie(new SolidBrush(SoftColor), 0, 0, this.Height, this.Height + fv, -90, -180);
-                g.FillPie(new SolidBrush(SoftColor), this.Width - this.Height + fv, 0, this.Height, this.Height + fv, -90, 180);
+                g.FillRectangle(new SolidBrush(onColor), this.Height / 2 + gapPixel, 0, this.Width - this.Height - gapPixel, this.Height + gapPixel);
+                g.FillPie(new SolidBrush(onColor), 0, 0, this.Height, this.Height + gapPixel, -90, -180);
+                g.FillPie(new SolidBrush(onColor), this.Width - this.Height + gapPixel, 0, this.Height, this.Height + gapPixel, -90, 180);
                 if (On == true)
                 {
-                    g.FillEllipse(new SolidBrush(BolderColor), this.Width - this.Height + 3 + fv, 3, this.Height - 6, this.Height - 6 + fv);
+                    g.FillEllipse(new SolidBrush(offColor), this.Width - this.Height + 3 + gapPixel, 3, this.Height - 6, this.Height - 6 + gapPixel);
                 }
                 else
                 {
-                    g.FillPie(new SolidBrush(BolderColor), 3, 3, this.Height - 6, this.Height - 6 + fv, -90, -180);
-                    g.FillPie(new SolidBrush(BolderColor), this.Width - this.Height + 3 + fv, 3, this.Height - 6, this.Height - 6 + fv, -90, 180);
-                    g.FillRectangle(new SolidBrush(BolderColor), 3 + (this.Height - 6) / 2 + fv, 3, this.Width - this.Height - fv, this.Height - 6 + fv);
-                    g.FillEllipse(new SolidBrush(SoftColor), 5, 5, this.Height - 10, this.Height - 10 + fv);
+                    g.FillPie(new SolidBrush(offColor), 3, 3, this.Height - 6, this.Height - 6 + gapPixel, -90, -180);
+                    g.FillPie(new SolidBrush(offColor), this.Width - this.Height + 3 + gapPixel, 3, this.Height - 6, this.Height - 6 + gapPixel, -90, 180);
+                    g.FillRectangle(new SolidBrush(offColor), 3 + (this.Height - 6) / 2 + gapPixel, 3, this.Width - this.Height - gapPixel, this.Height - 6 + gapPixel);
+                    g.FillEllipse(new SolidBrush(onColor), 5, 5, this.Height - 10, this.Height - 10 + gapPixel);
                 }
             }
             catch (Exception)
@@ -174,22 +174,22 @@ namespace MELTETIX.Library.UIControls.control
         {
             try
             {
-                var SoftColor = this.Enabled ? OnColor : DisableOnColor == Color.Empty ? OnColor : DisableOnColor;
-                var BolderColor = this.Enabled ? OffColor : DisableOffColor == Color.Empty ? OffColor : DisableOffColor;
+                var onColor = this.Enabled ? OnColor : DisableOnColor == Color.Empty ? OnColor : DisableOnColor;
+                var offColor = this.Enabled ? OffColor : DisableOffColor == Color.Empty ? OffColor : DisableOffColor;
 
-                var fv = -1f;
+                var gapPixel = -1f;
 
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                g.FillRectangle(new SolidBrush(SoftColor), this.Height / 2 + fv, 0, this.Width - this.Height - fv, this.Height + fv);
-                g.FillPie(new SolidBrush(SoftColor), 0, 0, this.Height, this.Height + fv, -90, -180);
-                g.FillPie(new SolidBrush(SoftColor), this.Width - this.Height + fv, 0, this.Height, this.Height + fv, -90, 180);
+                g.FillRectangle(new SolidBrush(onColor), this.Height / 2 + gapPixel, 0, this.Width - this.Height - gapPixel, this.Height + gapPixel);
+                g.FillPie(new SolidBrush(onColor), 0, 0, this.Height, this.Height + gapPixel, -90, -180);
+                g.FillPie(new SolidBrush(onColor), this.Width - this.Height + gapPixel, 0, this.Height, this.Height + gapPixel, -90, 180);
                 if (On == true)
                 {
-                    g.FillEllipse(new SolidBrush(BolderColor), this.Width - this.Height + 3 + fv, 3, this.Height - 6, this.Height - 6 + fv);
+                    g.FillEllipse(new SolidBrush(offColor), this.Width - this.Height + 3 + gapPixel, 3, this.Height - 6, this.Height - 6 + gapPixel);
                 }
                 else
                 {
-                    g.FillEllipse(new SolidBrush(BolderColor), 3 + fv, 3, this.Height - 6, this.Height - 6 + fv);
+                    g.FillEllipse(new SolidBrush(offColor), 3 + gapPixel, 3, this.Height - 6, this.Height - 6 + gapPixel);
                 }
             }
             catch (Exception)
