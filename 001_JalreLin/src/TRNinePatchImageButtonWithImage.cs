@@ -785,7 +785,7 @@ namespace JalreLin
                                 if (!String.IsNullOrEmpty(m_strSubText))
                                 {
                                     // The sub-caption starts 4 px after the main caption.
-                                    float y2 = pt.X + strSize.Width + 4;
+                                    float x2 = pt.X + strSize.Width + 4;
                                     if (m_SubFont == null)
                                     {
                                         m_SubFont = new Font(Font.Name, 12, FontStyle.Regular);
@@ -794,11 +794,11 @@ namespace JalreLin
 
                                     if (this.Image != null)
                                     {
-                                        pt = new PointF(y2, Image.Height / 2 - strSize.Height / 2);
+                                        pt = new PointF(x2, Image.Height / 2 - strSize.Height / 2);
                                     }
                                     else
                                     {
-                                        pt = new PointF(y2, this.Height / 2 - strSize.Height / 2);
+                                        pt = new PointF(x2, this.Height / 2 - strSize.Height / 2);
                                     }
                                     pe.Graphics.DrawString(m_strSubText, m_SubFont, sb, pt.X + mDrawTextMargin.X, pt.Y + mDrawTextMargin.Y);
                                 }
