@@ -53,17 +53,17 @@ namespace MELTETIX.Library.UIControls.control
                 // A pen is centred on its path, so insetting by half the width and shrinking by
                 // the full width keeps the stroke inside. Example: width 4 on 100x40 gives a
                 // rectangle at (2,2), 96x36.
-                int c = RoundBorderWidth / 2;
+                int halfRoundBorderWidth = RoundBorderWidth / 2;
                 
                 if (RoundRadius == 0)
                 {
                     // With radius 0 only the border is drawn; the inside shows the background from
                     // OnPaintBackground, not FillColor.
-                    pevent.Graphics.DrawRectangle(new Pen(Enabled ? RoundColor : DisabledRoundColor, RoundBorderWidth), c, c, this.Width - RoundBorderWidth, this.Height - RoundBorderWidth);
+                    pevent.Graphics.DrawRectangle(new Pen(Enabled ? RoundColor : DisabledRoundColor, RoundBorderWidth), halfRoundBorderWidth, halfRoundBorderWidth, this.Width - RoundBorderWidth, this.Height - RoundBorderWidth);
                 }
                 else
                 {
-                    using (GraphicsPath path = GraphicUtils.getRoundedRectPath(new Rectangle(c, c, this.Width - RoundBorderWidth, this.Height - RoundBorderWidth), RoundRadius))
+                    using (GraphicsPath path = GraphicUtils.getRoundedRectPath(new Rectangle(halfRoundBorderWidth, halfRoundBorderWidth, this.Width - RoundBorderWidth, this.Height - RoundBorderWidth), RoundRadius))
                     {
                         // The fill comes before the border so the stroke stays on top.
                         pevent.Graphics.FillPath(new SolidBrush(Enabled ? FillColor : DisabledFillColor), path);
