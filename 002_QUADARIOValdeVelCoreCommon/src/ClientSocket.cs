@@ -42,10 +42,10 @@ namespace QUADARIO.ValdeVel.Core.Common
             {
                 if (this.socket == null) return false;
 
-                bool IsConnected1 = this.socket.Poll(1000, SelectMode.SelectRead);
-                bool IsConnected2 = (this.socket.Available == 0);
+                bool readable = this.socket.Poll(1000, SelectMode.SelectRead);
+                bool noData = (this.socket.Available == 0);
 
-                if (IsConnected1 & IsConnected2)
+                if (readable & noData)
                     return false;
 
                 return true;
