@@ -16,21 +16,21 @@ namespace NortaTra
 
         public int m_dwCookie;
 
-        public void OnRecvCatData(string a, short b)
+        public void OnRecvCatData(string cat_data, short req_type)
         {
             // Each sink is given only one of the two delegates, so a callback for the other event
             // finds null here and is dropped.
             if (m_OnRecvCatDataDelegate != null)
             {
-                m_OnRecvCatDataDelegate(a, b);
+                m_OnRecvCatDataDelegate(cat_data, req_type);
             }
         }
 
-        public void OnRecvArrvData(string a, short b)
+        public void OnRecvArrvData(string arrv_data, short req_type)
         {
             if (m_OnRecvArrvDataDelegate != null)
             {
-                m_OnRecvArrvDataDelegate(a, b);
+                m_OnRecvArrvDataDelegate(arrv_data, req_type);
             }
         }
 
