@@ -55,8 +55,7 @@ namespace JalreLin
                     return null;
                 }
 
-                Image img = Image.FromFile(strImageFilePathName);
-                return img;
+                return Image.FromFile(strImageFilePathName);
             } catch(Exception eErr)
             {
                 Console.WriteLine(eErr.Message);

@@ -144,8 +144,7 @@ namespace QUADARIO.ValdeVel.Core.Common
         
         public void Send(Data data)
         {
-            byte[] byteData = data.ToByte();
-            this.Send(byteData);
+            this.Send(data.ToByte());
         }
 
         public void Send(byte[] data)

@@ -47,8 +47,7 @@ namespace QUADARIO.ValdeVel.Core.Common
 
         public int Send(Data data)
         {
-            byte[] byteData = data.ToByte();
-            return this.Send(byteData);
+            return this.Send(data.ToByte());
         }
 
         public int Send(byte[] data)

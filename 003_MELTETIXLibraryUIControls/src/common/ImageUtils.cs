@@ -58,9 +58,7 @@ namespace MELTETIX.Library.UIControls.common
                     return null;
                 }
 
-                NinePatchImage trNinePatchImage = new NinePatchImage(image);
-
-                return trNinePatchImage;
+                return new NinePatchImage(image);
             }
             catch (System.Exception e)
             {
