@@ -136,7 +136,7 @@ namespace JalreLin
                 
                 if (RoundRadius == 0) 
                 {
-                    pevent.Graphics.DrawRectangle(new Pen(Enabled ? RoundColor : DisabledRoundColor, RoundBorderWidth), halfRoundBorderWidth, halfRoundBorderWidth, (int)(Width - RoundBorderWidth), (int)(Height - RoundBorderWidth));
+                    pevent.Graphics.DrawRectangle(new Pen(Enabled ? RoundColor : DisabledRoundColor, RoundBorderWidth), halfRoundBorderWidth, halfRoundBorderWidth, Width - RoundBorderWidth, Height - RoundBorderWidth);
                 }
                 else 
                 {

@@ -59,11 +59,11 @@ namespace QUADARIO.ValdeVel.Core.Common
 
         public bool Equals(ClientSocket c)
         {
-            if (c == ((ClientSocket)null))
+            if (c == null)
             {
                 return false;
             }
-            if (this == ((ClientSocket)null))
+            if (this == null)
             {
                 return false;
             }
@@ -98,7 +98,7 @@ namespace QUADARIO.ValdeVel.Core.Common
 
             IPEndPoint ipEndPoint = new IPEndPoint(ipAddress, port);
 
-            this.socket.BeginConnect(ipEndPoint, new AsyncCallback(this.OnConnect), (object)null);
+            this.socket.BeginConnect(ipEndPoint, new AsyncCallback(this.OnConnect), null);
             return true;
         }
 
@@ -154,7 +154,7 @@ namespace QUADARIO.ValdeVel.Core.Common
 
             try
             {
-                this.socket.BeginSend(data, 0, data.Length, SocketFlags.None, new AsyncCallback(this.OnSend), (object)null);
+                this.socket.BeginSend(data, 0, data.Length, SocketFlags.None, new AsyncCallback(this.OnSend), null);
             }
             catch (Exception ex)
             {

@@ -29,7 +29,7 @@ namespace NortaTra
             IConnectionPoint point = null;
             Guid riid = new Guid(new byte[] { 0x23, 0x3d, 0x80, 0xc3, 0x6f, 0x92, 0xbb, 0x49, 0x9f, 0x37, 0x74, 0x8f, 14, 0x8a, 0x8d, 3 });
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            m_ConnectionPoint = (IConnectionPoint)point;
+            m_ConnectionPoint = point;
             m_aEventSinkHelpers = new ArrayList();
         }
 
