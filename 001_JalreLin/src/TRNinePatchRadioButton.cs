@@ -510,14 +510,14 @@ namespace JalreLin
                 {
                     // Space release counts as a click only if the space press started on this
                     // control.
-                    if ((int)msg.WParam == 32)//space
+                    if ((int)msg.WParam == (int)Keys.Space)
                     {
                         OnMouseUp(null);
 
                         //release button with chance
                         PerformClick();
                     }
-                    else if ((int)msg.WParam == 27 || (int)msg.WParam == 9)//esc & tab
+                    else if ((int)msg.WParam == (int)Keys.Escape || (int)msg.WParam == (int)Keys.Tab)
                     {
                         // Esc or Tab released while space is held cancels the press without a
                         // click.
@@ -530,12 +530,12 @@ namespace JalreLin
             else if (msg.Msg == WM_KEYDOWN)
             {
                 // Space shows the pressed image and waits for release; Enter clicks at once.
-                if ((int)msg.WParam == 32)//space
+                if ((int)msg.WParam == (int)Keys.Space)
                 {
                     holdingSpace = true;
                     OnMouseDown(null);
                 }
-                else if ((int)msg.WParam == 13)//enter
+                else if ((int)msg.WParam == (int)Keys.Enter)
                 {
                     PerformClick();
                 }
