@@ -223,7 +223,7 @@ namespace QUADARIO.ValdeVel.Core.Common
             {
                 if ((1 <= (int)msgReceived.cmdCommand) && (9999 >= (int)msgReceived.cmdCommand))
                 {
-                    Send((Command)(msgReceived.cmdCommand + 10000), msgReceived.strUserId, null, null);
+                    Send(msgReceived.cmdCommand + (int)Command.RES_OFFSET, msgReceived.strUserId, null, null);
                 }
             }
         }

@@ -69,7 +69,7 @@ namespace QUADARIO.ValdeVel.Core.Common
             {
                 if (9999 >= (int)msgReceived.cmdCommand)
                 {
-                    Send((Command)(msgReceived.cmdCommand + 10000), msgReceived.strUserId, null, null);
+                    Send(msgReceived.cmdCommand + (int)Command.RES_OFFSET, msgReceived.strUserId, null, null);
                 }
             }
 
