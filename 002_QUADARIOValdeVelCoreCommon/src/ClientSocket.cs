@@ -198,10 +198,10 @@ namespace QUADARIO.ValdeVel.Core.Common
 
             try
             {
-                int iRx = this.socket.EndReceive(ar);
+                int received = this.socket.EndReceive(ar);
                 msgReceived = new Data(this.byteData);
 
-                if (iRx > 0)
+                if (received > 0)
                 {
                     this.byteData = new byte[MAX_DATA_SIZE];
                     this.socket.BeginReceive(this.byteData, 0, this.byteData.Length, SocketFlags.None, new AsyncCallback(this.OnReceive), this.socket);
