@@ -374,9 +374,9 @@ namespace MELTETIX.Library.UIControls.control
                     int SelectYGap = 3;
                     if (SelectMode == SelectDrawMode.BottomLineColor)
                     {
-                        using (var selectedTextBrush = new SolidBrush(this.SelectedForeColor))
+                        using (var selectedLineBrush = new SolidBrush(this.SelectedForeColor))
                         {
-                            pevent.Graphics.FillRectangle(selectedTextBrush, pevent.ClipRectangle.Left, pevent.ClipRectangle.Bottom - SelectYGap, pevent.ClipRectangle.Width, SelectYGap);
+                            pevent.Graphics.FillRectangle(selectedLineBrush, pevent.ClipRectangle.Left, pevent.ClipRectangle.Bottom - SelectYGap, pevent.ClipRectangle.Width, SelectYGap);
                         }
                     }
                 }
