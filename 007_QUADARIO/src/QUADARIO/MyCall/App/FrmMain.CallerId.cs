@@ -780,12 +780,12 @@ using TR.CydeNia.App.Printer;
                     return 1;
                 }
 
-                string port = Properties.Settings.Default.DELIVERY_APP_YOGIYO_OUT;
+                string portOut = Properties.Settings.Default.DELIVERY_APP_YOGIYO_OUT;
                 string portIn = Properties.Settings.Default.DELIVERY_APP_YOGIYO_IN;
-                if (string.IsNullOrEmpty(port) && string.IsNullOrEmpty(portIn))
+                if (string.IsNullOrEmpty(portOut) && string.IsNullOrEmpty(portIn))
                 {
                     return 10;
-                } else if (string.IsNullOrEmpty(port) || string.IsNullOrEmpty(portIn))
+                } else if (string.IsNullOrEmpty(portOut) || string.IsNullOrEmpty(portIn))
                 {
                     return -1;
                 }

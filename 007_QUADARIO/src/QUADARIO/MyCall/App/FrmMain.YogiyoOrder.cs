@@ -30,33 +30,33 @@ using TR.CydeNia.App.Printer;
             }
             try
             {
-                QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper store;
+                QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper orderPaper;
                 // A Yogiyo order built from a parsed slip carries the paper in customer and leaves
                 // store null, so customer wins here. The Coupang Eats handler tests store first
                 // instead.
                 if (orderYogiyo.customer == null)
                 {
-                    store = orderYogiyo.store;
+                    orderPaper = orderYogiyo.store;
                 }
                 else
                 {
-                    store = orderYogiyo.customer;
+                    orderPaper = orderYogiyo.customer;
                 }
-                if (store != null)
+                if (orderPaper != null)
                 {
                     QUADARIO.MyCall.App.Yogiyo.YogiyoOrderManager manager = new QUADARIO.MyCall.App.Yogiyo.YogiyoOrderManager();
                     // Korea Standard Time is UTC+9 with no daylight saving, so this gives Korean
                     // local time whatever the machine's zone is. The value is never read below,
                     // and ORDER_DATE takes DateTime.Now instead.
                     DateTime time = DateTime.UtcNow.AddHours(9.0);
-                    QUADARIO.MyCall.App.Model.DeliveryAppHistory history = manager.findDeliveryAppHistoryByOrderPaper(store);
+                    QUADARIO.MyCall.App.Model.DeliveryAppHistory history = manager.findDeliveryAppHistoryByOrderPaper(orderPaper);
                     // A history row means this platform order number was saved before. If it is
                     // still among orders in processing, the order is skipped with only a toast. If
                     // it is not, the user is asked, with No as the default button, so a stray
                     // Enter does not save it twice.
                     if (history != null)
                     {
-                        IList<QUADARIO.MyCall.App.Model.Order> list = this.mDao.SelectOrderListInProcessingAppOrder(store.orderNumber, null, null);
+                        IList<QUADARIO.MyCall.App.Model.Order> list = this.mDao.SelectOrderListInProcessingAppOrder(orderPaper.orderNumber, null, null);
                         if ((list != null) && (list.Count > 0))
                         {
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsInformation("이미 등록된 주문입니다.\r\n주문번호 : " + history.ORDER_NO_MYBELL, 0x1388);
@@ -69,91 +69,91 @@ using TR.CydeNia.App.Printer;
                     }
                     // A null split result is allowed. The whole raw address then goes into the
                     // detail field and the main field stays empty.
-                    QUADARIO.MyCall.App.Utils.AddressUtils.AddressPart part = QUADARIO.MyCall.App.Utils.AddressUtils.splitAddressLandLotBased(store.landLotBasedAddress, false);
-                    QUADARIO.MyCall.App.Utils.AddressUtils.AddressPart part2 = QUADARIO.MyCall.App.Utils.AddressUtils.splitAddressRoadName(store.roadNameAddress, false);
+                    QUADARIO.MyCall.App.Utils.AddressUtils.AddressPart addressPartLandLotBased = QUADARIO.MyCall.App.Utils.AddressUtils.splitAddressLandLotBased(orderPaper.landLotBasedAddress, false);
+                    QUADARIO.MyCall.App.Utils.AddressUtils.AddressPart addressPartRoadName = QUADARIO.MyCall.App.Utils.AddressUtils.splitAddressRoadName(orderPaper.roadNameAddress, false);
                     string orderNumber = FormOrder2.GenNewOrderNumber(this.mDao, "D");
-                    string oRDER_TYPE_SUB = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getOrderTypeToORDER_TYPE_SUB(store.orderTypeSub);
-                    string pAYMENT_METHOD = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getPAYMENT_METHOD(store);
+                    string orderTypeSub = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getOrderTypeToORDER_TYPE_SUB(orderPaper.orderTypeSub);
+                    string paymentMethod = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getPAYMENT_METHOD(orderPaper);
                     // Only a payment method of "P" gets a prepaid company code, and that code
                     // differs per platform: "PP002" here, "PP009" for Coupang Eats. Any other
                     // method stores an empty code.
-                    string str5 = (string.Compare(pAYMENT_METHOD, "P", true) == 0) ? "PP002" : string.Empty;
+                    string prepaidCompanyCode = (string.Compare(paymentMethod, "P", true) == 0) ? "PP002" : string.Empty;
                     // The phone is assumed non-null. A null phone throws here, and the outer catch
                     // reports the failure to the user.
-                    string str6 = store.phone.Replace("-", string.Empty);
-                    string str7 = (part == null) ? string.Empty : (part.main + " " + part.middle);
-                    string str8 = (part == null) ? store.landLotBasedAddress : part.sub;
-                    string str9 = (part2 == null) ? string.Empty : (part2.main + " " + part2.middle);
-                    string str10 = (part2 == null) ? store.roadNameAddress : part2.sub;
-                    string addressGubun = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getADDRESS_GUBUN(store);
+                    string orderTelNum = orderPaper.phone.Replace("-", string.Empty);
+                    string customerAddress1 = (addressPartLandLotBased == null) ? string.Empty : (addressPartLandLotBased.main + " " + addressPartLandLotBased.middle);
+                    string customerAddress2 = (addressPartLandLotBased == null) ? orderPaper.landLotBasedAddress : addressPartLandLotBased.sub;
+                    string roadNameAddress1 = (addressPartRoadName == null) ? string.Empty : (addressPartRoadName.main + " " + addressPartRoadName.middle);
+                    string roadNameAddress2 = (addressPartRoadName == null) ? orderPaper.roadNameAddress : addressPartRoadName.sub;
+                    string addressGubun = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getADDRESS_GUBUN(orderPaper);
                     // The display address prefers the road-name middle part when the address kind
                     // is "R" and the road split worked. Otherwise it uses the lot-based middle
                     // part, or empty.
-                    string str12 = ((string.Compare(addressGubun, "R", true) == 0) && (part2 != null)) ? part2.middle : ((part == null) ? string.Empty : part.middle);
+                    string displayAddress = ((string.Compare(addressGubun, "R", true) == 0) && (addressPartRoadName != null)) ? addressPartRoadName.middle : ((addressPartLandLotBased == null) ? string.Empty : addressPartLandLotBased.middle);
                     // Both operands test the same setting, so the result is "R" exactly when
                     // USE_RECOVERY_PLATE is "Y", ignoring case, and "N" otherwise.
-                    string rECOVERY_STATUS = ((string.Compare(Properties.Settings.Default.USE_RECOVERY_PLATE, "Y", true) == 0) && (string.Compare(Properties.Settings.Default.USE_RECOVERY_PLATE, "Y", true) == 0)) ? "R" : "N";
+                    string recoveryStatus = ((string.Compare(Properties.Settings.Default.USE_RECOVERY_PLATE, "Y", true) == 0) && (string.Compare(Properties.Settings.Default.USE_RECOVERY_PLATE, "Y", true) == 0)) ? "R" : "N";
                     // An existing customer is reused as found. Only a new customer gets the
                     // addresses from the slip, and both are then saved along with the raw
                     // addresses.
-                    QUADARIO.MyCall.App.Model.Customer customer = manager.findMybellCustomer(store);
+                    QUADARIO.MyCall.App.Model.Customer customer = manager.findMybellCustomer(orderPaper);
                     if (customer == null)
                     {
                         customer = new QUADARIO.MyCall.App.Model.Customer
                         {
-                            CUSTOMER_TEL_NUM = store.phone.Replace("-", string.Empty).Trim(),
+                            CUSTOMER_TEL_NUM = orderPaper.phone.Replace("-", string.Empty).Trim(),
                             CUSTOMER_NAME = string.Empty,
                             ZIPCODE = string.Empty,
-                            CUSTOMER_ADDRESS_1 = str7,
-                            CUSTOMER_ADDRESS_2 = str8,
-                            DISPLAY_ADDR = str12,
+                            CUSTOMER_ADDRESS_1 = customerAddress1,
+                            CUSTOMER_ADDRESS_2 = customerAddress2,
+                            DISPLAY_ADDR = displayAddress,
                             BLD_ADDR_FLAG = string.Empty,
                             NEW_ZIPCODE = string.Empty,
-                            ROAD_NAME_ADDRESS_1 = str9,
-                            ROAD_NAME_ADDRESS_2 = str10,
+                            ROAD_NAME_ADDRESS_1 = roadNameAddress1,
+                            ROAD_NAME_ADDRESS_2 = roadNameAddress2,
                             ADDRESS_GUBUN = addressGubun,
                             CURRPOINT = 0
                         };
                     }
-                    manager.saveMybellCustomer(customer, store.landLotBasedAddress, store.roadNameAddress);
+                    manager.saveMybellCustomer(customer, orderPaper.landLotBasedAddress, orderPaper.roadNameAddress);
                     // The product code passed to the V2 goods builder is always empty here.
                     string productCode = "";
                     QUADARIO.MyCall.App.Model.Order order = new QUADARIO.MyCall.App.Model.Order
                     {
                         ORDER_NO = orderNumber,
-                        ORDER_NO_SUB = store.orderNumber,
-                        ORDER_NO_SUB2 = string.IsNullOrEmpty(store.orderTogoNumber) ? store.orderSerialNumber : store.orderTogoNumber,
+                        ORDER_NO_SUB = orderPaper.orderNumber,
+                        ORDER_NO_SUB2 = string.IsNullOrEmpty(orderPaper.orderTogoNumber) ? orderPaper.orderSerialNumber : orderPaper.orderTogoNumber,
                         CUSTOMER_TEL_NUM = customer.CUSTOMER_TEL_NUM,
                         ZIPCODE = string.Empty,
-                        CUSTOMER_ADDRESS_1 = str7,
-                        CUSTOMER_ADDRESS_2 = str8,
+                        CUSTOMER_ADDRESS_1 = customerAddress1,
+                        CUSTOMER_ADDRESS_2 = customerAddress2,
                         NEW_ZIPCODE = string.Empty,
-                        ROAD_NAME_ADDRESS_1 = str9,
-                        ROAD_NAME_ADDRESS_2 = str10,
+                        ROAD_NAME_ADDRESS_1 = roadNameAddress1,
+                        ROAD_NAME_ADDRESS_2 = roadNameAddress2,
                         ADDRESS_GUBUN = addressGubun,
-                        DISPLAY_ADDR = str12,
-                        PAYMENT_METHOD = pAYMENT_METHOD,
+                        DISPLAY_ADDR = displayAddress,
+                        PAYMENT_METHOD = paymentMethod,
                         ORDER_TYPE = "D",
-                        ORDER_TYPE_SUB = oRDER_TYPE_SUB,
+                        ORDER_TYPE_SUB = orderTypeSub,
                         ORDER_PACKAGE_FLAG = "",
-                        ORDERED_STORE_NAME = store.orderStore,
-                        AMOUNT = store.amount,
-                        PAYMENT = store.amount,
+                        ORDERED_STORE_NAME = orderPaper.orderStore,
+                        AMOUNT = orderPaper.amount,
+                        PAYMENT = orderPaper.amount,
                         DISCOUNT = 0,
                         DISCOUNT_TYPE = "W",
                         ORDER_DATE = DateTime.Now,
-                        ORDER_MEMO = store.request,
+                        ORDER_MEMO = orderPaper.request,
                         ORDER_STATUS = "S",
-                        PREPAIDCMPCODE = str5,
+                        PREPAIDCMPCODE = prepaidCompanyCode,
                         MPAIDPOINT = 0,
-                        RECOVERY_STATUS = rECOVERY_STATUS,
+                        RECOVERY_STATUS = recoveryStatus,
                         CUSTOMER_NAME = string.Empty,
-                        mLstOrderDetail = (QUADARIO.MyCall.App.Program.UseV2 ? null : manager.getMybellOrderDetail(orderNumber, store)),
-                        OrderGoodsList = QUADARIO.MyCall.App.Program.UseV2 ? manager.getMybellV2OrderGoods(orderNumber, store, oRDER_TYPE_SUB, productCode) : null,
+                        mLstOrderDetail = (QUADARIO.MyCall.App.Program.UseV2 ? null : manager.getMybellOrderDetail(orderNumber, orderPaper)),
+                        OrderGoodsList = QUADARIO.MyCall.App.Program.UseV2 ? manager.getMybellV2OrderGoods(orderNumber, orderPaper, orderTypeSub, productCode) : null,
                         ORDER_FROM = QUADARIO.MyCall.App.Yogiyo.YogiyoOrderManager.NAME,
-                        ORDER_TEL_NUM = str6,
-                        LAND_LOT_BASED_ADDRESS = store.landLotBasedAddress,
-                        ROAD_NAME_ADDRESS = store.roadNameAddress
+                        ORDER_TEL_NUM = orderTelNum,
+                        LAND_LOT_BASED_ADDRESS = orderPaper.landLotBasedAddress,
+                        ROAD_NAME_ADDRESS = orderPaper.roadNameAddress
                     };
                     if (QUADARIO.MyCall.App.Program.UseV2)
                     {
@@ -172,10 +172,10 @@ using TR.CydeNia.App.Printer;
                                 if (goods != null)
                                 {
                                     goods.ORDER_NO = order.ORDER_NO;
-                                    int num3 = this.mDao.V2SaveOrderGoods(goods);
-                                    if (num3 < 0)
+                                    int saveResult = this.mDao.V2SaveOrderGoods(goods);
+                                    if (saveResult < 0)
                                     {
-                                        QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, num3), 0x2710);
+                                        QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, saveResult), 0x2710);
                                     }
                                 }
                             }
@@ -185,10 +185,10 @@ using TR.CydeNia.App.Printer;
                                 // V2InsertOrderGoodsHistory.
                                 if (order != null)
                                 {
-                                    int num4 = this.mDao.V2InsertOrderGoodsHistory(goods2, 1);
-                                    if (num4 < 0)
+                                    int historyResult = this.mDao.V2InsertOrderGoodsHistory(goods2, 1);
+                                    if (historyResult < 0)
                                     {
-                                        QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods2.DISPLAY_ORDER, goods2.NAME, num4), 0x2710);
+                                        QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods2.DISPLAY_ORDER, goods2.NAME, historyResult), 0x2710);
                                     }
                                 }
                             }
@@ -204,11 +204,11 @@ using TR.CydeNia.App.Printer;
                         }
                         foreach (QUADARIO.MyCall.App.Model.OrderDetail detail2 in order.mLstOrderDetail)
                         {
-                            QUADARIO.MyCall.App.Model.OrderDetailHistory o = new QUADARIO.MyCall.App.Model.OrderDetailHistory();
-                            if (o.SetData(detail2, 1))
+                            QUADARIO.MyCall.App.Model.OrderDetailHistory detailHistory = new QUADARIO.MyCall.App.Model.OrderDetailHistory();
+                            if (detailHistory.SetData(detail2, 1))
                             {
-                                o.NO = 1;
-                                this.mDao.SaveOrderDetailHistory(o);
+                                detailHistory.NO = 1;
+                                this.mDao.SaveOrderDetailHistory(detailHistory);
                             }
                         }
                     }
@@ -502,18 +502,18 @@ using TR.CydeNia.App.Printer;
                 {
                     return 1;
                 }
-                string dELIVERY_APP_COUPANGEATS_OUT = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_OUT;
-                string dELIVERY_APP_COUPANGEATS_IN = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_IN;
-                if (string.IsNullOrEmpty(dELIVERY_APP_COUPANGEATS_OUT) && string.IsNullOrEmpty(dELIVERY_APP_COUPANGEATS_IN))
+                string portOut = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_OUT;
+                string portIn = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_IN;
+                if (string.IsNullOrEmpty(portOut) && string.IsNullOrEmpty(portIn))
                 {
                     return 10;
                 }
-                if (string.IsNullOrEmpty(dELIVERY_APP_COUPANGEATS_OUT) || string.IsNullOrEmpty(dELIVERY_APP_COUPANGEATS_IN))
+                if (string.IsNullOrEmpty(portOut) || string.IsNullOrEmpty(portIn))
                 {
                     return -1;
                 }
                 // Only the IN port is opened, at 9600 baud. OUT must be set but is not used here.
-                this.mCoupangEatsSerialPrintParser = this.createOrderAppSerialPrintParser(dELIVERY_APP_COUPANGEATS_IN, 0x2580, new SerialPrintParser2.ReceivedPageEventHandler(this.ReceivedPageCoupangEatsEventHandler));
+                this.mCoupangEatsSerialPrintParser = this.createOrderAppSerialPrintParser(portIn, 0x2580, new SerialPrintParser2.ReceivedPageEventHandler(this.ReceivedPageCoupangEatsEventHandler));
                 if (this.mCoupangEatsSerialPrintParser.open() < 0)
                 {
                     return -2;
@@ -535,24 +535,24 @@ using TR.CydeNia.App.Printer;
             }
             try
             {
-                QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper store;
+                QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper orderPaper;
                 // Unlike Yogiyo, the store paper wins when both are present.
                 if (orderCoupangEats.store == null)
                 {
-                    store = orderCoupangEats.customer;
+                    orderPaper = orderCoupangEats.customer;
                 }
                 else
                 {
-                    store = orderCoupangEats.store;
+                    orderPaper = orderCoupangEats.store;
                 }
-                if (store != null)
+                if (orderPaper != null)
                 {
                     QUADARIO.MyCall.App.CoupangEats.CoupangEatsOrderManager manager = new QUADARIO.MyCall.App.CoupangEats.CoupangEatsOrderManager();
                     DateTime time = DateTime.UtcNow.AddHours(9.0);
-                    QUADARIO.MyCall.App.Model.DeliveryAppHistory history = manager.findDeliveryAppHistoryByOrderPaper(store);
+                    QUADARIO.MyCall.App.Model.DeliveryAppHistory history = manager.findDeliveryAppHistoryByOrderPaper(orderPaper);
                     if (history != null)
                     {
-                        IList<QUADARIO.MyCall.App.Model.Order> list = this.mDao.SelectOrderListInProcessingAppOrder(store.orderNumber, null, null);
+                        IList<QUADARIO.MyCall.App.Model.Order> list = this.mDao.SelectOrderListInProcessingAppOrder(orderPaper.orderNumber, null, null);
                         if ((list != null) && (list.Count > 0))
                         {
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsInformation("이미 등록된 주문입니다.\r\n주문번호 : " + history.ORDER_NO_MYBELL, 0x1388);
@@ -563,80 +563,80 @@ using TR.CydeNia.App.Printer;
                             return;
                         }
                     }
-                    QUADARIO.MyCall.App.Utils.AddressUtils.AddressPart part = QUADARIO.MyCall.App.Utils.AddressUtils.splitAddressLandLotBased(store.landLotBasedAddress, false);
-                    QUADARIO.MyCall.App.Utils.AddressUtils.AddressPart part2 = QUADARIO.MyCall.App.Utils.AddressUtils.splitAddressRoadName(store.roadNameAddress, false);
+                    QUADARIO.MyCall.App.Utils.AddressUtils.AddressPart addressPartLandLotBased = QUADARIO.MyCall.App.Utils.AddressUtils.splitAddressLandLotBased(orderPaper.landLotBasedAddress, false);
+                    QUADARIO.MyCall.App.Utils.AddressUtils.AddressPart addressPartRoadName = QUADARIO.MyCall.App.Utils.AddressUtils.splitAddressRoadName(orderPaper.roadNameAddress, false);
                     string orderNumber = FormOrder2.GenNewOrderNumber(this.mDao, "D");
-                    string oRDER_TYPE_SUB = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getOrderTypeToORDER_TYPE_SUB(store.orderTypeSub);
-                    string pAYMENT_METHOD = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getPAYMENT_METHOD(store);
-                    string str5 = (string.Compare(pAYMENT_METHOD, "P", true) == 0) ? "PP009" : string.Empty;
-                    string str6 = store.phone.Replace("-", string.Empty);
-                    string str7 = (part == null) ? string.Empty : (part.main + " " + part.middle);
-                    string str8 = (part == null) ? store.landLotBasedAddress : part.sub;
-                    string str9 = (part2 == null) ? string.Empty : (part2.main + " " + part2.middle);
-                    string str10 = (part2 == null) ? store.roadNameAddress : part2.sub;
-                    string addressGubun = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getADDRESS_GUBUN(store);
-                    string str12 = ((string.Compare(addressGubun, "R", true) == 0) && (part2 != null)) ? part2.middle : ((part == null) ? string.Empty : part.middle);
+                    string orderTypeSub = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getOrderTypeToORDER_TYPE_SUB(orderPaper.orderTypeSub);
+                    string paymentMethod = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getPAYMENT_METHOD(orderPaper);
+                    string prepaidCompanyCode = (string.Compare(paymentMethod, "P", true) == 0) ? "PP009" : string.Empty;
+                    string orderTelNum = orderPaper.phone.Replace("-", string.Empty);
+                    string customerAddress1 = (addressPartLandLotBased == null) ? string.Empty : (addressPartLandLotBased.main + " " + addressPartLandLotBased.middle);
+                    string customerAddress2 = (addressPartLandLotBased == null) ? orderPaper.landLotBasedAddress : addressPartLandLotBased.sub;
+                    string roadNameAddress1 = (addressPartRoadName == null) ? string.Empty : (addressPartRoadName.main + " " + addressPartRoadName.middle);
+                    string roadNameAddress2 = (addressPartRoadName == null) ? orderPaper.roadNameAddress : addressPartRoadName.sub;
+                    string addressGubun = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.getADDRESS_GUBUN(orderPaper);
+                    string displayAddress = ((string.Compare(addressGubun, "R", true) == 0) && (addressPartRoadName != null)) ? addressPartRoadName.middle : ((addressPartLandLotBased == null) ? string.Empty : addressPartLandLotBased.middle);
                     // The store name is taken from the customer paper when it is non-empty,
                     // otherwise from the store paper, otherwise null.
-                    string str13 = ((orderCoupangEats.customer == null) || string.IsNullOrEmpty(orderCoupangEats.customer.orderStore)) ? ((orderCoupangEats.store == null) ? null : orderCoupangEats.store.orderStore) : orderCoupangEats.customer.orderStore;
-                    string rECOVERY_STATUS = ((string.Compare(Properties.Settings.Default.USE_RECOVERY_PLATE, "Y", true) == 0) && (string.Compare(Properties.Settings.Default.USE_RECOVERY_PLATE, "Y", true) == 0)) ? "R" : "N";
-                    QUADARIO.MyCall.App.Model.Customer customer = manager.findMybellCustomer(store);
+                    string orderedStoreName = ((orderCoupangEats.customer == null) || string.IsNullOrEmpty(orderCoupangEats.customer.orderStore)) ? ((orderCoupangEats.store == null) ? null : orderCoupangEats.store.orderStore) : orderCoupangEats.customer.orderStore;
+                    string recoveryStatus = ((string.Compare(Properties.Settings.Default.USE_RECOVERY_PLATE, "Y", true) == 0) && (string.Compare(Properties.Settings.Default.USE_RECOVERY_PLATE, "Y", true) == 0)) ? "R" : "N";
+                    QUADARIO.MyCall.App.Model.Customer customer = manager.findMybellCustomer(orderPaper);
                     if (customer == null)
                     {
                         customer = new QUADARIO.MyCall.App.Model.Customer
                         {
-                            CUSTOMER_TEL_NUM = store.phone.Replace("-", string.Empty).Trim(),
+                            CUSTOMER_TEL_NUM = orderPaper.phone.Replace("-", string.Empty).Trim(),
                             CUSTOMER_NAME = QUADARIO.MyCall.App.CoupangEats.CoupangEatsOrderManager.NAME,
                             ZIPCODE = string.Empty,
-                            CUSTOMER_ADDRESS_1 = str7,
-                            CUSTOMER_ADDRESS_2 = str8,
-                            DISPLAY_ADDR = str12,
+                            CUSTOMER_ADDRESS_1 = customerAddress1,
+                            CUSTOMER_ADDRESS_2 = customerAddress2,
+                            DISPLAY_ADDR = displayAddress,
                             BLD_ADDR_FLAG = string.Empty,
                             NEW_ZIPCODE = string.Empty,
-                            ROAD_NAME_ADDRESS_1 = str9,
-                            ROAD_NAME_ADDRESS_2 = str10,
+                            ROAD_NAME_ADDRESS_1 = roadNameAddress1,
+                            ROAD_NAME_ADDRESS_2 = roadNameAddress2,
                             ADDRESS_GUBUN = addressGubun,
                             CURRPOINT = 0
                         };
                     }
-                    manager.saveMybellCustomer(customer, store.landLotBasedAddress, store.roadNameAddress);
-                    string str15 = "";
+                    manager.saveMybellCustomer(customer, orderPaper.landLotBasedAddress, orderPaper.roadNameAddress);
+                    string productCode = "";
                     QUADARIO.MyCall.App.Model.Order order = new QUADARIO.MyCall.App.Model.Order
                     {
                         ORDER_NO = orderNumber,
-                        ORDER_NO_SUB = store.orderNumber,
-                        ORDER_NO_SUB2 = store.orderTogoNumber,
+                        ORDER_NO_SUB = orderPaper.orderNumber,
+                        ORDER_NO_SUB2 = orderPaper.orderTogoNumber,
                         CUSTOMER_TEL_NUM = customer.CUSTOMER_TEL_NUM,
                         ZIPCODE = string.Empty,
-                        CUSTOMER_ADDRESS_1 = str7,
-                        CUSTOMER_ADDRESS_2 = str8,
+                        CUSTOMER_ADDRESS_1 = customerAddress1,
+                        CUSTOMER_ADDRESS_2 = customerAddress2,
                         NEW_ZIPCODE = string.Empty,
-                        ROAD_NAME_ADDRESS_1 = str9,
-                        ROAD_NAME_ADDRESS_2 = str10,
+                        ROAD_NAME_ADDRESS_1 = roadNameAddress1,
+                        ROAD_NAME_ADDRESS_2 = roadNameAddress2,
                         ADDRESS_GUBUN = addressGubun,
-                        DISPLAY_ADDR = str12,
-                        PAYMENT_METHOD = pAYMENT_METHOD,
+                        DISPLAY_ADDR = displayAddress,
+                        PAYMENT_METHOD = paymentMethod,
                         ORDER_TYPE = "D",
-                        ORDER_TYPE_SUB = oRDER_TYPE_SUB,
+                        ORDER_TYPE_SUB = orderTypeSub,
                         ORDER_PACKAGE_FLAG = "",
-                        ORDERED_STORE_NAME = str13,
-                        AMOUNT = store.amount,
-                        PAYMENT = store.amount,
+                        ORDERED_STORE_NAME = orderedStoreName,
+                        AMOUNT = orderPaper.amount,
+                        PAYMENT = orderPaper.amount,
                         DISCOUNT = 0,
                         DISCOUNT_TYPE = "W",
                         ORDER_DATE = DateTime.Now,
-                        ORDER_MEMO = store.request,
+                        ORDER_MEMO = orderPaper.request,
                         ORDER_STATUS = "S",
-                        PREPAIDCMPCODE = str5,
+                        PREPAIDCMPCODE = prepaidCompanyCode,
                         MPAIDPOINT = 0,
-                        RECOVERY_STATUS = rECOVERY_STATUS,
+                        RECOVERY_STATUS = recoveryStatus,
                         CUSTOMER_NAME = string.Empty,
-                        mLstOrderDetail = (QUADARIO.MyCall.App.Program.UseV2 ? null : manager.getMybellOrderDetail(orderNumber, store)),
-                        OrderGoodsList = QUADARIO.MyCall.App.Program.UseV2 ? manager.getMybellV2OrderGoods(orderNumber, store, oRDER_TYPE_SUB, str15) : null,
+                        mLstOrderDetail = (QUADARIO.MyCall.App.Program.UseV2 ? null : manager.getMybellOrderDetail(orderNumber, orderPaper)),
+                        OrderGoodsList = QUADARIO.MyCall.App.Program.UseV2 ? manager.getMybellV2OrderGoods(orderNumber, orderPaper, orderTypeSub, productCode) : null,
                         ORDER_FROM = QUADARIO.MyCall.App.CoupangEats.CoupangEatsOrderManager.NAME,
-                        ORDER_TEL_NUM = str6,
-                        LAND_LOT_BASED_ADDRESS = store.landLotBasedAddress,
-                        ROAD_NAME_ADDRESS = store.roadNameAddress
+                        ORDER_TEL_NUM = orderTelNum,
+                        LAND_LOT_BASED_ADDRESS = orderPaper.landLotBasedAddress,
+                        ROAD_NAME_ADDRESS = orderPaper.roadNameAddress
                     };
                     if (QUADARIO.MyCall.App.Program.UseV2)
                     {
@@ -651,10 +651,10 @@ using TR.CydeNia.App.Printer;
                                 if (goods != null)
                                 {
                                     goods.ORDER_NO = order.ORDER_NO;
-                                    int num3 = this.mDao.V2SaveOrderGoods(goods);
-                                    if (num3 < 0)
+                                    int saveResult = this.mDao.V2SaveOrderGoods(goods);
+                                    if (saveResult < 0)
                                     {
-                                        QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, num3), 0x2710);
+                                        QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, saveResult), 0x2710);
                                     }
                                 }
                             }
@@ -662,10 +662,10 @@ using TR.CydeNia.App.Printer;
                             {
                                 if (order != null)
                                 {
-                                    int num4 = this.mDao.V2InsertOrderGoodsHistory(goods2, 1);
-                                    if (num4 < 0)
+                                    int historyResult = this.mDao.V2InsertOrderGoodsHistory(goods2, 1);
+                                    if (historyResult < 0)
                                     {
-                                        QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods2.DISPLAY_ORDER, goods2.NAME, num4), 0x2710);
+                                        QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", goods2.DISPLAY_ORDER, goods2.NAME, historyResult), 0x2710);
                                     }
                                 }
                             }
