@@ -605,7 +605,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
             for (int i = start; i < end; i++)
             {
-                DeliveryArea _tmp = lstDeliveryPlace[i];
+                DeliveryArea area = lstDeliveryPlace[i];
 
                 // The counter starts at 1 for each page, so the first area on any page lands on
                 // button imgBtnDong1 and buttons are numbered 1 to 8, matching
@@ -616,7 +616,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
                 if (Controls[btnName] != null)
                 {
-                    Controls[btnName].Text = _tmp.DELIVERY_AREA_TITLE.TrimEnd();
+                    Controls[btnName].Text = area.DELIVERY_AREA_TITLE.TrimEnd();
                     Controls[btnName].ForeColor = Color.White;
                 }
             }

@@ -64,15 +64,15 @@ namespace QUADARIO.MyCall.App.V2.Forms
                     Program.g_ReserveNotifyMgr.AddReserveNotify(this.mNewOrder.ORDER_NO, this.m_ReserveNotifyInfo.m_dtReserveTime);
                 }
                 this.m_bClickOrderCompleteButton = true;
-                bool flag = true;
+                bool bPrint = true;
                 // m_bAskPrint is set by SaveOrderDetail: false for a first save with no earlier
                 // goods, true when an edit changed goods. Only in the true case is the user asked,
                 // and answering No skips printing.
                 if (this.m_bAskPrint && MsgBox.AskYesNo("수정된 주문을 인쇄 할까요?", false, false) == DialogResult.No)
                 {
-                    flag = false;
+                    bPrint = false;
                 }
-                if (flag)
+                if (bPrint)
                 {
                     // History is read after SaveOrderInfo has written the new detail history, so
                     // the slip reflects this save.
@@ -352,7 +352,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
             if (!string.IsNullOrEmpty(this.mCID))
             {
                 FormInputMemo formInputMemo = new FormInputMemo();
-                string text = this.mIF.tbOrderMemo;
+                string memo = this.mIF.tbOrderMemo;
                 if (string.IsNullOrEmpty(this.mIF.tbOrderMemo))
                 {
                     if (!string.IsNullOrEmpty(this.mCID) && Settings.Default.USE_LAST_MEMO == "Y")
@@ -360,32 +360,32 @@ namespace QUADARIO.MyCall.App.V2.Forms
                         Order order = this.mDao.SelectLastOrderData(this.mCID, string.Empty, null, true, "");
                         if (order != null)
                         {
-                            text = order.ORDER_MEMO;
+                            memo = order.ORDER_MEMO;
                         }
                     }
                     else
                     {
-                        Order order2 = this.mDao.SelectLastOrderData(this.mCID, string.Empty, null, false, "");
-                        if (order2 != null)
+                        Order order = this.mDao.SelectLastOrderData(this.mCID, string.Empty, null, false, "");
+                        if (order != null)
                         {
-                            text = order2.ORDER_MEMO;
+                            memo = order.ORDER_MEMO;
                         }
                     }
                 }
-                formInputMemo.SetInitData(this.mLstMemo, text);
+                formInputMemo.SetInitData(this.mLstMemo, memo);
                 if (formInputMemo.ShowDialog() == DialogResult.OK)
                 {
                     this.mIF.tbOrderMemo = formInputMemo.mMemoText;
                     if (!string.IsNullOrEmpty(this.mIF.tbOrderMemo))
                     {
-                        text = this.mIF.tbOrderMemo.Replace("\r\n", ",");
+                        memo = this.mIF.tbOrderMemo.Replace("\r\n", ",");
                     }
                     else
                     {
-                        text = this.mIF.tbOrderMemo;
+                        memo = this.mIF.tbOrderMemo;
                     }
-                    this.tbMemoText.Text = text;
-                    if (string.IsNullOrEmpty(text))
+                    this.tbMemoText.Text = memo;
+                    if (string.IsNullOrEmpty(memo))
                     {
                         this.imgBtnOrderMemo.Text = "";
                     }
@@ -583,10 +583,10 @@ namespace QUADARIO.MyCall.App.V2.Forms
             }
 
             this.mNewOrder.AMOUNT = (int)calculateTotalAmount(this.mNewOrder.OrderGoodsList);
-            string text = this.tbTotalMoney.Text.Replace(",", "");
+            string paymentTotal = this.tbTotalMoney.Text.Replace(",", "");
             // int.Parse throws on an empty or non-numeric total field, and the exception goes up
             // to the click handler.
-            this.mNewOrder.PAYMENT = int.Parse(text);
+            this.mNewOrder.PAYMENT = int.Parse(paymentTotal);
             this.mNewOrder.ORDER_TYPE = "D";
             // A new order starts with status "S"; an edited order keeps the status it had.
             this.mNewOrder.ORDER_STATUS = ((this.mNewOrder.ORDER_STATUS == null) ? "S" : this.mNewOrder.ORDER_STATUS);
@@ -640,8 +640,8 @@ namespace QUADARIO.MyCall.App.V2.Forms
             {
                 // On edit, the old detail rows are reset before the goods are written again. A
                 // failure only shows a toast and the goods are still saved.
-                int num = this.mDao.V2ResetOrderDetailByOrderNo(this.mNewOrder.ORDER_NO);
-                if (num < 0)
+                int resetResult = this.mDao.V2ResetOrderDetailByOrderNo(this.mNewOrder.ORDER_NO);
+                if (resetResult < 0)
                 {
                     ToastsManager.toastsError("기존 주문 정보를 제거 할 수 없습니다.", 10000);
                 }
@@ -651,10 +651,10 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 if (goods != null)
                 {
                     goods.ORDER_NO = this.mNewOrder.ORDER_NO;
-                    int num = this.mDao.V2SaveOrderGoods(goods);
-                    if (num < 0)
+                    int saveResult = this.mDao.V2SaveOrderGoods(goods);
+                    if (saveResult < 0)
                     {
-                        ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, num), 10000);
+                        ToastsManager.toastsError(string.Format("주문 상품 {0}-({1})을 저장 할 수 없습니다.({2})", goods.DISPLAY_ORDER, goods.NAME, saveResult), 10000);
                     }
                 }
             }
@@ -666,10 +666,10 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 {
                     if (current != null)
                     {
-                        int num2 = this.mDao.V2InsertOrderGoodsHistory(current, 1);
-                        if (num2 < 0)
+                        int historyResult = this.mDao.V2InsertOrderGoodsHistory(current, 1);
+                        if (historyResult < 0)
                         {
-                            ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", current.DISPLAY_ORDER, current.NAME, num2), 10000);
+                            ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", current.DISPLAY_ORDER, current.NAME, historyResult), 10000);
                         }
                     }
                 }
@@ -678,21 +678,21 @@ namespace QUADARIO.MyCall.App.V2.Forms
             }
             // Only changed lines are written, under the next modification number for this order. A
             // non-empty change list turns on the print prompt.
-            IList<V2OrderGoods> list = COrderMgr.V2GetChangeOrderGoods(previousV2OrderGoodsList, this.mNewOrder.OrderGoodsList, this.mOrderFrom);
-            int num3 = this.mDao.V2GetNextOrderDetailHistoryModifyNo(this.mNewOrder.ORDER_NO);
-            foreach (V2OrderGoods current in list)
+            IList<V2OrderGoods> changedGoodsList = COrderMgr.V2GetChangeOrderGoods(previousV2OrderGoodsList, this.mNewOrder.OrderGoodsList, this.mOrderFrom);
+            int modifyNo = this.mDao.V2GetNextOrderDetailHistoryModifyNo(this.mNewOrder.ORDER_NO);
+            foreach (V2OrderGoods current in changedGoodsList)
             {
                 if (current != null)
                 {
-                    int num2 = this.mDao.V2InsertOrderGoodsHistory(current, num3);
-                    if (num2 < 0)
+                    int historyResult = this.mDao.V2InsertOrderGoodsHistory(current, modifyNo);
+                    if (historyResult < 0)
 
                     {
-                        ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", current.DISPLAY_ORDER, current.NAME, num2), 10000);
+                        ToastsManager.toastsError(string.Format("주문 상품 {0}-({1}) 이력을 저장 할 수 없습니다.({2})", current.DISPLAY_ORDER, current.NAME, historyResult), 10000);
                     }
                 }
             }
-            if (list.Count > 0)
+            if (changedGoodsList.Count > 0)
             {
                 this.m_bAskPrint = true;
             }
@@ -726,53 +726,53 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
         public static int TodaysOrderCount(DaoBaseCRM pDao)
         {
-            int num = 0;
-            Hashtable hashtable = new Hashtable();
+            int nTodaysOrderCount = 0;
+            Hashtable conditions = new Hashtable();
             // Counts orders between midnight and 23:59:59 local time today.
-            hashtable.Add("ORDER_DATE_S", DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
-            hashtable.Add("ORDER_DATE_E", DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
-            IList<Hashtable> list = pDao.SelectData("Order.SelectTodayOrderedCnt", hashtable);
+            conditions.Add("ORDER_DATE_S", DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
+            conditions.Add("ORDER_DATE_E", DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
+            IList<Hashtable> list = pDao.SelectData("Order.SelectTodayOrderedCnt", conditions);
             if (list == null || list.Count < 1)
             {
-                return num;
+                return nTodaysOrderCount;
             }
-            Hashtable hashtable2 = list[0];
-            if (hashtable2 != null && hashtable2.ContainsKey("CNT"))
+            Hashtable row = list[0];
+            if (row != null && row.ContainsKey("CNT"))
             {
                 // int.Parse throws if CNT is not a plain integer; a missing row or key gives 0
                 // instead.
-                num = int.Parse(hashtable2["CNT"].ToString());
+                nTodaysOrderCount = int.Parse(row["CNT"].ToString());
             }
-            return num;
+            return nTodaysOrderCount;
         }
 
         public static int TodaysMaxOrderNo(DaoBaseCRM pDao)
         {
-            int num = 0;
-            Hashtable hashtable = new Hashtable();
-            hashtable.Add("ORDER_DATE_S", DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
-            hashtable.Add("ORDER_DATE_E", DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
+            int nTodaysMaxOrderNo = 0;
+            Hashtable conditions = new Hashtable();
+            conditions.Add("ORDER_DATE_S", DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
+            conditions.Add("ORDER_DATE_E", DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));
             // The day's range is built from the local clock as text from 00:00:00 to 23:59:59, so
             // an order stamped inside the last second after 23:59:59 falls outside it.
-            IList<Hashtable> list = pDao.SelectData("Order.SelectTodayMaxOrderNo", hashtable);
+            IList<Hashtable> list = pDao.SelectData("Order.SelectTodayMaxOrderNo", conditions);
             if (list == null || list.Count < 1)
             {
-                return num;
+                return nTodaysMaxOrderNo;
             }
-            Hashtable hashtable2 = list[0];
-            if (hashtable2 != null && hashtable2.ContainsKey("MAXORDER_NO"))
+            Hashtable row = list[0];
+            if (row != null && row.ContainsKey("MAXORDER_NO"))
             {
                 // A day with no orders yet can return a row whose MAXORDER_NO is null; that case
                 // yields 0 so the first order of the day gets 0001.
-                if (hashtable2["MAXORDER_NO"] == null)
+                if (row["MAXORDER_NO"] == null)
                 {
-                    return num;
+                    return nTodaysMaxOrderNo;
                 }
                 // int.Parse throws if the stored maximum is not a plain integer, and that
                 // exception reaches the caller.
-                num = int.Parse(hashtable2["MAXORDER_NO"].ToString());
+                nTodaysMaxOrderNo = int.Parse(row["MAXORDER_NO"].ToString());
             }
-            return num;
+            return nTodaysMaxOrderNo;
         }
 
         public static string GenNewOrderNumber(DaoBaseCRM pDao, string sOrderType = "D")
