@@ -884,21 +884,21 @@ namespace QUADARIO.MyCall.App.V2.Forms
         /// </summary>
         private void SendErrorLog(string sCmd, string sRetVal, Order chkOrder)
         {
-            Hashtable obj = new Hashtable();
+            Hashtable logData = new Hashtable();
 
-            obj.Add("COMMAND", sCmd);
-            obj.Add("RETVAL", sRetVal);
+            logData.Add("COMMAND", sCmd);
+            logData.Add("RETVAL", sRetVal);
             if (chkOrder == null)
             {
-                obj.Add("MEMO", "");
+                logData.Add("MEMO", "");
             }
             else
             {
                 string sMemo = string.Format("OrderNo: {0}, TableNo : {1}, OrderStatus: {2}", chkOrder.ORDER_NO, chkOrder.CUSTOMER_TEL_NUM, chkOrder.ORDER_STATUS);
-                obj.Add("MEMO", sMemo);
+                logData.Add("MEMO", sMemo);
             }
 
-            string retMsg = CommonUtil.SendLog(obj);
+            string retMsg = CommonUtil.SendLog(logData);
             if (!string.IsNullOrEmpty(retMsg))
             {
                 System.Console.WriteLine(retMsg);
