@@ -366,19 +366,11 @@ using TR.CydeNia.App.Printer;
                         {
                             // A missing lot-based address is expected for takeout and express
                             // orders, so those are not reported unless another field is missing.
-                            // This is the null-safe nullable comparison the compiler emits for
-                            // orderTypeSub != Togo.
                             if (string.IsNullOrEmpty(orderPaper.landLotBasedAddress))
                             {
-                                QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.OrderTypeSub? orderTypeSub = orderPaper.orderTypeSub;
-                                QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.OrderTypeSub? nullable2 = orderTypeSub;
-                                QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.OrderTypeSub sub = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.OrderTypeSub.Togo;
-                                if (!((nullable2.GetValueOrDefault() == sub) && nullable2.HasValue))
+                                if (orderPaper.orderTypeSub != QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.OrderTypeSub.Togo)
                                 {
-                                    orderTypeSub = orderPaper.orderTypeSub;
-                                    nullable2 = orderTypeSub;
-                                    sub = QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.OrderTypeSub.Express;
-                                    if (!((nullable2.GetValueOrDefault() == sub) && nullable2.HasValue))
+                                    if (orderPaper.orderTypeSub != QUADARIO.MyCall.App.Model.DeliveryAppOrderPaper.OrderTypeSub.Express)
                                     {
                                         QUADARIO.MyBell.App3.RequestDiagnoseAPI.requestDiagnoseAsyncYogiyoSerial(Program.gMyInfo.UID, receivedPage, Program.gVersionApp, Program.gVersionModuleDeliveryAppOrderAnalysis, CommonUtil.GetMACAddress(), "email", null);
                                     }
