@@ -627,47 +627,47 @@ namespace QUADARIO.MyCall.App
 
                 // Both parameters must be boxed values of their enums. Anything else gives null,
                 // and the method returns 1 without doing anything.
-                OrderAppPortManageParm1? os1 = e.param1 as OrderAppPortManageParm1?;
-                OrderAppPortManageParm2? os2 = e.param2 as OrderAppPortManageParm2?;
-                if (os1 != null && os2 != null)
+                OrderAppPortManageParm1? request = e.param1 as OrderAppPortManageParm1?;
+                OrderAppPortManageParm2? action = e.param2 as OrderAppPortManageParm2?;
+                if (request != null && action != null)
                 {
-                    if (os1 == OrderAppPortManageParm1.REQ_CONNECT && os2 == OrderAppPortManageParm2.USE)
+                    if (request == OrderAppPortManageParm1.REQ_CONNECT && action == OrderAppPortManageParm2.USE)
                     {
                         return this.initDeliveryAppOrderReceiver();
                     }
-                    else if (os1 == OrderAppPortManageParm1.REQ_CONNECT && os2 == OrderAppPortManageParm2.STOP)
+                    else if (request == OrderAppPortManageParm1.REQ_CONNECT && action == OrderAppPortManageParm2.STOP)
                     {
                         return this.closeDeliveryAppOrderReceiver();
                     }
-                    else if (os1 == OrderAppPortManageParm1.BAEMIN_PORT && os2 == OrderAppPortManageParm2.STOP)
+                    else if (request == OrderAppPortManageParm1.BAEMIN_PORT && action == OrderAppPortManageParm2.STOP)
                     {
                         return this.closeBaeminOrderReceiver();
                     }
-                    else if (os1 == OrderAppPortManageParm1.BAEMIN_PORT)
+                    else if (request == OrderAppPortManageParm1.BAEMIN_PORT)
                     {
                         // Per-platform port requests, other than stopping the Baemin port, only
                         // return the enum's own value as an int.
-                        return (int)os1;
+                        return (int)request;
                     }
-                    else if (os1 == OrderAppPortManageParm1.YOGIYO_PORT)
+                    else if (request == OrderAppPortManageParm1.YOGIYO_PORT)
                     {
-                        return (int)os1;
+                        return (int)request;
                     }
-                    else if (os1 == OrderAppPortManageParm1.COUPANG_MERCT_PORT)
+                    else if (request == OrderAppPortManageParm1.COUPANG_MERCT_PORT)
                     {
-                        return (int)os1;
+                        return (int)request;
                     }
-                    else if (os1 == OrderAppPortManageParm1.DDANGYO_PORT)
+                    else if (request == OrderAppPortManageParm1.DDANGYO_PORT)
                     {
-                        return (int)os1;
+                        return (int)request;
                     }
-                    else if (os1 == OrderAppPortManageParm1.ETC_APP_PORT)
+                    else if (request == OrderAppPortManageParm1.ETC_APP_PORT)
                     {
-                        return (int)os1;
+                        return (int)request;
                     }
-                    else if (os1 == OrderAppPortManageParm1.APP_ORIGINAL_ORDER_PRINT_PORT)
+                    else if (request == OrderAppPortManageParm1.APP_ORIGINAL_ORDER_PRINT_PORT)
                     {
-                        return (int)os1;
+                        return (int)request;
                     }
                 }
 
@@ -702,18 +702,18 @@ namespace QUADARIO.MyCall.App
             {
                 e.result = -1;
 
-                OrderServerManageParm1 os1 = (OrderServerManageParm1)e.param1;
+                OrderServerManageParm1 request = (OrderServerManageParm1)e.param1;
 
-                if (os1 == OrderServerManageParm1.USE)
+                if (request == OrderServerManageParm1.USE)
                 {
                     e.result = this.initOrderServer();
                 }
-                else if (os1 == OrderServerManageParm1.USE)
+                else if (request == OrderServerManageParm1.USE)
                 {
                     e.result = 0;
                     this.closeOrderServer();
                 }
-                else if (os1 == OrderServerManageParm1.NumberOrder)
+                else if (request == OrderServerManageParm1.NumberOrder)
                 {
                     // param3 holds the number to display and param2 holds the local order number.
                     // Both are cast directly, so a value of another type makes the cast throw and
@@ -739,7 +739,7 @@ namespace QUADARIO.MyCall.App
                         }
                     }
                 }
-                else if (os1 == OrderServerManageParm1.Disconnected)
+                else if (request == OrderServerManageParm1.Disconnected)
                 {
                     QUADARIO.MyCall.App.Notification.ToastsManager.toastsWarning(string.Format("주문연동 서버 연결이 끊어 졌습니다."), 10000);
                     FormYesNo fw = new FormYesNo("주문연동 서버", "주문연동 서버 연결이 끊어 졌습니다.\r\n주문연동 서버를 다시 연결 하시겠습니까?");
