@@ -460,10 +460,10 @@ namespace QUADARIO.MyCall.App {
 
             // Pages are 1-based, so page 1 starts at index 0 and page 3 at index 10 when there are
             // 5 per page.
-            int eStartIndex = ((int)(mOrderedMenuPI.mCurPage - 1) * mOrderedMenuPI.mItemPerPage);
+            int eStartIndex = ((mOrderedMenuPI.mCurPage - 1) * mOrderedMenuPI.mItemPerPage);
             // End index is clamped to the item count so the last page stops at the final line.
             // With 12 lines, 5 per page and page 3, start is 10 and end is 12, not 15.
-            int eEndIndex = ((int)(mOrderedMenuPI.mCurPage * mOrderedMenuPI.mItemPerPage) >= mOrderedMenuPI.mItemCnt) ? mOrderedMenuPI.mItemCnt : (int)(mOrderedMenuPI.mCurPage * mOrderedMenuPI.mItemPerPage);
+            int eEndIndex = ((mOrderedMenuPI.mCurPage * mOrderedMenuPI.mItemPerPage) >= mOrderedMenuPI.mItemCnt) ? mOrderedMenuPI.mItemCnt : (mOrderedMenuPI.mCurPage * mOrderedMenuPI.mItemPerPage);
 
             int rowIndex = 0;
             for (int i = eStartIndex; i < eEndIndex; i++) {
