@@ -223,14 +223,14 @@ namespace QUADARIO.MyCall.App
             _formMainSmartProAll = new FormMain_SmartPro_All(this.mMain,this,this.mDao);
             _formMainSmartProAll.FormBorderStyle = FormBorderStyle.None;
             _formMainSmartProAll.TopLevel = false;
-            _formMainSmartProAll.BackColor = System.Drawing.Color.FromArgb((int)this.panelAll.BackColor.R, (int)this.panelAll.BackColor.G, (int)this.panelAll.BackColor.B);
+            _formMainSmartProAll.BackColor = System.Drawing.Color.FromArgb(this.panelAll.BackColor.R, this.panelAll.BackColor.G, this.panelAll.BackColor.B);
             _formMainSmartProAll.Visible = true;
             this.panelAll.Controls.Add(_formMainSmartProAll);
 
             _formMainSmartProTogo = new FormMain_SmartPro_Togo(this.mMain, this, this.mDao);
             _formMainSmartProTogo.FormBorderStyle = FormBorderStyle.None;
             _formMainSmartProTogo.TopLevel = false;
-            _formMainSmartProTogo.BackColor = System.Drawing.Color.FromArgb((int)this.panelTogo.BackColor.R, (int)this.panelTogo.BackColor.G, (int)this.panelTogo.BackColor.B);
+            _formMainSmartProTogo.BackColor = System.Drawing.Color.FromArgb(this.panelTogo.BackColor.R, this.panelTogo.BackColor.G, this.panelTogo.BackColor.B);
             
             _formMainSmartProTogo.Visible = true;
             this.panelTogo.Controls.Add(_formMainSmartProTogo);
@@ -238,7 +238,7 @@ namespace QUADARIO.MyCall.App
             _formMainSmartProKiosk = new FormMain_SmartPro_Kiosk(this.mMain, this, this.mDao);
             _formMainSmartProKiosk.FormBorderStyle = FormBorderStyle.None;
             _formMainSmartProKiosk.TopLevel = false;
-            _formMainSmartProKiosk.BackColor = System.Drawing.Color.FromArgb((int)this.panelKiosk.BackColor.R, (int)this.panelKiosk.BackColor.G, (int)this.panelKiosk.BackColor.B);
+            _formMainSmartProKiosk.BackColor = System.Drawing.Color.FromArgb(this.panelKiosk.BackColor.R, this.panelKiosk.BackColor.G, this.panelKiosk.BackColor.B);
 
             _formMainSmartProKiosk.Visible = true;
             this.panelKiosk.Controls.Add(_formMainSmartProKiosk);
