@@ -222,7 +222,7 @@ namespace QUADARIO.MyCall.App
                 return EOrderButtonType.MULTI;
             else if (srcOrder.ORDER_TYPE_SUB == "T" && srcOrder.ORDER_PACKAGE_FLAG == "P")
                 return EOrderButtonType.PACKAGE;
-            // For an unrecognised code, this default differs from GetPaymentMethodByOrderBtn2,
+            // For an unrecognised code, this default differs from GetCheckedButtonType,
             // which returns CARD.
             return EOrderButtonType.CASH;
         }
@@ -244,7 +244,7 @@ namespace QUADARIO.MyCall.App
 
             return sPaymentMethod;
         }
-        private EOrderButtonType GetPaymentMethodByOrderBtn2()
+        private EOrderButtonType GetCheckedButtonType()
         {
             if (imgradioBtnCard.Checked)
                 return EOrderButtonType.CARD;

@@ -739,7 +739,7 @@ namespace QUADARIO.MyCall.App
         /// </summary>
         private bool SetPaymentMethodData()
         {
-            FormOrder2.EOrderButtonType PaymentMethod = this.GetPaymentMethodByOrderBtn2();
+            FormOrder2.EOrderButtonType PaymentMethod = this.GetCheckedButtonType();
 
             if (this.mNewOrder != null)
             {

@@ -677,7 +677,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
         private bool SetPaymentMethodData()
         {
-            EOrderButtonType PaymentMethod = this.GetPaymentMethodByOrderBtn2();
+            EOrderButtonType PaymentMethod = this.GetCheckedButtonType();
 
             if (this.mNewOrder != null)
             {

@@ -260,7 +260,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
                 return EOrderButtonType.MULTI;
             else if (srcOrder.ORDER_TYPE_SUB == "T" && srcOrder.ORDER_PACKAGE_FLAG == "P")
                 return EOrderButtonType.PACKAGE;
-            // For an unrecognised code, this default differs from GetPaymentMethodByOrderBtn2,
+            // For an unrecognised code, this default differs from GetCheckedButtonType,
             // which returns CARD.
             return EOrderButtonType.CASH;
         }
@@ -282,7 +282,7 @@ namespace QUADARIO.MyCall.App.V2.Forms
 
             return sPaymentMethod;
         }
-        private EOrderButtonType GetPaymentMethodByOrderBtn2()
+        private EOrderButtonType GetCheckedButtonType()
         {
             if (imgradioBtnCard.Checked)
                 return EOrderButtonType.CARD;
