@@ -403,20 +403,20 @@ namespace QUADARIO.MyCall.App
 				// waiting order.
 				this.lDelWaitData = list;
 				Color weakColor = Color.FromArgb(247, 247, 247);
-				int num = (this.mDelWaitPI.mCurPage - 1) * this.mDelWaitPI.mItemPerPage;
+				int startIndex = (this.mDelWaitPI.mCurPage - 1) * this.mDelWaitPI.mItemPerPage;
 				// The end index is capped at the item count. With 12 items on page 3 it runs from
 				// 10 to 12.
-				int num2 = ((this.mDelWaitPI.mCurPage * this.mDelWaitPI.mItemPerPage >= this.mDelWaitPI.mItemCnt) ? this.mDelWaitPI.mItemCnt : (this.mDelWaitPI.mCurPage * this.mDelWaitPI.mItemPerPage));
-				if (num < 0)
+				int endIndex = ((this.mDelWaitPI.mCurPage * this.mDelWaitPI.mItemPerPage >= this.mDelWaitPI.mItemCnt) ? this.mDelWaitPI.mItemCnt : (this.mDelWaitPI.mCurPage * this.mDelWaitPI.mItemPerPage));
+				if (startIndex < 0)
 				{
-					num = 0;
+					startIndex = 0;
 				}
-				int num3 = num + 1;
-				for (int i = num; i < num2; i++)
+				int rowNo = startIndex + 1;
+				for (int i = startIndex; i < endIndex; i++)
 				{
 					Order order = list[i];
 					// The row number counts across pages, so row 6 is the first row on page 2.
-					ListViewItem listViewItem = new ListViewItem(num3.ToString());
+					ListViewItem listViewItem = new ListViewItem(rowNo.ToString());
 					if (order.ORDER_NO != null)
 					{
 						listViewItem.SubItems.Add(order.ORDER_NO.Substring(4));
@@ -433,15 +433,15 @@ namespace QUADARIO.MyCall.App
 					{
 						listViewItem.SubItems.Add(StringUtil.toPhoneNumFormat(order.CUSTOMER_TEL_NUM.TrimEnd(new char[0])));
 					}
-					string value = string.Empty;
+					string orderTime = string.Empty;
 					if (!string.IsNullOrEmpty(order.SORDER_DATE))
 					{
 						// ORDER_DATE is filled from the string form here; it is not set before the
 						// row is built.
 						order.ORDER_DATE = DateTime.Parse(order.SORDER_DATE);
-						value = order.ORDER_DATE.ToString("HH:mm");
+						orderTime = order.ORDER_DATE.ToString("HH:mm");
 					}
-					listViewItem.SubItems.Add(value);
+					listViewItem.SubItems.Add(orderTime);
 					// Both address forms are kept in hidden columns so the detail panel can fall
 					// back from "D" to "R".
 					listViewItem.SubItems.Add(order.GetAddressTextByType("D", false));
@@ -459,7 +459,7 @@ namespace QUADARIO.MyCall.App
 						listViewItem.BackColor = weakColor;
 					}
 					this.listViewDelWait.Items.Add(listViewItem);
-					num3++;
+					rowNo++;
 				}
 				if (this.listViewDelWait.Items.Count > 0)
 				{
@@ -521,26 +521,26 @@ namespace QUADARIO.MyCall.App
 				((Control)this.lblWaitAddr2).Text = this.listViewDelWait.Items[index].SubItems[5].Text;
 			}
 			this.pbCard.Image = null;
-			string text = string.Empty;
+			string payText = string.Empty;
 			// Codes: "C" card, with the card image shown, "S" cash, "P" prepaid. Any other code
 			// leaves the payment text empty.
 			switch (this.listViewDelWait.Items[index].SubItems[7].Text)
 			{
 			case "C":
 			{
-				text = "카드 결제";
+				payText = "카드 결제";
 				Image image2 = Image.FromFile(Program.mAppPath + "./images/cardimg.png");
 				this.pbCard.Image = image2;
 				break;
 			}
 			case "S":
-				text = "현금 결제";
+				payText = "현금 결제";
 				break;
 			case "P":
-				text = "선 결제";
+				payText = "선 결제";
 				break;
 			}
-			((Control)this.lblWaitPay).Text = this.listViewDelWait.Items[index].SubItems[6].Text.Trim() + " 원 | " + text;
+			((Control)this.lblWaitPay).Text = this.listViewDelWait.Items[index].SubItems[6].Text.Trim() + " 원 | " + payText;
 			this.sOrderNo = this.listViewDelWait.Items[index].SubItems[8].Text;
 		}
 
@@ -562,27 +562,27 @@ namespace QUADARIO.MyCall.App
 			// A row whose order number is null keeps null entries in both arrays at that index.
 			// For address type "D", the road address is used when NEW_ZIPCODE is set. Other
 			// address types leave the address null.
-			for (int num = 0; num < this.nDelWaitPage; num++)
+			for (int i = 0; i < this.nDelWaitPage; i++)
 			{
-				Order order = this.lDelWaitData[num];
+				Order order = this.lDelWaitData[i];
 				if (order.ORDER_NO != null)
 				{
-					this.aNo[num] = order.ORDER_NO.Substring(4);
-					string addressType = this.lDelWaitData[num].ADDRESS_GUBUN;
+					this.aNo[i] = order.ORDER_NO.Substring(4);
+					string addressType = this.lDelWaitData[i].ADDRESS_GUBUN;
 					if (addressType == "D")
 					{
-						if (string.IsNullOrEmpty(this.lDelWaitData[num].NEW_ZIPCODE))
+						if (string.IsNullOrEmpty(this.lDelWaitData[i].NEW_ZIPCODE))
 						{
-							this.aAddr[num] = JusoApi.getSearchText(this.lDelWaitData[num].CUSTOMER_ADDRESS_1, this.lDelWaitData[num].CUSTOMER_ADDRESS_2, "D");
+							this.aAddr[i] = JusoApi.getSearchText(this.lDelWaitData[i].CUSTOMER_ADDRESS_1, this.lDelWaitData[i].CUSTOMER_ADDRESS_2, "D");
 						}
 						else
 						{
-							this.aAddr[num] = JusoApi.getSearchText(this.lDelWaitData[num].ROAD_NAME_ADDRESS_1, this.lDelWaitData[num].ROAD_NAME_ADDRESS_2, "R");
+							this.aAddr[i] = JusoApi.getSearchText(this.lDelWaitData[i].ROAD_NAME_ADDRESS_1, this.lDelWaitData[i].ROAD_NAME_ADDRESS_2, "R");
 						}
 					}
 					else if (addressType == "R")
 					{
-						this.aAddr[num] = JusoApi.getSearchText(this.lDelWaitData[num].ROAD_NAME_ADDRESS_1, this.lDelWaitData[num].ROAD_NAME_ADDRESS_2, "R");
+						this.aAddr[i] = JusoApi.getSearchText(this.lDelWaitData[i].ROAD_NAME_ADDRESS_1, this.lDelWaitData[i].ROAD_NAME_ADDRESS_2, "R");
 					}
 				}
 			}
@@ -609,8 +609,8 @@ namespace QUADARIO.MyCall.App
 			list = this.mDao.getOrderSalesCloseList(hashtable);
 			// A null DAO result counts as no items, as in FillOrderList.
 			this.nSalesClosePage = ((list != null) ? list.Count : 0);
-			int num = 0;
-			int num2 = 0;
+			int finishedCnt = 0;
+			int deliveringCnt = 0;
 			// A current page of 0 is treated like no page info, so a new one is built.
 			if (this.mSalesClosePI == null || this.mSalesClosePI.mCurPage == 0)
 			{
@@ -631,51 +631,51 @@ namespace QUADARIO.MyCall.App
 			if (list != null && list.Count > 0)
 			{
 				Color weakColor = Color.FromArgb(247, 247, 247);
-				int num3 = (this.mSalesClosePI.mCurPage - 1) * this.mSalesClosePI.mItemPerPage;
-				int num4 = ((this.mSalesClosePI.mCurPage * this.mSalesClosePI.mItemPerPage >= this.mSalesClosePI.mItemCnt) ? this.mSalesClosePI.mItemCnt : (this.mSalesClosePI.mCurPage * this.mSalesClosePI.mItemPerPage));
+				int startIndex = (this.mSalesClosePI.mCurPage - 1) * this.mSalesClosePI.mItemPerPage;
+				int endIndex = ((this.mSalesClosePI.mCurPage * this.mSalesClosePI.mItemPerPage >= this.mSalesClosePI.mItemCnt) ? this.mSalesClosePI.mItemCnt : (this.mSalesClosePI.mCurPage * this.mSalesClosePI.mItemPerPage));
 				int num5 = 1;
-				for (int i = num3; i < num4; i++)
+				for (int i = startIndex; i < endIndex; i++)
 				{
 					Order order = list[i];
 					ListViewItem listViewItem = new ListViewItem(order.ORDER_NO.Substring(4));
-					string text = string.Empty;
-					string value = string.Empty;
+					string startTime = string.Empty;
+					string endTime = string.Empty;
 					if (!string.IsNullOrEmpty(order.SDELIVERY_START))
 					{
 						order.DELIVERY_START = DateTime.Parse(order.SDELIVERY_START);
-						text = order.DELIVERY_START.ToString("HH:mm");
+						startTime = order.DELIVERY_START.ToString("HH:mm");
 					}
 					if (!string.IsNullOrEmpty(order.SDELIVERY_END))
 					{
 						order.DELIVERY_END = DateTime.Parse(order.SDELIVERY_END);
-						value = order.DELIVERY_END.ToString("HH:mm");
+						endTime = order.DELIVERY_END.ToString("HH:mm");
 					}
-					string value2 = string.Empty;
+					string statusText = string.Empty;
 					string orderStatus = order.ORDER_STATUS;
 					// "D" shows the start time. "F" and "N" show the end time. Any other status
 					// shows the start time with an empty status text.
 					switch (orderStatus)
 					{
 					case "D":
-						listViewItem.SubItems.Add(text);
-						value2 = "배달중";
+						listViewItem.SubItems.Add(startTime);
+						statusText = "배달중";
 						break;
 					case "F":
-						listViewItem.SubItems.Add(value);
-						value2 = "배달완료";
+						listViewItem.SubItems.Add(endTime);
+						statusText = "배달완료";
 						break;
 					case "N":
-						listViewItem.SubItems.Add(value);
-						value2 = "미수";
+						listViewItem.SubItems.Add(endTime);
+						statusText = "미수";
 						break;
 					default:
-						listViewItem.SubItems.Add(text);
+						listViewItem.SubItems.Add(startTime);
 						break;
 					}
 					listViewItem.SubItems.Add(this.sDeliveryManName);
-					if (!string.IsNullOrEmpty(value2))
+					if (!string.IsNullOrEmpty(statusText))
 					{
-						listViewItem.SubItems.Add(value2);
+						listViewItem.SubItems.Add(statusText);
 					}
 					else
 					{
@@ -696,11 +696,11 @@ namespace QUADARIO.MyCall.App
 					num5++;
 				}
 				this.listViewDelSalesClose.Invalidate();
-				List<Order> list2 = list as List<Order>;
+				List<Order> orderList = list as List<Order>;
 				// The counts cover the whole day's list, not just the visible page. They are taken
 				// before list.Clear() empties it.
-				num = list2.Count((Order T) => T.ORDER_STATUS.Equals("F"));
-				num2 = list2.Count((Order T) => T.ORDER_STATUS.Equals("D"));
+				finishedCnt = orderList.Count((Order T) => T.ORDER_STATUS.Equals("F"));
+				deliveringCnt = orderList.Count((Order T) => T.ORDER_STATUS.Equals("D"));
 				list.Clear();
 				if (this.listViewDelSalesClose.Items.Count > 0)
 				{
@@ -714,7 +714,7 @@ namespace QUADARIO.MyCall.App
 				((Control)this.lblDelAddr).Text = string.Empty;
 				((Control)this.lblDelAmount).Text = string.Empty;
 			}
-			((Control)this.lblDelSalesClose).Text = "배달완료 : " + num.ToString() + " 건\t배달중 :  " + num2.ToString() + "건";
+			((Control)this.lblDelSalesClose).Text = "배달완료 : " + finishedCnt.ToString() + " 건\t배달중 :  " + deliveringCnt.ToString() + "건";
 			((Control)this.lblDelSalesClose).ForeColor = Color.FromArgb(74, 108, 142);
 		}
 
@@ -726,21 +726,21 @@ namespace QUADARIO.MyCall.App
 			}
 			// Picks the payment buttons to match the stored code. Only "N" fills the paid box,
 			// with the amount already recorded.
-			int num = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
+			int index = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
 			((Control)this.lblDelName).Text = this.sDeliveryManName;
-			((Control)this.lblDelOrderNo).Text = this.listViewDelSalesClose.Items[num].SubItems[0].Text;
-			((Control)this.lblDelAddr).Text = this.listViewDelSalesClose.Items[num].SubItems[4].Text;
-			if (string.IsNullOrEmpty(this.listViewDelSalesClose.Items[num].SubItems[4].Text))
+			((Control)this.lblDelOrderNo).Text = this.listViewDelSalesClose.Items[index].SubItems[0].Text;
+			((Control)this.lblDelAddr).Text = this.listViewDelSalesClose.Items[index].SubItems[4].Text;
+			if (string.IsNullOrEmpty(this.listViewDelSalesClose.Items[index].SubItems[4].Text))
 			{
-				((Control)this.lblDelAddr).Text = this.listViewDelSalesClose.Items[num].SubItems[5].Text;
+				((Control)this.lblDelAddr).Text = this.listViewDelSalesClose.Items[index].SubItems[5].Text;
 			}
 			else
 			{
-				((Control)this.lblDelAddr).Text = this.listViewDelSalesClose.Items[num].SubItems[4].Text;
+				((Control)this.lblDelAddr).Text = this.listViewDelSalesClose.Items[index].SubItems[4].Text;
 			}
-			((Control)this.lblDelAmount).Text = this.listViewDelSalesClose.Items[num].SubItems[6].Text + "원";
-			string text = this.listViewDelSalesClose.Items[num].SubItems[8].Text;
-			switch (text)
+			((Control)this.lblDelAmount).Text = this.listViewDelSalesClose.Items[index].SubItems[6].Text + "원";
+			string paymentCode = this.listViewDelSalesClose.Items[index].SubItems[8].Text;
+			switch (paymentCode)
 			{
 			case "C":
 				this.imgradioBtnCardOn();
@@ -753,7 +753,7 @@ namespace QUADARIO.MyCall.App
 				break;
 			case "N":
 				this.imgradioBtnUnpaidOn();
-				((Control)this.tbPaid).Text = this.listViewDelSalesClose.Items[num].SubItems[9].Text;
+				((Control)this.tbPaid).Text = this.listViewDelSalesClose.Items[index].SubItems[9].Text;
 				break;
 			}
 		}
@@ -844,33 +844,33 @@ namespace QUADARIO.MyCall.App
 			int index2 = this.listViewDelSalesClose.SelectedItems[0].Index;
 			Hashtable hashtable = new Hashtable();
 			hashtable.Add("ORDER_NO", this.listViewDelSalesClose.Items[index2].SubItems[7].Text);
-			string text = this.listViewDelSalesClose.Items[index2].SubItems[8].Text;
+			string paymentCode = this.listViewDelSalesClose.Items[index2].SubItems[8].Text;
 			// The amount column is formatted with "#,##0", so the commas are removed before
 			// parsing. For example, "12,500" becomes "12500".
-			string text2 = this.listViewDelSalesClose.Items[index2].SubItems[6].Text.Replace(",", string.Empty);
+			string amount = this.listViewDelSalesClose.Items[index2].SubItems[6].Text.Replace(",", string.Empty);
 			if (this.imgradioBtnCard.mChecked)
 			{
-				text = "C";
-				hashtable.Add("PAID", text2);
+				paymentCode = "C";
+				hashtable.Add("PAID", amount);
 				hashtable.Add("UNPAID", 0);
 			}
 			else if (this.imgradioBtnCash.mChecked)
 			{
-				text = "S";
-				hashtable.Add("PAID", text2);
+				paymentCode = "S";
+				hashtable.Add("PAID", amount);
 				hashtable.Add("UNPAID", 0);
 			}
 			else if (this.imgradioBtnPrepaid.mChecked)
 			{
-				text = "P";
-				hashtable.Add("PAID", text2);
+				paymentCode = "P";
+				hashtable.Add("PAID", amount);
 				hashtable.Add("UNPAID", 0);
 			}
 			else if (this.imgradioBtnUnpaid.mChecked)
 			{
-				string text3 = ((Control)this.tbPaid).Text.Replace(",", string.Empty).Trim();
-				int num = 0;
-				if (!int.TryParse(text3, out num))
+				string paidText = ((Control)this.tbPaid).Text.Replace(",", string.Empty).Trim();
+				int paid = 0;
+				if (!int.TryParse(paidText, out paid))
 				{
 					MsgBox.Inform("실제 결제한 금액을 입력해주세요!", false);
 					((Control)this.tbPaid).Focus();
@@ -878,21 +878,21 @@ namespace QUADARIO.MyCall.App
 				}
 				// The unpaid amount is the order amount minus the amount paid. For example, 12500
 				// - 10000 gives 2500 with code "N".
-				int num2 = int.Parse(text2) - int.Parse(text3);
-				if (num2 >= 0)
+				int unpaid = int.Parse(amount) - int.Parse(paidText);
+				if (unpaid >= 0)
 				{
-					text = "N";
-					hashtable.Add("PAID", text3);
-					hashtable.Add("UNPAID", num2);
+					paymentCode = "N";
+					hashtable.Add("PAID", paidText);
+					hashtable.Add("UNPAID", unpaid);
 				}
 				else
 				{
-					text = "S";
-					hashtable.Add("PAID", text3);
-					hashtable.Add("UNPAID", num2);
+					paymentCode = "S";
+					hashtable.Add("PAID", paidText);
+					hashtable.Add("UNPAID", unpaid);
 				}
 			}
-			hashtable.Add("PAYMENT_METHOD", text);
+			hashtable.Add("PAYMENT_METHOD", paymentCode);
 			hashtable.Add("ORDER_STATUS", "F");
 			// A negative result from COrderMgr stops the close before anything is written to the
 			// DAO.
@@ -900,15 +900,15 @@ namespace QUADARIO.MyCall.App
 			{
 				return;
 			}
-			bool flag = this.mDao.DeliveryFinished(hashtable);
+			bool finished = this.mDao.DeliveryFinished(hashtable);
 			// Sales are sent to the POS whether or not DeliveryFinished succeeded.
 			if (Program.gPosManager != null)
 			{
 				Program.gPosManager.sendSalesInformation(gOrder, 1);
 			}
-			if (flag)
+			if (finished)
 			{
-				gOrder.PAYMENT_METHOD = text;
+				gOrder.PAYMENT_METHOD = paymentCode;
 				gOrder.ORDER_STATUS = "F";
 				// Point handling runs only after a successful close, and it uses the final payment
 				// code.
@@ -1017,8 +1017,8 @@ namespace QUADARIO.MyCall.App
 			{
 				return;
 			}
-			int num = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
-			if (this.listViewDelSalesClose.Items[num].SubItems[3].Text == "배달완료")
+			int index = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
+			if (this.listViewDelSalesClose.Items[index].SubItems[3].Text == "배달완료")
 			{
 				return;
 			}
@@ -1035,8 +1035,8 @@ namespace QUADARIO.MyCall.App
 			{
 				return;
 			}
-			int num = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
-			if (this.listViewDelSalesClose.Items[num].SubItems[3].Text == "배달완료")
+			int index = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
+			if (this.listViewDelSalesClose.Items[index].SubItems[3].Text == "배달완료")
 			{
 				return;
 			}
@@ -1053,8 +1053,8 @@ namespace QUADARIO.MyCall.App
 			{
 				return;
 			}
-			int num = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
-			if (this.listViewDelSalesClose.Items[num].SubItems[3].Text == "배달완료")
+			int index = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
+			if (this.listViewDelSalesClose.Items[index].SubItems[3].Text == "배달완료")
 			{
 				return;
 			}
@@ -1071,8 +1071,8 @@ namespace QUADARIO.MyCall.App
 			{
 				return;
 			}
-			int num = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
-			if (this.listViewDelSalesClose.Items[num].SubItems[3].Text == "배달완료")
+			int index = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
+			if (this.listViewDelSalesClose.Items[index].SubItems[3].Text == "배달완료")
 			{
 				return;
 			}
@@ -1080,15 +1080,15 @@ namespace QUADARIO.MyCall.App
 			((Control)this.tbPaid).Text = "0";
 			// The dialog collects the amount actually paid, with the order amount as its title. If
 			// the entry is empty, the buttons go back to the row's stored payment code.
-			FormInputPhoneNum formInputPhoneNum = new FormInputPhoneNum(this.listViewDelSalesClose.Items[num].SubItems[6].Text + "원", false);
+			FormInputPhoneNum formInputPhoneNum = new FormInputPhoneNum(this.listViewDelSalesClose.Items[index].SubItems[6].Text + "원", false);
 			formInputPhoneNum.ShowDialog();
 			if (!string.IsNullOrEmpty(formInputPhoneNum.mPhoneNum))
 			{
 				((Control)this.tbPaid).Text = formInputPhoneNum.mPhoneNum;
 				return;
 			}
-			string text = this.listViewDelSalesClose.Items[num].SubItems[8].Text;
-			switch (text)
+			string paymentCode = this.listViewDelSalesClose.Items[index].SubItems[8].Text;
+			switch (paymentCode)
 			{
 			case "C":
 				this.imgradioBtnCardOn();
