@@ -36,9 +36,9 @@ namespace QUADARIO.MyCall.App
 
 		private string sDeliveryManName = string.Empty;
 
-		private int nDelWaitPage;
+		private int nDelWaitCnt;
 
-		private int nSalesClosePage;
+		private int nSalesCloseCnt;
 
 		public string[] aAddr = new string[0];
 
@@ -373,17 +373,16 @@ namespace QUADARIO.MyCall.App
 			Image image = Image.FromFile(Program.mAppPath + "./images/tiimg01.png");
 			this.pbDelWait.Image = image;
 			List<Order> list = this.GetDeliveryOrderList();
-			// nDelWaitPage holds the item count, not a page number; btnViewMap_Click uses it as
-			// the length of lDelWaitData.
-			this.nDelWaitPage = ((list != null) ? list.Count : 0);
-			((Control)this.lblWaitCnt).Text = "(" + this.nDelWaitPage.ToString() + "건)";
+			// btnViewMap_Click uses nDelWaitCnt as the length of lDelWaitData.
+			this.nDelWaitCnt = ((list != null) ? list.Count : 0);
+			((Control)this.lblWaitCnt).Text = "(" + this.nDelWaitCnt.ToString() + "건)";
 			if (this.mDelWaitPI == null)
 			{
-				this.mDelWaitPI = new PageInfo(this.nDelWaitPage, 5);
+				this.mDelWaitPI = new PageInfo(this.nDelWaitCnt, 5);
 			}
 			else
 			{
-				this.mDelWaitPI.mItemCnt = this.nDelWaitPage;
+				this.mDelWaitPI.mItemCnt = this.nDelWaitCnt;
 				// When the list shrinks so that the current page starts past the last item, the
 				// page is pulled back. For example, 10 items at 5 per page with page 4 selected
 				// moves to page 2.
@@ -546,8 +545,7 @@ namespace QUADARIO.MyCall.App
 
 		private void btnViewMap_Click(object sender, EventArgs e)
 		{
-			// This checks the count of waiting orders, not a page.
-			if (this.nDelWaitPage < 1)
+			if (this.nDelWaitCnt < 1)
 			{
 				MsgBox.Error("표시할 배달지가 없습니다.", false);
 				return;
@@ -557,12 +555,12 @@ namespace QUADARIO.MyCall.App
 				MsgBox.Error("인터넷 연결 상태를 확인 해주세요.", false);
 				return;
 			}
-			this.aNo = new string[this.nDelWaitPage];
-			this.aAddr = new string[this.nDelWaitPage];
+			this.aNo = new string[this.nDelWaitCnt];
+			this.aAddr = new string[this.nDelWaitCnt];
 			// A row whose order number is null keeps null entries in both arrays at that index.
 			// For address type "D", the road address is used when NEW_ZIPCODE is set. Other
 			// address types leave the address null.
-			for (int i = 0; i < this.nDelWaitPage; i++)
+			for (int i = 0; i < this.nDelWaitCnt; i++)
 			{
 				Order order = this.lDelWaitData[i];
 				if (order.ORDER_NO != null)
@@ -608,17 +606,17 @@ namespace QUADARIO.MyCall.App
 			hashtable.Add("DELIVERY_MAN", this.sDeliveryManID);
 			list = this.mDao.getOrderSalesCloseList(hashtable);
 			// A null DAO result counts as no items, as in FillOrderList.
-			this.nSalesClosePage = ((list != null) ? list.Count : 0);
+			this.nSalesCloseCnt = ((list != null) ? list.Count : 0);
 			int finishedCnt = 0;
 			int deliveringCnt = 0;
 			// A current page of 0 is treated like no page info, so a new one is built.
 			if (this.mSalesClosePI == null || this.mSalesClosePI.mCurPage == 0)
 			{
-				this.mSalesClosePI = new PageInfo(this.nSalesClosePage, 5);
+				this.mSalesClosePI = new PageInfo(this.nSalesCloseCnt, 5);
 			}
 			else
 			{
-				this.mSalesClosePI.mItemCnt = this.nSalesClosePage;
+				this.mSalesClosePI.mItemCnt = this.nSalesCloseCnt;
 				if (this.mSalesClosePI.mItemCnt > 0 && (this.mSalesClosePI.mCurPage - 1) * this.mSalesClosePI.mItemPerPage >= this.mSalesClosePI.mItemCnt)
 				{
 					this.mSalesClosePI.mCurPage = this.mSalesClosePI.mItemCnt / this.mSalesClosePI.mItemPerPage;
