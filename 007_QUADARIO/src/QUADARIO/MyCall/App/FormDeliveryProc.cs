@@ -263,22 +263,22 @@ namespace QUADARIO.MyCall.App
 		private void InitControls()
 		{
 			base.BackColor = Color.FromArgb(42, 62, 87);
-			((Control)this.pnlDelWaitDetail).BackColor = Color.FromArgb(250, 250, 250);
-			((Control)this.pnlSalesCloseDetail).BackColor = Color.FromArgb(250, 250, 250);
-			((Control)this.panelHeaderbar).BackColor = (((Control)this.panelHeaderbar2).BackColor = Color.FromArgb(236, 179, 27));
-			((Control)this.panel2).BackColor = Color.FromArgb(164, 174, 183);
-			((Control)this.lblWaitTitle).ForeColor = Color.FromArgb(255, 255, 255);
-			((Control)this.lblDelSalesClose).ForeColor = Color.FromArgb(255, 255, 255);
-			((Control)this.lbt1).ForeColor = Color.FromArgb(184, 108, 20);
-			((Control)this.lbt2).ForeColor = Color.FromArgb(184, 108, 20);
-			((Control)this.lbt3).ForeColor = Color.FromArgb(184, 108, 20);
-			((Control)this.lbt4).ForeColor = Color.FromArgb(184, 108, 20);
-			((Control)this.lbt5).ForeColor = Color.FromArgb(184, 108, 20);
-			((Control)this.lbt6).ForeColor = Color.FromArgb(184, 108, 20);
-			((Control)this.lbt7).ForeColor = Color.FromArgb(184, 108, 20);
-			((Control)this.lbt8).ForeColor = Color.FromArgb(184, 108, 20);
-			((Control)this.lbt9).ForeColor = Color.FromArgb(184, 108, 20);
-			((Control)this.lbPaid).ForeColor = Color.FromArgb(184, 108, 20);
+			this.pnlDelWaitDetail.BackColor = Color.FromArgb(250, 250, 250);
+			this.pnlSalesCloseDetail.BackColor = Color.FromArgb(250, 250, 250);
+			this.panelHeaderbar.BackColor = (this.panelHeaderbar2.BackColor = Color.FromArgb(236, 179, 27));
+			this.panel2.BackColor = Color.FromArgb(164, 174, 183);
+			this.lblWaitTitle.ForeColor = Color.FromArgb(255, 255, 255);
+			this.lblDelSalesClose.ForeColor = Color.FromArgb(255, 255, 255);
+			this.lbt1.ForeColor = Color.FromArgb(184, 108, 20);
+			this.lbt2.ForeColor = Color.FromArgb(184, 108, 20);
+			this.lbt3.ForeColor = Color.FromArgb(184, 108, 20);
+			this.lbt4.ForeColor = Color.FromArgb(184, 108, 20);
+			this.lbt5.ForeColor = Color.FromArgb(184, 108, 20);
+			this.lbt6.ForeColor = Color.FromArgb(184, 108, 20);
+			this.lbt7.ForeColor = Color.FromArgb(184, 108, 20);
+			this.lbt8.ForeColor = Color.FromArgb(184, 108, 20);
+			this.lbt9.ForeColor = Color.FromArgb(184, 108, 20);
+			this.lbPaid.ForeColor = Color.FromArgb(184, 108, 20);
 			this.SetImageButton(ref this.btnViewMap, "./images/bu_map_n.png", "./images/bu_map_s.png", "./images/bu_map_f.png");
 			this.SetImageButton(ref this.btnOrderlist, "./images/bu_ordergoodslist_n.png", "./images/bu_ordergoodslist_s.png", "./images/bu_ordergoodslist_f.png");
 			this.SetImageButton(ref this.btnStart, "./images/bu_start_n.png", "./images/bu_start_s.png", "./images/bu_start_f.png");
@@ -290,22 +290,22 @@ namespace QUADARIO.MyCall.App
 			imageList.ImageSize = new Size(1, 53);
 			this.listViewDelWait.SmallImageList = imageList;
 			this.listViewDelSalesClose.SmallImageList = imageList;
-			((Control)this.pnlDelWait).BackColor = Color.FromArgb(241, 245, 246);
-			((Control)this.pnlSalesClose).BackColor = Color.FromArgb(241, 245, 246);
+			this.pnlDelWait.BackColor = Color.FromArgb(241, 245, 246);
+			this.pnlSalesClose.BackColor = Color.FromArgb(241, 245, 246);
 			this.SetImageButton(ref this.imgBtnDelWaitPgUp, "./images/list_up_n.png", "./images/list_up_s.png", "./images/list_up_f.png");
 			this.SetImageButton(ref this.imgBtnDelWaitPgDn, "./images/list_down_n.png", "./images/list_down_s.png", "./images/list_down_f.png");
 			this.SetImageButton(ref this.imgBtnSalesClosePgUp, "./images/list_up_n.png", "./images/list_up_s.png", "./images/list_up_f.png");
 			this.SetImageButton(ref this.imgBtnSalesClosePgDn, "./images/list_down_n.png", "./images/list_down_s.png", "./images/list_down_f.png");
-			((Control)this.lblWaitOrderNo).Text = string.Empty;
-			((Control)this.lblWaitOrder).Text = string.Empty;
-			((Control)this.lblWaitAddr1).Text = string.Empty;
-			((Control)this.lblWaitAddr2).Text = string.Empty;
-			((Control)this.lblWaitPay).Text = string.Empty;
-			((Control)this.lblDelName).Text = string.Empty;
-			((Control)this.lblDelOrderNo).Text = string.Empty;
-			((Control)this.lblDelAddr).Text = string.Empty;
-			((Control)this.lblDelAmount).Text = string.Empty;
-			((Control)this.tbPaid).Text = "0";
+			this.lblWaitOrderNo.Text = string.Empty;
+			this.lblWaitOrder.Text = string.Empty;
+			this.lblWaitAddr1.Text = string.Empty;
+			this.lblWaitAddr2.Text = string.Empty;
+			this.lblWaitPay.Text = string.Empty;
+			this.lblDelName.Text = string.Empty;
+			this.lblDelOrderNo.Text = string.Empty;
+			this.lblDelAddr.Text = string.Empty;
+			this.lblDelAmount.Text = string.Empty;
+			this.tbPaid.Text = "0";
 			// Card is checked before the images are assigned, so the first paint already shows it
 			// as the selected payment.
 			this.imgradioBtnCard.mChecked = true;
@@ -375,7 +375,7 @@ namespace QUADARIO.MyCall.App
 			List<Order> list = this.GetDeliveryOrderList();
 			// btnViewMap_Click uses nDelWaitCnt as the length of lDelWaitData.
 			this.nDelWaitCnt = ((list != null) ? list.Count : 0);
-			((Control)this.lblWaitCnt).Text = "(" + this.nDelWaitCnt.ToString() + "건)";
+			this.lblWaitCnt.Text = "(" + this.nDelWaitCnt.ToString() + "건)";
 			if (this.mDelWaitPI == null)
 			{
 				this.mDelWaitPI = new PageInfo(this.nDelWaitCnt, 5);
@@ -449,7 +449,7 @@ namespace QUADARIO.MyCall.App
 					listViewItem.SubItems.Add(order.PAYMENT_METHOD.TrimEnd(new char[0]));
 					// The full order number goes into a zero-width column, because column 1 has
 					// been shortened and is not used as a key.
-					listViewItem.SubItems.Add(((object)order.ORDER_NO).ToString());
+					listViewItem.SubItems.Add(order.ORDER_NO.ToString());
 					listViewItem.Tag = order;
 					// The tint depends on the absolute index, so the stripe pattern stays the same
 					// across pages.
@@ -469,11 +469,11 @@ namespace QUADARIO.MyCall.App
 			}
 			else
 			{
-				((Control)this.lblWaitOrderNo).Text = string.Empty;
-				((Control)this.lblWaitOrder).Text = string.Empty;
-				((Control)this.lblWaitAddr1).Text = string.Empty;
-				((Control)this.lblWaitAddr2).Text = string.Empty;
-				((Control)this.lblWaitPay).Text = string.Empty;
+				this.lblWaitOrderNo.Text = string.Empty;
+				this.lblWaitOrder.Text = string.Empty;
+				this.lblWaitAddr1.Text = string.Empty;
+				this.lblWaitAddr2.Text = string.Empty;
+				this.lblWaitPay.Text = string.Empty;
 			}
 		}
 
@@ -505,19 +505,19 @@ namespace QUADARIO.MyCall.App
 				return;
 			}
 			int index = this.listViewDelWait.SelectedItems[0].Index;
-			((Control)this.lblWaitOrderNo).Text = this.listViewDelWait.Items[index].SubItems[1].Text;
-			((Control)this.lblWaitOrder).Text = this.listViewDelWait.Items[index].SubItems[2].Text;
+			this.lblWaitOrderNo.Text = this.listViewDelWait.Items[index].SubItems[1].Text;
+			this.lblWaitOrder.Text = this.listViewDelWait.Items[index].SubItems[2].Text;
 			// An empty "D" address shows the road address on the first line, leaving the second
 			// line empty.
 			if (string.IsNullOrEmpty(this.listViewDelWait.Items[index].SubItems[4].Text))
 			{
-				((Control)this.lblWaitAddr1).Text = this.listViewDelWait.Items[index].SubItems[5].Text;
-				((Control)this.lblWaitAddr2).Text = string.Empty;
+				this.lblWaitAddr1.Text = this.listViewDelWait.Items[index].SubItems[5].Text;
+				this.lblWaitAddr2.Text = string.Empty;
 			}
 			else
 			{
-				((Control)this.lblWaitAddr1).Text = this.listViewDelWait.Items[index].SubItems[4].Text;
-				((Control)this.lblWaitAddr2).Text = this.listViewDelWait.Items[index].SubItems[5].Text;
+				this.lblWaitAddr1.Text = this.listViewDelWait.Items[index].SubItems[4].Text;
+				this.lblWaitAddr2.Text = this.listViewDelWait.Items[index].SubItems[5].Text;
 			}
 			this.pbCard.Image = null;
 			string payText = string.Empty;
@@ -539,7 +539,7 @@ namespace QUADARIO.MyCall.App
 				payText = "선 결제";
 				break;
 			}
-			((Control)this.lblWaitPay).Text = this.listViewDelWait.Items[index].SubItems[6].Text.Trim() + " 원 | " + payText;
+			this.lblWaitPay.Text = this.listViewDelWait.Items[index].SubItems[6].Text.Trim() + " 원 | " + payText;
 			this.sOrderNo = this.listViewDelWait.Items[index].SubItems[8].Text;
 		}
 
@@ -682,8 +682,8 @@ namespace QUADARIO.MyCall.App
 					listViewItem.SubItems.Add(order.GetAddressTextByType("D", false));
 					listViewItem.SubItems.Add(order.GetAddressTextByType("R", false));
 					listViewItem.SubItems.Add(order.PAYMENT.ToString("#,##0"));
-					listViewItem.SubItems.Add(((object)order.ORDER_NO).ToString());
-					listViewItem.SubItems.Add(((object)order.PAYMENT_METHOD).ToString());
+					listViewItem.SubItems.Add(order.ORDER_NO.ToString());
+					listViewItem.SubItems.Add(order.PAYMENT_METHOD.ToString());
 					listViewItem.SubItems.Add(order.PAID.ToString("#,##0"));
 					listViewItem.Tag = order;
 					if (i % 2 == 0)
@@ -707,13 +707,13 @@ namespace QUADARIO.MyCall.App
 			}
 			else
 			{
-				((Control)this.lblDelName).Text = string.Empty;
-				((Control)this.lblDelOrderNo).Text = string.Empty;
-				((Control)this.lblDelAddr).Text = string.Empty;
-				((Control)this.lblDelAmount).Text = string.Empty;
+				this.lblDelName.Text = string.Empty;
+				this.lblDelOrderNo.Text = string.Empty;
+				this.lblDelAddr.Text = string.Empty;
+				this.lblDelAmount.Text = string.Empty;
 			}
-			((Control)this.lblDelSalesClose).Text = "배달완료 : " + finishedCnt.ToString() + " 건\t배달중 :  " + deliveringCnt.ToString() + "건";
-			((Control)this.lblDelSalesClose).ForeColor = Color.FromArgb(74, 108, 142);
+			this.lblDelSalesClose.Text = "배달완료 : " + finishedCnt.ToString() + " 건\t배달중 :  " + deliveringCnt.ToString() + "건";
+			this.lblDelSalesClose.ForeColor = Color.FromArgb(74, 108, 142);
 		}
 
 		private void listViewDelSalesClose_SelectedIndexChanged(object sender, EventArgs e)
@@ -725,18 +725,18 @@ namespace QUADARIO.MyCall.App
 			// Picks the payment buttons to match the stored code. Only "N" fills the paid box,
 			// with the amount already recorded.
 			int index = ((this.listViewDelSalesClose.SelectedItems[0].Index > 0) ? this.listViewDelSalesClose.SelectedItems[0].Index : 0);
-			((Control)this.lblDelName).Text = this.sDeliveryManName;
-			((Control)this.lblDelOrderNo).Text = this.listViewDelSalesClose.Items[index].SubItems[0].Text;
-			((Control)this.lblDelAddr).Text = this.listViewDelSalesClose.Items[index].SubItems[4].Text;
+			this.lblDelName.Text = this.sDeliveryManName;
+			this.lblDelOrderNo.Text = this.listViewDelSalesClose.Items[index].SubItems[0].Text;
+			this.lblDelAddr.Text = this.listViewDelSalesClose.Items[index].SubItems[4].Text;
 			if (string.IsNullOrEmpty(this.listViewDelSalesClose.Items[index].SubItems[4].Text))
 			{
-				((Control)this.lblDelAddr).Text = this.listViewDelSalesClose.Items[index].SubItems[5].Text;
+				this.lblDelAddr.Text = this.listViewDelSalesClose.Items[index].SubItems[5].Text;
 			}
 			else
 			{
-				((Control)this.lblDelAddr).Text = this.listViewDelSalesClose.Items[index].SubItems[4].Text;
+				this.lblDelAddr.Text = this.listViewDelSalesClose.Items[index].SubItems[4].Text;
 			}
-			((Control)this.lblDelAmount).Text = this.listViewDelSalesClose.Items[index].SubItems[6].Text + "원";
+			this.lblDelAmount.Text = this.listViewDelSalesClose.Items[index].SubItems[6].Text + "원";
 			string paymentCode = this.listViewDelSalesClose.Items[index].SubItems[8].Text;
 			switch (paymentCode)
 			{
@@ -751,7 +751,7 @@ namespace QUADARIO.MyCall.App
 				break;
 			case "N":
 				this.imgradioBtnUnpaidOn();
-				((Control)this.tbPaid).Text = this.listViewDelSalesClose.Items[index].SubItems[9].Text;
+				this.tbPaid.Text = this.listViewDelSalesClose.Items[index].SubItems[9].Text;
 				break;
 			}
 		}
@@ -866,12 +866,12 @@ namespace QUADARIO.MyCall.App
 			}
 			else if (this.imgradioBtnUnpaid.mChecked)
 			{
-				string paidText = ((Control)this.tbPaid).Text.Replace(",", string.Empty).Trim();
+				string paidText = this.tbPaid.Text.Replace(",", string.Empty).Trim();
 				int paid = 0;
 				if (!int.TryParse(paidText, out paid))
 				{
 					MsgBox.Inform("실제 결제한 금액을 입력해주세요!", false);
-					((Control)this.tbPaid).Focus();
+					this.tbPaid.Focus();
 					return;
 				}
 				// The unpaid amount is the order amount minus the amount paid. For example, 12500
@@ -991,15 +991,15 @@ namespace QUADARIO.MyCall.App
 			this.imgradioBtnUnpaid.Invalidate();
 			if (nIdx == 3)
 			{
-				((Control)this.lbPaid).Visible = true;
-				((Control)this.lbPaidWon).Visible = true;
-				((Control)this.tbPaid).Visible = true;
+				this.lbPaid.Visible = true;
+				this.lbPaidWon.Visible = true;
+				this.tbPaid.Visible = true;
 				return;
 			}
-			((Control)this.lbPaid).Visible = false;
-			((Control)this.lbPaidWon).Visible = false;
-			((Control)this.tbPaid).Visible = false;
-			((Control)this.tbPaid).Text = "0";
+			this.lbPaid.Visible = false;
+			this.lbPaidWon.Visible = false;
+			this.tbPaid.Visible = false;
+			this.tbPaid.Text = "0";
 		}
 
 		/// <summary>
@@ -1075,14 +1075,14 @@ namespace QUADARIO.MyCall.App
 				return;
 			}
 			this.imgradioBtnUnpaidOn();
-			((Control)this.tbPaid).Text = "0";
+			this.tbPaid.Text = "0";
 			// The dialog collects the amount actually paid, with the order amount as its title. If
 			// the entry is empty, the buttons go back to the row's stored payment code.
 			FormInputPhoneNum formInputPhoneNum = new FormInputPhoneNum(this.listViewDelSalesClose.Items[index].SubItems[6].Text + "원", false);
 			formInputPhoneNum.ShowDialog();
 			if (!string.IsNullOrEmpty(formInputPhoneNum.mPhoneNum))
 			{
-				((Control)this.tbPaid).Text = formInputPhoneNum.mPhoneNum;
+				this.tbPaid.Text = formInputPhoneNum.mPhoneNum;
 				return;
 			}
 			string paymentCode = this.listViewDelSalesClose.Items[index].SubItems[8].Text;
@@ -1099,7 +1099,7 @@ namespace QUADARIO.MyCall.App
 				break;
 			case "N":
 				this.imgradioBtnUnpaidOn();
-				((Control)this.tbPaid).Text = "0";
+				this.tbPaid.Text = "0";
 				break;
 			}
 		}
