@@ -370,8 +370,7 @@ namespace QUADARIO.MyCall.App
 				this.lDelWaitData.Clear();
 			}
 			this.pbCard.Image = null;
-			Image image = Image.FromFile(Program.mAppPath + "./images/tiimg01.png");
-			this.pbDelWait.Image = image;
+			this.pbDelWait.Image = Image.FromFile(Program.mAppPath + "./images/tiimg01.png");
 			List<Order> list = this.GetDeliveryOrderList();
 			// btnViewMap_Click uses nDelWaitCnt as the length of lDelWaitData.
 			this.nDelWaitCnt = ((list != null) ? list.Count : 0);
@@ -528,8 +527,7 @@ namespace QUADARIO.MyCall.App
 			case "C":
 			{
 				payText = "카드 결제";
-				Image image2 = Image.FromFile(Program.mAppPath + "./images/cardimg.png");
-				this.pbCard.Image = image2;
+				this.pbCard.Image = Image.FromFile(Program.mAppPath + "./images/cardimg.png");
 				break;
 			}
 			case "S":
@@ -596,8 +594,7 @@ namespace QUADARIO.MyCall.App
 		{
 			this.listViewDelSalesClose.Items.Clear();
 			this.listViewDelSalesClose.FullRowSelect = true;
-			Image image = Image.FromFile(Program.mAppPath + "./images/tiimg02.png");
-			this.pbSalesClose.Image = image;
+			this.pbSalesClose.Image = Image.FromFile(Program.mAppPath + "./images/tiimg02.png");
 			IList<Order> list = null;
 			Hashtable hashtable = new Hashtable();
 			DateTime now = DateTime.Now;
@@ -631,7 +628,6 @@ namespace QUADARIO.MyCall.App
 				Color weakColor = Color.FromArgb(247, 247, 247);
 				int startIndex = (this.mSalesClosePI.mCurPage - 1) * this.mSalesClosePI.mItemPerPage;
 				int endIndex = ((this.mSalesClosePI.mCurPage * this.mSalesClosePI.mItemPerPage >= this.mSalesClosePI.mItemCnt) ? this.mSalesClosePI.mItemCnt : (this.mSalesClosePI.mCurPage * this.mSalesClosePI.mItemPerPage));
-				int num5 = 1;
 				for (int i = startIndex; i < endIndex; i++)
 				{
 					Order order = list[i];
@@ -649,10 +645,9 @@ namespace QUADARIO.MyCall.App
 						endTime = order.DELIVERY_END.ToString("HH:mm");
 					}
 					string statusText = string.Empty;
-					string orderStatus = order.ORDER_STATUS;
 					// "D" shows the start time. "F" and "N" show the end time. Any other status
 					// shows the start time with an empty status text.
-					switch (orderStatus)
+					switch (order.ORDER_STATUS)
 					{
 					case "D":
 						listViewItem.SubItems.Add(startTime);
@@ -691,7 +686,6 @@ namespace QUADARIO.MyCall.App
 						listViewItem.BackColor = weakColor;
 					}
 					this.listViewDelSalesClose.Items.Add(listViewItem);
-					num5++;
 				}
 				this.listViewDelSalesClose.Invalidate();
 				List<Order> orderList = list as List<Order>;
@@ -839,13 +833,12 @@ namespace QUADARIO.MyCall.App
 				MsgBox.Error("이미 배달완료된 주문입니다!", false);
 				return;
 			}
-			int index2 = this.listViewDelSalesClose.SelectedItems[0].Index;
 			Hashtable hashtable = new Hashtable();
-			hashtable.Add("ORDER_NO", this.listViewDelSalesClose.Items[index2].SubItems[7].Text);
-			string paymentCode = this.listViewDelSalesClose.Items[index2].SubItems[8].Text;
+			hashtable.Add("ORDER_NO", this.listViewDelSalesClose.Items[index].SubItems[7].Text);
+			string paymentCode = this.listViewDelSalesClose.Items[index].SubItems[8].Text;
 			// The amount column is formatted with "#,##0", so the commas are removed before
 			// parsing. For example, "12,500" becomes "12500".
-			string amount = this.listViewDelSalesClose.Items[index2].SubItems[6].Text.Replace(",", string.Empty);
+			string amount = this.listViewDelSalesClose.Items[index].SubItems[6].Text.Replace(",", string.Empty);
 			if (this.imgradioBtnCard.mChecked)
 			{
 				paymentCode = "C";
