@@ -24,34 +24,34 @@ namespace QUADARIO.MyCall.App
                 string selectedDeliveryManEmployeeType = getSelectedDeliveryManEmployeeType(comboBoxDeliveryManEmployeeType);
                 // Requires a selected row; chkInputField is expected to have rejected the
                 // no-selection case, since SelectedItems[0] throws when nothing is selected.
-                int num = listViewDeliveryMan.SelectedItems[0].Index;
+                int index = listViewDeliveryMan.SelectedItems[0].Index;
                 
                 // Every field is compared with its list column after trimming trailing spaces: 1
                 // name, 2 contact, 5 memo, 6 Y/N working flag, 7 type name converted to its type
                 // code. The update is refused only when nothing differs.
                 if (
-                txtDeliveryManName.Text.TrimEnd() == listViewDeliveryMan.Items[num].SubItems[1].Text.TrimEnd() && 
-                txtDeliveryManContact.Text.TrimEnd() == listViewDeliveryMan.Items[num].SubItems[2].Text.TrimEnd() &&
-                (rdbModWorking.Checked && listViewDeliveryMan.Items[num].SubItems[6].Text.TrimEnd() == "Y" || rdbModQuit.Checked && listViewDeliveryMan.Items[num].SubItems[6].Text.TrimEnd() == "N") &&
-                txtMemo.Text.TrimEnd() == listViewDeliveryMan.Items[num].SubItems[5].Text.TrimEnd() &&
-                string.Compare(selectedDeliveryManEmployeeType, convertDeliveryManEmployeeTypeNameToType(listViewDeliveryMan.Items[num].SubItems[7].Text.TrimEnd())) == 0)
+                txtDeliveryManName.Text.TrimEnd() == listViewDeliveryMan.Items[index].SubItems[1].Text.TrimEnd() && 
+                txtDeliveryManContact.Text.TrimEnd() == listViewDeliveryMan.Items[index].SubItems[2].Text.TrimEnd() &&
+                (rdbModWorking.Checked && listViewDeliveryMan.Items[index].SubItems[6].Text.TrimEnd() == "Y" || rdbModQuit.Checked && listViewDeliveryMan.Items[index].SubItems[6].Text.TrimEnd() == "N") &&
+                txtMemo.Text.TrimEnd() == listViewDeliveryMan.Items[index].SubItems[5].Text.TrimEnd() &&
+                string.Compare(selectedDeliveryManEmployeeType, convertDeliveryManEmployeeTypeNameToType(listViewDeliveryMan.Items[index].SubItems[7].Text.TrimEnd())) == 0)
                 {
                     MessageBox.Show("변경된 정보가 없습니다!");
                     txtDeliveryManName.Focus();
                     return;
                 }
-                string text = string.Empty;
+                string confirmText = string.Empty;
                 // The confirm text depends on the current working flag; a flag other than Y or N
                 // leaves the text empty, but the question is still asked.
-                if (listViewDeliveryMan.Items[num].SubItems[6].Text.TrimEnd() == "N")
+                if (listViewDeliveryMan.Items[index].SubItems[6].Text.TrimEnd() == "N")
                 {
-                    text = "이미 그만 둔 배달대행/배달원입니다. 정보를 변경하시겠습니까?";
+                    confirmText = "이미 그만 둔 배달대행/배달원입니다. 정보를 변경하시겠습니까?";
                 }
-                else if (listViewDeliveryMan.Items[num].SubItems[6].Text.TrimEnd() == "Y")
+                else if (listViewDeliveryMan.Items[index].SubItems[6].Text.TrimEnd() == "Y")
                 {
-                    text = "새로운 배달대행/배달사원인 경우, '신규등록'을 이용해주십시오!\n대송대행/배달원의 배달이력 정보에 영향을 미칠 수 있으니, 확인 바랍니다.\n기존 배달사원정보를 변경 하시겠습니까?";
+                    confirmText = "새로운 배달대행/배달사원인 경우, '신규등록'을 이용해주십시오!\n대송대행/배달원의 배달이력 정보에 영향을 미칠 수 있으니, 확인 바랍니다.\n기존 배달사원정보를 변경 하시겠습니까?";
                 }
-                if (MessageBox.Show(text, "배달대행/배달원 변경 확인", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                if (MessageBox.Show(confirmText, "배달대행/배달원 변경 확인", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     Hashtable hashtable = new Hashtable();
                     hashtable.Add("EMPLOYEE_NO", txtSEQ.Text);
@@ -117,8 +117,8 @@ namespace QUADARIO.MyCall.App
 
         private void panel4_Paint(object sender, PaintEventArgs e)
         {
-            int num = 1;
-            ControlPaint.DrawBorder(e.Graphics, base.ClientRectangle, Color.FromArgb(176, 179, 186), num, ButtonBorderStyle.Solid, Color.FromArgb(176, 179, 186), num, ButtonBorderStyle.Solid, Color.FromArgb(176, 179, 186), num, ButtonBorderStyle.Solid, Color.FromArgb(176, 179, 186), num, ButtonBorderStyle.Solid);
+            int borderWidth = 1;
+            ControlPaint.DrawBorder(e.Graphics, base.ClientRectangle, Color.FromArgb(176, 179, 186), borderWidth, ButtonBorderStyle.Solid, Color.FromArgb(176, 179, 186), borderWidth, ButtonBorderStyle.Solid, Color.FromArgb(176, 179, 186), borderWidth, ButtonBorderStyle.Solid, Color.FromArgb(176, 179, 186), borderWidth, ButtonBorderStyle.Solid);
         }
 
         private void InitMemo()

@@ -72,13 +72,13 @@ namespace QUADARIO.MyCall.App
                         // The column-count setting picks the page size: 1 gives 24 goods per page,
                         // 2 gives 20, and any other value gives 28. With a column span of 4, this
                         // makes 6, 5 or 7 goods per column.
-                        int cntPerRow = Properties.Settings.Default.ORDER_CATEGORY_COLCNT == 1 ? 24 : (Properties.Settings.Default.ORDER_CATEGORY_COLCNT == 2 ? 20 : 28);
+                        int cntPerPage = Properties.Settings.Default.ORDER_CATEGORY_COLCNT == 1 ? 24 : (Properties.Settings.Default.ORDER_CATEGORY_COLCNT == 2 ? 20 : 28);
                         int rowSpanMax = 28; ////////////////////////////5.3.2 현재 OS 버전의 총 RowSpan 최대값은 28
                         int columnSpan = 4;  ////////////////////////////5.3.2 현재 OS 버전의 ColumnSpan 최대값은 4
-                        int rowPerCol = cntPerRow / columnSpan; ////////////5.3.2 현재 OS 버전의 Row 횟수는 보통 6번임
+                        int rowPerCol = cntPerPage / columnSpan; ////////////5.3.2 현재 OS 버전의 Row 횟수는 보통 6번임
                         // This caps the goods per category at the page size times 10, for example
                         // 24 * 10 = 240. Any goods past the cap are left off the menu.
-                        int curTotCnt = cntPerRow * appOSVer;
+                        int curTotCnt = cntPerPage * appOSVer;
 
                         foreach (V2Goods gd in goodsList)
                         {
@@ -92,17 +92,17 @@ namespace QUADARIO.MyCall.App
                             if (gd == null || string.IsNullOrEmpty(gd.GOODS_ID))
                                 continue;
 
-                            int tmp = goodsIndex / cntPerRow;
-                            int tmp2 = goodsIndex % cntPerRow;
-                            int x = tmp2 / rowPerCol;
-                            int y = tmp2 % rowPerCol;
+                            int pageIndex = goodsIndex / cntPerPage;
+                            int indexInPage = goodsIndex % cntPerPage;
+                            int x = indexInPage / rowPerCol;
+                            int y = indexInPage % rowPerCol;
                             // Goods fill each column top to bottom before moving to the next
                             // column, but the stored order runs across rows 4 wide. Each page
                             // starts at a multiple of 28, whatever the page size. Example with 24
-                            // per page: goodsIndex 7 gives tmp=0, tmp2=7, x=1, y=1, so 0*28 + 1*4
-                            // + 1 = 5. goodsIndex 24 gives tmp=1, tmp2=0, so 28. With 20 per page,
+                            // per page: goodsIndex 7 gives pageIndex=0, indexInPage=7, x=1, y=1, so 0*28 + 1*4
+                            // + 1 = 5. goodsIndex 24 gives pageIndex=1, indexInPage=0, so 28. With 20 per page,
                             // orders 20 to 27 of each page stay unused.
-                            int displayOrder = tmp * rowSpanMax + y * columnSpan + x;
+                            int displayOrder = pageIndex * rowSpanMax + y * columnSpan + x;
 
                             result = mDao.V2SaveDisplayMenuGoods(shopId, categoryIndex, displayOrder, gc.CATEGORY_ID, gd.GOODS_ID, "Y");
                             if (result < 0)
