@@ -374,7 +374,7 @@ namespace QUADARIO.MyCall.App
                 // Only one decimal place is kept, so 2.35 is stored as a rounded value with one
                 // decimal. Math.Round on a double uses banker's rounding by default, so a midpoint
                 // value can round to the even neighbour.
-                d_RewardRatio = (double)Math.Round(d_RewardRatio, 1);
+                d_RewardRatio = Math.Round(d_RewardRatio, 1);
             }
             catch
             {

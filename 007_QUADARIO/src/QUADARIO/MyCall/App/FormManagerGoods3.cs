@@ -671,7 +671,7 @@ namespace QUADARIO.MyCall.App
                 // The selected category is recorded only after its products are loaded. SaveData
                 // uses its middle code to save the current products.
                 mCurSelectCategory = goodsSelectedCategory;
-                m_iOrderIDX = (int)nOrderIDX;
+                m_iOrderIDX = nOrderIDX;
                 return true;
             }
             return false;

@@ -93,13 +93,13 @@ namespace QUADARIO.MyCall.App.GUIControl
 					if(Image != null && SizeMode != PictureBoxSizeMode.StretchImage)
 					{
 						// Example: a 100x60 image with 40x20 text puts the text at (30, 20).
-						textpoint.X = (float)(Image.Width/2 - textsize.Width/2);
-						textpoint.Y = (float)(Image.Height/2 - textsize.Height/2);
+						textpoint.X = Image.Width/2 - textsize.Width/2;
+						textpoint.Y = Image.Height/2 - textsize.Height/2;
 					}
 					else
 					{
-						textpoint.X = (float)(Width/2 - textsize.Width/2);
-						textpoint.Y = (float)(Height/2 - textsize.Height/2);
+						textpoint.X = Width/2 - textsize.Width/2;
+						textpoint.Y = Height/2 - textsize.Height/2;
 					}
 					pe.Graphics.DrawString(Text1, Font, brushFore, textpoint);
 				}
@@ -120,28 +120,28 @@ namespace QUADARIO.MyCall.App.GUIControl
 					//그림이 있으면 
 					if(Image != null && SizeMode != PictureBoxSizeMode.StretchImage)
 					{
-						textRect1.X = (int)(textspaceW);
-						textRect1.Y = (int)(textspaceH);
-						textRect1.Width = (int)(Image.Width-textspaceW*2);
+						textRect1.X = textspaceW;
+						textRect1.Y = textspaceH;
+						textRect1.Width = Image.Width-textspaceW*2;
 						// Text1 gets the image height less one line and the top gap, so it never
 						// overlaps Text2; e.g. height 60, line 15 gives 40.
-						textRect1.Height = (int)(Image.Height-((int)textsize.Height+textspaceH));
-						textRect2.X = (int)(textspaceW);
+						textRect1.Height = Image.Height-((int)textsize.Height+textspaceH);
+						textRect2.X = textspaceW;
 						textRect2.Y = (int)(Image.Height-textsize.Height);
-						textRect2.Width = (int)(Image.Width-textspaceW*2);
+						textRect2.Width = Image.Width-textspaceW*2;
 						textRect2.Height = (int)(textsize.Height);
 					}
 					else
 					{
-						textRect1.X = (int)(textspaceW);
-						textRect1.Y = (int)(textspaceH);
-						textRect1.Width = (int)(this.Width-textspaceW*2);
+						textRect1.X = textspaceW;
+						textRect1.Y = textspaceH;
+						textRect1.Width = this.Width-textspaceW*2;
 						// Without an image, Text1 gets room for two lines plus the gap regardless
 						// of the control height, so it can overlap Text2 on a short button.
 						textRect1.Height = (int)textsize.Height*2+textspaceH;
-						textRect2.X = (int)(textspaceW);
+						textRect2.X = textspaceW;
 						textRect2.Y = (int)(Height-textsize.Height);
-						textRect2.Width = (int)(this.Width-textspaceW*2);
+						textRect2.Width = this.Width-textspaceW*2;
 						textRect2.Height = (int)(textsize.Height);
 					}
 					StringFormat Format1 = new StringFormat( );

@@ -135,8 +135,8 @@ namespace QUADARIO.MyCall.App.GUIControl
                             // Centres the image in the cell, e.g. a 100x30 cell with a 24x24 image
                             // gives start 38 and padding 3. A cell smaller than the image gives
                             // negative offsets, so the image overflows the cell.
-                            int start = (e.Bounds.Width - (int)image.Width) / 2;
-                            int padding = (e.Bounds.Height - (int)image.Height) / 2;
+                            int start = (e.Bounds.Width - image.Width) / 2;
+                            int padding = (e.Bounds.Height - image.Height) / 2;
                             e.Graphics.DrawImage(image, e.Bounds.X + start, e.Bounds.Y + padding, image.Width, image.Height);
                         }
                     }
