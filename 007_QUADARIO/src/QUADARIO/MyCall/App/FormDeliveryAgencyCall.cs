@@ -293,28 +293,28 @@ namespace QUADARIO.MyCall.App
         {
             try
             {
-                Order temp = mDao.SelectOrderByOrderID(ORDER_NO);
-                COrderMgr.GetOrderDetails(mDao, ref temp);
+                Order order = mDao.SelectOrderByOrderID(ORDER_NO);
+                COrderMgr.GetOrderDetails(mDao, ref order);
 
                 if (Program.UseV2)
                 {
-                    if (temp.OrderGoodsList != null)
+                    if (order.OrderGoodsList != null)
                     {
-                        temp.OrderGoodsList.ForEach((o) => o.calculate());
+                        order.OrderGoodsList.ForEach((o) => o.calculate());
                     }
                 }
                 else
                 {
-                    if (temp.mLstOrderDetail != null)
+                    if (order.mLstOrderDetail != null)
                     {
-                        foreach (OrderDetail detail in temp.mLstOrderDetail)
+                        foreach (OrderDetail detail in order.mLstOrderDetail)
                         {
                             detail.Calc();
                         }
                     }
                 }
 
-                return temp;
+                return order;
             }
             catch (Exception) { }
 

@@ -317,32 +317,32 @@ namespace QUADARIO.MyCall.App
 
         public string GetRecoveryStatusStr(Order oItem)
         {
-            string str = oItem.RECOVERY_STATUS;
-            if (string.IsNullOrEmpty(str)) return str;
+            string status = oItem.RECOVERY_STATUS;
+            if (string.IsNullOrEmpty(status)) return status;
 
-            switch (str)
+            switch (status)
             {
                 //미회수
                 case "N":
                     // A not-collected ("N") order shows an empty status, or "(배송전)" when
                     // ORDER_STATUS is "S". A reset ("R") order shows "미회수" with the same suffix.
                     // Unknown codes are shown as they come.
-                    str = (oItem.ORDER_STATUS == "S" ? "(배송전)" : "") ?? "";
+                    status = (oItem.ORDER_STATUS == "S" ? "(배송전)" : "") ?? "";
                     break;
                 case "R":
-                    str = string.Format("미회수{0}", (oItem.ORDER_STATUS == "S" ? "(배송전)" : ""));
+                    status = string.Format("미회수{0}", (oItem.ORDER_STATUS == "S" ? "(배송전)" : ""));
                     break;
                 //회수중
                 case "P":
-                    str = "회수중";
+                    status = "회수중";
                     break;
                 case "D":
-                    str = "완료";
+                    status = "완료";
                     break;
 
             }
 
-            return str;
+            return status;
         }
 
         private List<Order> LoadRecoveryPlateData(int nStartIdx = -1)
