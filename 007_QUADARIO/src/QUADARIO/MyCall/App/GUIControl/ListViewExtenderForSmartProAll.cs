@@ -601,19 +601,19 @@ namespace QUADARIO.MyCall.App.GUIControl
                                 case 3:
                                     try
                                     {
-                                        Rectangle rectangle3 = textBounds;
+                                        Rectangle summaryRect = textBounds;
 
-                                        rectangle3.Inflate(new Size(-5, -5));
+                                        summaryRect.Inflate(new Size(-5, -5));
 
-                                        StringAlignment tempStringAlignment1 = stringFormat.Alignment;
+                                        StringAlignment oldAlignment = stringFormat.Alignment;
 
                                         stringFormat.Alignment = StringAlignment.Near;
                                         stringFormat.LineAlignment = StringAlignment.Near;
                                         stringFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-                                        e.Graphics.DrawString(orderListViewItem.displayOrderMenuSummary, e.SubItem.Font, brush, rectangle3, stringFormat);
+                                        e.Graphics.DrawString(orderListViewItem.displayOrderMenuSummary, e.SubItem.Font, brush, summaryRect, stringFormat);
 
-                                        stringFormat.Alignment = tempStringAlignment1;
+                                        stringFormat.Alignment = oldAlignment;
                                     }
                                     catch (Exception)
                                     {
@@ -1031,19 +1031,19 @@ namespace QUADARIO.MyCall.App.GUIControl
                                 case 3:
                                     try
                                     {
-                                        Rectangle rectangle3 = textBounds;
+                                        Rectangle summaryRect = textBounds;
 
-                                        rectangle3.Inflate(new Size(-5, -5));
+                                        summaryRect.Inflate(new Size(-5, -5));
 
-                                        StringAlignment tempStringAlignment1 = stringFormat.Alignment;
+                                        StringAlignment oldAlignment = stringFormat.Alignment;
 
                                         stringFormat.Alignment = StringAlignment.Near;
                                         stringFormat.LineAlignment = StringAlignment.Near;
                                         stringFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-                                        e.Graphics.DrawString(orderListViewItem.displayOrderMenuSummary, e.SubItem.Font, brush, rectangle3, stringFormat);
+                                        e.Graphics.DrawString(orderListViewItem.displayOrderMenuSummary, e.SubItem.Font, brush, summaryRect, stringFormat);
 
-                                        stringFormat.Alignment = tempStringAlignment1;
+                                        stringFormat.Alignment = oldAlignment;
                                     }
                                     catch (Exception)
                                     {
@@ -1340,19 +1340,19 @@ namespace QUADARIO.MyCall.App.GUIControl
                                 case 3:
                                     try
                                     {
-                                        Rectangle rectangle3 = textBounds;
+                                        Rectangle summaryRect = textBounds;
 
-                                        rectangle3.Inflate(new Size(-5, -5));
+                                        summaryRect.Inflate(new Size(-5, -5));
 
-                                        StringAlignment tempStringAlignment1 = stringFormat.Alignment;
+                                        StringAlignment oldAlignment = stringFormat.Alignment;
 
                                         stringFormat.Alignment = StringAlignment.Near;
                                         stringFormat.LineAlignment = StringAlignment.Near;
                                         stringFormat.Trimming = StringTrimming.EllipsisCharacter;
 
-                                        e.Graphics.DrawString(orderListViewItem.displayOrderMenuSummary, e.SubItem.Font, brush, rectangle3, stringFormat);
+                                        e.Graphics.DrawString(orderListViewItem.displayOrderMenuSummary, e.SubItem.Font, brush, summaryRect, stringFormat);
 
-                                        stringFormat.Alignment = tempStringAlignment1;
+                                        stringFormat.Alignment = oldAlignment;
                                     }
                                     catch (Exception)
                                     {
