@@ -244,14 +244,14 @@ namespace QUADARIO.MyCall.App
 				return;
 			}
 
-			FormManagerGoods3 f2 = new FormManagerGoods3();
-			f2.FormBorderStyle = FormBorderStyle.None;
-			f2.TopLevel = false;
-			f2.BackColor = Color.FromArgb(this.tabPageMgrGoods.BackColor.R, this.tabPageMgrGoods.BackColor.G, this.tabPageMgrGoods.BackColor.B);
+			FormManagerGoods3 goodsForm = new FormManagerGoods3();
+			goodsForm.FormBorderStyle = FormBorderStyle.None;
+			goodsForm.TopLevel = false;
+			goodsForm.BackColor = Color.FromArgb(this.tabPageMgrGoods.BackColor.R, this.tabPageMgrGoods.BackColor.G, this.tabPageMgrGoods.BackColor.B);
 			this.tabPageMgrGoods.Controls.Clear();
-			this.tabPageMgrGoods.Controls.Add(f2);
-			f2.Location = new Point(0, 0);
-			f2.Show();
+			this.tabPageMgrGoods.Controls.Add(goodsForm);
+			goodsForm.Location = new Point(0, 0);
+			goodsForm.Show();
 
 
 			Cursor.Current = Cursors.Default;
