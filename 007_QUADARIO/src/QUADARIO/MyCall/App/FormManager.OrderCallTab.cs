@@ -28,7 +28,7 @@ namespace QUADARIO.MyCall.App {
 		/// </summary>
 		private void InitOrderCall() {
 			
-			//#13018 CID 단말기 정보 없는 경우 저장//. #13002 및 #12942 연결 된 정보를 출력
+			// CID 단말기 정보 없는 경우 저장. 연결 된 정보를 출력
 			if (Program.gMyInfo == null) {
 				tbPhoneID.Text = "";
 				tbPhonePW.Text = "";
@@ -37,7 +37,7 @@ namespace QUADARIO.MyCall.App {
 				tbPhonePW.Text = Program.gMyInfo.KT_PW;
 			}
 
-			// #8112 태블릿에서는 CTI 연결 하지 않도록 설정
+			// 태블릿에서는 CTI 연결 하지 않도록 설정
 			labelInternetCIDTitle.Enabled = false;
 			labelInternetCIDDescription.Enabled = false;
 			panelInternetCID.Enabled = false;
@@ -54,7 +54,7 @@ namespace QUADARIO.MyCall.App {
 					labelInternetCIDDescription.Enabled = true;
 					panelInternetCID.Enabled = true;
 
-					// 전화연결을 OFF 시킨다 (#17048 #17534) - KT 엔지니어링 요청
+					// 전화연결을 OFF 시킨다 - KT 엔지니어링 요청
 					labelKTCallManagerTitle.Enabled = false;
 					labelKTCallManagerDescription.Enabled = false;
 					panelKTCallManager.Enabled = false;
@@ -105,7 +105,7 @@ namespace QUADARIO.MyCall.App {
 				decOpenApiId = KtCallManager.decryptId(Program.gMyInfo.UID, Properties.Settings.Default.CID_KT_CALL_MANAGER);
 			}
 
-			// 유료버전에서만 일부 기능을 활성화 시킨다.(@#6556)
+			// 유료버전에서만 일부 기능을 활성화 시킨다.
 			buttonKTCallManagerConnect.Enabled = CommonUtil.isPaidVersion();
 			// The config button follows the live connection state, not the paid flag. A paid user
 			// who is not connected can connect but cannot open the configuration.
@@ -126,7 +126,7 @@ namespace QUADARIO.MyCall.App {
 			// id was decrypted. A live connection with no stored id still shows the "select"
 			// prompt.
 			bool status = (isConnectedLGUOpenApi && (decLGUOpenApiId != null && !string.IsNullOrEmpty(decLGUOpenApiId)));
-			// 유료버전에서만 일부 기능을 활성화 시킨다.(@#6556)
+			// 유료버전에서만 일부 기능을 활성화 시킨다.
 			buttonLGUOpenApiConnect.Enabled = CommonUtil.isPaidVersion();
 
 			labelLGUOpenApiConnectState.Text = (true == status) ? "LGU+ OpenAPI가 \"" + decLGUOpenApiId + "\"로 연결 되었습니다." : "LGU+ OpenAPI 연결을 선택 하십시오.";
@@ -142,7 +142,7 @@ namespace QUADARIO.MyCall.App {
 			checkBoxMoveToOrderWhenCall.Checked = Properties.Settings.Default.USE_MOVE_TO_ORDER_WHEL_CALL;
 			checkBoxMoveToOrderWhenCall.Enabled = CommonUtil.isPaidVersion();
 
-			/*#13424 윈도우8, 10의 가상시리얼포트에 대한 이슈. 
+			/* 윈도우8, 10의 가상시리얼포트에 대한 이슈. 
 			 * 운영체제버전 확인해서 윈도우 XP일 경우에만 가상시리얼포트가 출력되게 한다.*/
 			if(Environment.OSVersion.Version.Major < 6 ) {	// Windows XP
 				labelVirtualSerialPort.Visible = false;
@@ -152,7 +152,7 @@ namespace QUADARIO.MyCall.App {
 				labelVirtualSerialPortSub.Visible = false;
 				comboBoxVirtualSerialPortSub.Visible = false;
 			} else {
-				// 가상시리얼포트는 유료버전에서 사용할 수 있다(#15008)
+				// 가상시리얼포트는 유료버전에서 사용할 수 있다
 				if (CommonUtil.isPaidVersion()) {
 					int useVirtualSerialPort = CommonUtil.getUseVirtualSerialPort();
 					// The comparison ignores case, so "fabulatech" in settings also counts. The
@@ -185,18 +185,18 @@ namespace QUADARIO.MyCall.App {
 			initDeliveryAppConnectButtons();
 			#region 배달의민족 연동
 
-			// 유료버전에서만 활성화 시킨다.(@#6556)
+			// 유료버전에서만 활성화 시킨다.
 			if (CommonUtil.isPaidVersion())
 			{
 				checkBoxDeliveryAppUseBaemin.Enabled = true;
 				checkBoxDeliveryAppUseBaemin.Checked = Properties.Settings.Default.DELIVERY_APP_USE_BAEMIN;
 				checkBoxUseBaeminOrder.Checked = CommonUtil.getUseBaeminOrderProgram() == 1;
 
-				checkBoxDeliveryAppBaeminOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORDER_PAPER_PRINT;	// (#6587)
-				checkBoxDeliveryAppBaeminOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORIGINAL_ORDER_PAPER_PRINT;	//원본(#12177)
-				checkBoxDeliveryAppBaeminNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_BAEMIN_NOTIFICATION_SOUND;				// (#5744)
-				checkBoxDeliveryAppBaeminUsePhysicalPort.Checked = Properties.Settings.Default.DELIVERY_APP_BAEMIN_USE_PHYSICAL_PORT;					// 포트없이 연동 #13009
-				checkBoxUseBaeminOrderDeliveryAgency.Checked = Properties.Settings.Default.DELIVERY_APP_USE_BAEMIN_ORDER_DELIVERY_AGENCY;					//대행사용 #13009
+				checkBoxDeliveryAppBaeminOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORDER_PAPER_PRINT;
+				checkBoxDeliveryAppBaeminOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_BAEMIN_ORIGINAL_ORDER_PAPER_PRINT;	//원본
+				checkBoxDeliveryAppBaeminNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_BAEMIN_NOTIFICATION_SOUND;
+				checkBoxDeliveryAppBaeminUsePhysicalPort.Checked = Properties.Settings.Default.DELIVERY_APP_BAEMIN_USE_PHYSICAL_PORT;					// 포트없이 연동
+				checkBoxUseBaeminOrderDeliveryAgency.Checked = Properties.Settings.Default.DELIVERY_APP_USE_BAEMIN_ORDER_DELIVERY_AGENCY;					//대행사용
 				// The original-copy print button and its info label are tied to the saved setting,
 				// not to the checkbox just loaded. They only change when the setting itself
 				// changes.
@@ -215,26 +215,26 @@ namespace QUADARIO.MyCall.App {
 				checkBoxDeliveryAppUseBaemin.Enabled = false;
 				checkBoxDeliveryAppUseBaemin.Checked = false;
 				checkBoxUseBaeminOrder.Checked = false;
-				checkBoxDeliveryAppBaeminOrderPaperPrint.Checked = false;										// (#6587)
-				checkBoxDeliveryAppBaeminNotificationSound.Checked = false;										// (#5744)
-				checkBoxDeliveryAppBaeminUsePhysicalPort.Checked = false;										// 포트없이 연동 #13009
-				checkBoxUseBaeminOrderDeliveryAgency.Checked = false;											// 대행사용 #13009
+				checkBoxDeliveryAppBaeminOrderPaperPrint.Checked = false;
+				checkBoxDeliveryAppBaeminNotificationSound.Checked = false;
+				checkBoxDeliveryAppBaeminUsePhysicalPort.Checked = false;										// 포트없이 연동
+				checkBoxUseBaeminOrderDeliveryAgency.Checked = false;											// 대행사용
 				panelDeliveryAppBaemin.Enabled = false;
-				labelDeliveryAppBaeminPortInfo.Text = string.Empty;										// (#5744)
-				labelDeliveryAppBaeminConnectGuide.Text = string.Empty;										// (#11321)
-				labelDeliveryAppBaeminConnectGuide.Visible = false;												// (#11321)
+				labelDeliveryAppBaeminPortInfo.Text = string.Empty;
+				labelDeliveryAppBaeminConnectGuide.Text = string.Empty;
+				labelDeliveryAppBaeminConnectGuide.Visible = false;
 			}
 			#endregion
 			#region 요기요 연동
 
-			// 유료버전에서만 활성화 시킨다.(@#6556)
+			// 유료버전에서만 활성화 시킨다.
 			if (CommonUtil.isPaidVersion()) {
 				checkBoxDeliveryAppUseYogiyo.Enabled = true;
 				checkBoxDeliveryAppUseYogiyo.Checked = Properties.Settings.Default.DELIVERY_APP_USE_YOGIYO;
 
-				checkBoxDeliveryAppYogiyoOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORDER_PAPER_PRINT;	// (#6587)
-				checkBoxDeliveryAppYogiyoOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORIGINAL_ORDER_PAPER_PRINT;	//원본(#12177)
-				checkBoxDeliveryAppYogiyoNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_YOGIYO_NOTIFICATION_SOUND;				// (#5744)
+				checkBoxDeliveryAppYogiyoOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORDER_PAPER_PRINT;
+				checkBoxDeliveryAppYogiyoOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORIGINAL_ORDER_PAPER_PRINT;	//원본
+				checkBoxDeliveryAppYogiyoNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_YOGIYO_NOTIFICATION_SOUND;
 				checkBoxDeliveryAppYogiyoUsePhysicalPort.Checked = Properties.Settings.Default.DELIVERY_APP_YOGIYO_USE_PHYSICAL_PORT;
 				buttonDeliveryAppYogiyoOriginalOrderPaperPrint.Enabled = Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORIGINAL_ORDER_PAPER_PRINT;
 				labelDeliveryAppYogiyoOriginalOrderPaperPrintInfo.Enabled = Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORIGINAL_ORDER_PAPER_PRINT;
@@ -247,18 +247,18 @@ namespace QUADARIO.MyCall.App {
 			{
 				checkBoxDeliveryAppUseYogiyo.Enabled = false;
 				checkBoxDeliveryAppUseYogiyo.Checked = false;
-                checkBoxDeliveryAppYogiyoOrderPaperPrint.Checked = false;         // (#6587)
-				checkBoxDeliveryAppYogiyoNotificationSound.Checked = false;                                     // (#5744)
-                checkBoxDeliveryAppYogiyoUsePhysicalPort.Checked = false;                                     // 포트없이 연동 #13009
+                checkBoxDeliveryAppYogiyoOrderPaperPrint.Checked = false;
+				checkBoxDeliveryAppYogiyoNotificationSound.Checked = false;
+                checkBoxDeliveryAppYogiyoUsePhysicalPort.Checked = false;                                     // 포트없이 연동
                 panelDeliveryAppYogiyo.Enabled = false;
-				labelDeliveryAppYogiyoPortInfo.Text = string.Empty;                                            // (#5744)
-				labelDeliveryAppYogiyoConnectGuide.Text = string.Empty;												// (#11321)
-				labelDeliveryAppYogiyoConnectGuide.Visible = false;                                                // (#11321)
+				labelDeliveryAppYogiyoPortInfo.Text = string.Empty;
+				labelDeliveryAppYogiyoConnectGuide.Text = string.Empty;
+				labelDeliveryAppYogiyoConnectGuide.Visible = false;
 			}
 			#endregion
 			#region 위메프오 연동
 
-			// 유료버전에서만 활성화 시킨다.(@#6556)
+			// 유료버전에서만 활성화 시킨다.
 			if (CommonUtil.isPaidVersion())
 			{
 				// WMPO has no "use" checkbox. Its controls are enabled only when at least one
@@ -284,15 +284,15 @@ namespace QUADARIO.MyCall.App {
 			#endregion
 			#region 쿠팡이츠 연동
 
-			// 유료버전에서만 활성화 시킨다.(@#6556)
+			// 유료버전에서만 활성화 시킨다.
 			if (CommonUtil.isPaidVersion())
 			{
 				checkBoxDeliveryAppUseCoupangEats.Enabled = true;
 				checkBoxDeliveryAppUseCoupangEats.Checked = Properties.Settings.Default.DELIVERY_APP_USE_COUPANGEATS;
 
-				checkBoxDeliveryAppCoupangEatsOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORDER_PAPER_PRINT;	// (#6587)
-				checkBoxDeliveryAppCoupangEatsOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT; // 원본(#12177)
-				checkBoxDeliveryAppCoupangEatsNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_NOTIFICATION_SOUND;				// (#5744)
+				checkBoxDeliveryAppCoupangEatsOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORDER_PAPER_PRINT;
+				checkBoxDeliveryAppCoupangEatsOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT; // 원본
+				checkBoxDeliveryAppCoupangEatsNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_NOTIFICATION_SOUND;
 				checkBoxDeliveryAppCoupangEatsUsePhysicalPort.Checked = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_USE_PHYSICAL_PORT;
 				buttonDeliveryAppCoupangEatsOriginalOrderPaperPrint.Enabled = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT;
 				labelDeliveryAppCoupangEatsOriginalOrderPaperPrintInfo.Enabled = Properties.Settings.Default.DELIVERY_APP_COUPANGEATS_ORIGINAL_ORDER_PAPER_PRINT;
@@ -305,26 +305,26 @@ namespace QUADARIO.MyCall.App {
 			{
 				checkBoxDeliveryAppUseCoupangEats.Enabled = false;
 				checkBoxDeliveryAppUseCoupangEats.Checked = false;
-				checkBoxDeliveryAppCoupangEatsOrderPaperPrint.Checked = false;	// (#6587)
-				checkBoxDeliveryAppCoupangEatsNotificationSound.Checked = false;																	// (#5744)
-				checkBoxDeliveryAppCoupangEatsUsePhysicalPort.Checked = false;																	// (#5744)
+				checkBoxDeliveryAppCoupangEatsOrderPaperPrint.Checked = false;
+				checkBoxDeliveryAppCoupangEatsNotificationSound.Checked = false;
+				checkBoxDeliveryAppCoupangEatsUsePhysicalPort.Checked = false;
 				panelDeliveryAppCoupangEats.Enabled = false;
-				labelDeliveryAppCoupangEatsPortInfo.Text = string.Empty;																				// (#5744)
-				labelDeliveryAppCoupangEatsConnectGuide.Text = string.Empty;																			// (#11321)
-				labelDeliveryAppCoupangEatsConnectGuide.Visible = false;																				// (#11321)
+				labelDeliveryAppCoupangEatsPortInfo.Text = string.Empty;
+				labelDeliveryAppCoupangEatsConnectGuide.Text = string.Empty;
+				labelDeliveryAppCoupangEatsConnectGuide.Visible = false;
 			}
 			#endregion
 			#region 특급배달 연동
 
-			// 유료버전에서만 활성화 시킨다.(@#6556)
+			// 유료버전에서만 활성화 시킨다.
 			if (CommonUtil.isPaidVersion())
 			{
 				checkBoxDeliveryAppUseSpecialDelivery.Enabled = true;
 				checkBoxDeliveryAppUseSpecialDelivery.Checked = Properties.Settings.Default.DELIVERY_APP_USE_SPECIAL_DELIVERY;
 
-				checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORDER_PAPER_PRINT2;	// (#6587)
-				checkBoxDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT; //원본(#12177)
-				checkBoxDeliveryAppSpecialDeliveryNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_NOTIFICATION_SOUND;				// (#5744)
+				checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORDER_PAPER_PRINT2;
+				checkBoxDeliveryAppSpecialDeliveryOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_ORIGINAL_ORDER_PAPER_PRINT; //원본
+				checkBoxDeliveryAppSpecialDeliveryNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_NOTIFICATION_SOUND;
 				checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort.Checked = Properties.Settings.Default.DELIVERY_APP_SPECIAL_DELIVERY_USE_PHYSICAL_PORT;
 				// Unlike the other apps, this block has no info-label enable for the original-copy
 				// print setting.
@@ -338,26 +338,26 @@ namespace QUADARIO.MyCall.App {
 			{
 				checkBoxDeliveryAppUseSpecialDelivery.Enabled = false;
 				checkBoxDeliveryAppUseSpecialDelivery.Checked = false;
-				checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint.Checked = false;	// (#6587)
-				checkBoxDeliveryAppSpecialDeliveryNotificationSound.Checked = false;																// (#5744)
-				checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort.Checked = false;																// (#5744)
+				checkBoxDeliveryAppSpecialDeliveryOrderPaperPrint.Checked = false;
+				checkBoxDeliveryAppSpecialDeliveryNotificationSound.Checked = false;
+				checkBoxDeliveryAppSpecialDeliveryUsePhysicalPort.Checked = false;
 				panelDeliveryAppSpecialDelivery.Enabled = false;
-				labelDeliveryAppSpecialDeliveryPortInfo.Text = string.Empty;																		// (#5744)
-				labelDeliveryAppSpecialDeliveryConnectGuide.Text = string.Empty;																	// (#11321)
-				labelDeliveryAppSpecialDeliveryConnectGuide.Visible = false;																		// (#11321)
+				labelDeliveryAppSpecialDeliveryPortInfo.Text = string.Empty;
+				labelDeliveryAppSpecialDeliveryConnectGuide.Text = string.Empty;
+				labelDeliveryAppSpecialDeliveryConnectGuide.Visible = false;
 			}
 			#endregion
 			#region 땡겨요 연동
 
-			// 유료버전에서만 활성화 시킨다.(@#6556)
+			// 유료버전에서만 활성화 시킨다.
 			if (CommonUtil.isPaidVersion())
 			{
 				checkBoxDeliveryAppUseDdangyo.Enabled = true;
 				checkBoxDeliveryAppUseDdangyo.Checked = Properties.Settings.Default.DELIVERY_APP_USE_DDANGYO;
 
-				checkBoxDeliveryAppDdangyoOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORDER_PAPER_PRINT;	// (#6587)
-				checkBoxDeliveryAppDdangyoOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORIGINAL_ORDER_PAPER_PRINT; //원본(#12177)
-				checkBoxDeliveryAppDdangyoNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_DDANGYO_NOTIFICATION_SOUND;				// (#5744)
+				checkBoxDeliveryAppDdangyoOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORDER_PAPER_PRINT;
+				checkBoxDeliveryAppDdangyoOriginalOrderPaperPrint.Checked = Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORIGINAL_ORDER_PAPER_PRINT; //원본
+				checkBoxDeliveryAppDdangyoNotificationSound.Checked = Properties.Settings.Default.DELIVERY_APP_DDANGYO_NOTIFICATION_SOUND;
 				checkBoxDeliveryAppDdangyoUsePhysicalPort.Checked = Properties.Settings.Default.DELIVERY_APP_DDANGYO_USE_PHYSICAL_PORT;
 				buttonDeliveryAppDdangyoOriginalOrderPaperPrint.Enabled = Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORIGINAL_ORDER_PAPER_PRINT;
 				labelDeliveryAppDdangyoOriginalOrderPaperPrintInfo.Enabled = Properties.Settings.Default.DELIVERY_APP_DDANGYO_ORIGINAL_ORDER_PAPER_PRINT;
@@ -370,13 +370,13 @@ namespace QUADARIO.MyCall.App {
 			{
 				checkBoxDeliveryAppUseDdangyo.Enabled = false;
 				checkBoxDeliveryAppUseDdangyo.Checked = false;
-				checkBoxDeliveryAppDdangyoOrderPaperPrint.Checked = false;	// (#6587)
-				checkBoxDeliveryAppDdangyoNotificationSound.Checked = false;																		// (#5744)
-				checkBoxDeliveryAppDdangyoUsePhysicalPort.Checked = false;																		// (#5744)
+				checkBoxDeliveryAppDdangyoOrderPaperPrint.Checked = false;
+				checkBoxDeliveryAppDdangyoNotificationSound.Checked = false;
+				checkBoxDeliveryAppDdangyoUsePhysicalPort.Checked = false;
 				panelDeliveryAppDdangyo.Enabled = false;
-				labelDeliveryAppDdangyoPortInfo.Text = string.Empty;																				// (#5744)
-				labelDeliveryAppDdangyoConnectGuide.Text = string.Empty;																				// (#11321)
-				labelDeliveryAppDdangyoConnectGuide.Visible = false;																					// (#11321)
+				labelDeliveryAppDdangyoPortInfo.Text = string.Empty;
+				labelDeliveryAppDdangyoConnectGuide.Text = string.Empty;
+				labelDeliveryAppDdangyoConnectGuide.Visible = false;
 
 			}
 			#endregion
@@ -487,13 +487,13 @@ namespace QUADARIO.MyCall.App {
 					return;
 				}
 
-				// 2019.10.23 add start #1370 기동시 배달의 민족 사용에 체크되어있으면 설치 즉시 주문수신기 시작하도록 처리 -->
+				// 2019.10.23 add start 기동시 배달의 민족 사용에 체크되어있으면 설치 즉시 주문수신기 시작하도록 처리 -->
 				doJobResult = mMainFrm.initDeliveryAppOrderReceiver();
 				if (doJobResult < 0) {
 					ToastsManager.toastsError(appName + " 주문 연결 시작 중 오류 발생 하였습니다.(" + doJobResult.ToString() + ")", 10000);
 					return;
 				}
-				// <-- 2019.10.23 add start #1370
+				// <-- 2019.10.23 add start
 				ToastsManager.toastsInformation(appName + " 주문 연동이 시작 되었습니다.", 5000);
 
 			} catch (Exception) {
