@@ -100,14 +100,15 @@ namespace QUADARIO.Tests.Payment
             };
 
             Assert.Contains("단말기 연결 테스트 성공", test());
-            TorleLix.DravezaPosAgentClass.AgentPort = 1516;     // the agent listens elsewhere
+            short agentPort = TorleLix.DravezaPosAgentClass.AgentPort;
+            TorleLix.DravezaPosAgentClass.AgentPort = (short)(agentPort + 1);     // the agent listens elsewhere
             try
             {
                 Assert.Contains("[단말기 연결 테스트 실패]", test());
             }
             finally
             {
-                TorleLix.DravezaPosAgentClass.AgentPort = 1515;
+                TorleLix.DravezaPosAgentClass.AgentPort = agentPort;
             }
             Assert.True(parent.Enabled);
         }
