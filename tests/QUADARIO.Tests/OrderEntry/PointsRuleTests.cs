@@ -88,5 +88,33 @@ namespace QUADARIO.Tests.OrderEntry
                 s.RD_REWARD_MIN_MONEY = minMoney;
             }
         }
+
+        [Fact]
+        public void OrderModifiedBelowTheMinimumLosesThePointsItEarned()
+        {
+            DaoBaseCRM dao = NewDao();
+            Settings s = Settings.Default;
+            bool use = s.RD_USE_REWARD_SYSTEM, cash = s.RD_REWARD_TARGET2_CASH;
+            double ratio = s.RD_REWARD_RATIO;
+            uint minMoney = s.RD_REWARD_MIN_MONEY;
+            s.RD_USE_REWARD_SYSTEM = true; s.RD_REWARD_TARGET2_CASH = true; s.RD_REWARD_RATIO = 10; s.RD_REWARD_MIN_MONEY = 10000;
+            try
+            {
+                MypointMgr points = new MypointMgr(dao);
+                Order order = new Order { ORDER_NO = "20261213-D0001", CUSTOMER_TEL_NUM = "01012345678", PAYMENT = 20000, PAYMENT_METHOD = "S" };
+                Assert.True(points.ChargeMyPoint(order, false));
+                Assert.Equal(2000, MypointMgr.SUM_RewardPoint(dao, "01012345678"));
+
+                // the order is modified down to 5000, below the minimum: it earns nothing any more
+                order.PAYMENT = 5000;
+                Assert.False(points.ChargeMyPoint(order, true));
+                Assert.Null(dao.GetRewardPoint(order.ORDER_NO));
+                Assert.Equal(0, MypointMgr.SUM_RewardPoint(dao, "01012345678"));
+            }
+            finally
+            {
+                s.RD_USE_REWARD_SYSTEM = use; s.RD_REWARD_TARGET2_CASH = cash; s.RD_REWARD_RATIO = ratio; s.RD_REWARD_MIN_MONEY = minMoney;
+            }
+        }
     }
 }

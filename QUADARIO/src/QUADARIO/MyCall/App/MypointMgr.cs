@@ -46,9 +46,6 @@ namespace QUADARIO.MyCall.App
         {
             if (pOrder == null) return false;
             if (!Settings.Default.RD_USE_REWARD_SYSTEM) return false;
-            // Orders below RD_REWARD_MIN_MONEY earn nothing, and in modify mode the old point row
-            // is then left in place because this return comes before the delete.
-            if (pOrder.PAYMENT < Settings.Default.RD_REWARD_MIN_MONEY) return false;
 
             if (IsModifyMode)
             {
@@ -61,6 +58,9 @@ namespace QUADARIO.MyCall.App
                     mDao.DeleteData("Point.DeleteOrderPointItem", data);
                 }
             }
+            // Orders below RD_REWARD_MIN_MONEY earn nothing; in modify mode the old point row is
+            // already deleted above.
+            if (pOrder.PAYMENT < Settings.Default.RD_REWARD_MIN_MONEY) return false;
 
             int nPoint = 0;
             bool bCreate = HaveToSave(pOrder, out nPoint);
