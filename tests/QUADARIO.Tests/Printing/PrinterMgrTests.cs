@@ -69,6 +69,39 @@ namespace QUADARIO.Tests.Printing
             Assert.True(IndexOf(bytes, Line("콜라" + new string(' ', 20) + "     2" + "       5,000")) >= 0);
         }
 
+        [Fact]
+        public void ReceiptPrintsTheOptionsKeptOnlyInTheLinesNote()
+        {
+            int dbVersion = QUADARIO.MyCall.App.Properties.Settings.Default.LOCAL_DB_VER;
+            QUADARIO.MyCall.App.Properties.Settings.Default.LOCAL_DB_VER = 1;
+            try
+            {
+                var order = new Order
+                {
+                    ORDER_NO = "202612130016",
+                    ORDER_DATE = new DateTime(2026, 12, 13, 12, 30, 0),
+                    AMOUNT = 9000,
+                    PAYMENT = 9000,
+                    PAYMENT_METHOD = "S",
+                    mLstOrderDetail = new List<OrderDetail> { new OrderDetail { GOODS_NAME = "짜장면", QTY = 1, DISCOUNTEDPRICE = 9000, SUB_MENU_NOTE = "곱빼기\r\n양파 빼기" } },
+                };
+
+                Assert.True(m_Mgr.T_StartPrint());
+                m_Mgr.PrintReceipt(order, false, true);
+                m_Mgr.T_EndPrint();
+
+                byte[] bytes = Received(EndsWithCut);
+                int goods = IndexOf(bytes, EucKr.GetBytes("짜장면"));
+                int first = IndexOf(bytes, Line(" + 곱빼기"));
+                int second = IndexOf(bytes, Line(" + 양파 빼기"));
+                Assert.True(goods >= 0 && first > goods && second > first, string.Format("{0} {1} {2}", goods, first, second));
+            }
+            finally
+            {
+                QUADARIO.MyCall.App.Properties.Settings.Default.LOCAL_DB_VER = dbVersion;
+            }
+        }
+
         [Theory]
         [InlineData(false, 0x00)]
         [InlineData(true, 0x08)]

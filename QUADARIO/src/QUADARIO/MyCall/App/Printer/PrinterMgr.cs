@@ -808,9 +808,16 @@ namespace QUADARIO.MyCall.App.Printer
                 // 서브 메뉴가 없으면 문자열 파싱해서 가져오기
                 else
                 {
-                    // When there are no structured options, the note is parsed, but the result is
-                    // not used, so no option lines are added.
-                    getSubMenus(orderDetail.SUB_MENU_NOTE);
+                    // When there are no structured options, each line of the note is added as an
+                    // option line, left as it is like a 0-won option.
+                    string[] subMenus = getSubMenus(orderDetail.SUB_MENU_NOTE);
+                    if (subMenus != null)
+                    {
+                        foreach (string subMenu in subMenus)
+                        {
+                            strResult += "\r\n" + prefixSub + subMenu;
+                        }
+                    }
                 }
 
                 // 병합된 결과 반환
