@@ -599,10 +599,10 @@ namespace JalreLin
         }
 
         /// <summary>
-        /// Returning true for every WM_KEYDOWN and WM_KEYUP marks the key as handled, so no key
-        /// message is passed on to the base processing. Space acts as press on key down and click
-        /// on key up. Escape or Tab released while Space is held cancels the press without a click.
-        /// Enter clicks on key down.
+        /// Returning true for every WM_KEYUP and for a Space or Enter WM_KEYDOWN marks the key as
+        /// handled; any other key down goes on to the base processing, so Tab moves the focus.
+        /// Space acts as press on key down and click on key up. Escape or Tab released while Space
+        /// is held cancels the press without a click. Enter clicks on key down.
         /// </summary>
         public override bool PreProcessMessage(ref Message msg)
         {
@@ -623,7 +623,7 @@ namespace JalreLin
                     }
                     return true;
                 }
-                else if (msg.Msg == WM_KEYDOWN)
+                else if (msg.Msg == WM_KEYDOWN && ((int)msg.WParam == (int)Keys.Space || (int)msg.WParam == (int)Keys.Enter))
                 {
                     if ((int)msg.WParam == (int)Keys.Space)
                     {

@@ -114,5 +114,31 @@ namespace QUADARIO.Tests.UiLibs
                 AssertColor(Color.Blue, (Bitmap)button.Image, 40, 20);
             }
         }
+
+        [Fact]
+        public void TabOnAFocusedNinePatchButtonMovesTheFocusOnAndEnterStillClicks()
+        {
+            using (Form form = new Form())
+            {
+                TextBox first = new TextBox { Location = new Point(0, 0) };
+                TestButton button = new TestButton { Location = new Point(0, 30), Size = new Size(80, 40), Text = "OK" };
+                TextBox next = new TextBox { Location = new Point(0, 80) };
+                form.Controls.AddRange(new Control[] { first, button, next });
+                int clicks = 0;
+                button.Click += (s, e) => clicks++;
+                form.Show();
+                button.Focus();
+                Application.DoEvents();
+
+                Message enter = Message.Create(button.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                Assert.True(button.PreProcessMessage(ref enter));
+                Message tab = Message.Create(button.Handle, 0x100, (IntPtr)Keys.Tab, IntPtr.Zero);
+                button.PreProcessMessage(ref tab);
+                Application.DoEvents();
+
+                Assert.Equal(1, clicks);
+                Assert.True(next.Focused);
+            }
+        }
     }
 }
