@@ -135,9 +135,9 @@ namespace MELTETIX.Library.UIControls.control
                 // 전역변수
                 //------------------------------
                 var g = pevent.Graphics;
-                // Columns are laid out from the clip rectangle, not the client area, so their
-                // positions are relative to the region being repainted.
-                var r = pevent.ClipRectangle;
+                // Columns are laid out from the client area, so a partial repaint draws them in
+                // the same place.
+                var r = ClientRectangle;
                 Image image;
                 // ReadStatus picks the icon: below zero shows none, zero shows ImageNotRead, and
                 // any positive value shows ImageRead.

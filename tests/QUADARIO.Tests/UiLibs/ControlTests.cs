@@ -89,5 +89,30 @@ namespace QUADARIO.Tests.UiLibs
             box.Text = "";
             Assert.Single(box.Controls);
         }
+
+        static Bitmap Solid(int size, Color color)
+        {
+            Bitmap b = new Bitmap(size, size);
+            using (Graphics g = Graphics.FromImage(b)) g.Clear(color);
+            return b;
+        }
+
+        class TestNoticeCard : NoticeCard
+        {
+            public void PaintPart(Graphics g, Rectangle part) { g.SetClip(part); OnPaint(new PaintEventArgs(g, part)); }
+        }
+
+        [Fact]
+        public void NoticeCardKeepsItsIconInItsColumnWhenOnlyPartOfItIsRepainted()
+        {
+            TestNoticeCard card = new TestNoticeCard { ReadStatus = 1, ImageRead = Solid(8, Color.Red) };
+            Bitmap shown = new Bitmap(card.Width, card.Height);
+
+            using (Graphics g = Graphics.FromImage(shown))
+                card.PaintPart(g, new Rectangle(200, 0, card.Width - 200, card.Height));
+
+            // the icon column is 324 to 334 of the 338-pixel card
+            Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(329, 12).ToArgb());
+        }
     }
 }
