@@ -339,8 +339,8 @@ namespace MELTETIX.Library.UIControls.control
                             using (var notSizeView = FixedSize(view, sizeH, sizeH, true))
                             {
                                 pevent.Graphics.DrawImage(notSizeView, (this.Width - notSizeView.Width) / 2, this.Height + ImagePadding - sizeH + (sizeH - notSizeView.Height) / 2, notSizeView.Width, notSizeView.Height);
+                                calcTop += ImagePadding + (sizeH + notSizeView.Height) / 2;
                             }
-                            calcTop += sizeH;
                         }
                         else
                         {

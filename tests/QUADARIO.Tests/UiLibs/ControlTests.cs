@@ -114,5 +114,27 @@ namespace QUADARIO.Tests.UiLibs
             // the icon column is 324 to 334 of the 338-pixel card
             Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(329, 12).ToArgb());
         }
+
+        [Fact]
+        public void ImageTextButtonWithACentredImageOfNoSetSizeShowsItsTextBelowIt()
+        {
+            ImageTextButton button = new ImageTextButton { Size = new Size(80, 60), BackColor = Color.White, ForeColor = Color.Red, Text = "WWW",
+                                                           NormalImage = Solid(20, Color.Blue), ImageAligment = ImageTextButton.ImageAligmentMode.VertialCenter };
+            Bitmap shown = new Bitmap(80, 60);
+
+            button.DrawToBitmap(shown, new Rectangle(0, 0, 80, 60));
+
+            // the rows the red text takes: below the 20-pixel image centred on row 30, and whole (not cut by the bottom edge)
+            int top = 60, bottom = -1;
+            for (int x = 0; x < 80; x++)
+                for (int y = 0; y < 60; y++)
+                {
+                    Color c = shown.GetPixel(x, y);
+                    if (c.R > 150 && c.G < 100 && c.B < 100) { top = Math.Min(top, y); bottom = Math.Max(bottom, y); }
+                }
+            Assert.Equal(Color.Blue.ToArgb(), shown.GetPixel(40, 30).ToArgb());
+            Assert.InRange(top, 40, 59);
+            Assert.InRange(bottom, top, 56);
+        }
     }
 }
