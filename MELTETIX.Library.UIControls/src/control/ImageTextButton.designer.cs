@@ -376,7 +376,7 @@ namespace MELTETIX.Library.UIControls.control
                     {
                         using (var selectedLineBrush = new SolidBrush(this.SelectedForeColor))
                         {
-                            pevent.Graphics.FillRectangle(selectedLineBrush, pevent.ClipRectangle.Left, pevent.ClipRectangle.Bottom - SelectYGap, pevent.ClipRectangle.Width, SelectYGap);
+                            pevent.Graphics.FillRectangle(selectedLineBrush, 0, this.Height - SelectYGap, this.Width, SelectYGap);
                         }
                     }
                 }

@@ -136,5 +136,27 @@ namespace QUADARIO.Tests.UiLibs
             Assert.InRange(top, 40, 59);
             Assert.InRange(bottom, top, 56);
         }
+
+        class TestImageTextButton : ImageTextButton
+        {
+            public void PaintPart(Graphics g, Rectangle part) { g.SetClip(part); OnPaint(new PaintEventArgs(g, part)); }
+        }
+
+        [Fact]
+        public void ImageTextButtonDrawsItsSelectionLineAtItsBottomWhenOnlyItsTopIsRepainted()
+        {
+            TestImageTextButton button = new TestImageTextButton { Size = new Size(80, 60), BackColor = Color.White, Selected = true,
+                                                                   SelectMode = ImageTextButton.SelectDrawMode.BottomLineColor, SelectedForeColor = Color.Green };
+            Bitmap shown = new Bitmap(80, 60);
+
+            using (Graphics g = Graphics.FromImage(shown))
+            {
+                button.PaintPart(g, new Rectangle(0, 0, 80, 30));
+                button.PaintPart(g, new Rectangle(0, 30, 80, 30));
+            }
+
+            Assert.Equal(Color.White.ToArgb(), shown.GetPixel(40, 28).ToArgb());
+            Assert.Equal(Color.Green.ToArgb(), shown.GetPixel(40, 58).ToArgb());
+        }
     }
 }
