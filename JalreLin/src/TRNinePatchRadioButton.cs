@@ -498,8 +498,8 @@ namespace JalreLin
         #region key event
 
         /// <summary>
-        /// Every key-down and key-up message reaches this control as handled, so no key goes to the
-        /// default handling or the parent form while it has focus.
+        /// Every key-up message and a Space or Enter key-down reach this control as handled; any
+        /// other key-down goes on to the default handling, so Tab moves the focus.
         /// </summary>
         public override bool PreProcessMessage(ref Message msg)
         {
@@ -527,7 +527,7 @@ namespace JalreLin
                 }
                 return true;
             }//pressing button
-            else if (msg.Msg == WM_KEYDOWN)
+            else if (msg.Msg == WM_KEYDOWN && ((int)msg.WParam == (int)Keys.Space || (int)msg.WParam == (int)Keys.Enter))
             {
                 // Space shows the pressed image and waits for release; Enter clicks at once.
                 if ((int)msg.WParam == (int)Keys.Space)

@@ -115,13 +115,17 @@ namespace QUADARIO.Tests.UiLibs
             }
         }
 
-        [Fact]
-        public void TabOnAFocusedNinePatchButtonMovesTheFocusOnAndEnterStillClicks()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void TabOnAFocusedNinePatchButtonMovesTheFocusOnAndEnterStillClicks(bool radio)
         {
             using (Form form = new Form())
             {
                 TextBox first = new TextBox { Location = new Point(0, 0) };
-                TestButton button = new TestButton { Location = new Point(0, 30), Size = new Size(80, 40), Text = "OK" };
+                Control button = radio ? (Control)new TRNinePatchRadioButton() : new TestButton();
+                button.Location = new Point(0, 30);
+                button.Size = new Size(80, 40);
                 TextBox next = new TextBox { Location = new Point(0, 80) };
                 form.Controls.AddRange(new Control[] { first, button, next });
                 int clicks = 0;
