@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net.Sockets;
 using System.Net;
 using QUADARIO.ValdeVel.Core.Common.Model;
@@ -199,7 +200,7 @@ namespace QUADARIO.ValdeVel.Core.Common
             try
             {
                 int received = this.socket.EndReceive(ar);
-                msgReceived = new Data(this.byteData);
+                msgReceived = (received > 0) ? new Data(this.byteData.Take(received).ToArray()) : new Data();
 
                 if (received > 0)
                 {

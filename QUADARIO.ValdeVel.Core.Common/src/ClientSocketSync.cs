@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using QUADARIO.ValdeVel.Core.Common.Model;
@@ -63,7 +64,7 @@ namespace QUADARIO.ValdeVel.Core.Common
                 return null;
             }
             Array.Clear(this.byteData, received, this.byteData.Length - received);
-            Data msgReceived = new Data(this.byteData);
+            Data msgReceived = new Data(this.byteData.Take(received).ToArray());
 
             if (null != msgReceived)
             {

@@ -76,6 +76,51 @@ namespace QUADARIO.Tests
             Assert.False(client.IsConnected());
         }
 
+        /// <summary> Connects a client to a fresh listener; the handler sees the first receive only. </summary>
+        static ClientSocket ConnectFirstReceive(TcpListener listener, ManualResetEvent got, Action<Data, string> first)
+        {
+            var client = new ClientSocket();
+            client.rcvEventHandler += (d, c, e) => { if (!got.WaitOne(0)) { first(d, e); got.Set(); } };
+            client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            return client;
+        }
+
+        [Fact]
+        public void MessageSplitAcrossReadsIsNotHandedOnCutShort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var got = new ManualResetEvent(false);
+            Data first = null; string error = null;
+            var client = ConnectFirstReceive(listener, got, (d, e) => { first = d; error = e; });
+            using (Socket server = listener.AcceptSocket())
+            {
+                byte[] frame = new Data { cmdCommand = Command.REQ_ORDER_APP_NOTIFICATION, strUserId = "shop01", strMessage = "{\"order\":1}" }.ToByte();
+                server.Send(frame, frame.Length - 4, SocketFlags.None);
+                Assert.True(got.WaitOne(5000));
+                Assert.Null(first);     // not the message's first part padded with zeros
+                Assert.False(string.IsNullOrEmpty(error));
+            }
+            client.Close();
+            listener.Stop();
+        }
+
+        [Fact]
+        public void PeerCloseIsHandedOnAsEmptyMessage()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var got = new ManualResetEvent(false);
+            Data first = null; string error = null;
+            var client = ConnectFirstReceive(listener, got, (d, e) => { first = d; error = e; });
+            listener.AcceptSocket().Close();
+            Assert.True(got.WaitOne(5000));
+            Assert.Equal(Command.NONE, first.cmdCommand);     // what YogiyoSocketClient takes for a disconnect
+            Assert.Equal(string.Empty, error);
+            client.Close();
+            listener.Stop();
+        }
+
         [Fact]
         public void TruncatedFrameIsRefused()
         {
