@@ -87,6 +87,17 @@ namespace QUADARIO.Tests.Payment
         }
 
         [Fact]
+        public void NiceIcCardCancelIsSentAsACancel()
+        {
+            var pd = new PaymentDetail { APPROVAL_MONTH = 0, APPROVAL_AMOUNT = "11000", APPROVAL_NO = "12345678", DEAL_DATE = "20261213120000" };
+            string strIn = "", strOut = "";
+
+            // the frame is made before the terminal's DLL (not here) is called
+            CNice.Cancel_ICCard(1, pd, false, false, "", false, ref strIn, ref strOut);
+            Assert.StartsWith("A2" + CNice.m_FS, strIn);
+        }
+
+        [Fact]
         public void KisPosAgentConnectionTestReportsWhetherTheAgentAnswers()
         {
             Form parent = new Form();

@@ -829,11 +829,11 @@ namespace QUADARIO.MyCall.App.Payment
         /// </summary>
         static public ECOMMON_PAYMENT_RETURN Cancel_ICCard(int iComPort, PaymentDetail PD, bool bOutput_Display, bool bMulti_Dealer, string strTerminal_No, bool bOutput_Statement, ref string strInMsg, ref string strOutMsg)
         {
-            // This cancel frame also uses the "A1" message code, and it places installment months
-            // in the slot where Approval_ICCard sends the "00" transaction type.
+            // This cancel frame uses the "A2" message code, and it places installment months in the
+            // slot where Approval_ICCard sends the "00" transaction type.
             StringBuilder strbReq = new StringBuilder();
 
-            strbReq = CPaymentMgr.insertLeftJustify(strbReq, "A1", 2);                              // 전문구분자
+            strbReq = CPaymentMgr.insertLeftJustify(strbReq, "A2", 2);                              // 전문구분자
             strbReq = CPaymentMgr.insertLeftJustify(strbReq, m_FS.ToString(), 1);
             // According to the field's own comment, "28" is the terminal's emergency-approval
             // setting value.
