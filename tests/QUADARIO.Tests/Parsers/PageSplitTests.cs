@@ -41,6 +41,15 @@ namespace QUADARIO.Tests.Parsers
         }
 
         [Fact]
+        public void TextAfterACutKeepsItsFirstByte()
+        {
+            byte[] page = PrintJob.Join(PrintJob.Slip("AB\n", PrintJob.CutGS_V1), Encoding.Default.GetBytes("CD"),
+                                        new byte[] { 0x1D, 0x56, 0x42, 0x00 }, Encoding.Default.GetBytes("EF"));
+
+            Assert.Equal(new[] { "AB", "CD", "EF" }, QUADARIO.MyCall.App.Printer.SerialPrintParser.getText(page));
+        }
+
+        [Fact]
         public void TestPrintsAreRecognised()
         {
             bool testPrint, isOrderSheet; string error;

@@ -282,11 +282,11 @@ namespace QUADARIO.MyCall.App.Printer
                                 {
                                     // GS V 0x42 takes four bytes and the other forms three; the
                                     // loop's i++ moves past the last one.
-                                    i += 4;
+                                    i += 3;
                                 }
                                 else
                                 {
-                                    i += 3;
+                                    i += 2;
                                 }
                                 str = textBytes == null ? string.Empty : Encoding.Default.GetString(textBytes, 0, textLength).Trim();
                                 result.Add(str);
