@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +10,7 @@ using QUADARIO.MyCall.App.DAO;
 using QUADARIO.MyCall.App.GUIControl;
 using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.Properties;
+using QUADARIO.MyCall.App.Utils;
 using QUADARIO.MyCall.App.V2.Forms;
 using QUADARIO.MyCall.App.V2.Model;
 using Xunit;
@@ -214,6 +216,61 @@ namespace QUADARIO.Tests.Admin
                 Assert.Empty(dao.V2SelectGoodsOption());
                 Assert.Equal("음료: 콜라", menu());
             }
+        }
+
+        static void Sql(string dbFile, string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + dbFile + ";Version=3;"))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            {
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void AGoodsFileWhoseGoodsCannotBeWrittenLeavesTheShownMenuAsItWas()
+        {
+            DaoBaseCRM dao = NewDao();
+            dao.V2InsertGoodsCategory("C1", "", "면류");
+            dao.V2InsertGoods("G1", "C1", "", "짜장면", 7000);
+            dao.V2InsertGoods("G2", "C1", "", "배달앱 메뉴", 9000, USE_YN: "N");
+            dao.V2InsertGoodsOption("O1", "C1", "", "곱빼기", 1000, "G1");
+
+            // the goods file: the same V2 tables, a category and two goods
+            string file = Path.Combine(Path.GetTempPath(), "quadario-import-" + Guid.NewGuid().ToString("N") + ".goods");
+            Sql(file, "CREATE TABLE V2GoodsCategory (CATEGORY_ID TEXT, SHOP_ID TEXT, CATEGORY_NAME TEXT, USE_YN TEXT);"
+                + "CREATE TABLE V2Goods (GOODS_ID TEXT, CATEGORY_ID TEXT, SHOP_ID TEXT, GOODS_NAME TEXT, GOODS_PRICE INTEGER, DISPLAY_ORDER INTEGER, USE_YN TEXT);"
+                + "CREATE TABLE V2GoodsOption (GOODS_OPTION_ID TEXT, CATEGORY_ID TEXT, GOODS_ID TEXT, GOODS_OPTION_NAME TEXT, DISPLAY_ORDER INTEGER, USE_YN TEXT);"
+                + "INSERT INTO V2GoodsCategory VALUES ('K1', '', '치킨', 'Y');"
+                + "INSERT INTO V2Goods VALUES ('F1', 'K1', '', '후라이드', 18000, 0, 'Y'), ('F2', 'K1', '', '양념', 19000, 1, 'Y');");
+            // the shop's database refuses the goods rows (as a full or locked disk would)
+            Sql(CommonUtil.GetMyBellMainDBPath(), "CREATE TRIGGER refuse BEFORE INSERT ON V2Goods WHEN NEW.GOODS_ID = 'F2' BEGIN SELECT RAISE(ABORT, 'refused'); END;");
+
+            using (FormManager form = new FormManager())
+            {
+                Timer timer = new Timer { Interval = 200 };
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        if (f.GetType().Name != "DialogForm") { f.DialogResult = DialogResult.Yes; continue; }     // 상품정보를 가져 오시겠습니까?
+                        object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);     // the file dialog
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    }
+                };
+                timer.Start();
+                Call(form, "buttonImportGoodsInfo_Click", form, EventArgs.Empty);
+                timer.Dispose();
+            }
+
+            Assert.Equal("면류", Assert.Single(dao.V2SelectGoodsCategory(USE_YN: "Y")).CATEGORY_NAME);
+            Assert.Equal("짜장면", Assert.Single(dao.V2SelectGoods(USE_YN: "Y")).GOODS_NAME);
+            Assert.Equal("곱빼기", Assert.Single(dao.V2SelectGoodsOption(USE_YN: "Y")).GOODS_OPTION_NAME);
+            Assert.Empty(dao.V2SelectGoods(GOODS_NAME: "배달앱 메뉴", USE_YN: "Y"));
+            dao.V2SelectDisplayMenu(out V2OrderDisplayMenus menus);
+            Assert.Equal("면류: 짜장면", string.Join("; ", menus.OrderDisplayCategoryList.Select(c => c.Name + ": " + string.Join(", ", c.GoodsList.Where(g => !string.IsNullOrEmpty(g.Name)).Select(g => g.Name)))));
         }
     }
 }

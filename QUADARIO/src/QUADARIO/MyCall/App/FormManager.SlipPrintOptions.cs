@@ -559,11 +559,15 @@ namespace QUADARIO.MyCall.App
                     // after this line is destructive.
                     if (MsgBoxEx.Show(this, msg, "상품정보 가져오기", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
 
+                    // The shown menu, put back below if an insert fails.
+                    IList<V2.Model.V2GoodsCategory> oldCategories = mDao.V2SelectGoodsCategory();
+                    IList<V2.Model.V2Goods> oldGoods = mDao.V2SelectGoods(USE_YN: "Y");
+                    IList<V2.Model.V2GoodsOption> oldGoodsOpts = mDao.V2SelectGoodsOption(USE_YN: "Y");
+
                     //모든 상품정보를 표시 하지 않음 처리
                     mDao.V2UpdateAllGoodsOptionUse(false);
                     // The existing options, goods and categories are hidden, not deleted, and the
-                    // display menu is reset before the new rows are inserted. These hides are not
-                    // rolled back if an insert then fails.
+                    // display menu is reset before the new rows are inserted.
                     mDao.V2UpdateAllGoodsUse(false);
                     mDao.V2UpdateAllGoodsCategoryUse(false);
                     mDao.V2ResetDisplayMenuCategory();
@@ -610,6 +614,17 @@ namespace QUADARIO.MyCall.App
                         }
                     }
 
+                    // An insert failed: what it wrote is hidden again and the shown menu put back.
+                    if (string.IsNullOrEmpty(strErrMsg) == false)
+                    {
+                        mDao.V2UpdateAllGoodsOptionUse(false);
+                        mDao.V2UpdateAllGoodsUse(false);
+                        mDao.V2UpdateAllGoodsCategoryUse(false);
+                        mDao.V2InsertGoodsCategoryBulk(oldCategories.ToList<V2.Model.V2GoodsCategory>());
+                        mDao.V2InsertGoodsBulk(oldGoods.ToList<V2.Model.V2Goods>());
+                        mDao.V2InsertGoodsOptionBulk(oldGoodsOpts.ToList<V2.Model.V2GoodsOption>());
+                    }
+
                     //메뉴 갱신
                     string doErr = doAutoArrangeDisplayMenu();
                     if (string.IsNullOrEmpty(doErr) == false)
@@ -619,8 +634,8 @@ namespace QUADARIO.MyCall.App
                         Log.Error(strErrMsg);
                     }
 
-                    // The program restarts only when every step succeeded. On any error the old
-                    // menu stays hidden and the message is shown as a toast instead.
+                    // The program restarts only when every step succeeded. On any error the
+                    // message is shown as a toast instead.
                     if (string.IsNullOrEmpty(strErrMsg))
                     {
                         MsgBoxEx.Show(this, string.Format("상품 정보 가져오기를 완료 하였습니다.\r\n마이벨을 다시 시작합니다."));
