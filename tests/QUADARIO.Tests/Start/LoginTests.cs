@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
 using QUADARIO.MyCall.App.Provision;
@@ -86,6 +90,46 @@ namespace QUADARIO.Tests.Start
                 Assert.Null(Program.gMyInfo);
                 Assert.False(string.IsNullOrEmpty(message));
             }
+        }
+
+        [Fact]
+        public void AnOrderMemoAndAnOrdersAddressAndNoteReachTheGroupHostWhole()
+        {
+            // a group host that keeps the forms it is sent, decoded, and answers OK
+            int port = OrderApps.OrderSocketClientTests.FreePort();
+            List<Dictionary<string, string>> forms = new List<Dictionary<string, string>>();
+            using (HttpListener host = new HttpListener())
+            {
+                host.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                host.Start();
+                Task serve = Task.Run(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        HttpListenerContext ctx = host.GetContext();
+                        Dictionary<string, string> form = new Dictionary<string, string>();
+                        foreach (string pair in new StreamReader(ctx.Request.InputStream).ReadToEnd().Split('&'))
+                        {
+                            string[] kv = pair.Split(new[] { '=' }, 2);
+                            form[kv[0]] = kv.Length > 1 ? WebUtility.UrlDecode(kv[1]) : "";
+                        }
+                        forms.Add(form);
+                        byte[] reply = Encoding.UTF8.GetBytes("<envelop><return><Stat>OK</Stat><Values>T</Values></return></envelop>");
+                        ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+                        ctx.Response.Close();
+                    }
+                });
+                File.WriteAllText(_provision, "{ \"acct\": \"http://127.0.0.1:" + port + "/\", \"download\": \"http://127.0.0.1:" + port + "\" }");
+                ProvisionManager.provisioning(_provision);
+                Program.gMyInfo = new QUADARIO.MyCall.App.Model.MyInfo { UID = "shop01", GROUP_ID = "G1" };
+                Program.gMySetting = Program.gMySetting ?? new QUADARIO.MyCall.App.Model.MySetting();
+
+                Assert.True(OpenAPIBridge.SaveSCMOrderMemo(new QUADARIO.MyCall.App.Model.SCMOrderMemo { ORDER_NO = "A1", MEMO = "1+1 행사 & 할인=끝", WTYPE = "S" }));
+                Assert.Equal("T", OpenAPIBridge.SaveSCMOrderInfo(new QUADARIO.MyCall.App.Model.SCMOrder { ORDER_NO = "A1", ADDRESS1 = "서울 중구", ADDRESS2 = "A&B빌딩 1+2층", NOTE = "문 앞=벨 X" }));
+                Assert.True(serve.Wait(10000));
+            }
+            Assert.Equal(new[] { "1+1 행사 & 할인=끝", "A1" }, new[] { forms[0]["MEMO"], forms[0]["ODN"] });
+            Assert.Equal(new[] { "서울 중구", "A&B빌딩 1+2층", "문 앞=벨 X" }, new[] { forms[1]["ADR1"], forms[1]["ADR2"], forms[1]["NOTE"] });
         }
     }
 }

@@ -900,14 +900,13 @@ namespace QUADARIO.MyCall.App
 
 			stReq += string.Format("&ODN={0}", mNewOrder.ORDER_NO);
 			stReq += string.Format("&ZCD={0}", mNewOrder.ZIP_CODE);
-			// None of the address, note or order-number fields are escaped, so '&' or '=' in them
-			// would break the form body.
-			stReq += string.Format("&ADR1={0}", mNewOrder.ADDRESS1);
-			stReq += string.Format("&ADR2={0}", mNewOrder.ADDRESS2);
+			// The address and note are typed text and go form-encoded.
+			stReq += string.Format("&ADR1={0}", System.Web.HttpUtility.UrlEncode(mNewOrder.ADDRESS1));
+			stReq += string.Format("&ADR2={0}", System.Web.HttpUtility.UrlEncode(mNewOrder.ADDRESS2));
 			stReq += string.Format("&AMT={0}", mNewOrder.AMOUNT);
 			stReq += string.Format("&PAY={0}", mNewOrder.PAYMENT);
 			stReq += string.Format("&STAT={0}", mNewOrder.ORDER_STATUS);
-			stReq += string.Format("&NOTE={0}", mNewOrder.NOTE);
+			stReq += string.Format("&NOTE={0}", System.Web.HttpUtility.UrlEncode(mNewOrder.NOTE));
 
 			string stRet = string.Empty;
 
@@ -1190,9 +1189,7 @@ namespace QUADARIO.MyCall.App
 
 			stReq += string.Format("&SEQ={0}", Item.SEQ);
 			stReq += string.Format("&ODN={0}", Item.ORDER_NO);
-			// MEMO is sent without escaping, unlike NOTE in WriteBoardNote, so '&' in a memo would
-			// cut the value short.
-			stReq += string.Format("&MEMO={0}", Item.MEMO);
+			stReq += string.Format("&MEMO={0}", System.Web.HttpUtility.UrlEncode(Item.MEMO));
 			stReq += string.Format("&WTYPE={0}", Item.WTYPE);
 			// The date is formatted with a custom pattern in the current culture. For 5 March 2024
 			// 14:07:09 this gives "2024-03-05 14:07:09", with 24-hour time.
