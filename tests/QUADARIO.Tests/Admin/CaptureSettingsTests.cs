@@ -171,10 +171,15 @@ namespace QUADARIO.Tests.Admin
                     Assert.NotNull(order);
                     Assert.Equal(6000, order.AMOUNT);
 
-                    use.Checked = false;
-                    Assert.False(Settings.Default.USE_ORDER_SERVER);
+                    // asked to close, the main window drops the connection though the box stays ticked
+                    Assert.Equal(0, QUADARIO.MyCall.App.events.MainFormEvents.OrderServerManage(QUADARIO.MyCall.App.events.OrderServerManageParm1.STOP));
                     server.Orders.PlaceOrder(1, 4, sheet("72"));
                     Assert.Null(Pump(() => orders.findOrder("72"), 1500));
+
+                    use.Checked = false;
+                    Assert.False(Settings.Default.USE_ORDER_SERVER);
+                    server.Orders.PlaceOrder(1, 5, sheet("73"));
+                    Assert.Null(Pump(() => orders.findOrder("73"), 1500));
                 }
             }
             finally

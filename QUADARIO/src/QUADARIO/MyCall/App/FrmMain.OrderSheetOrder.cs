@@ -708,7 +708,7 @@ namespace QUADARIO.MyCall.App
                 {
                     e.result = this.initOrderServer();
                 }
-                else if (request == OrderServerManageParm1.USE)
+                else if (request == OrderServerManageParm1.STOP)
                 {
                     e.result = 0;
                     this.closeOrderServer();

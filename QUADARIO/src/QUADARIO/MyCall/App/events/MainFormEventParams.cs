@@ -67,13 +67,15 @@ namespace QUADARIO.MyCall.App.events
 
     /// <summary>
     /// OrderServerManage: connect the order server (USE, asked again as Open after a
-    /// disconnection), show a number order, or tell of a lost connection.
+    /// disconnection), show a number order, tell of a lost connection, or close it (STOP/Close).
     /// </summary>
     public enum OrderServerManageParm1
     {
         USE,
         Open = USE,
         NumberOrder,
-        Disconnected
+        Disconnected,
+        STOP,
+        Close = STOP
     }
 }
