@@ -11,6 +11,7 @@ using QUADARIO.MyCall.App.Model;
 using QUADARIO.MyCall.App.POS;
 using QUADARIO.MyCall.App.Provision;
 using QUADARIO.MyCall.App.Utils;
+using QUADARIO.MyCall.App.V2.Model;
 using Xunit;
 
 namespace QUADARIO.Tests.OrderApps
@@ -132,6 +133,50 @@ namespace QUADARIO.Tests.OrderApps
             // laid out as the order screen lists goods: under one category of the first group
             Assert.Equal("POS", Assert.Single(dao.GetGoodsGroupList("001", "000")).GOODS_NAME);
             Assert.Equal("001001001", Assert.Single(dao.GetGoodsGroupList("001", "001")).GOODS_CODE);
+        }
+
+        [Theory]
+        [InlineData("ddangyo")]
+        public void AnAppOrdersNewMenuRegisteredAtThePosIsTheV2OrderGoods(string app)
+        {
+            string provision = Path.Combine(_folder, "provision.json");
+            File.WriteAllText(provision, "{\"acct\": \"" + _server.Http.BaseUrl + "\"}");
+            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CommonUtil.GetContentsPath(), "astems")).FullName, "interworking.json"),
+                "{\"pos\": {\"company\": \"astems\", \"token\": \"t\"}, \"shop\": {\"id\": \"MS01\", \"businessRegistrationNumber\": \"1234567890\"}}");
+            Program.gPosInterworking = "astems";
+            _server.Command("set shop01 POS_SHOP_ID MS01");
+            DaoBaseCRM dao = new DaoBaseCRM();
+            Assert.Equal(0, dao.V2InsertGoods("G-OLD", "0-menu", "", "김밥", 3000));   // a goods the shop already had
+            var paper = new DeliveryAppOrderPaper { listMenu = new List<DeliveryAppMenu> { new DeliveryAppMenu { name = "새우버거", quantity = 1, price = 7000, amount = 7000 } } };
+            int dbVersion = QUADARIO.MyCall.App.Properties.Settings.Default.LOCAL_DB_VER;
+            QUADARIO.MyCall.App.Properties.Settings.Default.LOCAL_DB_VER = 2;
+            try
+            {
+                using (Form form = new Form())
+                {
+                    PosManager pos = new PosManager(form);
+                    Assert.Equal(0, pos.initialize());
+                    Program.gPosManager = pos;
+                    List<V2OrderGoods> goods =
+                        app == "ddangyo" ? new QUADARIO.MyCall.App.Ddangyo.DdangyoOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                        : app == "general" ? new QUADARIO.MyCall.App.OrderApp.General.GeneralOrderManager("앱", "500").getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                        : app == "coupangeats" ? new QUADARIO.MyCall.App.CoupangEats.CoupangEatsOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                        : app == "baemin" ? new QUADARIO.MyCall.App.Baemin.BaeminOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                        : app == "ordersheet" ? new QUADARIO.MyCall.App.OrderSheetProcess.OrderSheetOrderManager(new QUADARIO.MyCall.App.OrderSheetProcess.Model.OrderCompany { order_co_id = "CO-1", order_co_name = "주문처" }).getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                        : new QUADARIO.MyCall.App.OrderServer.OrderServerOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D", "");
+                    // the line is the goods the POS registered and the program stored, not some other stored goods
+                    V2Goods registered = Assert.Single(dao.V2SelectGoods(null, null, "새우버거", 7000));
+                    Assert.NotNull(registered.GOODS_ID);
+                    Assert.Equal(registered.GOODS_ID, goods[0].GOODS_ID);
+                    Assert.Equal("새우버거", goods[0].NAME);
+                }
+            }
+            finally
+            {
+                QUADARIO.MyCall.App.Properties.Settings.Default.LOCAL_DB_VER = dbVersion;
+                Program.gPosManager = null;
+            }
         }
 
         [Fact]

@@ -166,7 +166,10 @@ namespace QUADARIO.MyCall.App.Ddangyo {
       try {
         if (Program.gPosManager != null) {
           int ret = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE, null);
-          if (ret >= 0) return ret;
+          if (ret >= 0) {
+            GOODS_ID = findMyBellV2Goods(GOODS_NAME, GOODS_PRICE, SHOP_ID)?.GOODS_ID;   // the goods row the POS stored
+            return ret;
+          }
         }
 
         string CATEGORY_ID = mGOODS_CATEGORY_ID;

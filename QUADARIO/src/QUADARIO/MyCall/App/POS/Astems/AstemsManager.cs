@@ -120,7 +120,7 @@ namespace QUADARIO.MyCall.App.POS.Astems
         public V2Goods registerGoodsV2(string shopId, string name, long price, Dictionary<string, object> args)
         {
             string code = registerGoods(shopId, name, price);
-            return code == null ? null : new V2Goods { CATEGORY_ID = CATEGORY_ID, SHOP_ID = string.Empty, GOODS_NAME = name, GOODS_PRICE = (int)price, RELATION_CODE = code, USE_YN = "Y" };
+            return code == null ? null : new V2Goods { GOODS_ID = code, CATEGORY_ID = CATEGORY_ID, SHOP_ID = string.Empty, GOODS_NAME = name, GOODS_PRICE = (int)price, RELATION_CODE = code, USE_YN = "Y" };
         }
 
         /// <summary>
