@@ -137,6 +137,7 @@ namespace QUADARIO.Tests.OrderApps
 
         [Theory]
         [InlineData("ddangyo")]
+        [InlineData("general")]
         public void AnAppOrdersNewMenuRegisteredAtThePosIsTheV2OrderGoods(string app)
         {
             string provision = Path.Combine(_folder, "provision.json");

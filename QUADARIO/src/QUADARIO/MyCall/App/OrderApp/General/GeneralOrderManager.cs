@@ -258,8 +258,8 @@ namespace QUADARIO.MyCall.App.OrderApp.General
 
         /// <summary>
         /// Returns the result of the insert. GOODS_ID is set only when the insert succeeds, and a
-        /// missing category is created first. When the POS manager path succeeds, GOODS_ID stays
-        /// null.
+        /// missing category is created first. When the POS manager path succeeds, GOODS_ID is the
+        /// goods row the POS stored.
         /// </summary>
         private int addMyBellV2Goods(String GOODS_NAME, Int32 GOODS_PRICE, out String GOODS_ID, String SHOP_ID = "")
         {
@@ -271,6 +271,7 @@ namespace QUADARIO.MyCall.App.OrderApp.General
                     int addResult = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE, null);
                     if (addResult >= 0)
                     {
+                        GOODS_ID = findMyBellV2Goods(GOODS_NAME, GOODS_PRICE, SHOP_ID)?.GOODS_ID;   // the goods row the POS stored
                         return addResult;
                     }
                 }
