@@ -138,6 +138,7 @@ namespace QUADARIO.Tests.OrderApps
         [Theory]
         [InlineData("ddangyo")]
         [InlineData("general")]
+        [InlineData("coupangeats")]
         public void AnAppOrdersNewMenuRegisteredAtThePosIsTheV2OrderGoods(string app)
         {
             string provision = Path.Combine(_folder, "provision.json");

@@ -241,9 +241,12 @@ namespace QUADARIO.MyCall.App.CoupangEats
                 if (Program.gPosManager != null)
                 {
                     int posResult = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE, null);
-                    // When the POS registers the goods, GOODS_ID stays null, so a caller that
-                    // loads the goods by id gets nothing back.
-                    if (posResult >= 0) return posResult;   // success
+                    // When the POS registers the goods, GOODS_ID is the goods row the POS stored.
+                    if (posResult >= 0)
+                    {
+                        GOODS_ID = findMyBellV2Goods(GOODS_NAME, GOODS_PRICE, SHOP_ID)?.GOODS_ID;
+                        return posResult;   // success
+                    }
                 }
 
                 // The category is created on first use, with useYN "N".
