@@ -139,6 +139,9 @@ namespace QUADARIO.Tests.OrderApps
         [InlineData("ddangyo")]
         [InlineData("general")]
         [InlineData("coupangeats")]
+        [InlineData("baemin")]
+        [InlineData("ordersheet")]
+        [InlineData("orderserver")]
         public void AnAppOrdersNewMenuRegisteredAtThePosIsTheV2OrderGoods(string app)
         {
             string provision = Path.Combine(_folder, "provision.json");

@@ -178,6 +178,7 @@ namespace QUADARIO.MyCall.App.Baemin {
                     int nRealPosRegNumber = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE, null);
 
                     if (nRealPosRegNumber >= 0) {
+                        GOODS_ID = findMyBellV2Goods(GOODS_NAME, GOODS_PRICE, SHOP_ID)?.GOODS_ID;   // the goods row the POS stored
                         return nRealPosRegNumber;
                     }
                 }

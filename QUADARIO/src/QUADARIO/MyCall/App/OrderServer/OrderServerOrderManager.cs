@@ -440,11 +440,11 @@ namespace QUADARIO.MyCall.App.OrderServer
             try
             {
                 // As with the older catalogue, a non-negative POS result is returned as is, and
-                // GOODS_ID stays null; the caller then reads goods by a null id.
+                // GOODS_ID is the goods row the POS stored.
                 if (Program.gPosManager != null)
                 {
                     int result = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE, null);
-                    if (result >= 0) { return result; }
+                    if (result >= 0) { GOODS_ID = findMyBellV2Goods(GOODS_NAME, GOODS_PRICE, CATEGORY_ID, SHOP_ID)?.GOODS_ID; return result; }
                 }
 
                 // check if CATEGORY exists

@@ -461,8 +461,8 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
         }
 
         /// <summary>
-        /// Registers a V2 goods item. GOODS_ID is set only when this method itself inserts the row
-        /// and the insert returns zero or more; on the POS path it stays null even on success.
+        /// Registers a V2 goods item. GOODS_ID is set when this method itself inserts the row and
+        /// the insert returns zero or more, and on the POS path to the goods row the POS stored.
         /// </summary>
         private int addMyBellV2Goods(string GOODS_NAME, int GOODS_PRICE, out string GOODS_ID, string SHOP_ID = "")
         {
@@ -474,6 +474,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
                     int ret = Program.gPosManager.registerGoods(GOODS_NAME, GOODS_PRICE, null);
                     if (0 <= ret)
                     {
+                        GOODS_ID = findMyBellV2Goods(GOODS_NAME, GOODS_PRICE, SHOP_ID)?.GOODS_ID;
                         return ret;
                     }
                 }
