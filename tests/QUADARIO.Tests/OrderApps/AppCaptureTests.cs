@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using QUADARIO.MyCall.App;
@@ -93,6 +94,39 @@ namespace QUADARIO.Tests.OrderApps
             Assert.Equal(22000, order.AMOUNT);
             Assert.Equal(2, _dao.SelectOrderDetail(order).Count);   // the menu and the delivery fee
             Assert.Single(_dao.SelectCustomerByCustomerTelNum("05012345678"));
+        }
+
+        [Fact]
+        public void DdangyoOrderWhoseSaveFailsIsNotRecordedAsRegistered()
+        {
+            // a row dated the day before already holds the number the day's numbering gives the order, so its save fails
+            Order taken = new Order { ORDER_NO = DateTime.Now.ToString("yyyyMMdd") + "-D0001", ORDER_TYPE = "D", ORDER_STATUS = "S", ORDER_DATE = DateTime.Now.AddDays(-1) };
+            Assert.True(_dao.SaveOrderInfor(ref taken, false));
+            int closed = 0;
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        box.Close();
+                        closed++;
+                    }
+                };
+                closer.Start();
+                _main.ReceivedPageDdangyoEventHandler(PrintJob.Slip(DeliveryAppParserTests.DdangyoJob, PrintJob.CutGS_V1));
+                var history = new QUADARIO.MyCall.App.Ddangyo.DdangyoOrderManager();
+                var paper = new DeliveryAppOrderPaper { orderNumber = "B2404021234" };
+                DateTime end = DateTime.Now.AddMilliseconds(8000);
+                while (closed < 2 && history.findDeliveryAppHistoryByOrderPaper(paper) == null && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                // the save's error and the order's error were shown, and no history makes the app order look registered
+                Assert.Equal(2, closed);
+                Assert.Null(history.findDeliveryAppHistoryByOrderPaper(paper));
+            }
         }
 
         [Fact]

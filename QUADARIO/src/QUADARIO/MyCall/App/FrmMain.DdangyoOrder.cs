@@ -274,12 +274,13 @@ namespace QUADARIO.MyCall.App
                     ROAD_NAME_ADDRESS = data.roadNameAddress
                 };
 
+                bool saved;
                 if (Program.UseV2)
                 {
                     // An empty goods list only raises a toast. The order header is still saved.
                     if (mMybellOrder.OrderGoodsList == null || mMybellOrder.OrderGoodsList.Count < 1)
                         ToastsManager.toastsError(String.Format(appName + " 주문 상품을 확인 할 수 없습니다." ), 10000);
-                    if (mDao.SaveOrderInfor(ref mMybellOrder, false) && mMybellOrder.OrderGoodsList != null)
+                    if ((saved = mDao.SaveOrderInfor(ref mMybellOrder, false)) && mMybellOrder.OrderGoodsList != null)
                     {
                         // Goods are saved only after the order header is saved, and each item is
                         // given the header's ORDER_NO. A failed item is reported and the loop goes
@@ -302,7 +303,7 @@ namespace QUADARIO.MyCall.App
                 }
                 else
                 {
-                    if (mDao.SaveOrderInfor(ref mMybellOrder, false))
+                    if (saved = mDao.SaveOrderInfor(ref mMybellOrder, false))
                     {
                         foreach (Model.OrderDetail orderDetail in mMybellOrder.mLstOrderDetail)
                         {
@@ -324,9 +325,9 @@ namespace QUADARIO.MyCall.App
                 if (mSubMain != null) mSubMain.ISM_Show_OrderDelivery();
                 if (SettingPopUp.isEnabledPopUpOrderApp()) windowBringToTop();
                 
-                // The original printout is printed and the notice is shown only when the history
-                // record was written. The sound plays in either case.
-                if (manager.insertDeliveryAppHistory(orderNo, customer.CUSTOMER_TEL_NUM, appOrder) < 0)
+                // The original printout is printed and the notice is shown only when the order was
+                // saved and the history record was written. The sound plays in either case.
+                if (!saved || manager.insertDeliveryAppHistory(orderNo, customer.CUSTOMER_TEL_NUM, appOrder) < 0)
                 {
                     MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n" + appName + " 주문을 확인 하십시오.", false);
                 }
