@@ -63,5 +63,41 @@ namespace QUADARIO.Tests.OrderApps
             Assert.Equal(order.ORDER_NO, new YogiyoOrderManager().findDeliveryAppHistoryByOrderPaper(new DeliveryAppOrderPaper { orderNumber = order.ORDER_NO_SUB }).ORDER_NO_MYBELL);
             Assert.Single(Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>(), f => f.Text == "요기요 주문");
         }
+
+        [Fact]
+        public void YogiyoOrderWhoseSaveFailsIsNotRecordedAsRegistered()
+        {
+            QUADARIO.MyCall.App.Properties.Settings.Default.DELIVERY_APP_YOGIYO_ORDER_PAPER_PRINT = false;
+            byte[] page = Assert.Single(PrintJob.Feed(96, 1, PrintJob.Slip(
+                "[고객용]\n주문 매장 : 테스트가게\n주문 일시 : 2024-04-02 20:30:33\n주문 번호 : 172000-006100-1251\n" +
+                "결제 방법 : 요기요 결제 완료\n연락처 : 050-1234-5678\n--------------------------------\n" +
+                "배달주소 : (도로명) 테헤란로 1 (지번) 역삼동 123-4\n--------------------------------\n" +
+                "메뉴명            수량        가격\n--------------------------------\n" +
+                "후라이드 치킨           1        20,000\n--------------------------------\n배달료 :    2,000\n합계 :   22,000\n", PrintJob.CutGS_V1)));
+            // a row dated the day before already holds the number the day's numbering gives the order, so its save fails
+            DaoBaseCRM dao = new DaoBaseCRM();
+            Order taken = new Order { ORDER_NO = DateTime.Now.ToString("yyyyMMdd") + "-D0001", ORDER_TYPE = "D", ORDER_STATUS = "S", ORDER_DATE = DateTime.Now.AddDays(-1) };
+            Assert.True(dao.SaveOrderInfor(ref taken, false));
+            int closed = 0;
+            using (var main = new FrmMain())
+            using (Timer closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        box.Close();
+                        closed++;
+                    }
+                };
+                closer.Start();
+                main.ReceivedPageYogiyoEventHandler(page);
+            }
+
+            // the save's error and the order's error were shown, and no history makes the app order look registered
+            Assert.Equal(2, closed);
+            Assert.Null(new YogiyoOrderManager().findDeliveryAppHistoryByOrderPaper(new DeliveryAppOrderPaper { orderNumber = "172000-006100-1251" }));
+            Assert.Empty(Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>());
+        }
     }
 }

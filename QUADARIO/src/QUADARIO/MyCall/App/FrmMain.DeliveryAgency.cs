@@ -885,6 +885,7 @@ namespace QUADARIO.MyCall.App
 
                     // UseV2 decides which goods model was filled above: OrderGoodsList for V2,
                     // mLstOrderDetail otherwise. The save path must match it.
+                    bool saved;
                     if (Program.UseV2)
                     {
                         // An empty goods list only raises a toast. The order header is still
@@ -894,7 +895,7 @@ namespace QUADARIO.MyCall.App
                             ToastsManager.toastsError(string.Format("{0} 주문 상품을 확인 할 수 없습니다.", appOrder.name), 10000);
                         }
 
-                        if (mDao.SaveOrderInfor(ref newOrderInfo, false) && newOrderInfo.OrderGoodsList != null)
+                        if ((saved = mDao.SaveOrderInfor(ref newOrderInfo, false)) && newOrderInfo.OrderGoodsList != null)
                         {
                             // Goods get the order number read back from newOrderInfo after the
                             // save, since SaveOrderInfor takes the order by ref.
@@ -931,7 +932,7 @@ namespace QUADARIO.MyCall.App
                     {
                         #region 주문 상품 저장
 
-                        if (mDao.SaveOrderInfor(ref newOrderInfo, false))
+                        if (saved = mDao.SaveOrderInfor(ref newOrderInfo, false))
                         {
                             foreach (OrderDetail item in newOrderInfo.mLstOrderDetail)
                             {
@@ -959,9 +960,9 @@ namespace QUADARIO.MyCall.App
 
                     windowBringToTop();
 
-                    // The app history row is written after the local save. Receipt printing and
-                    // the info pop-up only happen when this insert succeeds.
-                    if(orderApiMgr.insertDeliveryAppHistory(newOrderNo, customer.CUSTOMER_TEL_NUM, appOrder) < 0)
+                    // The app history row is written after a successful local save. Receipt
+                    // printing and the info pop-up only happen when this insert succeeds.
+                    if(!saved || orderApiMgr.insertDeliveryAppHistory(newOrderNo, customer.CUSTOMER_TEL_NUM, appOrder) < 0)
                     {
                         MsgBox.Error("앱주문을 정상적으로 처리 할 수 없습니다.\r\n" + appOrder.name + "의 주문을 확인 하십시오.", false);
                     }

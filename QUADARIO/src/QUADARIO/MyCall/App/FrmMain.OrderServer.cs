@@ -20,7 +20,7 @@ namespace QUADARIO.MyCall.App
         /// <summary>
         /// Handles an order pushed by the order-link server. It returns 0 when handled, -1 when the
         /// order sheet is null, -10 when no paper can be derived, -20 when the order number already
-        /// exists, and -99 when an exception is caught.
+        /// exists, -30 when the order cannot be saved, and -99 when an exception is caught.
         /// </summary>
         public int onOrderServerPlaceOrderHandler(Model.orderServer.RequestPlaceOrder requestPlaceOrder)
         {
@@ -198,6 +198,7 @@ namespace QUADARIO.MyCall.App
                     ROAD_NAME_ADDRESS = deliveryAppOrderPaper.roadNameAddress
                 };
 
+                bool saved;
                 if (Program.UseV2)
                 {
                     // An empty goods list shows an error, but the order header is still saved.
@@ -209,7 +210,7 @@ namespace QUADARIO.MyCall.App
                     // Goods and their history are saved only after the order header save succeeds.
                     // Each goods item gets the order number from the saved order, because
                     // SaveOrderInfor takes the order by ref.
-                    if (mDao.SaveOrderInfor(ref deliveryApporder, false) == true && deliveryApporder.OrderGoodsList != null)
+                    if ((saved = mDao.SaveOrderInfor(ref deliveryApporder, false)) == true && deliveryApporder.OrderGoodsList != null)
                     {
                         foreach (V2OrderGoods goods in deliveryApporder.OrderGoodsList)
                         {
@@ -243,7 +244,7 @@ namespace QUADARIO.MyCall.App
                 }
                 else
                 {
-                    if (mDao.SaveOrderInfor(ref deliveryApporder, false) == true)
+                    if ((saved = mDao.SaveOrderInfor(ref deliveryApporder, false)) == true)
                     {
                         foreach (Model.OrderDetail od in deliveryApporder.mLstOrderDetail)
                         {
@@ -263,6 +264,11 @@ namespace QUADARIO.MyCall.App
                         }
                     }
                 }
+                if (!saved)
+                {
+                    return -30;
+                }
+
                 // The panel is refreshed only when the sub-main form exists. The handler already
                 // runs on the UI thread at this point, so the InvokeRequired branch is a guard
                 // only.

@@ -260,6 +260,7 @@ namespace QUADARIO.MyCall.App
                             ROAD_NAME_ADDRESS = deliveryAppOrderPaper.roadNameAddress
                         };
 
+                        bool saved;
                         if (Program.UseV2)
                         {
                             // An empty goods list only raises a toast. The order header is still
@@ -269,7 +270,7 @@ namespace QUADARIO.MyCall.App
                                 QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("{0} 주문 상품을 확인 할 수 없습니다.", orderSheetOrder.Name), 10000);
                             }
 
-                            if (this.mDao.SaveOrderInfor(ref order, false))
+                            if (saved = this.mDao.SaveOrderInfor(ref order, false))
                             {
                                 foreach (QUADARIO.MyCall.App.V2.Model.V2OrderGoods orderGoodsItem in order.OrderGoodsList ?? Enumerable.Empty<QUADARIO.MyCall.App.V2.Model.V2OrderGoods>())
                                 {
@@ -305,7 +306,7 @@ namespace QUADARIO.MyCall.App
                         else
                         {
 
-                            if (this.mDao.SaveOrderInfor(ref order, false))
+                            if (saved = this.mDao.SaveOrderInfor(ref order, false))
                             {
                                 foreach (OrderDetail orderDetail in order.mLstOrderDetail)
                                 {
@@ -333,9 +334,9 @@ namespace QUADARIO.MyCall.App
                             this.windowBringToTop();
 
                         // The delivery-app history row is what the duplicate check above finds
-                        // later. Receipts are printed and the info form is shown only when this
-                        // insert succeeds.
-                        if (orderSheetOrderManager.insertDeliveryAppHistory(orderNumber, mybellCustomer.CUSTOMER_TEL_NUM, deliveryAppOrder) < 0)
+                        // later. It is written only for a saved order, and receipts are printed
+                        // and the info form is shown only when this insert succeeds.
+                        if (!saved || orderSheetOrderManager.insertDeliveryAppHistory(orderNumber, mybellCustomer.CUSTOMER_TEL_NUM, deliveryAppOrder) < 0)
                         {
                             MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n주문을 확인 하십시오.", false);                            
                         }

@@ -237,6 +237,7 @@ namespace QUADARIO.MyCall.App
 
                     // V2 stores goods rows, while the older path stores detail rows. The field not
                     // used by the active path was set to null above.
+                    bool saved;
                     if (Program.UseV2)
                     {
                         // Empty goods only raise a toast. The order is still saved.
@@ -246,7 +247,7 @@ namespace QUADARIO.MyCall.App
                             , 10000);
                         }
 
-                        if (mDao.SaveOrderInfor(ref order, false) && order.OrderGoodsList != null)
+                        if ((saved = mDao.SaveOrderInfor(ref order, false)) && order.OrderGoodsList != null)
                         {
                             // Each goods row takes the order number from the saved order, because
                             // the save is passed by ref and may replace the order.
@@ -281,7 +282,7 @@ namespace QUADARIO.MyCall.App
                     }
                     else
                     {
-                        if (mDao.SaveOrderInfor(ref order, false))
+                        if (saved = mDao.SaveOrderInfor(ref order, false))
                         {
                             foreach (OrderDetail orderDetail in order.mLstOrderDetail)
                             {
@@ -313,8 +314,8 @@ namespace QUADARIO.MyCall.App
                     }
 
                     // The history row is what later calls treat as "already registered", so when
-                    // it fails the receipt and alert are skipped.
-                    if (orderManager.insertDeliveryAppHistory(ORDER_NO, customer.CUSTOMER_TEL_NUM, orderSpecialDelivery) < 0)
+                    // it fails, or the order was not saved, the receipt and alert are skipped.
+                    if (!saved || orderManager.insertDeliveryAppHistory(ORDER_NO, customer.CUSTOMER_TEL_NUM, orderSpecialDelivery) < 0)
                     {
                         MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n배달특급 주문을 확인 하십시오.", false);
                     }

@@ -155,6 +155,7 @@ using TR.CydeNia.App.Printer;
                         LAND_LOT_BASED_ADDRESS = orderPaper.landLotBasedAddress,
                         ROAD_NAME_ADDRESS = orderPaper.roadNameAddress
                     };
+                    bool saved;
                     if (QUADARIO.MyCall.App.Program.UseV2)
                     {
                         // Missing goods only raise a toast. The order header is still saved.
@@ -162,7 +163,7 @@ using TR.CydeNia.App.Printer;
                         {
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("요기요 주문 상품을 확인 할 수 없습니다.", new object[0]), 0x2710);
                         }
-                        if (this.mDao.SaveOrderInfor(ref order, false) && (order.OrderGoodsList != null))
+                        if ((saved = this.mDao.SaveOrderInfor(ref order, false)) && (order.OrderGoodsList != null))
                         {
                             // Every goods row is stamped with the order number after the save,
                             // because SaveOrderInfor takes the order by ref. History rows are
@@ -194,7 +195,7 @@ using TR.CydeNia.App.Printer;
                             }
                         }
                     }
-                    else if (this.mDao.SaveOrderInfor(ref order, false))
+                    else if (saved = this.mDao.SaveOrderInfor(ref order, false))
                     {
                         // In the V1 path the detail rows and their history rows are written
                         // without checking their results.
@@ -223,9 +224,9 @@ using TR.CydeNia.App.Printer;
                         this.windowBringToTop();
                     }
                     // The history row is written only after the order is saved, and it is what
-                    // later duplicate checks find. If it fails, the paper print and the notice
+                    // later duplicate checks find. An order that was not saved gets none. If it fails, the paper print and the notice
                     // window are skipped, but the sound still plays.
-                    if (manager.insertDeliveryAppHistory(orderNumber, customer.CUSTOMER_TEL_NUM, orderYogiyo) < 0)
+                    if (!saved || manager.insertDeliveryAppHistory(orderNumber, customer.CUSTOMER_TEL_NUM, orderYogiyo) < 0)
                     {
                         MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n요기요 주문을 확인 하십시오.", false);
                     }
@@ -630,13 +631,14 @@ using TR.CydeNia.App.Printer;
                         LAND_LOT_BASED_ADDRESS = orderPaper.landLotBasedAddress,
                         ROAD_NAME_ADDRESS = orderPaper.roadNameAddress
                     };
+                    bool saved;
                     if (QUADARIO.MyCall.App.Program.UseV2)
                     {
                         if ((order.OrderGoodsList == null) || (order.OrderGoodsList.Count < 1))
                         {
                             QUADARIO.MyCall.App.Notification.ToastsManager.toastsError(string.Format("쿠팡이츠 주문 상품을 확인 할 수 없습니다.", new object[0]), 0x2710);
                         }
-                        if (this.mDao.SaveOrderInfor(ref order, false) && (order.OrderGoodsList != null))
+                        if ((saved = this.mDao.SaveOrderInfor(ref order, false)) && (order.OrderGoodsList != null))
                         {
                             foreach (QUADARIO.MyCall.App.V2.Model.V2OrderGoods goods in order.OrderGoodsList)
                             {
@@ -663,7 +665,7 @@ using TR.CydeNia.App.Printer;
                             }
                         }
                     }
-                    else if (this.mDao.SaveOrderInfor(ref order, false))
+                    else if (saved = this.mDao.SaveOrderInfor(ref order, false))
                     {
                         foreach (QUADARIO.MyCall.App.Model.OrderDetail detail in order.mLstOrderDetail)
                         {
@@ -689,7 +691,7 @@ using TR.CydeNia.App.Printer;
                     {
                         this.windowBringToTop();
                     }
-                    if (manager.insertDeliveryAppHistory(orderNumber, customer.CUSTOMER_TEL_NUM, orderCoupangEats) < 0)
+                    if (!saved || manager.insertDeliveryAppHistory(orderNumber, customer.CUSTOMER_TEL_NUM, orderCoupangEats) < 0)
                     {
                         MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n쿠팡이츠 주문을 확인 하십시오.", false);
                     }
