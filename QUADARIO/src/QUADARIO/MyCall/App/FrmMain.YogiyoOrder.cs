@@ -224,8 +224,9 @@ using TR.CydeNia.App.Printer;
                         this.windowBringToTop();
                     }
                     // The history row is written only after the order is saved, and it is what
-                    // later duplicate checks find. An order that was not saved gets none. If it fails, the paper print and the notice
-                    // window are skipped, but the sound still plays.
+                    // later duplicate checks find. An order that was not saved gets none. If it
+                    // fails, the paper print and the notice window are skipped, but the sound still
+                    // plays.
                     if (!saved || manager.insertDeliveryAppHistory(orderNumber, customer.CUSTOMER_TEL_NUM, orderYogiyo) < 0)
                     {
                         MsgBox.Error("배달앱 주문을 정상적으로 처리 할 수 없습니다.\r\n요기요 주문을 확인 하십시오.", false);
