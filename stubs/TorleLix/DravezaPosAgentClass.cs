@@ -108,16 +108,16 @@ namespace TorleLix
         }
 
         /// <summary>
-        /// Trades: RI reader check, D1/D2 credit approval/cancel, H1 cash approval, or with an
-        /// original approval number its cancel. Returns -1 for a request it cannot start.
+        /// Trades: RI reader check, D1/D2 credit approval/cancel, H1/H2 cash approval/cancel.
+        /// Returns -1 for a request it cannot start.
         /// </summary>
         short Start()
         {
             string strTrade = inTradeType;
             bool bCredit = strTrade == "D1" || strTrade == "D2";
-            bool bCancel = strTrade == "D2" || (strTrade == "H1" && !string.IsNullOrEmpty(inOrgAuthNo));
+            bool bCancel = strTrade == "D2" || strTrade == "H2";
             long lAmount;
-            if (strTrade != "RI" && !bCredit && strTrade != "H1") return -1;
+            if (strTrade != "RI" && !bCredit && strTrade != "H1" && strTrade != "H2") return -1;
             if (strTrade != "RI" && !long.TryParse(inTranAmt, out lAmount)) return -1;
 
             ThreadPool.QueueUserWorkItem(delegate

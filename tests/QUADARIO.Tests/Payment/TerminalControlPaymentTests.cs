@@ -43,12 +43,12 @@ namespace QUADARIO.Tests.Payment
         }
 
         /// <summary> Approves 11000 (1000 tax) on the configured terminal, cancels it, then cancels it again. </summary>
-        void ApproveAndCancel(int iComPort, string strOrderNo)
+        void ApproveAndCancel(int iComPort, string strOrderNo, PAYMENT_TYPE type = PAYMENT_TYPE.APPROVAL_CREDIT_CARD)
         {
             PaymentDetail pd = null;
             string msg = "";
 
-            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, CPaymentMgr.Approval(PAYMENT_TYPE.APPROVAL_CREDIT_CARD, iComPort, "11000", "0", "1000", "", new CApprovalResultMgr(), null, strOrderNo, ref pd, ref msg));
+            Assert.Equal(ECOMMON_PAYMENT_RETURN.SUCCESS, CPaymentMgr.Approval(type, iComPort, "11000", "0", "1000", "", new CApprovalResultMgr(), null, strOrderNo, ref pd, ref msg));
             Assert.Empty(m_Boxes);
             Assert.Equal(new[] { strOrderNo, "11000", "1000", "941012**********" }, new[] { pd.ORDER_NO, pd.APPROVAL_AMOUNT, pd.APPROVAL_TAX, pd.APPROVAL_CARD_NO });
             Assert.False(string.IsNullOrEmpty(pd.APPROVAL_NO));
@@ -76,13 +76,15 @@ namespace QUADARIO.Tests.Payment
             Assert.Null(CKFTC.m_ocxKFTC);       // released after each request
         }
 
-        [Fact]
-        public void KisPosAgentCardApprovalAndItsCancelRunThroughTheAgentControl()
+        [Theory]
+        [InlineData(PAYMENT_TYPE.APPROVAL_CREDIT_CARD)]
+        [InlineData(PAYMENT_TYPE.APPROVAL_RECEIPT_CASH)]
+        public void KisPosAgentCardAndCashApprovalsAndTheirCancelsRunThroughTheAgentControl(PAYMENT_TYPE type)
         {
             Settings.Default.PAYMENT_DEVICE_COMPANY_INDEX = (int)EPAYMENT_DEVICE_COMPANY.KIS;
             Settings.Default.PAYMENT_DEVICE_NAME_SUB_INDEX = 1;     // "KIS-POS-AGENT 지원 기기용"
 
-            ApproveAndCancel(0, "20261213-D0002");
+            ApproveAndCancel(0, "20261213-D0002", type);
             Assert.Null(CKIS_Pos_Agent.m_ocxPosAgent);
         }
 

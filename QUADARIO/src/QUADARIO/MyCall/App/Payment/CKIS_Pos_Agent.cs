@@ -602,9 +602,9 @@ namespace QUADARIO.MyCall.App.Payment
             try
             {
                 ResetResData();
-                // The cancel uses the same trade code as the cash approval. It differs from an
-                // approval only by the original date and approval number set below.
-                SetPosAgentDefaultData("H1", true);
+                // H2 is the cash cancel, as D2 is the card cancel; the original date and approval
+                // number are set below.
+                SetPosAgentDefaultData("H2", true);
 
                 m_ocxPosAgent.inTranAmt = PD.APPROVAL_AMOUNT.Trim();
                 m_ocxPosAgent.inVatAmt = PD.APPROVAL_TAX.Trim();
