@@ -102,15 +102,15 @@ namespace QUADARIO.Tests.OrderApps
             // a row dated the day before already holds the number the day's numbering gives the order, so its save fails
             Order taken = new Order { ORDER_NO = DateTime.Now.ToString("yyyyMMdd") + "-D0001", ORDER_TYPE = "D", ORDER_STATUS = "S", ORDER_DATE = DateTime.Now.AddDays(-1) };
             Assert.True(_dao.SaveOrderInfor(ref taken, false));
-            int closed = 0;
+            var shown = new System.Collections.Generic.List<string>();
             using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 closer.Tick += (s, e) =>
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
                         box.Close();
-                        closed++;
                     }
                 };
                 closer.Start();
@@ -118,13 +118,14 @@ namespace QUADARIO.Tests.OrderApps
                 var history = new QUADARIO.MyCall.App.Ddangyo.DdangyoOrderManager();
                 var paper = new DeliveryAppOrderPaper { orderNumber = "B2404021234" };
                 DateTime end = DateTime.Now.AddMilliseconds(8000);
-                while (closed < 2 && history.findDeliveryAppHistoryByOrderPaper(paper) == null && DateTime.Now < end)
+                while (!shown.Any(text => text.StartsWith("배달앱 주문을 정상적으로 처리 할 수 없습니다.")) && history.findDeliveryAppHistoryByOrderPaper(paper) == null && DateTime.Now < end)
                 {
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
                 // the save's error and the order's error were shown, and no history makes the app order look registered
-                Assert.Equal(2, closed);
+                Assert.Contains(shown, text => text.StartsWith("[DaoBaseCRM] SaveOrderInfor"));
+                Assert.Contains(shown, text => text.StartsWith("배달앱 주문을 정상적으로 처리 할 수 없습니다."));
                 Assert.Null(history.findDeliveryAppHistoryByOrderPaper(paper));
             }
         }

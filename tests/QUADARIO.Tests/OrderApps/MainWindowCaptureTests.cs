@@ -78,7 +78,7 @@ namespace QUADARIO.Tests.OrderApps
             DaoBaseCRM dao = new DaoBaseCRM();
             Order taken = new Order { ORDER_NO = DateTime.Now.ToString("yyyyMMdd") + "-D0001", ORDER_TYPE = "D", ORDER_STATUS = "S", ORDER_DATE = DateTime.Now.AddDays(-1) };
             Assert.True(dao.SaveOrderInfor(ref taken, false));
-            int closed = 0;
+            var shown = new System.Collections.Generic.List<string>();
             using (var main = new FrmMain())
             using (Timer closer = new Timer { Interval = 100 })
             {
@@ -86,8 +86,8 @@ namespace QUADARIO.Tests.OrderApps
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
                         box.Close();
-                        closed++;
                     }
                 };
                 closer.Start();
@@ -95,7 +95,8 @@ namespace QUADARIO.Tests.OrderApps
             }
 
             // the save's error and the order's error were shown, and no history makes the app order look registered
-            Assert.Equal(2, closed);
+            Assert.Contains(shown, text => text.StartsWith("[DaoBaseCRM] SaveOrderInfor"));
+            Assert.Contains(shown, text => text.StartsWith("배달앱 주문을 정상적으로 처리 할 수 없습니다."));
             Assert.Null(new YogiyoOrderManager().findDeliveryAppHistoryByOrderPaper(new DeliveryAppOrderPaper { orderNumber = "172000-006100-1251" }));
             Assert.Empty(Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>());
         }
