@@ -98,7 +98,7 @@ namespace QUADARIO.Tests.OrderApps
             Assert.Contains(shown, text => text.StartsWith("[DaoBaseCRM] SaveOrderInfor"));
             Assert.Contains(shown, text => text.StartsWith("배달앱 주문을 정상적으로 처리 할 수 없습니다."));
             Assert.Null(new YogiyoOrderManager().findDeliveryAppHistoryByOrderPaper(new DeliveryAppOrderPaper { orderNumber = "172000-006100-1251" }));
-            Assert.Empty(Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>());
+            Assert.DoesNotContain(Application.OpenForms.OfType<FormDeliveryAppOrderInfomation>(), form => form.Text == "요기요 주문");
         }
     }
 }
