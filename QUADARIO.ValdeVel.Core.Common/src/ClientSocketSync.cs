@@ -63,7 +63,6 @@ namespace QUADARIO.ValdeVel.Core.Common
             {
                 return null;
             }
-            Array.Clear(this.byteData, received, this.byteData.Length - received);
             Data msgReceived = new Data(this.byteData.Take(received).ToArray());
 
             if (null != msgReceived)
