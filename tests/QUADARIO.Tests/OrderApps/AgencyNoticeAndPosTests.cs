@@ -35,6 +35,17 @@ namespace QUADARIO.Tests.OrderApps
             Assert.Equal(0, new DBMigration().doMigration());
         }
 
+        /// <summary> Points the hosts at the stand-in (provision JSON as given) and links the shop to the astems POS as MS01. </summary>
+        void LinkToThePos(string provisionJson)
+        {
+            string provision = Path.Combine(_folder, "provision.json");
+            File.WriteAllText(provision, provisionJson);
+            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CommonUtil.GetContentsPath(), "astems")).FullName, "interworking.json"),
+                "{\"pos\": {\"company\": \"astems\", \"token\": \"t\"}, \"shop\": {\"id\": \"MS01\", \"businessRegistrationNumber\": \"1234567890\"}}");
+            Program.gPosInterworking = "astems";
+        }
+
         public void Dispose()
         {
             ProvisionManager.provisioning(Path.Combine(_folder, "none.json"));   // back to the defaults
@@ -66,12 +77,7 @@ namespace QUADARIO.Tests.OrderApps
         [Fact]
         public void FinishedSaleAndItsCancelReachThePos()
         {
-            string provision = Path.Combine(_folder, "provision.json");
-            File.WriteAllText(provision, "{\"acct\": \"" + _server.Http.BaseUrl + "\"}");
-            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CommonUtil.GetContentsPath(), "astems")).FullName, "interworking.json"),
-                "{\"pos\": {\"company\": \"astems\", \"token\": \"t\"}, \"shop\": {\"id\": \"MS01\", \"businessRegistrationNumber\": \"1234567890\"}}");
-            Program.gPosInterworking = "astems";
+            LinkToThePos("{\"acct\": \"" + _server.Http.BaseUrl + "\"}");
 
             using (Form form = new Form())
             {
@@ -103,12 +109,7 @@ namespace QUADARIO.Tests.OrderApps
         [Fact]
         public void GoodsSyncReplacesTheLocalGoodsWithThePosGoods()
         {
-            string provision = Path.Combine(_folder, "provision.json");
-            File.WriteAllText(provision, "{\"acct\": \"" + _server.Http.BaseUrl + "\"}");
-            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CommonUtil.GetContentsPath(), "astems")).FullName, "interworking.json"),
-                "{\"pos\": {\"company\": \"astems\", \"token\": \"t\"}, \"shop\": {\"id\": \"MS01\", \"businessRegistrationNumber\": \"1234567890\"}}");
-            Program.gPosInterworking = "astems";
+            LinkToThePos("{\"acct\": \"" + _server.Http.BaseUrl + "\"}");
             _server.Command("set shop01 POS_SHOP_ID MS01");
             _server.Command("set shop01 POS_GOODS [{\"GOODS_CD\":\"100001\",\"GOODS_NM\":\"Coffee\",\"SALE_PRICE\":\"3000\",\"PRINT_NO\":\"1\"}]");
             DaoBaseCRM dao = new DaoBaseCRM();
@@ -144,12 +145,7 @@ namespace QUADARIO.Tests.OrderApps
         [InlineData("orderserver")]
         public void AnAppOrdersNewMenuRegisteredAtThePosIsTheV2OrderGoods(string app)
         {
-            string provision = Path.Combine(_folder, "provision.json");
-            File.WriteAllText(provision, "{\"acct\": \"" + _server.Http.BaseUrl + "\"}");
-            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CommonUtil.GetContentsPath(), "astems")).FullName, "interworking.json"),
-                "{\"pos\": {\"company\": \"astems\", \"token\": \"t\"}, \"shop\": {\"id\": \"MS01\", \"businessRegistrationNumber\": \"1234567890\"}}");
-            Program.gPosInterworking = "astems";
+            LinkToThePos("{\"acct\": \"" + _server.Http.BaseUrl + "\"}");
             _server.Command("set shop01 POS_SHOP_ID MS01");
             DaoBaseCRM dao = new DaoBaseCRM();
             Assert.Equal(0, dao.V2InsertGoods("G-OLD", "0-menu", "", "김밥", 3000));   // a goods the shop already had
@@ -187,12 +183,7 @@ namespace QUADARIO.Tests.OrderApps
         [Fact]
         public void ShopInfoFromThePosReachesTheAccountWhole()
         {
-            string provision = Path.Combine(_folder, "provision.json");
-            File.WriteAllText(provision, "{\"acct\": \"" + _server.Http.BaseUrl + "\", \"download\": \"" + _server.Http.BaseUrl + "\"}");
-            Assert.Equal(ProvisionManager.RESULT_OK, ProvisionManager.provisioning(provision));
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(CommonUtil.GetContentsPath(), "astems")).FullName, "interworking.json"),
-                "{\"pos\": {\"company\": \"astems\", \"token\": \"t\"}, \"shop\": {\"id\": \"MS01\", \"businessRegistrationNumber\": \"1234567890\"}}");
-            Program.gPosInterworking = "astems";
+            LinkToThePos("{\"acct\": \"" + _server.Http.BaseUrl + "\", \"download\": \"" + _server.Http.BaseUrl + "\"}");
             _server.Command("set shop01 POS_SHOP_ID MS01");
             _server.Command("set shop01 COMP_NAME 닭&오리 치킨");
             MyInfo savedInfo = Program.gMyInfo;
