@@ -159,13 +159,7 @@ namespace QUADARIO.Tests.OrderApps
                     PosManager pos = new PosManager(form);
                     Assert.Equal(0, pos.initialize());
                     Program.gPosManager = pos;
-                    List<V2OrderGoods> goods =
-                        app == "ddangyo" ? new QUADARIO.MyCall.App.Ddangyo.DdangyoOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D")
-                        : app == "general" ? new QUADARIO.MyCall.App.OrderApp.General.GeneralOrderManager("앱", "500").getMybellV2OrderGoods("20261213-D0001", paper, "D")
-                        : app == "coupangeats" ? new QUADARIO.MyCall.App.CoupangEats.CoupangEatsOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D")
-                        : app == "baemin" ? new QUADARIO.MyCall.App.Baemin.BaeminOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D")
-                        : app == "ordersheet" ? new QUADARIO.MyCall.App.OrderSheetProcess.OrderSheetOrderManager(new QUADARIO.MyCall.App.OrderSheetProcess.Model.OrderCompany { order_co_id = "CO-1", order_co_name = "주문처" }).getMybellV2OrderGoods("20261213-D0001", paper, "D")
-                        : new QUADARIO.MyCall.App.OrderServer.OrderServerOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D", "");
+                    List<V2OrderGoods> goods = V2OrderGoodsOf(app, paper);
                     // the line is the goods the POS registered and the program stored, not some other stored goods
                     V2Goods registered = Assert.Single(dao.V2SelectGoods(null, null, "새우버거", 7000));
                     Assert.NotNull(registered.GOODS_ID);
@@ -178,6 +172,37 @@ namespace QUADARIO.Tests.OrderApps
                 QUADARIO.MyCall.App.Properties.Settings.Default.LOCAL_DB_VER = dbVersion;
                 Program.gPosManager = null;
             }
+        }
+
+        /// <summary> The named app's manager builds the V2 order goods of the paper. </summary>
+        static List<V2OrderGoods> V2OrderGoodsOf(string app, DeliveryAppOrderPaper paper)
+        {
+            return app == "ddangyo" ? new QUADARIO.MyCall.App.Ddangyo.DdangyoOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                : app == "general" ? new QUADARIO.MyCall.App.OrderApp.General.GeneralOrderManager("앱", "500").getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                : app == "coupangeats" ? new QUADARIO.MyCall.App.CoupangEats.CoupangEatsOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                : app == "baemin" ? new QUADARIO.MyCall.App.Baemin.BaeminOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                : app == "ordersheet" ? new QUADARIO.MyCall.App.OrderSheetProcess.OrderSheetOrderManager(new QUADARIO.MyCall.App.OrderSheetProcess.Model.OrderCompany { order_co_id = "CO-1", order_co_name = "주문처" }).getMybellV2OrderGoods("20261213-D0001", paper, "D")
+                : new QUADARIO.MyCall.App.OrderServer.OrderServerOrderManager().getMybellV2OrderGoods("20261213-D0001", paper, "D", "");
+        }
+
+        [Theory]
+        [InlineData("ddangyo")]
+        [InlineData("general")]
+        [InlineData("coupangeats")]
+        [InlineData("baemin")]
+        [InlineData("ordersheet")]
+        [InlineData("orderserver")]
+        public void AnOptionNewToAGoodsOfTheShopsOwnMenuIsFoundOnTheNextOrder(string app)
+        {
+            DaoBaseCRM dao = new DaoBaseCRM();
+            Assert.Equal(0, dao.V2InsertGoods("G-OLD", "0-menu", "", "김밥", 3000));   // a goods of the shop's own menu
+            var paper = new DeliveryAppOrderPaper { listMenu = new List<DeliveryAppMenu> { new DeliveryAppMenu { name = "김밥", quantity = 1, price = 3000, amount = 3000,
+                subMenu = new List<DeliveryAppSubMenu> { new DeliveryAppSubMenu { name = "치즈 추가", quantity = 1, price = 500 } } } } };
+            List<V2OrderGoods> first = V2OrderGoodsOf(app, paper), second = V2OrderGoodsOf(app, paper);
+            // the option the first order added is the one the second order finds, not a second copy
+            V2GoodsOption option = Assert.Single(dao.V2SelectGoodsOption(null, null, "", "치즈 추가", 500, "G-OLD"));
+            Assert.Equal(option.GOODS_OPTION_ID, first[0].options[0].GOODS_OPTION_ID);
+            Assert.Equal(option.GOODS_OPTION_ID, second[0].options[0].GOODS_OPTION_ID);
         }
 
         [Fact]

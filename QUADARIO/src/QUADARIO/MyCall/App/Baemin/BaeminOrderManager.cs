@@ -247,7 +247,7 @@ namespace QUADARIO.MyCall.App.Baemin {
             return null;
         }
 
-        int addMyBellV2GoodsOption(string GOODS_ID, string GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out string GOODS_OPTION_ID, string SHOP_ID = "") {
+        int addMyBellV2GoodsOption(string GOODS_ID, string GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out string GOODS_OPTION_ID, string CATEGORY_ID, string SHOP_ID = "") {
             GOODS_OPTION_ID = null;
             try {
                 string OPTION_CATEGORY_ID = "";
@@ -258,9 +258,8 @@ namespace QUADARIO.MyCall.App.Baemin {
                 string DEL_YN = "N";
 
                 string id = ShortGuid.NewGuid().Value;
-                // Options are filed under the app's goods category regardless of the parent goods'
-                // own category.
-                int rtn = mDao.V2InsertGoodsOption(id, GOODS_CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE,
+                // Options are filed under the parent goods' own category, where the lookup finds them.
+                int rtn = mDao.V2InsertGoodsOption(id, CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE,
                     GOODS_ID, "Y" , USE_DCOUPON, OPTION_CATEGORY_ID,
                     HIDE_POS, "N", DCOUPON_POINT, PRODUCT_RESTRICTION, DEL_YN);
                 
@@ -540,7 +539,7 @@ namespace QUADARIO.MyCall.App.Baemin {
                                     V2GoodsOption goodsOption = findMyBellV2GoodsOption(goods.GOODS_ID, NAME, PRICE, SHOP_ID, goods.CATEGORY_ID);
                                     if (goodsOption == null) {
                                         string GOODS_OPTION_ID;
-                                        goodsOption = (addMyBellV2GoodsOption(goods.GOODS_ID, NAME, PRICE, out GOODS_OPTION_ID, SHOP_ID) < 0)
+                                        goodsOption = (addMyBellV2GoodsOption(goods.GOODS_ID, NAME, PRICE, out GOODS_OPTION_ID, goods.CATEGORY_ID, SHOP_ID) < 0)
                                                         ? null : getMyBellV2GoodsOption(GOODS_OPTION_ID);
                                     }
                                     if (goodsOption == null) {

@@ -322,10 +322,9 @@ namespace QUADARIO.MyCall.App.CoupangEats
         }
 
         /// <summary>
-        /// Options are always filed under this manager's category id, whatever category the parent
-        /// goods is in.
+        /// Options are filed under the parent goods' own category, where the lookup finds them.
         /// </summary>
-        private int addMyBellV2GoodsOption(string GOODS_ID, string GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out string GOODS_OPTION_ID, string SHOP_ID = "")
+        private int addMyBellV2GoodsOption(string GOODS_ID, string GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out string GOODS_OPTION_ID, string CATEGORY_ID, string SHOP_ID = "")
         {
             GOODS_OPTION_ID = null;
 
@@ -333,7 +332,7 @@ namespace QUADARIO.MyCall.App.CoupangEats
             {
                 string goodsOptionId = ShortGuid.NewGuid().Value;
                 int addGoodsOptionResult = mDao.V2InsertGoodsOption(GOODS_OPTION_ID: goodsOptionId,
-                                                                    CATEGORY_ID: GOODS_CATEGORY_ID,
+                                                                    CATEGORY_ID: CATEGORY_ID,
                                                                     SHOP_ID: SHOP_ID,
                                                                     GOODS_OPTION_NAME: GOODS_OPTION_NAME,
                                                                     GOODS_OPTION_PRICE: GOODS_OPTION_PRICE,
@@ -730,7 +729,7 @@ namespace QUADARIO.MyCall.App.CoupangEats
                                     if (option == null)
                                     {
                                         string goodsOptionId;
-                                        option = (addMyBellV2GoodsOption(goods.GOODS_ID, optionName, optionPrice, out goodsOptionId, SHOP_ID) < 0) ?
+                                        option = (addMyBellV2GoodsOption(goods.GOODS_ID, optionName, optionPrice, out goodsOptionId, goods.CATEGORY_ID, SHOP_ID) < 0) ?
                                                   null : getMyBellV2GoodsOption(goodsOptionId);
                                     }
 

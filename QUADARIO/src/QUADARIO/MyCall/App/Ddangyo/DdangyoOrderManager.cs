@@ -211,11 +211,11 @@ namespace QUADARIO.MyCall.App.Ddangyo {
       return null;
     }
 
-    private int addMyBellV2GoodsOption(string GOODS_ID, string GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out string GOODS_OPTION_ID, string SHOP_ID = "") {
+    private int addMyBellV2GoodsOption(string GOODS_ID, string GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out string GOODS_OPTION_ID, string CATEGORY_ID, string SHOP_ID = "") {
       GOODS_OPTION_ID = null;
       try {
         string _GOODS_OPTION_ID = ShortGuid.NewGuid().Value;
-        int ret = mDao.V2InsertGoodsOption(_GOODS_OPTION_ID, mGOODS_CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, "Y", false, "", "Y", "N", 0, null, "N");
+        int ret = mDao.V2InsertGoodsOption(_GOODS_OPTION_ID, CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, "Y", false, "", "Y", "N", 0, null, "N");
         GOODS_OPTION_ID = ret < 0 ? null : _GOODS_OPTION_ID;
         return ret;
       } catch (Exception ex) {
@@ -482,12 +482,12 @@ namespace QUADARIO.MyCall.App.Ddangyo {
               // quantity 0 gives 500 × 1 = 500.
               int AMOUNT = GOODS_OPTION_PRICE * QUANTITY;
 
-              // The option lookup is scoped to the item's own category, while a new option is
-              // always stored under this manager's category.
+              // The option lookup is scoped to the item's own category, and a new option is
+              // stored under that same category.
               V2GoodsOption goodsOption = findMyBellV2GoodsOption(goods.GOODS_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, SHOP_ID, goods.CATEGORY_ID);
               if (goodsOption == null) {
                 string GOODS_OPTION_ID = null;
-                if (addMyBellV2GoodsOption(goods.GOODS_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, out GOODS_OPTION_ID, SHOP_ID) >= 0)
+                if (addMyBellV2GoodsOption(goods.GOODS_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, out GOODS_OPTION_ID, goods.CATEGORY_ID, SHOP_ID) >= 0)
                   goodsOption = getMyBellV2GoodsOption(GOODS_OPTION_ID);
               }
               if (goodsOption == null) return null;

@@ -536,13 +536,13 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
         /// GOODS_OPTION_ID is set only when the insert returns zero or more, so a caller can read
         /// the new row back only on success.
         /// </summary>
-        private int addMyBellV2GoodsOption(string GOODS_ID, string GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out string GOODS_OPTION_ID, string SHOP_ID = "")
+        private int addMyBellV2GoodsOption(string GOODS_ID, string GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out string GOODS_OPTION_ID, string CATEGORY_ID, string SHOP_ID = "")
         {
             GOODS_OPTION_ID = null;
             try
             {
                 string GENERATED_GOODS_OPTION_ID = ShortGuid.NewGuid().Value;
-                int nRet = _dao.V2InsertGoodsOption(GENERATED_GOODS_OPTION_ID, _company.order_co_id, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, "Y", false, "", "Y", "N", 0, null, "N");
+                int nRet = _dao.V2InsertGoodsOption(GENERATED_GOODS_OPTION_ID, CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, "Y", false, "", "Y", "N", 0, null, "N");
                 GOODS_OPTION_ID = (nRet < 0) ? null : GENERATED_GOODS_OPTION_ID;
                 return nRet;
             }
@@ -879,7 +879,7 @@ namespace QUADARIO.MyCall.App.OrderSheetProcess
                                     if (v2GoodsOption == null)
                                     {
                                         string GENERATED_GOODS_OPTION_ID;
-                                        v2GoodsOption = ((addMyBellV2GoodsOption(v2Goods.GOODS_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, out GENERATED_GOODS_OPTION_ID, SHOP_ID) < 0) ? null : getMyBellV2GoodsOption(GENERATED_GOODS_OPTION_ID));
+                                        v2GoodsOption = ((addMyBellV2GoodsOption(v2Goods.GOODS_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, out GENERATED_GOODS_OPTION_ID, v2Goods.CATEGORY_ID, SHOP_ID) < 0) ? null : getMyBellV2GoodsOption(GENERATED_GOODS_OPTION_ID));
                                     }
                                     if (v2GoodsOption == null) return null;
 

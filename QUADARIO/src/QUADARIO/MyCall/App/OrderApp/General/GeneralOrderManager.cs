@@ -322,17 +322,16 @@ namespace QUADARIO.MyCall.App.OrderApp.General
         }
 
         /// <summary>
-        /// The option goes into this manager's category, not into the category of the goods it
-        /// belongs to.
+        /// The option goes into the category of the goods it belongs to, where the lookup finds it.
         /// </summary>
-        private int addMyBellV2GoodsOption(String GOODS_ID, String GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out String GOODS_OPTION_ID, String SHOP_ID = "")
+        private int addMyBellV2GoodsOption(String GOODS_ID, String GOODS_OPTION_NAME, int GOODS_OPTION_PRICE, out String GOODS_OPTION_ID, String CATEGORY_ID, String SHOP_ID = "")
         {
             GOODS_OPTION_ID = null;
             try
             {
                 String guid = ShortGuid.NewGuid().Value;
                 int addResult;
-                addResult = mDao.V2InsertGoodsOption(guid, GOODS_CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, "Y", false, String.Empty, "Y", "N", 0, null, "N");
+                addResult = mDao.V2InsertGoodsOption(guid, CATEGORY_ID, SHOP_ID, GOODS_OPTION_NAME, GOODS_OPTION_PRICE, GOODS_ID, "Y", false, String.Empty, "Y", "N", 0, null, "N");
                 GOODS_OPTION_ID = addResult < 0 ? null : guid;
                 return addResult;
             }
@@ -686,7 +685,7 @@ namespace QUADARIO.MyCall.App.OrderApp.General
                             if (option == null)
                             {
                                 String outGoodsOptionId;
-                                option = addMyBellV2GoodsOption(goods.GOODS_ID, subName, subPrice, out outGoodsOptionId, SHOP_ID) < 0 ? null : getMyBellV2GoodsOption(outGoodsOptionId);
+                                option = addMyBellV2GoodsOption(goods.GOODS_ID, subName, subPrice, out outGoodsOptionId, goods.CATEGORY_ID, SHOP_ID) < 0 ? null : getMyBellV2GoodsOption(outGoodsOptionId);
                             }
                             if (option == null)
                             {
