@@ -238,10 +238,13 @@ namespace CardTerminalDaemon
                 return Refuse(f, "8001", "금액 오류");
             }
 
+            // D4 carries the original date in field 4 and the approval number in field 5; B2 the other way round.
+            string approvalNo = Field(f, kind == "B" ? 4 : 5).Trim(), date = Field(f, kind == "B" ? 5 : 4);
+
             lock (m_Lock)
             {
                 Approval a;
-                if (!m_Approvals.TryGetValue(Field(f, 5).Trim(), out a) || a.Kind != kind)
+                if (!m_Approvals.TryGetValue(approvalNo, out a) || a.Kind != kind)
                 {
                     return Refuse(f, "7001", "원거래 없음");
                 }
@@ -251,7 +254,7 @@ namespace CardTerminalDaemon
                     return Refuse(f, "7002", "이미 취소된 거래");
                 }
 
-                if (a.Amount != amount || !a.DealDate.StartsWith(Field(f, 4)) || Field(f, 4).Length != 6)
+                if (a.Amount != amount || !a.DealDate.StartsWith(date) || date.Length != 6)
                 {
                     return Refuse(f, "7003", "원거래 정보 불일치");
                 }

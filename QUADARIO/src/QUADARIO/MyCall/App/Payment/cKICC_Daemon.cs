@@ -377,8 +377,8 @@ namespace QUADARIO.MyCall.App.Payment
             }
             ReqAppend(req, PD.APPROVAL_AMOUNT);        //현금영수증발급요청금액
             ReqAppend(req, "");         //notUSED현금영수증발급거부사유
-            ReqAppend(req, PD.DEAL_DATE.Substring(2, 6));      //notUSED원거래일자(현금영수증(발급요청)취소(익월분)
-            ReqAppend(req, PD.APPROVAL_NO);  //(원거래)승인번호
+            ReqAppend(req, PD.APPROVAL_NO);  //승인번호(원거래)
+            ReqAppend(req, PD.DEAL_DATE.Substring(2, 6));      //원거래일자(YYMMDD)(현금영수증(발급요청)취소(익월분)
             ReqAppend(req, "");                        //현금영수증거래번호(Open/Close매칭되는거래번호)
             ReqAppend(req, "");                        //식별번호
             ReqAppend(req, "");                        //몰고유번호(VAN사용자)
