@@ -541,8 +541,7 @@ namespace JalreLin
         protected override void OnMouseDown(MouseEventArgs e)
         {
                 this.Focus();
-                // Resets the pressed state before setting it again. This also goes through
-                // base.OnMouseUp, so MouseUp subscribers see an event here, and its args are null.
+                // Resets the pressed state before setting it again, without raising MouseUp.
                 this.OnMouseUp(null);
                 down = true;
                 if (this.Enabled)
@@ -595,7 +594,10 @@ namespace JalreLin
                 {
                     this.Image = setCurrentNinePathImage(m_NormalImage);
                 }
-                base.OnMouseUp(e);
+                if (e != null)
+                {
+                    base.OnMouseUp(e);
+                }
         }
 
         /// <summary>

@@ -461,8 +461,8 @@ namespace JalreLin
 
         /// <summary>
         /// Focus first so the key handling below receives the keys. Calling OnMouseUp(null) first
-        /// resets the state before the press; e is null there, and also when this is called from
-        /// key handling.
+        /// resets the state before the press without raising MouseUp; e is null when this is
+        /// called from key handling.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
@@ -492,7 +492,10 @@ namespace JalreLin
             else
                 Image = setCurrentNinePathImage(m_NormalImage);
 
-            base.OnMouseUp(e);
+            if (e != null)
+            {
+                base.OnMouseUp(e);
+            }
         }
         #endregion
         #region key event

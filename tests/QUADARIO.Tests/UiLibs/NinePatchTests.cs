@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using JalreLin;
 using Xunit;
@@ -142,6 +143,26 @@ namespace QUADARIO.Tests.UiLibs
 
                 Assert.Equal(1, clicks);
                 Assert.True(next.Focused);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void MousePressAndReleaseOnANinePatchButtonRaiseMouseUpOnceWithItsArgsAfterMouseDown(bool radio)
+        {
+            using (Control button = radio ? (Control)new TRNinePatchRadioButton() : new TestButton())
+            {
+                string events = "";
+                button.MouseDown += (s, e) => events += "down ";
+                button.MouseUp += (s, e) => events += "up " + e.Button + " ";
+                MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+
+                foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
+                                   .Invoke(button, new object[] { args });
+
+                Assert.Equal("down up Left ", events);
             }
         }
     }
