@@ -49,6 +49,14 @@ namespace QUADARIO.Tests.Parsers
             Assert.Equal(new[] { "AB", "CD", "EF" }, QUADARIO.MyCall.App.Printer.SerialPrintParser.getText(page));
         }
 
+        [Theory]
+        [InlineData(new byte[] { 0x41, 0x1D, 0x6B, 0x49, 0x02, 0x31, 0x32, 0x42 })] // A GS k barcode B
+        [InlineData(new byte[] { 0x41, 0x1C, 0x26, 0x42, 0x1C, 0x2E, 0x43 })]       // A FS & B FS . C
+        public void CommandInNoListKeepsEveryByte(byte[] job)
+        {
+            Assert.Equal(job, QUADARIO.MyCall.App.Printer.SerialPrintParser.convertUTF8toAnsi(job, false));
+        }
+
         [Fact]
         public void TestPrintsAreRecognised()
         {

@@ -550,6 +550,11 @@ namespace QUADARIO.MyCall.App.Printer
                                 Array.Copy(datas, i, b, cIndex, 1);
                                 cIndex += 1;
                             }
+                            else
+                            {
+                                Array.Copy(datas, i, b, cIndex, 1);
+                                cIndex += 1;
+                            }
                         }
                         else
                         {
@@ -618,6 +623,11 @@ namespace QUADARIO.MyCall.App.Printer
                                 Array.Copy(datas, i, b, cIndex, len + 1);
                                 cIndex += (len + 1);
                                 i += len;
+                            }
+                            else
+                            {
+                                Array.Copy(datas, i, b, cIndex, 1);
+                                cIndex += 1;
                             }
                         }
                         else
